@@ -153,7 +153,7 @@ namespace SageFramework2.Common
 		/// </summary>
 		protected T ExecuteOnHelperHolder<T>(Func<IHelperHolder, T> func)
 		{
-			return ExecuteOnHelperHolderCore(null, func);
+			return ExecuteOnHelperHolderCore((Guid?)null, func);
 		}
 
 		protected T ExecuteOnHelperHolder<T>(Guid? token, Func<IHelperHolder, T> func)
@@ -163,7 +163,7 @@ namespace SageFramework2.Common
 
 		protected void ExecuteOnHelperHolder(Action<IHelperHolder> action)
 		{
-			ExecuteOnHelperHolderCore(null, action);
+			ExecuteOnHelperHolderCore((Guid?)null, action);
 		}
 
 		protected void ExecuteOnHelperHolder(Guid? token, Action<IHelperHolder> action)

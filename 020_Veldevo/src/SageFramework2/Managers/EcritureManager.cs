@@ -541,7 +541,7 @@ namespace SageFramework2.Managers
                     // balanced.
                     ecr1.Sens = ecr.Sens == SensEcriture.Credit ? SensEcriture.Debit : SensEcriture.Credit;
                     // The counterpart carries no payment mode and no due date.
-                    ecr1.IdReglement = 0;
+                    ecr1.IdReglement = (short)0;
                     ecr1.DateEcheance = DateTime.MinValue;
                     liste.Add(ecr1);
 

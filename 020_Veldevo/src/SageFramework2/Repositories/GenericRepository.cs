@@ -28,17 +28,17 @@ namespace SageFramework2.Repositories
 
         public DataTable GetData(string query)
         {
-            return this.GetData(query, null, null);
+            return this.GetData(query, (List<SqlParameter>)null, (string)null);
         }
 
         public DataTable GetData(string query, string schemaVariableName)
         {
-            return this.GetData(query, null, schemaVariableName);
+            return this.GetData(query, (List<SqlParameter>)null, schemaVariableName);
         }
 
         public DataTable GetData(string query, List<SqlParameter> parameters)
         {
-            return this.GetData(query, parameters, null);
+            return this.GetData(query, parameters, (string)null);
         }
 
         public DataTable GetData(string query, List<SqlParameter> parameters, string schemaVariableName)
@@ -171,17 +171,17 @@ namespace SageFramework2.Repositories
 
         public int ExecuteQuery(string query)
         {
-            return this.ExecuteQuery(query, null, null);
+            return this.ExecuteQuery(query, (List<SqlParameter>)null, (string)null);
         }
 
         public int ExecuteQuery(string query, string schemaVariableName)
         {
-            return this.ExecuteQuery(query, null, schemaVariableName);
+            return this.ExecuteQuery(query, (List<SqlParameter>)null, schemaVariableName);
         }
 
         public int ExecuteQuery(string query, List<SqlParameter> parameters)
         {
-            return this.ExecuteQuery(query, parameters, null);
+            return this.ExecuteQuery(query, parameters, (string)null);
         }
 
         /// <summary>
@@ -229,17 +229,17 @@ namespace SageFramework2.Repositories
 
         public object ExecuteScalar(string query)
         {
-            return this.ExecuteScalar(query, null, null);
+            return this.ExecuteScalar(query, (List<SqlParameter>)null, (string)null);
         }
 
         public object ExecuteScalar(string query, string schemaVariableName)
         {
-            return this.ExecuteScalar(query, null, schemaVariableName);
+            return this.ExecuteScalar(query, (List<SqlParameter>)null, schemaVariableName);
         }
 
         public object ExecuteScalar(string query, List<SqlParameter> parameters)
         {
-            return this.ExecuteScalar(query, parameters, null);
+            return this.ExecuteScalar(query, parameters, (string)null);
         }
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace SageFramework2.Repositories
 
         public DataTable GetDataWithBulkInsert(string queryToCreateTempTable, string tempTableName, DataTable datableToBulkInsert, string query)
         {
-            return this.GetDataWithBulkInsert(queryToCreateTempTable, tempTableName, datableToBulkInsert, query, null);
+            return this.GetDataWithBulkInsert(queryToCreateTempTable, tempTableName, datableToBulkInsert, query, (string)null);
         }
 
         /// <summary>
@@ -301,7 +301,7 @@ namespace SageFramework2.Repositories
 
                     // The create query gets schema substitution, but the bulk copy target name is
                     // used as given.
-                    ExecuteQuery(conn, queryToCreateTempTable, null, schemaVariableName);
+                    ExecuteQuery(conn, queryToCreateTempTable, (List<SqlParameter>)null, schemaVariableName);
 
                     #region [ Création de la table temporaire ]
 
@@ -354,7 +354,7 @@ namespace SageFramework2.Repositories
                     try
                     {
                         var sqlTemp = "DROP TABLE " + tempTableName;
-                        ExecuteQuery(conn, sqlTemp, null, schemaVariableName);
+                        ExecuteQuery(conn, sqlTemp, (List<SqlParameter>)null, schemaVariableName);
                     }
                     catch (Exception) { }
 

@@ -611,7 +611,7 @@ namespace SageFramework2.BL.I7_70
                 // Rq : en cas de GMA1 non dégénérée alors cette propriété est toujours égale à 0 à la création
                 if (gamme.IdGamme1 > 0)
                 {
-                    fArticle.AR_Condition = 0;
+                    fArticle.AR_Condition = (short)0;
                 }
             }
 
@@ -810,33 +810,33 @@ namespace SageFramework2.BL.I7_70
         private void CheckMappedValues(F_ARTICLE fArticle)
         {
             fArticle.AR_DateApplication = fArticle.AR_DateApplication.GetValueOrDefault();
-            fArticle.AR_HorsStat = !fArticle.AR_HorsStat.HasValue || fArticle.AR_HorsStat < 0 || fArticle.AR_HorsStat > 1 ? 0 : fArticle.AR_HorsStat;
-            fArticle.AR_Nature = fArticle.AR_Nature < 0 || fArticle.AR_Nature > 3 ? 2 : fArticle.AR_Nature;
-            fArticle.AR_Prevision = !fArticle.AR_Prevision.HasValue || fArticle.AR_Prevision < 0 || fArticle.AR_Prevision > 1 ? 0 : fArticle.AR_Prevision;
+            fArticle.AR_HorsStat = !fArticle.AR_HorsStat.HasValue || fArticle.AR_HorsStat < 0 || fArticle.AR_HorsStat > 1 ? (short) 0 : fArticle.AR_HorsStat;
+            fArticle.AR_Nature = fArticle.AR_Nature < 0 || fArticle.AR_Nature > 3 ? (short) 2 : fArticle.AR_Nature;
+            fArticle.AR_Prevision = !fArticle.AR_Prevision.HasValue || fArticle.AR_Prevision < 0 || fArticle.AR_Prevision > 1 ? (short) 0 : fArticle.AR_Prevision;
             // A null or negative sale price becomes 0. The mapper computes it as purchase price
             // times coefficient when no positive price was given, so a negative product of the two
             // ends here.
             fArticle.AR_PrixVen = !fArticle.AR_PrixVen.HasValue || fArticle.AR_PrixVen < 0 ? (decimal)0.0 : fArticle.AR_PrixVen;
-            fArticle.AR_Fictif = !fArticle.AR_Fictif.HasValue || fArticle.AR_Fictif < 0 || fArticle.AR_Fictif > 1 ? 0 : fArticle.AR_Fictif;
+            fArticle.AR_Fictif = !fArticle.AR_Fictif.HasValue || fArticle.AR_Fictif < 0 || fArticle.AR_Fictif > 1 ? (short) 0 : fArticle.AR_Fictif;
             // The range columns are read against AR_Type before AR_Type itself is clamped below,
             // so they compare with the type as mapped.
-            fArticle.AR_Gamme1 = fArticle.AR_Type != (short) TypeArticle.Gamme ? 0 : fArticle.AR_Gamme1;
-            fArticle.AR_Gamme2 = fArticle.AR_Type != (short) TypeArticle.Gamme ? 0 : fArticle.AR_Gamme2;
-            fArticle.AR_VteDebit = !fArticle.AR_VteDebit.HasValue || fArticle.AR_VteDebit < 0 || fArticle.AR_VteDebit > 1 ? 0 : fArticle.AR_VteDebit; //(0) 	   
+            fArticle.AR_Gamme1 = fArticle.AR_Type != (short) TypeArticle.Gamme ? (short) 0 : fArticle.AR_Gamme1;
+            fArticle.AR_Gamme2 = fArticle.AR_Type != (short) TypeArticle.Gamme ? (short) 0 : fArticle.AR_Gamme2;
+            fArticle.AR_VteDebit = !fArticle.AR_VteDebit.HasValue || fArticle.AR_VteDebit < 0 || fArticle.AR_VteDebit > 1 ? (short) 0 : fArticle.AR_VteDebit; //(0) 	   
             // Unlike the neighbouring lines, this condition has no negation.
             fArticle.AR_CoefNouv = fArticle.AR_CoefNouv.HasValue || fArticle.AR_CoefNouv < 0 ? 0.00M : fArticle.AR_CoefNouv; //(0.00) 
-            fArticle.AR_PrixTTC = !fArticle.AR_PrixTTC.HasValue || fArticle.AR_PrixTTC < 0 || fArticle.AR_PrixTTC > 1 ? 0 : fArticle.AR_PrixTTC; //(0) 
+            fArticle.AR_PrixTTC = !fArticle.AR_PrixTTC.HasValue || fArticle.AR_PrixTTC < 0 || fArticle.AR_PrixTTC > 1 ? (short) 0 : fArticle.AR_PrixTTC; //(0) 
             fArticle.AR_PrixVenNouv = !fArticle.AR_PrixVenNouv.HasValue || fArticle.AR_PrixVenNouv < 0 ? 0.00M : fArticle.AR_PrixVenNouv; //(0.00) 
-            fArticle.AR_Publie = !fArticle.AR_Publie.HasValue || fArticle.AR_Publie < 0 || fArticle.AR_Publie > 1 ? 1 : fArticle.AR_Publie;
+            fArticle.AR_Publie = !fArticle.AR_Publie.HasValue || fArticle.AR_Publie < 0 || fArticle.AR_Publie > 1 ? (short) 1 : fArticle.AR_Publie;
             fArticle.AR_Raccourci = (String.IsNullOrEmpty(fArticle.AR_Raccourci) ? null : fArticle.AR_Raccourci); //(NULL) 
-            fArticle.AR_SaisieVar = !fArticle.AR_SaisieVar.HasValue || fArticle.AR_SaisieVar < 0 || fArticle.AR_SaisieVar > 1 ? 0 : fArticle.AR_SaisieVar; //(0) 	   
-            fArticle.AR_Sommeil = !fArticle.AR_Sommeil.HasValue || fArticle.AR_Sommeil < 0 || fArticle.AR_Sommeil > 1 ? 0 : fArticle.AR_Sommeil;
-            fArticle.AR_SousTraitance = !fArticle.AR_SousTraitance.HasValue || fArticle.AR_SousTraitance < 0 || fArticle.AR_SousTraitance > 1 ? 0 : fArticle.AR_SousTraitance;
-            fArticle.AR_SuiviStock = fArticle.AR_SuiviStock < 0 || fArticle.AR_SuiviStock > 5 ? 0 : fArticle.AR_SuiviStock;
-            fArticle.AR_Transfere = !fArticle.AR_Transfere.HasValue || fArticle.AR_Transfere < 0 || fArticle.AR_Transfere > 1 ? 0 : fArticle.AR_Transfere;
-            fArticle.AR_Type = !fArticle.AR_Type.HasValue || fArticle.AR_Type < 0 || fArticle.AR_Type > 3 ? 0 : fArticle.AR_Type;
-            fArticle.AR_TypeLancement = !fArticle.AR_TypeLancement.HasValue || fArticle.AR_TypeLancement < 0 ? 0 : fArticle.AR_TypeLancement; //(0) 	   
-            fArticle.AR_UnitePoids = !fArticle.AR_UnitePoids.HasValue || fArticle.AR_UnitePoids < 0 || fArticle.AR_UnitePoids > 4 ? 0 : fArticle.AR_UnitePoids;
+            fArticle.AR_SaisieVar = !fArticle.AR_SaisieVar.HasValue || fArticle.AR_SaisieVar < 0 || fArticle.AR_SaisieVar > 1 ? (short) 0 : fArticle.AR_SaisieVar; //(0) 	   
+            fArticle.AR_Sommeil = !fArticle.AR_Sommeil.HasValue || fArticle.AR_Sommeil < 0 || fArticle.AR_Sommeil > 1 ? (short) 0 : fArticle.AR_Sommeil;
+            fArticle.AR_SousTraitance = !fArticle.AR_SousTraitance.HasValue || fArticle.AR_SousTraitance < 0 || fArticle.AR_SousTraitance > 1 ? (short) 0 : fArticle.AR_SousTraitance;
+            fArticle.AR_SuiviStock = fArticle.AR_SuiviStock < 0 || fArticle.AR_SuiviStock > 5 ? (short) 0 : fArticle.AR_SuiviStock;
+            fArticle.AR_Transfere = !fArticle.AR_Transfere.HasValue || fArticle.AR_Transfere < 0 || fArticle.AR_Transfere > 1 ? (short) 0 : fArticle.AR_Transfere;
+            fArticle.AR_Type = !fArticle.AR_Type.HasValue || fArticle.AR_Type < 0 || fArticle.AR_Type > 3 ? (short) 0 : fArticle.AR_Type;
+            fArticle.AR_TypeLancement = !fArticle.AR_TypeLancement.HasValue || fArticle.AR_TypeLancement < 0 ? (short) 0 : fArticle.AR_TypeLancement; //(0) 	   
+            fArticle.AR_UnitePoids = !fArticle.AR_UnitePoids.HasValue || fArticle.AR_UnitePoids < 0 || fArticle.AR_UnitePoids > 4 ? (short) 0 : fArticle.AR_UnitePoids;
             // A packaging number is kept only if the packaging mapper finds it for this reference.
             // Otherwise it becomes 0. The default code is cleared whenever a number is present.
             if (fArticle.CO_No != null)
@@ -980,7 +980,7 @@ namespace SageFramework2.BL.I7_70
             // so a type given with a zero value is dropped.
             if (fraisFixeValeur == 0)
             {
-                setterFraisType(fraisTypeFamille);
+                setterFraisType((short)fraisTypeFamille);
                 setterFraisValeur(fraisValeurFamille);
             }
             else

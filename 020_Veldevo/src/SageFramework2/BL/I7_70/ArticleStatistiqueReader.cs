@@ -156,7 +156,7 @@ namespace SageFramework2.BL.I7_70
         {
             ArticleStatistique artStat = new ArticleStatistique
             {
-                IdStatistique = (dataRow["SA_Champ"] != DBNull.Value) ? (short)dataRow["SA_Champ"] : 0,
+                IdStatistique = (dataRow["SA_Champ"] != DBNull.Value) ? (int)((short)dataRow["SA_Champ"]) : 0,
                 Intitule = (dataRow["P_IntStatArt"] != DBNull.Value) ? (string)dataRow["P_IntStatArt"] : null,
                 Valeur = (dataRow["SA_Enumere"] != DBNull.Value) ? (string)dataRow["SA_Enumere"] : null
             };

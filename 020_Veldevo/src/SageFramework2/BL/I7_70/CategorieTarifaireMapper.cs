@@ -33,7 +33,7 @@ namespace SageFramework2.BL.I7_70
             // The cast to int? lets the nullable cbIndice compare with the short argument; a row
             // with a null index never matches.
             var categorieDbObj = GetNewRepository().GetByConversionResult()
-                                                   .Where(t => t.cbIndice == indice)
+                                                   .Where(t => (int?)t.cbIndice == indice)
                                                    .FirstOrDefault();
 
             if (categorieDbObj == null)

@@ -19,7 +19,7 @@ namespace SageFramework2.BL.I7_70
         /// </summary>
         public void Check(Int32 idCollaborateur, DomaineDocument domaineDocument)
         {
-            if (idCollaborateur <= 0)
+            if (idCollaborateur <= (Int32)0)
                 return;
 
             Collaborateur collaborateur = this.HelperHolder.ExistenceChecker.GetCollaborateurThrowExceptionIfNotExists(idCollaborateur);

@@ -81,8 +81,8 @@ namespace SageFramework2.BL.I7_70
 			var item = new Veldevo.SageFramework.DataModel.ConditionLivraison()
 			{
 				Id = dbObject.cbIndice ?? 0,
-				Intitule = dbObject.C_Intitule,
-				Code = dbObject.C_Mode,
+				Intitule = (string)dbObject.C_Intitule,
+				Code = (string)dbObject.C_Mode,
 			};
 
 			return item;

@@ -114,15 +114,15 @@ namespace SageFramework2.BL.I7_70
 			// minimum creation date and no creating user.
 			var item = new ConditionnementArticle
 			{
-				CodeBarres = dbObject.CO_CodeBarre,
-				Createur = dbObject.cbCreateur ?? string.Empty,
+				CodeBarres = (string)dbObject.CO_CodeBarre,
+				Createur = (string)dbObject.cbCreateur ?? string.Empty,
 				DateModification = dbObject.cbModification ?? ModificationMinDateValue,
 				EstPrincipal = dbObject.CO_Principal == 1,
 				Id = dbObject.CO_No ?? 0,
-				Intitule = dbObject.EC_Enumere,
+				Intitule = (string)dbObject.EC_Enumere,
 				Quantite = dbObject.EC_Quantite ?? 0m,
-				Reference = dbObject.CO_Ref ?? string.Empty,
-				ReferenceArticle = dbObject.AR_Ref ?? string.Empty,
+				Reference = (string)dbObject.CO_Ref ?? string.Empty,
+				ReferenceArticle = (string)dbObject.AR_Ref ?? string.Empty,
 				CodeEDI = string.Empty,
 				DateCreation = MinDateValue,
 				UtilisateurCreateur = null,

@@ -29,16 +29,16 @@ namespace SageFramework2.BL.I7_70
             this.HelperHolder.CentraleAchatDocumentChecker.Check(document.NumeroCentraleAchat, document.Domaine);
 
             // For these reference ids, 0 means not set and skips the existence lookup.
-            if (document.IdSouche != 0)
+            if (document.IdSouche != (short)0)
                 this.ExistenceChecker.GetSoucheAchatThrowExceptionIfNotExists(document.IdSouche);
 
-            if(document.IdCategorieTarifaire != 0)
+            if(document.IdCategorieTarifaire != (short)0)
                 this.ExistenceChecker.GetCategorieTarifaireThrowExceptionIfNotExists(document.IdCategorieTarifaire);
 
-            if (document.IdCategorieComptable != 0)
+            if (document.IdCategorieComptable != (short)0)
                 this.ExistenceChecker.GetCategorieComptableAchatThrowExceptionIfNotExists(document.IdCategorieComptable);
                         
-            if (document.IdModeExpedition != 0)
+            if (document.IdModeExpedition != (short)0)
                 this.ExistenceChecker.GetModeExpeditionThrowExceptionIfNotExists(document.IdModeExpedition);
            
             // This may change the document, setting the delivery condition to 1 when it was 0.
@@ -52,7 +52,7 @@ namespace SageFramework2.BL.I7_70
 
             this.HelperHolder.CollaborateurDocumentChecker.Check(document.IdCollaborateur, document.Domaine);
 
-            if(document.IdDevise != 0)
+            if(document.IdDevise != (short)0)
                 this.ExistenceChecker.GetDeviseThrowExceptionIfNotExists(document.IdDevise);
          
             this.HelperHolder.FraisPortDocumentChecker.CheckFraisPortData(document);

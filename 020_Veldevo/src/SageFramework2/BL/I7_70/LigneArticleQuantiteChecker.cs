@@ -156,7 +156,7 @@ namespace SageFramework2.BL.I7_70
             if (hasQuantiteConditionnement == false && hasQuantite)
             {
                 decimal qtCond =
-                    decimal.Round(ligneArticle.Quantite / conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite);
+                    decimal.Round(ligneArticle.Quantite / conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
                 // Register the calculated qt
                 ligneArticle.QuantiteConditionnement = qtCond;
                 
@@ -164,7 +164,7 @@ namespace SageFramework2.BL.I7_70
             
             if (hasQuantiteConditionnement && hasQuantite == false)
             {
-                decimal qt = decimal.Round(ligneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite);
+                decimal qt = decimal.Round(ligneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
                 ligneArticle.Quantite = qt;
             }
 
@@ -173,7 +173,7 @@ namespace SageFramework2.BL.I7_70
             if (hasQuantiteConditionnement && hasQuantite)
             {
                 // Perform check
-                if (decimal.Round(ligneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
+                if (decimal.Round(ligneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
                 {
                     throw new ArgumentException(
                         $"Il y a une incohérence entre les quantités et le conditionnement [Quantité : {ligneArticle.Quantite}, Quantité conditionnement : {ligneArticle.QuantiteConditionnement}, Conditionnement : {conditionnementArticle.Intitule}, Quantité de conditionnement : {conditionnementArticle.Quantite}] !");
@@ -191,9 +191,9 @@ namespace SageFramework2.BL.I7_70
             Arrondis arrondis = LigneDocumentCacheHelper.Arrondis;
 
             // Normalize quantities.
-            ligneArticle.Quantite = decimal.Round(ligneArticle.Quantite, arrondis.NombreDecimalesQuantite);
+            ligneArticle.Quantite = decimal.Round(ligneArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
             ligneArticle.QuantiteConditionnement =
-                decimal.Round(ligneArticle.QuantiteConditionnement, arrondis.NombreDecimalesQuantite);
+                decimal.Round(ligneArticle.QuantiteConditionnement, (int)arrondis.NombreDecimalesQuantite);
 
             bool hasQtCond = ligneArticle.QuantiteConditionnement != 0;
             bool hasQt = ligneArticle.Quantite != 0;
@@ -223,17 +223,17 @@ namespace SageFramework2.BL.I7_70
             
             if (hasQtCond && hasQt == false)
             {
-                ligneArticle.Quantite = decimal.Round(ligneArticle.QuantiteConditionnement * conversionUniteVente, arrondis.NombreDecimalesQuantite);
+                ligneArticle.Quantite = decimal.Round(ligneArticle.QuantiteConditionnement * conversionUniteVente, (int)arrondis.NombreDecimalesQuantite);
             }
             if (hasQtCond == false && hasQt)
             {
-                ligneArticle.QuantiteConditionnement = decimal.Round(ligneArticle.Quantite / conversionUniteVente, arrondis.NombreDecimalesQuantite);
+                ligneArticle.QuantiteConditionnement = decimal.Round(ligneArticle.Quantite / conversionUniteVente, (int)arrondis.NombreDecimalesQuantite);
                 
             }
             
             if (hasQtCond && hasQt)
             {
-                if (decimal.Round(ligneArticle.QuantiteConditionnement * conversionUniteVente, arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
+                if (decimal.Round(ligneArticle.QuantiteConditionnement * conversionUniteVente, (int)arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
                 {
                     throw new ArgumentException(
                         $"Il existe une incohérence entre les quantités ! [{"Quantite"}: {ligneArticle.Quantite}, {"QuantiteConditionnement"} : {ligneArticle.QuantiteConditionnement}, {"Conditionnement"} : {ligneArticle.Conditionnement}, Conversion unité de vente : {conversionUniteVente}]");

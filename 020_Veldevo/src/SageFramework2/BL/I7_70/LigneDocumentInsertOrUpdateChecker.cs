@@ -122,7 +122,7 @@ namespace SageFramework2.BL.I7_70
 
             // The cast requires InfosLibres to be an actual List<InfoLibre>, otherwise an
             // InvalidCastException is thrown.
-            lignesDocument.ForEach(ligneDoc => myChecker.CheckOrInitializeForInsert(ligneDoc.InfosLibres, infosLibresDocumentDb, "LigneDocument"));
+            lignesDocument.ForEach(ligneDoc => myChecker.CheckOrInitializeForInsert((List<InfoLibre>)ligneDoc.InfosLibres, infosLibresDocumentDb, "LigneDocument"));
 
         }
     }

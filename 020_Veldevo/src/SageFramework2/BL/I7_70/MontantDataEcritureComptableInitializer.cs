@@ -35,7 +35,7 @@ namespace SageFramework2.BL.I7_70
             // These checks run before any defaults are applied: a zero base amount is refused
             // without a currency, and the foreign amount must be nonzero exactly when a currency
             // is set.
-            if (ecriture.Montant == decimal.Zero && idDevise == 0)
+            if (ecriture.Montant == decimal.Zero && idDevise == (short) 0)
             {
                 throw new Exception($"Le champ '{nameof(Ecriture)}.{nameof(Ecriture.Montant)}' est obligatoire !");
             }
@@ -44,21 +44,21 @@ namespace SageFramework2.BL.I7_70
                 //cas où on a une devise mais le montant en devise n'est pas renseigné )
                 throw new Exception($"Le champ '{nameof(Ecriture)}.{nameof(Ecriture.MontantDevise)}' est obligatoire si une devise est spécifiée !");
             }
-            else if (ecriture.MontantDevise != decimal.Zero && idDevise == 0)
+            else if (ecriture.MontantDevise != decimal.Zero && idDevise == (short) 0)
             {
                 //cas on il n'y a pas de devise mais qu'on a spécifié un montant
                 throw new Exception($"Le champ '{nameof(Ecriture)}.{nameof(Ecriture.MontantDevise)}' doit être égal à zéro si aucune devise n'est spécifiée !");
             }
 
             // With no currency, the foreign amount and rate are forced to zero.
-            if (idDevise == 0)
+            if (idDevise == (short)0)
             {
                 ecriture.MontantDevise = decimal.Zero;
                 ecriture.Parite = decimal.Zero;
                 return;
             }
 
-            if (ecriture.Parite < 0)
+            if (ecriture.Parite < (decimal)0)
             {
                 throw new Exception($"Le champ '{nameof(Ecriture)}.{nameof(Ecriture.Parite)} ne peut pas être négatif !");
             }
@@ -77,7 +77,7 @@ namespace SageFramework2.BL.I7_70
                 ecriture.Montant = Math.Round(devise.Cotation == CotationDevise.Incertain 
                     ? (ecriture.MontantDevise / ecriture.Parite) 
                     : (ecriture.Parite * ecriture.MontantDevise)
-                    , arrondis.NombreDecimalesMontant);
+                    , (int) arrondis.NombreDecimalesMontant);
             }
             else
             {
@@ -109,8 +109,8 @@ namespace SageFramework2.BL.I7_70
                     }
                 }
                 ecriture.Parite = decimal.Round(ecriture.Parite, 6);
-                ecriture.Montant = decimal.Round(ecriture.Montant, arrondis.NombreDecimalesMontant);
-                ecriture.MontantDevise = decimal.Round(ecriture.MontantDevise, devise.NbDecimales);
+                ecriture.Montant = decimal.Round(ecriture.Montant, (int)arrondis.NombreDecimalesMontant);
+                ecriture.MontantDevise = decimal.Round(ecriture.MontantDevise, (int)devise.NbDecimales);
             }
 
         }
@@ -128,7 +128,7 @@ namespace SageFramework2.BL.I7_70
         private Devise GetDevise(short idDevise)
         {
             Devise devise = null;
-            if (idDevise == 0)
+            if (idDevise == (short) 0)
             {
                 devise = HelperHolder.DeviseDossierHelper.GetDeviseDossier();
             }

@@ -59,7 +59,7 @@ namespace SageFramework2.BL.I7_70
             // null cbIndice gives -1, which is not checked against the enum.
             blObject.TypeTiers = (TypeTiers)((dbObject?.cbIndice.GetValueOrDefault() ?? 0) - 1);
             blObject.TypeNumerotationTiers = (TypeNumerotationTiers)((int)dbObject.T_Numerotation.GetValueOrDefault());
-            blObject.Longueur = dbObject.T_Lg.GetValueOrDefault();
+            blObject.Longueur = (int)dbObject.T_Lg.GetValueOrDefault();
             blObject.Racine = dbObject.T_Racine;
 
             TypeParametrageComptePrincipal? typeParametrageComptePrincipal = null;

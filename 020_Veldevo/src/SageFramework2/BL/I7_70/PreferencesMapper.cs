@@ -64,7 +64,7 @@ namespace SageFramework2.BL.I7_70
             {
                 UnitePoids = (UnitePoids) dbObject.PR_UnitePoids.Value, // enum identique => cast
                 GestionStockNegatifAutorisee = (dbObject.PR_StockNeg ?? default) == 1,
-                ChoixRemise = dbObject.PR_ChoixRemise ?? default(short)
+                ChoixRemise = (int) (dbObject.PR_ChoixRemise ?? default(short))
             };
         }
 

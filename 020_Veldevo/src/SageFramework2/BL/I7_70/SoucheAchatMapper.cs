@@ -75,7 +75,7 @@ namespace SageFramework2.BL.I7_70
                 soucheAchat.CodeJournalSituation = dbObject.JO_NumSituation;
                 // Only the value 1 counts as valid; null and any other value give false.
                 soucheAchat.EstValide = dbObject.S_Valide.HasValue
-                    ? dbObject.S_Valide == 1
+                    ? dbObject.S_Valide == (short)1
                     : false;
             }
 

@@ -66,11 +66,11 @@ namespace SageFramework2.BL.I7_70
 
                 // Assumes a row with a label always has cbIndice; a null index throws
                 // InvalidOperationException.
-                soucheInterne.Id = dbObject.cbIndice.Value;
+                soucheInterne.Id = (int)dbObject.cbIndice.Value;
                 soucheInterne.Intitule = dbObject.S_Intitule;
                 // Only the value 1 counts as valid; null and any other value give false.
                 soucheInterne.EstValide = dbObject.S_Valide.HasValue
-                    ? dbObject.S_Valide == 1
+                    ? dbObject.S_Valide == (short)1
                     : false;
             }
 

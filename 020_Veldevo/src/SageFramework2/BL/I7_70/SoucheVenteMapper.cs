@@ -75,7 +75,7 @@ namespace SageFramework2.BL.I7_70
 
                 // Assumes cbIndice is set on every labelled row. Value throws
                 // InvalidOperationException when it is null.
-                souche.Id = dbObject.cbIndice.Value;
+                souche.Id = (int)dbObject.cbIndice.Value;
                 souche.Intitule = dbObject.S_Intitule;
                 souche.CodeJournal = dbObject.JO_Num;
                 souche.CodeJournalSituation = dbObject.JO_NumSituation;

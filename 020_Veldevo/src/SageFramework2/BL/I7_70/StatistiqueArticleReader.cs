@@ -60,7 +60,7 @@ namespace SageFramework2.BL.I7_70
         {
             var result = new StatistiqueArticle
             {
-                Niveau = (short)(dataRow[StatistiqueFieldNameIndex] != DBNull.Value ? dataRow[StatistiqueFieldNameIndex] : 0),
+                Niveau = (short)(dataRow[StatistiqueFieldNameIndex] != DBNull.Value ? dataRow[StatistiqueFieldNameIndex] : (object)0),
                 Intitule = dataRow[StatistiqueFieldNameIntitule] != DBNull.Value ? (string)dataRow[StatistiqueFieldNameIntitule] : string.Empty
             };
 

@@ -377,11 +377,11 @@ namespace SageFramework2.BL.I8_01
             // A stored flag counts as true only when it equals 1. Null or any other value reads as
             // false.
             article.Contremarque = dbObject.AR_Contremarque == 1;
-            article.DelaiLivraison = dbObject.AR_Delai ?? 0;
+            article.DelaiLivraison = (int)(dbObject.AR_Delai ?? 0);
             article.EstEnSommeil = dbObject.AR_Sommeil == 1;
             article.FacturationForfait = dbObject.AR_FactForfait == 1;
             article.FacturationPoids = dbObject.AR_FactPoids == 1;
-            article.Garantie = dbObject.AR_Garantie ?? 0;
+            article.Garantie = (int)(dbObject.AR_Garantie ?? 0);
             article.HorsStatistique = dbObject.AR_HorsStat == 1;
             // Catalogue ids are narrowed to short, and nullable numbers default to 0.
             article.IdCatalogue1 = (short)(dbObject.CL_No1 ?? 0);
@@ -542,7 +542,7 @@ namespace SageFramework2.BL.I8_01
             // type. The other columns keep their earlier values.
             if (blObject is ArticleStandard articleStd)
             {
-                dbObject.AR_Condition = articleStd.IdConditionnement;
+                dbObject.AR_Condition = (short) articleStd.IdConditionnement;
             }
             else if (blObject is ArticleGamme articleGamme)
             {
@@ -623,7 +623,7 @@ namespace SageFramework2.BL.I8_01
 
             if (article is ArticleStandard articleStd)
             {
-                fArticle.AR_Condition = articleStd.IdConditionnement;
+                fArticle.AR_Condition = (short)articleStd.IdConditionnement;
             }
 
             // Must stay last so that it clamps whatever the family, the article and the defaults

@@ -170,7 +170,7 @@ namespace SageFramework2.BL.I8_01
       result.Langue = (dbObject.CT_Langue ?? 0) == 0 ? 0 : (LangueSage)dbObject.CT_Langue;
       // Flags stored as shorts count as true only when exactly 1; null, 0 or any other value reads
       // as false.
-      result.EstEnSommeil = (dbObject.CT_Sommeil ?? 0) == 1;
+      result.EstEnSommeil = (dbObject.CT_Sommeil ?? 0) == (short)1;
       result.IdDepot = dbObject.DE_No ?? 0;
       result.NumeroCentraleAchat = dbObject.CT_NumCentrale;
       result.IdRepresentant = dbObject.CO_No ?? 0;
@@ -180,17 +180,17 @@ namespace SageFramework2.BL.I8_01
       result.AssuranceCredit = dbObject.CT_Assurance ?? 0;
       result.IdRisque = dbObject.N_Risque ?? 0;
       result.IdPeriodicite = dbObject.N_Period ?? 0;
-      result.FactureParBonLivraison = (dbObject.CT_BLFact ?? 0) == 1;
-      result.AutorisationLivraisonPartielle = (dbObject.CT_LivrPartielle ?? 0) == 1;
+      result.FactureParBonLivraison = (dbObject.CT_BLFact ?? 0) == (short)1;
+      result.AutorisationLivraisonPartielle = (dbObject.CT_LivrPartielle ?? 0) == (short)1;
       // Unlike the other numeric defaults, a null credit control mode falls back to 1, not 0.
       result.ModeControleEnCours = (ModeControleEnCours)(dbObject.CT_ControlEnc ?? 1);
       result.PrioriteLivraison = dbObject.CT_PrioriteLivr ?? 0;
       result.DelaiApprovisionnement = dbObject.CT_DelaiAppro ?? 0;
       result.DelaiTransport = dbObject.CT_DelaiTransport ?? 0;
-      result.AutorisationLettrageAutomatique = (dbObject.CT_Lettrage ?? 0) == 1;
-      result.NePasAppliquerPenaliteRetard = (dbObject.CT_NotPenal ?? 0) == 1;
-      result.ExclureRappelsReleve = (dbObject.CT_NotRappel ?? 0) == 1;
-      result.AutomatiserEcritureMultiEcheances = (dbObject.CT_ValidEch ?? 0) == 1;
+      result.AutorisationLettrageAutomatique = (dbObject.CT_Lettrage ?? 0) == (short)1;
+      result.NePasAppliquerPenaliteRetard = (dbObject.CT_NotPenal ?? 0) == (short)1;
+      result.ExclureRappelsReleve = (dbObject.CT_NotRappel ?? 0) == (short)1;
+      result.AutomatiserEcritureMultiEcheances = (dbObject.CT_ValidEch ?? 0) == (short)1;
       result.IdDevise = dbObject.N_Devise ?? 0;
 
       // Null dates become the base-class minimum values so the business object always holds a
@@ -217,7 +217,7 @@ namespace SageFramework2.BL.I8_01
       result.TauxReleve = dbObject.CT_Taux03 ?? 0;
       result.TauxRFA = dbObject.CT_Taux04 ?? 0;
       result.Facture = dbObject.CT_Facture ?? 0;
-      result.Saut = (dbObject.CT_Saut ?? 0) == 1;
+      result.Saut = (dbObject.CT_Saut ?? 0) == (short)1;
       result.Analytique = dbObject.N_Analytique ?? 0;
       result.CodeAffaire = dbObject.CA_Num;
       result.UtilisateurCreateur = null;
@@ -287,11 +287,11 @@ namespace SageFramework2.BL.I8_01
       dbObject.CT_EdiCodeType = (short)tiers.TypeCodeEDI;
       dbObject.CT_Ape = tiers.CodeNAF.LimitText(7);
       // Identifier casts to short truncate silently if a value exceeds the short range.
-      dbObject.N_CatTarif = tiers.IdCategorieTarifaire;
-      dbObject.N_CatCompta = tiers.IdCategorieComptable;
-      dbObject.N_Expedition = tiers.IdModeExpedition;
-      dbObject.N_Condition = tiers.IdConditionLivraison;
-      dbObject.MR_No = tiers.IdModeleReglement;
+      dbObject.N_CatTarif = (short)tiers.IdCategorieTarifaire;
+      dbObject.N_CatCompta = (short)tiers.IdCategorieComptable;
+      dbObject.N_Expedition = (short)tiers.IdModeExpedition;
+      dbObject.N_Condition = (short)tiers.IdConditionLivraison;
+      dbObject.MR_No = (int)tiers.IdModeleReglement;
       dbObject.DE_No = tiers.IdDepot;
       String numeroCentraleAchat = tiers.NumeroCentraleAchat;
       // Same rule as the payer number: upper-cased, limited to 17, but whitespace-only becomes
@@ -302,8 +302,8 @@ namespace SageFramework2.BL.I8_01
       dbObject.CT_Taux02 = tiers.TauxEscompte;
       dbObject.CT_Encours = tiers.EncoursAutorise;
       dbObject.CT_Assurance = tiers.AssuranceCredit;
-      dbObject.N_Risque = tiers.IdRisque;
-      dbObject.N_Period = tiers.IdPeriodicite;
+      dbObject.N_Risque = (short)tiers.IdRisque;
+      dbObject.N_Period = (Int16)tiers.IdPeriodicite;
       dbObject.CT_BLFact = ConvertBoolToShort(tiers.FactureParBonLivraison);
       dbObject.CT_LivrPartielle = ConvertBoolToShort(tiers.AutorisationLivraisonPartielle);
       dbObject.CT_ControlEnc = (short)tiers.ModeControleEnCours;
@@ -314,7 +314,7 @@ namespace SageFramework2.BL.I8_01
       dbObject.CT_NotPenal = ConvertBoolToShort(tiers.NePasAppliquerPenaliteRetard);
       dbObject.CT_NotRappel = ConvertBoolToShort(tiers.ExclureRappelsReleve);
       dbObject.CT_ValidEch = ConvertBoolToShort(tiers.AutomatiserEcritureMultiEcheances);
-      dbObject.N_Devise = tiers.IdDevise;
+      dbObject.N_Devise = (short)tiers.IdDevise;
 
       //796 C'est la date de création (création du tiers) => on ne la met pas à jour ici
       dbObject.CT_Statistique01 = tiers.Statistique01;
@@ -388,17 +388,17 @@ namespace SageFramework2.BL.I8_01
         , CT_Commentaire = String.Empty
 
         // Valeur par défaut (trouvée via Sage CA qui crée la même insertion)
-        , N_Risque = 1
-        , N_CatTarif = 1
-        , N_CatCompta = 1
-        , N_Period = 1
-        , CT_Facture = 1
-        , CT_BLFact = 0
-        , N_Expedition = 1
-        , N_Condition = 1
+        , N_Risque = (Int16)1
+        , N_CatTarif = (Int16)1
+        , N_CatCompta = (Int16)1
+        , N_Period = (Int16)1
+        , CT_Facture = (short)1
+        , CT_BLFact = (Int16)0
+        , N_Expedition = (Int16)1
+        , N_Condition = (Int16)1
         , CT_DateCreate = DateTime.Now
-        , CT_Saut = 1
-        , N_Analytique = 0
+        , CT_Saut = (short)1
+        , N_Analytique = (Int16)0
         , CA_Num = null
 
         // Non utilisé
@@ -419,7 +419,7 @@ namespace SageFramework2.BL.I8_01
         , CT_EdiCodeSage = String.Empty
         , CT_LangueISO2 = String.Empty
         , cbCreateur = Createur
-        , CT_AnnulationCR = 0
+        , CT_AnnulationCR = (Int16)0
       };
 
       // MapToDbObject runs after this and overwrites most of these defaults with values from the

@@ -553,7 +553,7 @@ namespace SageFramework2.BL._100C
             // Article gamme ou standard ?
             ArticleStandard artStd = blObject as ArticleStandard;
             if (artStd != null)
-                dbObject.AR_Condition = artStd.IdConditionnement;
+                dbObject.AR_Condition = (short)artStd.IdConditionnement;
             else
             {
                 ArticleGamme artGamme = blObject as ArticleGamme;
@@ -637,13 +637,13 @@ namespace SageFramework2.BL._100C
 
                 // Renseignement Condition = renseignement d'un article standard -> correction sur InsertData
                 if (artGamme.IdGamme1 > 0)
-                    fArticle.AR_Condition = 0;
+                    fArticle.AR_Condition = (short)(0);
             }
 
             // Article standard
             ArticleStandard artStd = article as ArticleStandard;
             if (artStd != null)
-                fArticle.AR_Condition = artStd.IdConditionnement;
+                fArticle.AR_Condition = (short)(artStd.IdConditionnement);
 
             // Runs last so that values from the family, the article and the insert defaults are
             // all clamped before the row is written.
@@ -1237,7 +1237,7 @@ namespace SageFramework2.BL._100C
             else
             {
                 setterFraisFixeValeur(0);
-                setterFraisFixeType(0);
+                setterFraisFixeType((short)0);
             }
         }
 

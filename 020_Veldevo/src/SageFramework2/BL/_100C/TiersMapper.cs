@@ -191,7 +191,7 @@ namespace SageFramework2.BL._100C
 			tiers.AutorisationLivraisonPartielle = dbObject.CT_LivrPartielle == 1;
             // A null control mode defaults to 1, unlike the other numeric fields, which default to
             // 0.
-            tiers.ModeControleEnCours = (ModeControleEnCours)dbObject.CT_ControlEnc.GetValueOrDefault(1);
+            tiers.ModeControleEnCours = (ModeControleEnCours)dbObject.CT_ControlEnc.GetValueOrDefault((Int16)1);
 			tiers.PrioriteLivraison = dbObject.CT_PrioriteLivr ?? 0;
 			tiers.DelaiApprovisionnement = dbObject.CT_DelaiAppro ?? 0;
 			tiers.DelaiTransport = dbObject.CT_DelaiTransport ?? 0;

@@ -202,7 +202,7 @@ namespace SageFramework2.BL._100C_V10
             tiers.AutorisationLivraisonPartielle = dbObject.CT_LivrPartielle.GetValueOrDefault() == 1;
             // A null control mode falls back to 1, not 0, so a record with no value reads as
             // ModeControleEnCours 1 rather than the enum's zero member.
-            tiers.ModeControleEnCours = (ModeControleEnCours)dbObject.CT_ControlEnc.GetValueOrDefault(1);
+            tiers.ModeControleEnCours = (ModeControleEnCours)dbObject.CT_ControlEnc.GetValueOrDefault((short)1);
             tiers.PrioriteLivraison = dbObject.CT_PrioriteLivr.GetValueOrDefault();
             tiers.DelaiApprovisionnement = dbObject.CT_DelaiAppro.GetValueOrDefault();
             tiers.DelaiTransport = dbObject.CT_DelaiTransport.GetValueOrDefault();

@@ -352,7 +352,7 @@ namespace SageFramework2.BL._100C_V11
             dbObject.CT_Sommeil = ConvertBoolToShort(tiers.EstEnSommeil);
             // Undefined is written as 0, the same value the read side turns back into enum value
             // 0.
-            dbObject.CT_Langue = tiers.Langue == LangueSage.Aucune ? 0 : (short?)tiers.Langue;
+            dbObject.CT_Langue = tiers.Langue == LangueSage.Aucune ? (short?)0 : (short?)tiers.Langue;
             dbObject.CT_Telephone = tiers.Telephone.LimitText(21);
             dbObject.CT_Telecopie = tiers.Fax.LimitText(21);
             dbObject.CT_EMail = tiers.Email.LimitText(69);

@@ -283,25 +283,25 @@ namespace SageFramework2.BL._100C_V12_10
             {
                 case TypeTiers.Client:
                     {
-                        dbObject.CT_Type = 0;
+                        dbObject.CT_Type = (short)0;
                         break;
                     }
 
                 case TypeTiers.Fournisseur:
                     {
-                        dbObject.CT_Type = 1;
+                        dbObject.CT_Type = (short)1;
                         break;
                     }
 
                 case TypeTiers.Salarie:
                     {
-                        dbObject.CT_Type = 2;
+                        dbObject.CT_Type = (short)2;
                         break;
                     }
 
                 case TypeTiers.Autre:
                     {
-                        dbObject.CT_Type = 3;
+                        dbObject.CT_Type = (short)3;
                         break;
                     }
             }
@@ -313,7 +313,7 @@ namespace SageFramework2.BL._100C_V12_10
             {
                 case TypeTiers.Client:
                     {
-                        dbObject.CT_AnnulationCR = 1;
+                        dbObject.CT_AnnulationCR = (short)1;
                         break;
                     }
 
@@ -321,7 +321,7 @@ namespace SageFramework2.BL._100C_V12_10
                 case TypeTiers.Salarie:
                 case TypeTiers.Autre:
                     {
-                        dbObject.CT_AnnulationCR = 0;
+                        dbObject.CT_AnnulationCR = (short)0;
                         break;
                     }
             }

@@ -84,27 +84,27 @@ namespace SageFramework2.BL._100C_V2
     protected override F_COLLABORATEUR CreateAndInitializeNewDbInstanceForInsert()
     {
       F_COLLABORATEUR f_COLLABORATEUR = new F_COLLABORATEUR();
-      f_COLLABORATEUR.CO_Acheteur = new short?(0);
+      f_COLLABORATEUR.CO_Acheteur = new short?((short)0);
       f_COLLABORATEUR.CO_Adresse = string.Empty;
-      f_COLLABORATEUR.CO_Caissier = new short?(0);
-      f_COLLABORATEUR.CO_ChargeRecouvr = new short?(0);
+      f_COLLABORATEUR.CO_Caissier = new short?((short)0);
+      f_COLLABORATEUR.CO_ChargeRecouvr = new short?((short)0);
       f_COLLABORATEUR.CO_CodePostal = string.Empty;
       f_COLLABORATEUR.CO_CodeRegion = string.Empty;
       f_COLLABORATEUR.CO_Complement = string.Empty;
       f_COLLABORATEUR.CO_EMail = string.Empty;
-      f_COLLABORATEUR.CO_Financier = new short?(0);
+      f_COLLABORATEUR.CO_Financier = new short?((short)0);
       f_COLLABORATEUR.CO_Fonction = string.Empty;
       f_COLLABORATEUR.CO_Matricule = null;
       f_COLLABORATEUR.CO_Nom = null;
       f_COLLABORATEUR.CO_Pays = string.Empty;
       f_COLLABORATEUR.CO_Prenom = string.Empty;
-      f_COLLABORATEUR.CO_Receptionnaire = new short?(0);
+      f_COLLABORATEUR.CO_Receptionnaire = new short?((short)0);
       f_COLLABORATEUR.CO_Service = string.Empty;
       f_COLLABORATEUR.CO_Telecopie = string.Empty;
       f_COLLABORATEUR.CO_Telephone = string.Empty;
       f_COLLABORATEUR.CO_TelPortable = string.Empty;
-      f_COLLABORATEUR.CO_Transmission = new short?(0);
-      f_COLLABORATEUR.CO_Vendeur = new short?(0);
+      f_COLLABORATEUR.CO_Transmission = new short?((short)0);
+      f_COLLABORATEUR.CO_Vendeur = new short?((short)0);
       f_COLLABORATEUR.CO_Ville = string.Empty;
       f_COLLABORATEUR.PROT_No = new int?(0);
       f_COLLABORATEUR.cbCreateur = this.Createur;
@@ -164,7 +164,7 @@ namespace SageFramework2.BL._100C_V2
       date = dbObject.CO_DateCreation;
       collaborateur.DateCreation = !date.HasValue ? this.MinDateValue : date.GetValueOrDefault();
       // The row has no creating-user column, so this is always null after a read.
-      collaborateur.UtilisateurCreateur = null;
+      collaborateur.UtilisateurCreateur = (string)null;
       collaborateur.Skype = dbObject.CO_Skype ?? string.Empty;
       collaborateur.Facebook = dbObject.CO_Facebook ?? string.Empty;
       collaborateur.LinkedIn = dbObject.CO_LinkedIn ?? string.Empty;
@@ -189,7 +189,7 @@ namespace SageFramework2.BL._100C_V2
       dbObject.CO_Fonction = StringTool.LimitText(blObject.Fonction, 35);
       // An empty matricule is stored as null rather than an empty string. Reading it back
       // therefore gives null, not "".
-      dbObject.CO_Matricule = string.IsNullOrEmpty(blObject.Matricule) ? null : StringTool.LimitText(blObject.Matricule, 10);
+      dbObject.CO_Matricule = string.IsNullOrEmpty(blObject.Matricule) ? (string)null : StringTool.LimitText(blObject.Matricule, 10);
       dbObject.CO_Nom = StringTool.LimitText(blObject.Nom, 35);
       dbObject.CO_Pays = StringTool.LimitText(blObject.Pays, 35);
       dbObject.CO_Prenom = StringTool.LimitText(blObject.Prenom, 35);
@@ -224,7 +224,7 @@ namespace SageFramework2.BL._100C_V2
     /// </summary>
     public IEnumerable<Collaborateur> GetAll()
     {
-      return this.GetByCriteria(null, null, 0, 0);
+      return this.GetByCriteria((Criteria)null, (List<Order>)null, 0, 0);
     }
 
     /// <summary>
@@ -233,7 +233,7 @@ namespace SageFramework2.BL._100C_V2
     /// </summary>
     public Collaborateur GetById(int idCollaborateur)
     {
-      return this.GetByCriteria(new CriteriaComparison("Id", ComparisonOperator.Equals, idCollaborateur), null, 0, 0).FirstOrDefault<Collaborateur>();
+      return this.GetByCriteria((Criteria)new CriteriaComparison("Id", ComparisonOperator.Equals, (object)idCollaborateur), (List<Order>)null, 0, 0).FirstOrDefault<Collaborateur>();
     }
   }
 }

@@ -84,7 +84,7 @@ namespace SageFramework2.BL._100C_V2
       // The table has no creation date column, so every contact reads back with the sentinel
       // MinDateValue.
       contactTiers.DateCreation = this.MinDateValue;
-      contactTiers.UtilisateurCreateur = null;
+      contactTiers.UtilisateurCreateur = (string)null;
       contactTiers.Facebook = dbObject.CT_Facebook;
       contactTiers.Skype = dbObject.CT_Skype;
       contactTiers.LinkedIn = dbObject.CT_LinkedIn;

@@ -256,11 +256,11 @@ namespace SageFramework2.BL._100C_V2
             blObject.Donnee4 = dbObject.DO_Coord04;
             // Flags are stored as shorts; only 1 means true, so null or any other value reads as
             // false.
-            blObject.EstImprime = dbObject.DO_Imprim == 1;
-            blObject.EstTransfere = dbObject.DO_Transfere == 1;
-            blObject.EstCloture = dbObject.DO_Cloture == 1;
-            blObject.EstValide = dbObject.DO_Valide == 1;
-            blObject.EstReliquat = dbObject.DO_Reliquat == 1;
+            blObject.EstImprime = dbObject.DO_Imprim == (short)1;
+            blObject.EstTransfere = dbObject.DO_Transfere == (short)1;
+            blObject.EstCloture = dbObject.DO_Cloture == (short)1;
+            blObject.EstValide = dbObject.DO_Valide == (short)1;
+            blObject.EstReliquat = dbObject.DO_Reliquat == (short)1;
             // DO_Souche is zero-based in the table while IdSouche is one-based; for example a
             // stored 0 gives IdSouche 1, and a null souche also gives 1.
             blObject.IdSouche = (short)(dbObject.DO_Souche.GetValueOrDefault() + 1);

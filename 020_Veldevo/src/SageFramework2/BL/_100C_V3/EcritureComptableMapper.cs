@@ -96,7 +96,7 @@ namespace SageFramework2.BL._100C_V3
             ecriture.NumeroPiece = dbObject.EC_Piece;
             // Rebuilds the entry date from month start plus day: JM_Date 2024-03-01 with EC_Jour
             // 17 gives 2024-03-17. EC_Jour is read with Value, so a null day throws.
-            ecriture.DateEcriture = dbObject.JM_Date.AddDays( dbObject.EC_Jour.Value - 1 ) ;
+            ecriture.DateEcriture = dbObject.JM_Date.AddDays( (double)( dbObject.EC_Jour.Value - 1 ) );
             ecriture.DateSaisie = dbObject.EC_Date ?? MinDateValue;
             ecriture.DateEcheance = dbObject.EC_Echeance ?? MinDateValue;
             ecriture.NumeroFacture = dbObject.EC_RefPiece;

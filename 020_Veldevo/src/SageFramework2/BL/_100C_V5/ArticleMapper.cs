@@ -399,14 +399,14 @@ namespace SageFramework2.BL._100C_V5
 			article.EstEnPrixTTTC = dbObject.AR_PrixTTC.GetValueOrDefault() == 1;
 			// This is overwritten a few lines below by the user name resolved from cbCreationUser.
 			article.Createur = dbObject.cbCreateur;
-			article.DateModification = dbObject.cbModification.HasValue ? dbObject.cbModification.Value : ModificationMinDateValue;
+			article.DateModification = dbObject.cbModification.HasValue ? dbObject.cbModification.Value : (DateTime) ModificationMinDateValue;
 			article.InfosLibres = new ListInfoLibre();
 			// Every free field of the row is copied into a new list, so the article never shares
 			// the row's list.
 			dbObject.GetInfoLibres().ForEach(o => article.InfosLibres.Add(o));
 			MapFraisFixe(article, dbObject);
 			article.AutorisationModificationNomenclatureEnSaisie = dbObject.AR_SaisieVar.GetValueOrDefault() == 1;
-			article.DateCreation = dbObject.cbCreation.HasValue ? dbObject.cbCreation.GetValueOrDefault() : MinDateValue;
+			article.DateCreation = dbObject.cbCreation.HasValue ? dbObject.cbCreation.GetValueOrDefault() : (DateTime) MinDateValue;
 			article.Createur = GetNomUtilisateurByCbCreationUser(dbObject.cbCreationUser);
 			article.Substitut = dbObject.AR_Substitut;
 			article.CodeFiscal = dbObject.AR_CodeFiscal;
@@ -587,7 +587,7 @@ namespace SageFramework2.BL._100C_V5
 				// A range article with a first range set has its packaging forced to 0.
 				if (((ArticleGamme) article).IdGamme1 > 0)
 				{
-					fArticle.AR_Condition = 0;
+					fArticle.AR_Condition = (short)0;
 				}
 			}
 			if (article is ArticleStandard)
@@ -798,8 +798,8 @@ namespace SageFramework2.BL._100C_V5
             // business object carried.
             if ((fArticle.AR_Type != (short)TypeArticle.Gamme))
             {
-                fArticle.AR_Gamme1 = 0;
-                fArticle.AR_Gamme2 = 0;
+                fArticle.AR_Gamme1 = (short)0;
+                fArticle.AR_Gamme2 = (short)0;
             }
             if (!fArticle.AR_VteDebit.HasValue || (fArticle.AR_VteDebit < 0) || (fArticle.AR_VteDebit > 1))
 			{

@@ -83,7 +83,7 @@ namespace SageFramework2.BL._100C_V5
                 GuidUtilisateur = guidUtilisateur,
                 ItemId = HelperHolder.ArticleMapper.GetCbMarq(oldFArticle.Reference),
                 NomTable = "F_ARTICLE",
-                TypeOperation = TypeOperationTracking.Modification
+                TypeOperation = (short)TypeOperationTracking.Modification
             };
         }
 

@@ -197,7 +197,7 @@ namespace SageFramework2.BL._100C_V5
             // The ISO code is only filled for a non-zero currency found in the cached currency
             // dictionary; otherwise it stays unset.
             if (dbObject.N_Devise != null && dbObject.N_Devise.Value != 0) {
-                if (HelperHolder.ExistenceChecker.DicoDevise.TryGetValue(dbObject.N_Devise.Value, out Devise dev)) {
+                if (HelperHolder.ExistenceChecker.DicoDevise.TryGetValue((short)dbObject.N_Devise.Value, out Devise dev)) {
                     ecriture.CodeIsoDevise = dev.CodeIso;
                 }
             }

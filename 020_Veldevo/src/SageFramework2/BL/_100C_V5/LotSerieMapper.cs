@@ -122,7 +122,7 @@ namespace SageFramework2.BL._100C_V5
                 Complement = dbObject.LS_Complement,
                 DateFabrication = dbObject.LS_Fabrication ?? MinDateValue,
                 DatePeremption = dbObject.LS_Peremption ?? MinDateValue,
-                EstEpuise = dbObject.LS_LotEpuise.GetValueOrDefault() == 1,
+                EstEpuise = dbObject.LS_LotEpuise.GetValueOrDefault() == (short)1,
                 IdDepot = dbObject.DE_No,
                 NumLotSerie = dbObject.LS_NoSerie,
                 Quantite = dbObject.LS_Qte ?? 0,

@@ -98,7 +98,7 @@ namespace SageFramework2.BL._100C_V5
 				IdGamme1 = dbObject.AG_No1.GetValueOrDefault(),
 				IdGamme2 = dbObject.AG_No2.GetValueOrDefault(),
 				Operation = dbObject.NO_Operation ?? string.Empty,
-				IndexOrdre = dbObject.NO_Ordre.GetValueOrDefault(),
+				IndexOrdre = (int)dbObject.NO_Ordre.GetValueOrDefault(),
 				Quantite = dbObject.NO_Qte.GetValueOrDefault(),
 				refArticleComposant = dbObject.NO_RefDet ?? string.Empty,
 				RefArticleCompose = dbObject.AR_Ref ?? string.Empty,

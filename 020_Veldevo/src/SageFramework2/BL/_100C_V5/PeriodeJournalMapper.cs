@@ -131,9 +131,9 @@ namespace SageFramework2.BL._100C_V5
 				// PeriodeJournal default.
 				switch (dbObject.JM_Cloture.GetValueOrDefault())
 				{
-					case 0 : { journal.TypeCloture = TypeClotureJournal.NonCloture; break; }
-					case 1 : { journal.TypeCloture = TypeClotureJournal.Partiellement; break; }
-					case 2 : { journal.TypeCloture = TypeClotureJournal.Totalement; break; }
+					case (short)0 : { journal.TypeCloture = TypeClotureJournal.NonCloture; break; }
+					case (short)1 : { journal.TypeCloture = TypeClotureJournal.Partiellement; break; }
+					case (short)2 : { journal.TypeCloture = TypeClotureJournal.Totalement; break; }
 				}
 			}
 
@@ -149,9 +149,9 @@ namespace SageFramework2.BL._100C_V5
 			// conversion enum manuelle
 			switch (blObject.TypeCloture)
 			{
-				case TypeClotureJournal.NonCloture		: { dbObject.JM_Cloture = 0; break; }
-				case TypeClotureJournal.Partiellement	: { dbObject.JM_Cloture = 1; break; }
-				case TypeClotureJournal.Totalement	: { dbObject.JM_Cloture = 2; break; }
+				case TypeClotureJournal.NonCloture		: { dbObject.JM_Cloture = (short)0; break; }
+				case TypeClotureJournal.Partiellement	: { dbObject.JM_Cloture = (short)1; break; }
+				case TypeClotureJournal.Totalement	: { dbObject.JM_Cloture = (short)2; break; }
 			}
 		}
 	}

@@ -173,8 +173,8 @@ namespace SageFramework2.BL._100C_V5
         {
             return new List<IUserNameReader>()
             {
-                HelperHolder.UserGescomMapper,
-                HelperHolder.UserComptaMapper
+                (IUserNameReader)HelperHolder.UserGescomMapper,
+                (IUserNameReader)HelperHolder.UserComptaMapper
             };
         }
 

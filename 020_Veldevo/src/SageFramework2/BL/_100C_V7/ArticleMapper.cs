@@ -321,8 +321,8 @@ namespace SageFramework2.BL._100C_V7
             {
                 article = new ArticleGamme
                           {
-                              IdGamme1 = dbObject.AR_Gamme1.GetValueOrDefault(),
-                              IdGamme2 = dbObject.AR_Gamme2.GetValueOrDefault()
+                              IdGamme1 = (int)dbObject.AR_Gamme1.GetValueOrDefault(),
+                              IdGamme2 = (int)dbObject.AR_Gamme2.GetValueOrDefault()
                           };
             }
             else
@@ -337,13 +337,13 @@ namespace SageFramework2.BL._100C_V7
             article.Coefficient = dbObject.AR_Coef.GetValueOrDefault();
             // The flags read as true only when the column holds exactly 1. Null or any other
             // number reads as false.
-            article.Contremarque = dbObject.AR_Contremarque.HasValue && dbObject.AR_Contremarque == 1;
-            article.DelaiLivraison = dbObject.AR_Delai.GetValueOrDefault();
-            article.EstEnSommeil = dbObject.AR_Sommeil.HasValue && dbObject.AR_Sommeil == 1;
-            article.FacturationForfait = dbObject.AR_FactForfait.HasValue && dbObject.AR_FactForfait == 1;
-            article.FacturationPoids = dbObject.AR_FactPoids.HasValue && dbObject.AR_FactPoids == 1;
-            article.Garantie = dbObject.AR_Garantie.GetValueOrDefault();
-            article.HorsStatistique = dbObject.AR_HorsStat.HasValue && dbObject.AR_HorsStat == 1;
+            article.Contremarque = dbObject.AR_Contremarque.HasValue && (int?)dbObject.AR_Contremarque == 1;
+            article.DelaiLivraison = (int)dbObject.AR_Delai.GetValueOrDefault();
+            article.EstEnSommeil = dbObject.AR_Sommeil.HasValue && (int?)dbObject.AR_Sommeil == 1;
+            article.FacturationForfait = dbObject.AR_FactForfait.HasValue && (int?)dbObject.AR_FactForfait == 1;
+            article.FacturationPoids = dbObject.AR_FactPoids.HasValue && (int?)dbObject.AR_FactPoids == 1;
+            article.Garantie = (int)dbObject.AR_Garantie.GetValueOrDefault();
+            article.HorsStatistique = dbObject.AR_HorsStat.HasValue && (int?)dbObject.AR_HorsStat == 1;
             article.IdCatalogue1 = (short)dbObject.CL_No1.GetValueOrDefault();
             article.IdCatalogue2 = (short)dbObject.CL_No2.GetValueOrDefault();
             article.IdCatalogue3 = (short)dbObject.CL_No3.GetValueOrDefault();
@@ -352,24 +352,24 @@ namespace SageFramework2.BL._100C_V7
             article.Intitule = dbObject.AR_Design;
             article.Langue1 = dbObject.AR_Langue1;
             article.Langue2 = dbObject.AR_Langue2;
-            article.NonImpression = dbObject.AR_NotImp.HasValue && dbObject.AR_NotImp == 1;
+            article.NonImpression = dbObject.AR_NotImp.HasValue && (int?)dbObject.AR_NotImp == 1;
             article.Photo = dbObject.AR_Photo;
             article.PoidsBrut = dbObject.AR_PoidsBrut.GetValueOrDefault();
             article.PoidsNet = dbObject.AR_PoidsNet.GetValueOrDefault();
             article.PrixAchat = dbObject.AR_PrixAch.GetValueOrDefault();
             article.PrixVente = dbObject.AR_PrixVen.GetValueOrDefault();
-            article.Publie = dbObject.AR_Publie.HasValue && dbObject.AR_Publie == 1;
+            article.Publie = dbObject.AR_Publie.HasValue && (int?)dbObject.AR_Publie == 1;
             article.Statistique1 = dbObject.AR_Stat01;
             article.Statistique2 = dbObject.AR_Stat02;
             article.Statistique3 = dbObject.AR_Stat03;
             article.Statistique4 = dbObject.AR_Stat04;
             article.Statistique5 = dbObject.AR_Stat05;
-            article.Transfere = dbObject.AR_Transfere.HasValue && dbObject.AR_Transfere == 1;
+            article.Transfere = dbObject.AR_Transfere.HasValue && (int?)dbObject.AR_Transfere == 1;
             article.TypeEscompte = (TypeEscompte)(int)dbObject.AR_Escompte.GetValueOrDefault();
             article.TypeNomenclature = (TypeNomenclature)(int)dbObject.AR_Nomencl.GetValueOrDefault();
             article.TypeSuiviStock = (TypeSuiviStock)(int)dbObject.AR_SuiviStock.GetValueOrDefault();
             article.UnitePoids = (UnitePoids)(int)dbObject.AR_UnitePoids.GetValueOrDefault();
-            article.VenteAuDebit = dbObject.AR_VteDebit.HasValue && dbObject.AR_VteDebit == 1;
+            article.VenteAuDebit = dbObject.AR_VteDebit.HasValue && (int?)dbObject.AR_VteDebit == 1;
             article.PrixUnitaireNet = dbObject.AR_PUNet.GetValueOrDefault();
             article.EstEnPrixTTTC = dbObject.AR_PrixTTC.GetValueOrDefault() == 1;
             article.Createur = dbObject.cbCreateur;
@@ -495,7 +495,7 @@ namespace SageFramework2.BL._100C_V7
             switch (blObject)
             {
                 case ArticleStandard objectStandard:
-                    dbObject.AR_Condition = objectStandard.IdConditionnement;
+                    dbObject.AR_Condition = (short)objectStandard.IdConditionnement;
                     break;
                 case ArticleGamme objectGamme:
                     dbObject.AR_Gamme1 = (short)objectGamme.IdGamme1;
@@ -566,7 +566,7 @@ namespace SageFramework2.BL._100C_V7
                 // ArticleStandard in the switch seen in MapToDbObject.
                 if (articleGamme.IdGamme1 > 0)
                 {
-                    fArticle.AR_Condition = 0; //Indiférent pour une gamme
+                    fArticle.AR_Condition = (short)0; //Indiférent pour une gamme
                 }
             }
 
@@ -787,19 +787,19 @@ namespace SageFramework2.BL._100C_V7
 
             if (fArticle.AR_HorsStat == null || fArticle.AR_HorsStat < 0 || fArticle.AR_HorsStat > 1)
             {
-                fArticle.AR_HorsStat = 0;
+                fArticle.AR_HorsStat = (short)0;
             }
 
             // An out-of-range nature is replaced by 2 and not by 0. A null nature fails both
             // comparisons and stays null.
             if (fArticle.AR_Nature < 0 || fArticle.AR_Nature > 3)
             {
-                fArticle.AR_Nature = 2;
+                fArticle.AR_Nature = (short)2;
             }
 
             if (fArticle.AR_Prevision == null || fArticle.AR_Prevision < 0 || fArticle.AR_Prevision > 1)
             {
-                fArticle.AR_Prevision = 0;
+                fArticle.AR_Prevision = (short)0;
             }
 
             if (fArticle.AR_PrixVen == null || fArticle.AR_PrixVen < 0)
@@ -809,14 +809,14 @@ namespace SageFramework2.BL._100C_V7
 
             if (fArticle.AR_Fictif == null || fArticle.AR_Fictif < 0 || fArticle.AR_Fictif > 1)
             {
-                fArticle.AR_Fictif = 0;
+                fArticle.AR_Fictif = (short)0;
             }
 
             // Range columns are cleared for every type except Gamme, including a null AR_Type.
             if (fArticle.AR_Type != (short)TypeArticle.Gamme)
             {
-                fArticle.AR_Gamme1 = 0;
-                fArticle.AR_Gamme2 = 0;
+                fArticle.AR_Gamme1 = (short)0;
+                fArticle.AR_Gamme2 = (short)0;
             }
 
             if (fArticle.AR_VteDebit == null || fArticle.AR_VteDebit < 0 || fArticle.AR_VteDebit > 1)

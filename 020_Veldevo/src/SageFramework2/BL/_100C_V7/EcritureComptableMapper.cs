@@ -70,7 +70,7 @@ namespace SageFramework2.BL._100C_V7
                 EC_No = 0,
                 EC_NoLink = new int?(0),
                 JM_Date = MinDateValue,
-                EC_Jour = new short?(0),
+                EC_Jour = new short?((short)0),
                 EC_Date = new DateTime?(MinDateValue),
                 EC_Piece = string.Empty,
                 EC_RefPiece = string.Empty,
@@ -79,44 +79,44 @@ namespace SageFramework2.BL._100C_V7
                 CG_NumCont = null,
                 CT_Num = null,
                 EC_Intitule = string.Empty,
-                N_Reglement = new short?(0),
+                N_Reglement = new short?((short)0),
                 EC_Echeance = new DateTime?(MinDateValue),
                 EC_Parite = new Decimal?(0M),
                 EC_Quantite = new Decimal?(0M),
-                N_Devise = new short?(0),
-                EC_Sens = new short?(0),
+                N_Devise = new short?((short)0),
+                EC_Sens = new short?((short)0),
                 EC_Montant = new Decimal?(0M),
-                EC_Lettre = new short?(0),
+                EC_Lettre = new short?((short)0),
                 EC_Lettrage = string.Empty,
-                EC_Point = new short?(0),
+                EC_Point = new short?((short)0),
                 EC_Pointage = string.Empty,
-                EC_Impression = new short?(0),
-                EC_Cloture = new short?(0),
-                EC_CType = new short?(0),
-                EC_Rappel = new short?(0),
+                EC_Impression = new short?((short)0),
+                EC_Cloture = new short?((short)0),
+                EC_CType = new short?((short)0),
+                EC_Rappel = new short?((short)0),
                 CT_NumCont = null,
-                EC_LettreQ = new short?(0),
+                EC_LettreQ = new short?((short)0),
                 EC_LettrageQ = string.Empty,
-                EC_ANType = new short?(0),
-                EC_RType = new short?(0),
+                EC_ANType = new short?((short)0),
+                EC_RType = new short?((short)0),
                 EC_Devise = new Decimal?(0M),
-                EC_Remise = new short?(0),
-                EC_ExportExpert = new short?(0),
+                EC_Remise = new short?((short)0),
+                EC_ExportExpert = new short?((short)0),
                 TA_Code = null,
-                EC_Norme = new short?(0),
-                TA_Provenance = new short?(0),
-                EC_PenalType = new short?(0),
+                EC_Norme = new short?((short)0),
+                TA_Provenance = new short?((short)0),
+                EC_PenalType = new short?((short)0),
                 EC_DatePenal = new DateTime?(MinDateValue),
                 EC_DateRelance = new DateTime?(MinDateValue),
                 EC_DateRappro = new DateTime?(MinDateValue),
                 EC_Reference = string.Empty,
-                EC_StatusRegle = new short?(0),
+                EC_StatusRegle = new short?((short)0),
                 EC_MontantRegle = new Decimal?(0M),
                 EC_DateRegle = new DateTime?(MinDateValue),
                 EC_RIB = new int?(0),
                 EC_DateOp = new DateTime?(MinDateValue),
                 EC_NoCloture = new int?(0),
-                EC_ExportRappro = new short?(0),
+                EC_ExportRappro = new short?((short)0),
                 EC_FactureGUID = new Guid?(),
                 cbCreateur = this.Createur,
                 cbHashDate = new DateTime?(MinDateValue),
@@ -124,7 +124,7 @@ namespace SageFramework2.BL._100C_V7
                 cbCreationUser = new Guid?(),
                 cbCreation = new DateTime?(DateTime.Now),
                 cbHashOrder = new int?(0),
-                cbHashVersion = new short?(1)
+                cbHashVersion = new short?((short)1)
             };
         }
 
@@ -152,7 +152,7 @@ namespace SageFramework2.BL._100C_V7
             // The row stores an entry date as month start plus a 1-based day: JM_Date 2024-03-01
             // with EC_Jour 15 gives March 15. EC_Jour must have a value here, or reading it
             // throws.
-            ecriture.DateEcriture = dbObject.JM_Date.AddDays(dbObject.EC_Jour.Value - 1);
+            ecriture.DateEcriture = dbObject.JM_Date.AddDays((double)(dbObject.EC_Jour.Value - (short)1));
             DateTime? ecDate = dbObject.EC_Date;
             ecriture.DateSaisie = ecDate.HasValue ? ecDate.GetValueOrDefault() : MinDateValue;
             ecDate = dbObject.EC_Echeance;
@@ -178,7 +178,7 @@ namespace SageFramework2.BL._100C_V7
             // flag counts as lettered.
             ecriture.EstCloturee = dbObject.EC_Cloture.GetValueOrDefault() == 1;
             ecriture.InfosLibres = new ListInfoLibre();
-            dbObject.GetInfoLibres().ForEach(o => ecriture.InfosLibres.Add(o));
+            dbObject.GetInfoLibres().ForEach((Action<Veldevo.SageFramework.DataModel.InfoLibre>)(o => ((List<Veldevo.SageFramework.DataModel.InfoLibre>)ecriture.InfosLibres).Add(o)));
             ecriture.GuidFichierPdf = dbObject.EC_FactureFile;
             ecriture.Createur = dbObject.cbCreateur;
             DateTime? cbModification = dbObject.cbModification;
@@ -230,7 +230,7 @@ namespace SageFramework2.BL._100C_V7
             dbObject.EC_Quantite = new Decimal?(blObject.Quantite);
             // A null, empty or whitespace-only tax code is stored as null rather than as blank
             // text.
-            dbObject.TA_Code = blObject.CodeTaxe == null || !(blObject.CodeTaxe.Trim() != string.Empty) ? null : blObject.CodeTaxe;
+            dbObject.TA_Code = blObject.CodeTaxe == null || !(blObject.CodeTaxe.Trim() != string.Empty) ? (string) null : blObject.CodeTaxe;
             // Tax origin is only written when a tax code is present; the lookup throws if the code
             // does not exist. The stored value is the business enum shifted by one, so enum 0 is
             // stored as 1.

@@ -37,11 +37,11 @@ namespace SageFramework2.Dal.I7_70
             
             // DBNull becomes null here; a stored zero stays 0, so null and zero remain distinct
             // quantities.
-            retval.AE_QteSto = (decimal?)(dataRow["AE_QteSto"]==DBNull.Value? null : dataRow["AE_QteSto"]);
-            retval.AE_QtePrepa = (decimal?)(dataRow["AE_QtePrepa"]==DBNull.Value? null : dataRow["AE_QtePrepa"]);
-            retval.AE_QteAControler = (decimal?)(dataRow["AE_QteAControler"]==DBNull.Value? null : dataRow["AE_QteAControler"]);
-            retval.cbCreateur = (string)(dataRow["cbCreateur"]==DBNull.Value? null : dataRow["cbCreateur"]);
-            retval.cbModification = (DateTime?)(dataRow["cbModification"]==DBNull.Value? null : dataRow["cbModification"]);
+            retval.AE_QteSto = (decimal?)(dataRow["AE_QteSto"]==DBNull.Value? (decimal?) null : dataRow["AE_QteSto"]);
+            retval.AE_QtePrepa = (decimal?)(dataRow["AE_QtePrepa"]==DBNull.Value? (decimal?) null : dataRow["AE_QtePrepa"]);
+            retval.AE_QteAControler = (decimal?)(dataRow["AE_QteAControler"]==DBNull.Value? (decimal?) null : dataRow["AE_QteAControler"]);
+            retval.cbCreateur = (string)(dataRow["cbCreateur"]==DBNull.Value? (string) null : dataRow["cbCreateur"]);
+            retval.cbModification = (DateTime?)(dataRow["cbModification"]==DBNull.Value? (DateTime?) null : dataRow["cbModification"]);
             
             retval.IsInitializing = false;
             return retval;

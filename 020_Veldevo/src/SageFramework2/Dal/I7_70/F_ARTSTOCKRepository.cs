@@ -36,25 +36,25 @@ namespace SageFramework2.Dal.I7_70
             
             // Every other column maps DBNull to null, so an unset value stays distinct from a
             // stored zero.
-            retval.AS_QteMini = (decimal?)(dataRow["AS_QteMini"]==DBNull.Value? null : dataRow["AS_QteMini"]);
-            retval.AS_QteMaxi = (decimal?)(dataRow["AS_QteMaxi"]==DBNull.Value? null : dataRow["AS_QteMaxi"]);
-            retval.AS_MontSto = (decimal?)(dataRow["AS_MontSto"]==DBNull.Value? null : dataRow["AS_MontSto"]);
-            retval.AS_QteSto = (decimal?)(dataRow["AS_QteSto"]==DBNull.Value? null : dataRow["AS_QteSto"]);
-            retval.AS_QteRes = (decimal?)(dataRow["AS_QteRes"]==DBNull.Value? null : dataRow["AS_QteRes"]);
-            retval.AS_QteCom = (decimal?)(dataRow["AS_QteCom"]==DBNull.Value? null : dataRow["AS_QteCom"]);
+            retval.AS_QteMini = (decimal?)(dataRow["AS_QteMini"]==DBNull.Value? (decimal?) null : dataRow["AS_QteMini"]);
+            retval.AS_QteMaxi = (decimal?)(dataRow["AS_QteMaxi"]==DBNull.Value? (decimal?) null : dataRow["AS_QteMaxi"]);
+            retval.AS_MontSto = (decimal?)(dataRow["AS_MontSto"]==DBNull.Value? (decimal?) null : dataRow["AS_MontSto"]);
+            retval.AS_QteSto = (decimal?)(dataRow["AS_QteSto"]==DBNull.Value? (decimal?) null : dataRow["AS_QteSto"]);
+            retval.AS_QteRes = (decimal?)(dataRow["AS_QteRes"]==DBNull.Value? (decimal?) null : dataRow["AS_QteRes"]);
+            retval.AS_QteCom = (decimal?)(dataRow["AS_QteCom"]==DBNull.Value? (decimal?) null : dataRow["AS_QteCom"]);
             // The unboxing cast needs the stored type to match exactly: a smallint column unboxes
             // to short, and any other integer type throws.
-            retval.AS_Principal = (short?)(dataRow["AS_Principal"]==DBNull.Value? null : dataRow["AS_Principal"]);
-            retval.AS_QteResCM = (decimal?)(dataRow["AS_QteResCM"]==DBNull.Value? null : dataRow["AS_QteResCM"]);
-            retval.AS_QteComCM = (decimal?)(dataRow["AS_QteComCM"]==DBNull.Value? null : dataRow["AS_QteComCM"]);
-            retval.AS_QtePrepa = (decimal?)(dataRow["AS_QtePrepa"]==DBNull.Value? null : dataRow["AS_QtePrepa"]);
+            retval.AS_Principal = (short?)(dataRow["AS_Principal"]==DBNull.Value? (short?) null : dataRow["AS_Principal"]);
+            retval.AS_QteResCM = (decimal?)(dataRow["AS_QteResCM"]==DBNull.Value? (decimal?) null : dataRow["AS_QteResCM"]);
+            retval.AS_QteComCM = (decimal?)(dataRow["AS_QteComCM"]==DBNull.Value? (decimal?) null : dataRow["AS_QteComCM"]);
+            retval.AS_QtePrepa = (decimal?)(dataRow["AS_QtePrepa"]==DBNull.Value? (decimal?) null : dataRow["AS_QtePrepa"]);
             // DP_NoPrincipal and DP_NoControle are nullable, unlike DE_No, so a stock line may
             // lack either location.
-            retval.DP_NoPrincipal = (int?)(dataRow["DP_NoPrincipal"]==DBNull.Value? null : dataRow["DP_NoPrincipal"]);
-            retval.DP_NoControle = (int?)(dataRow["DP_NoControle"]==DBNull.Value? null : dataRow["DP_NoControle"]);
-            retval.AS_QteAControler = (decimal?)(dataRow["AS_QteAControler"]==DBNull.Value? null : dataRow["AS_QteAControler"]);
-            retval.cbCreateur = (string)(dataRow["cbCreateur"]==DBNull.Value? null : dataRow["cbCreateur"]);
-            retval.cbModification = (DateTime?)(dataRow["cbModification"]==DBNull.Value? null : dataRow["cbModification"]);
+            retval.DP_NoPrincipal = (int?)(dataRow["DP_NoPrincipal"]==DBNull.Value? (int?) null : dataRow["DP_NoPrincipal"]);
+            retval.DP_NoControle = (int?)(dataRow["DP_NoControle"]==DBNull.Value? (int?) null : dataRow["DP_NoControle"]);
+            retval.AS_QteAControler = (decimal?)(dataRow["AS_QteAControler"]==DBNull.Value? (decimal?) null : dataRow["AS_QteAControler"]);
+            retval.cbCreateur = (string)(dataRow["cbCreateur"]==DBNull.Value? (string) null : dataRow["cbCreateur"]);
+            retval.cbModification = (DateTime?)(dataRow["cbModification"]==DBNull.Value? (DateTime?) null : dataRow["cbModification"]);
             
             retval.IsInitializing = false;
             return retval;

@@ -39,7 +39,7 @@ namespace SageFramework2.Dal.I7_70
             // exactly. A smallint column must arrive as short, not int, or the cast throws even
             // when the value is not null.
             F_COLLABORATEUR tempF_COLLABORATEUR = new F_COLLABORATEUR {IsInitializing = true, 
-                CO_No = (dataRow["CO_No"] == DBNull.Value ? null : (int?)dataRow["CO_No"]), 
+                CO_No = (dataRow["CO_No"] == DBNull.Value ? (int?)null : (int?)dataRow["CO_No"]), 
                 CO_Nom = dataRow["CO_Nom"] != DBNull.Value ? (string)dataRow["CO_Nom"] : null, 
                 CO_Prenom = dataRow["CO_Prenom"] != DBNull.Value ? (string)dataRow["CO_Prenom"] : null, 
                 CO_Fonction = dataRow["CO_Fonction"] != DBNull.Value ? (string)dataRow["CO_Fonction"] : null, 
@@ -50,22 +50,22 @@ namespace SageFramework2.Dal.I7_70
                 CO_CodeRegion = dataRow["CO_CodeRegion"] != DBNull.Value ? (string)dataRow["CO_CodeRegion"] : null, 
                 CO_Pays = dataRow["CO_Pays"] != DBNull.Value ? (string)dataRow["CO_Pays"] : null, 
                 CO_Service = dataRow["CO_Service"] != DBNull.Value ? (string)dataRow["CO_Service"] : null, 
-                CO_Vendeur = (dataRow["CO_Vendeur"] == DBNull.Value ? null : (short?)dataRow["CO_Vendeur"]), 
-                CO_Caissier = (dataRow["CO_Caissier"] == DBNull.Value ? null : (short?)dataRow["CO_Caissier"]), 
-                CO_DateCreation = (dataRow["CO_DateCreation"] == DBNull.Value ? null : (DateTime?)dataRow["CO_DateCreation"]), 
-                CO_Acheteur = (dataRow["CO_Acheteur"] == DBNull.Value ? null : (short?)dataRow["CO_Acheteur"]), 
+                CO_Vendeur = (dataRow["CO_Vendeur"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Vendeur"]), 
+                CO_Caissier = (dataRow["CO_Caissier"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Caissier"]), 
+                CO_DateCreation = (dataRow["CO_DateCreation"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["CO_DateCreation"]), 
+                CO_Acheteur = (dataRow["CO_Acheteur"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Acheteur"]), 
                 CO_Telephone = dataRow["CO_Telephone"] != DBNull.Value ? (string)dataRow["CO_Telephone"] : null, 
                 CO_Telecopie = dataRow["CO_Telecopie"] != DBNull.Value ? (string)dataRow["CO_Telecopie"] : null, 
                 CO_EMail = dataRow["CO_EMail"] != DBNull.Value ? (string)dataRow["CO_EMail"] : null, 
-                CO_Receptionnaire = (dataRow["CO_Receptionnaire"] == DBNull.Value ? null : (short?)dataRow["CO_Receptionnaire"]), 
-                PROT_No = (dataRow["PROT_No"] == DBNull.Value ? null : (int?)dataRow["PROT_No"]), 
+                CO_Receptionnaire = (dataRow["CO_Receptionnaire"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Receptionnaire"]), 
+                PROT_No = (dataRow["PROT_No"] == DBNull.Value ? (int?)null : (int?)dataRow["PROT_No"]), 
                 CO_TelPortable = dataRow["CO_TelPortable"] != DBNull.Value ? (string)dataRow["CO_TelPortable"] : null, 
-                CO_ChargeRecouvr = (dataRow["CO_ChargeRecouvr"] == DBNull.Value ? null : (short?)dataRow["CO_ChargeRecouvr"]), 
+                CO_ChargeRecouvr = (dataRow["CO_ChargeRecouvr"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_ChargeRecouvr"]), 
                 CO_Matricule = dataRow["CO_Matricule"] != DBNull.Value ? (string)dataRow["CO_Matricule"] : null, 
-                CO_Financier = (dataRow["CO_Financier"] == DBNull.Value ? null : (short?)dataRow["CO_Financier"]), 
-                CO_Transmission = (dataRow["CO_Transmission"] == DBNull.Value ? null : (short?)dataRow["CO_Transmission"]), 
+                CO_Financier = (dataRow["CO_Financier"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Financier"]), 
+                CO_Transmission = (dataRow["CO_Transmission"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Transmission"]), 
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null, 
-                cbModification = (dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]) };
+                cbModification = (dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"]) };
             // Cleared only once every column has been assigned. Any property set after this point
             // counts as a real change, not as loading.
             tempF_COLLABORATEUR.IsInitializing = false;

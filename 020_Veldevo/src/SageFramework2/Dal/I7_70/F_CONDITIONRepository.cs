@@ -31,14 +31,14 @@ namespace SageFramework2.Dal.I7_70
             {
                 IsInitializing = true,
                 AR_Ref = (string) dataRow["AR_Ref"],
-                CO_No = (dataRow["CO_No"] == System.DBNull.Value) ? null : (int?) dataRow["CO_No"],
+                CO_No = (dataRow["CO_No"] == System.DBNull.Value) ? (int?) null : (int?) dataRow["CO_No"],
                 EC_Enumere = (dataRow["EC_Enumere"] != System.DBNull.Value) ? (string) dataRow["EC_Enumere"] : null,
-                EC_Quantite = (dataRow["EC_Quantite"] == System.DBNull.Value) ? null : (decimal?) dataRow["EC_Quantite"],
+                EC_Quantite = (dataRow["EC_Quantite"] == System.DBNull.Value) ? (decimal?) null : (decimal?) dataRow["EC_Quantite"],
                 CO_Ref = (dataRow["CO_Ref"] != System.DBNull.Value) ? (string) dataRow["CO_Ref"] : null,
                 CO_CodeBarre = (dataRow["CO_CodeBarre"] != System.DBNull.Value) ? (string) dataRow["CO_CodeBarre"] : null,
-                CO_Principal = (dataRow["CO_Principal"] == System.DBNull.Value) ? null : (short?) dataRow["CO_Principal"],
+                CO_Principal = (dataRow["CO_Principal"] == System.DBNull.Value) ? (short?) null : (short?) dataRow["CO_Principal"],
                 cbCreateur = (dataRow["cbCreateur"] != System.DBNull.Value) ? (string) dataRow["cbCreateur"] : null,
-                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? null : (System.DateTime?) dataRow["cbModification"]
+                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?) null : (System.DateTime?) dataRow["cbModification"]
             };
             item.IsInitializing = false;
 

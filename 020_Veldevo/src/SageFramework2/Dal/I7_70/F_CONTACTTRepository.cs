@@ -32,17 +32,17 @@ namespace SageFramework2.Dal.I7_70
                 CT_Num = (string) dataRow["CT_Num"],
                 CT_Nom = (dataRow["CT_Nom"] != System.DBNull.Value) ? (string) dataRow["CT_Nom"] : null,
                 CT_Prenom = (dataRow["CT_Prenom"] != System.DBNull.Value) ? (string) dataRow["CT_Prenom"] : null,
-                N_Service = (dataRow["N_Service"] == System.DBNull.Value) ? null : (short?) dataRow["N_Service"],
+                N_Service = (dataRow["N_Service"] == System.DBNull.Value) ? (short?) null : (short?) dataRow["N_Service"],
                 CT_Fonction = (dataRow["CT_Fonction"] != System.DBNull.Value) ? (string) dataRow["CT_Fonction"] : null,
                 CT_Telephone = (dataRow["CT_Telephone"] != System.DBNull.Value) ? (string) dataRow["CT_Telephone"] : null,
                 CT_TelPortable = (dataRow["CT_TelPortable"] != System.DBNull.Value) ? (string) dataRow["CT_TelPortable"] : null,
                 CT_Telecopie = (dataRow["CT_Telecopie"] != System.DBNull.Value) ? (string) dataRow["CT_Telecopie"] : null,
                 CT_EMail = (dataRow["CT_EMail"] != System.DBNull.Value) ? (string) dataRow["CT_EMail"] : null,
-                CT_Civilite = (dataRow["CT_Civilite"] == System.DBNull.Value) ? null : (short?) dataRow["CT_Civilite"],
-                N_Contact = (dataRow["N_Contact"] == System.DBNull.Value) ? null : (short?) dataRow["N_Contact"],
-                CT_No = (dataRow["CT_No"] == System.DBNull.Value) ? null : (int?) dataRow["CT_No"],
+                CT_Civilite = (dataRow["CT_Civilite"] == System.DBNull.Value) ? (short?) null : (short?) dataRow["CT_Civilite"],
+                N_Contact = (dataRow["N_Contact"] == System.DBNull.Value) ? (short?) null : (short?) dataRow["N_Contact"],
+                CT_No = (dataRow["CT_No"] == System.DBNull.Value) ? (int?) null : (int?) dataRow["CT_No"],
                 cbCreateur = (dataRow["cbCreateur"] != System.DBNull.Value) ? (string) dataRow["cbCreateur"] : null,
-                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? null : (System.DateTime?) dataRow["cbModification"]
+                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?) null : (System.DateTime?) dataRow["cbModification"]
             };
             item.IsInitializing = false;
 

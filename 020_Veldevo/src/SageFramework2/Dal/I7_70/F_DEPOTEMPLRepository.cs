@@ -30,13 +30,13 @@ namespace SageFramework2.Dal.I7_70
             {
                 IsInitializing = true,
                 DE_No = (int) dataRow["DE_No"],
-                DP_No = (dataRow["DP_No"] == System.DBNull.Value) ? null : (int?) dataRow["DP_No"],
+                DP_No = (dataRow["DP_No"] == System.DBNull.Value) ? (int?) null : (int?) dataRow["DP_No"],
                 DP_Code = (dataRow["DP_Code"] != System.DBNull.Value) ? (string) dataRow["DP_Code"] : null,
                 DP_Intitule = (dataRow["DP_Intitule"] != System.DBNull.Value) ? (string) dataRow["DP_Intitule"] : null,
-                DP_Zone = (dataRow["DP_Zone"] == System.DBNull.Value) ? null : (short?) dataRow["DP_Zone"],
-                DP_Type = (dataRow["DP_Type"] == System.DBNull.Value) ? null : (short?) dataRow["DP_Type"],
+                DP_Zone = (dataRow["DP_Zone"] == System.DBNull.Value) ? (short?) null : (short?) dataRow["DP_Zone"],
+                DP_Type = (dataRow["DP_Type"] == System.DBNull.Value) ? (short?) null : (short?) dataRow["DP_Type"],
                 cbCreateur = (dataRow["cbCreateur"] != System.DBNull.Value) ? (string) dataRow["cbCreateur"] : null,
-                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? null : (System.DateTime?) dataRow["cbModification"]
+                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?) null : (System.DateTime?) dataRow["cbModification"]
             };
             item.IsInitializing = false;
 

@@ -29,26 +29,26 @@ namespace SageFramework2.Dal.I7_70
             F_DEPOT item = new F_DEPOT()
             {
                 IsInitializing = true,
-                DE_No = (dataRow["DE_No"] == System.DBNull.Value) ? null : (int?) dataRow["DE_No"],
+                DE_No = (dataRow["DE_No"] == System.DBNull.Value) ? (int?) null : (int?) dataRow["DE_No"],
                 DE_Intitule = (string) dataRow["DE_Intitule"],
                 DE_Adresse = (dataRow["DE_Adresse"] != System.DBNull.Value) ? (string) dataRow["DE_Adresse"] : null,
                 DE_Complement = (dataRow["DE_Complement"] != System.DBNull.Value) ? (string) dataRow["DE_Complement"] : null,
                 DE_CodePostal = (dataRow["DE_CodePostal"] != System.DBNull.Value) ? (string) dataRow["DE_CodePostal"] : null,
                 DE_Ville = (dataRow["DE_Ville"] != System.DBNull.Value) ? (string) dataRow["DE_Ville"] : null,
                 DE_Contact = (dataRow["DE_Contact"] != System.DBNull.Value) ? (string) dataRow["DE_Contact"] : null,
-                DE_Principal = (dataRow["DE_Principal"] == System.DBNull.Value) ? null : (short?) dataRow["DE_Principal"],
-                DE_CatCompta = (dataRow["DE_CatCompta"] == System.DBNull.Value) ? null : (short?) dataRow["DE_CatCompta"],
+                DE_Principal = (dataRow["DE_Principal"] == System.DBNull.Value) ? (short?) null : (short?) dataRow["DE_Principal"],
+                DE_CatCompta = (dataRow["DE_CatCompta"] == System.DBNull.Value) ? (short?) null : (short?) dataRow["DE_CatCompta"],
                 DE_Region = (dataRow["DE_Region"] != System.DBNull.Value) ? (string) dataRow["DE_Region"] : null,
                 DE_Pays = (dataRow["DE_Pays"] != System.DBNull.Value) ? (string) dataRow["DE_Pays"] : null,
                 DE_EMail = (dataRow["DE_EMail"] != System.DBNull.Value) ? (string) dataRow["DE_EMail"] : null,
                 DE_Code = (dataRow["DE_Code"] != System.DBNull.Value) ? (string) dataRow["DE_Code"] : null,
                 DE_Telephone = (dataRow["DE_Telephone"] != System.DBNull.Value) ? (string) dataRow["DE_Telephone"] : null,
                 DE_Telecopie = (dataRow["DE_Telecopie"] != System.DBNull.Value) ? (string) dataRow["DE_Telecopie"] : null,
-                DE_Replication = (dataRow["DE_Replication"] == System.DBNull.Value) ? null : (int?) dataRow["DE_Replication"],
-                DP_NoDefaut = (dataRow["DP_NoDefaut"] == System.DBNull.Value) ? null : (int?) dataRow["DP_NoDefaut"],
-                DE_Exclure = (dataRow["DE_Exclure"] == System.DBNull.Value) ? null : (short?) dataRow["DE_Exclure"],
+                DE_Replication = (dataRow["DE_Replication"] == System.DBNull.Value) ? (int?) null : (int?) dataRow["DE_Replication"],
+                DP_NoDefaut = (dataRow["DP_NoDefaut"] == System.DBNull.Value) ? (int?) null : (int?) dataRow["DP_NoDefaut"],
+                DE_Exclure = (dataRow["DE_Exclure"] == System.DBNull.Value) ? (short?) null : (short?) dataRow["DE_Exclure"],
                 cbCreateur = (dataRow["cbCreateur"] != System.DBNull.Value) ? (string) dataRow["cbCreateur"] : null,
-                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? null : (System.DateTime?) dataRow["cbModification"]
+                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?) null : (System.DateTime?) dataRow["cbModification"]
             };
             item.IsInitializing = false;
 

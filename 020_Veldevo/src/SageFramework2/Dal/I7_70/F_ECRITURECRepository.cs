@@ -35,12 +35,12 @@ namespace SageFramework2.Dal.I7_70
             // Nullable columns follow one pattern: DBNull becomes null, and any other value is
             // unboxed to the nullable type. Comparing against DBNull.Value is a reference test,
             // and that works because DBNull is a singleton.
-            result.EC_NoLink = dataRow["EC_NoLink"] == System.DBNull.Value ? null : (int?)dataRow["EC_NoLink"];
+            result.EC_NoLink = dataRow["EC_NoLink"] == System.DBNull.Value ? (int?)null : (int?)dataRow["EC_NoLink"];
             // JM_Date is read as non-nullable, so a DBNull value here throws and is not turned
             // into a default date.
             result.JM_Date = (System.DateTime)dataRow["JM_Date"];
-            result.EC_Jour = dataRow["EC_Jour"] == System.DBNull.Value ? null : (short?)dataRow["EC_Jour"];
-            result.EC_Date = dataRow["EC_Date"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["EC_Date"];
+            result.EC_Jour = dataRow["EC_Jour"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_Jour"];
+            result.EC_Date = dataRow["EC_Date"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["EC_Date"];
             result.EC_Piece = dataRow["EC_Piece"] == System.DBNull.Value ? null : (string)dataRow["EC_Piece"];
             result.EC_RefPiece = dataRow["EC_RefPiece"] == System.DBNull.Value ? null : (string)dataRow["EC_RefPiece"];
             result.EC_TresoPiece = dataRow["EC_TresoPiece"] == System.DBNull.Value ? null : (string)dataRow["EC_TresoPiece"];
@@ -49,53 +49,53 @@ namespace SageFramework2.Dal.I7_70
             result.CG_NumCont = dataRow["CG_NumCont"] == System.DBNull.Value ? null : (string)dataRow["CG_NumCont"];
             result.CT_Num = dataRow["CT_Num"] == System.DBNull.Value ? null : (string)dataRow["CT_Num"];
             result.EC_Intitule = dataRow["EC_Intitule"] == System.DBNull.Value ? null : (string)dataRow["EC_Intitule"];
-            result.N_Reglement = dataRow["N_Reglement"] == System.DBNull.Value ? null : (short?)dataRow["N_Reglement"];
-            result.EC_Echeance = dataRow["EC_Echeance"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["EC_Echeance"];
+            result.N_Reglement = dataRow["N_Reglement"] == System.DBNull.Value ? (short?)null : (short?)dataRow["N_Reglement"];
+            result.EC_Echeance = dataRow["EC_Echeance"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["EC_Echeance"];
             // Decimal columns unbox to decimal? only when the provider returns System.Decimal. The
             // scale stored in the database carries over into the value.
-            result.EC_Parite = dataRow["EC_Parite"] == System.DBNull.Value ? null : (decimal?)dataRow["EC_Parite"];
-            result.EC_Quantite = dataRow["EC_Quantite"] == System.DBNull.Value ? null : (decimal?)dataRow["EC_Quantite"];
-            result.N_Devise = dataRow["N_Devise"] == System.DBNull.Value ? null : (short?)dataRow["N_Devise"];
-            result.EC_Sens = dataRow["EC_Sens"] == System.DBNull.Value ? null : (short?)dataRow["EC_Sens"];
-            result.EC_Montant = dataRow["EC_Montant"] == System.DBNull.Value ? null : (decimal?)dataRow["EC_Montant"];
-            result.EC_Lettre = dataRow["EC_Lettre"] == System.DBNull.Value ? null : (short?)dataRow["EC_Lettre"];
+            result.EC_Parite = dataRow["EC_Parite"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["EC_Parite"];
+            result.EC_Quantite = dataRow["EC_Quantite"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["EC_Quantite"];
+            result.N_Devise = dataRow["N_Devise"] == System.DBNull.Value ? (short?)null : (short?)dataRow["N_Devise"];
+            result.EC_Sens = dataRow["EC_Sens"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_Sens"];
+            result.EC_Montant = dataRow["EC_Montant"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["EC_Montant"];
+            result.EC_Lettre = dataRow["EC_Lettre"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_Lettre"];
             result.EC_Lettrage = dataRow["EC_Lettrage"] == System.DBNull.Value ? null : (string)dataRow["EC_Lettrage"];
-            result.EC_Point = dataRow["EC_Point"] == System.DBNull.Value ? null : (short?)dataRow["EC_Point"];
+            result.EC_Point = dataRow["EC_Point"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_Point"];
             result.EC_Pointage = dataRow["EC_Pointage"] == System.DBNull.Value ? null : (string)dataRow["EC_Pointage"];
-            result.EC_Impression = dataRow["EC_Impression"] == System.DBNull.Value ? null : (short?)dataRow["EC_Impression"];
-            result.EC_Cloture = dataRow["EC_Cloture"] == System.DBNull.Value ? null : (short?)dataRow["EC_Cloture"];
-            result.EC_CType = dataRow["EC_CType"] == System.DBNull.Value ? null : (short?)dataRow["EC_CType"];
-            result.EC_Rappel = dataRow["EC_Rappel"] == System.DBNull.Value ? null : (short?)dataRow["EC_Rappel"];
+            result.EC_Impression = dataRow["EC_Impression"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_Impression"];
+            result.EC_Cloture = dataRow["EC_Cloture"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_Cloture"];
+            result.EC_CType = dataRow["EC_CType"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_CType"];
+            result.EC_Rappel = dataRow["EC_Rappel"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_Rappel"];
             result.CT_NumCont = dataRow["CT_NumCont"] == System.DBNull.Value ? null : (string)dataRow["CT_NumCont"];
-            result.EC_LettreQ = dataRow["EC_LettreQ"] == System.DBNull.Value ? null : (short?)dataRow["EC_LettreQ"];
+            result.EC_LettreQ = dataRow["EC_LettreQ"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_LettreQ"];
             result.EC_LettrageQ = dataRow["EC_LettrageQ"] == System.DBNull.Value ? null : (string)dataRow["EC_LettrageQ"];
-            result.EC_ANType = dataRow["EC_ANType"] == System.DBNull.Value ? null : (short?)dataRow["EC_ANType"];
-            result.EC_RType = dataRow["EC_RType"] == System.DBNull.Value ? null : (short?)dataRow["EC_RType"];
-            result.EC_Devise = dataRow["EC_Devise"] == System.DBNull.Value ? null : (decimal?)dataRow["EC_Devise"];
-            result.EC_Remise = dataRow["EC_Remise"] == System.DBNull.Value ? null : (short?)dataRow["EC_Remise"];
-            result.EC_ExportExpert = dataRow["EC_ExportExpert"] == System.DBNull.Value ? null : (short?)dataRow["EC_ExportExpert"];
+            result.EC_ANType = dataRow["EC_ANType"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_ANType"];
+            result.EC_RType = dataRow["EC_RType"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_RType"];
+            result.EC_Devise = dataRow["EC_Devise"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["EC_Devise"];
+            result.EC_Remise = dataRow["EC_Remise"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_Remise"];
+            result.EC_ExportExpert = dataRow["EC_ExportExpert"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_ExportExpert"];
             result.TA_Code = dataRow["TA_Code"] == System.DBNull.Value ? null : (string)dataRow["TA_Code"];
-            result.EC_Norme = dataRow["EC_Norme"] == System.DBNull.Value ? null : (short?)dataRow["EC_Norme"];
-            result.TA_Provenance = dataRow["TA_Provenance"] == System.DBNull.Value ? null : (short?)dataRow["TA_Provenance"];
-            result.EC_PenalType = dataRow["EC_PenalType"] == System.DBNull.Value ? null : (short?)dataRow["EC_PenalType"];
-            result.EC_DatePenal = dataRow["EC_DatePenal"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["EC_DatePenal"];
-            result.EC_DateRelance = dataRow["EC_DateRelance"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["EC_DateRelance"];
-            result.EC_DateRappro = dataRow["EC_DateRappro"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["EC_DateRappro"];
+            result.EC_Norme = dataRow["EC_Norme"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_Norme"];
+            result.TA_Provenance = dataRow["TA_Provenance"] == System.DBNull.Value ? (short?)null : (short?)dataRow["TA_Provenance"];
+            result.EC_PenalType = dataRow["EC_PenalType"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_PenalType"];
+            result.EC_DatePenal = dataRow["EC_DatePenal"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["EC_DatePenal"];
+            result.EC_DateRelance = dataRow["EC_DateRelance"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["EC_DateRelance"];
+            result.EC_DateRappro = dataRow["EC_DateRappro"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["EC_DateRappro"];
             result.EC_Reference = dataRow["EC_Reference"] == System.DBNull.Value ? null : (string)dataRow["EC_Reference"];
-            result.EC_StatusRegle = dataRow["EC_StatusRegle"] == System.DBNull.Value ? null : (short?)dataRow["EC_StatusRegle"];
-            result.EC_MontantRegle = dataRow["EC_MontantRegle"] == System.DBNull.Value ? null : (decimal?)dataRow["EC_MontantRegle"];
-            result.EC_DateRegle = dataRow["EC_DateRegle"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["EC_DateRegle"];
-            result.EC_RIB = dataRow["EC_RIB"] == System.DBNull.Value ? null : (int?)dataRow["EC_RIB"];
-            result.EC_DateOp = dataRow["EC_DateOp"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["EC_DateOp"];
-            result.EC_NoCloture = dataRow["EC_NoCloture"] == System.DBNull.Value ? null : (int?)dataRow["EC_NoCloture"];
-            result.EC_ExportRappro = dataRow["EC_ExportRappro"] == System.DBNull.Value ? null : (short?)dataRow["EC_ExportRappro"];
+            result.EC_StatusRegle = dataRow["EC_StatusRegle"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_StatusRegle"];
+            result.EC_MontantRegle = dataRow["EC_MontantRegle"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["EC_MontantRegle"];
+            result.EC_DateRegle = dataRow["EC_DateRegle"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["EC_DateRegle"];
+            result.EC_RIB = dataRow["EC_RIB"] == System.DBNull.Value ? (int?)null : (int?)dataRow["EC_RIB"];
+            result.EC_DateOp = dataRow["EC_DateOp"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["EC_DateOp"];
+            result.EC_NoCloture = dataRow["EC_NoCloture"] == System.DBNull.Value ? (int?)null : (int?)dataRow["EC_NoCloture"];
+            result.EC_ExportRappro = dataRow["EC_ExportRappro"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EC_ExportRappro"];
             // EC_FactureGUID must come back as System.Guid to unbox to Guid?.
-            result.EC_FactureGUID = dataRow["EC_FactureGUID"] == System.DBNull.Value ? null : (System.Guid?)dataRow["EC_FactureGUID"];
+            result.EC_FactureGUID = dataRow["EC_FactureGUID"] == System.DBNull.Value ? (System.Guid?)null : (System.Guid?)dataRow["EC_FactureGUID"];
             // cbMarq is read as a plain int and has no DBNull handling. A row without a value here
             // throws.
             result.cbMarq = (int)dataRow["cbMarq"];
             result.cbCreateur = dataRow["cbCreateur"] == System.DBNull.Value ? null : (string)dataRow["cbCreateur"];
-            result.cbModification = dataRow["cbModification"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["cbModification"];
+            result.cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"];
 
             // This is cleared only after every column is assigned, so anything that reacts to
             // property changes sees a fully loaded entry.

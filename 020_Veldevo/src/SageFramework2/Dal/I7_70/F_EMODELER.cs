@@ -54,7 +54,7 @@ namespace SageFramework2.Dal.I7_70
             {
                 // Both sides are widened to int? before comparing, so two nulls count as equal and
                 // a null against 0 counts as a change.
-                if (n_reglement != value || IsInitializing)
+                if ((int?)n_reglement != (int?)value || IsInitializing)
                 {
                     n_reglement = value;
                     OnPropertyChanged("N_Reglement");
@@ -67,7 +67,7 @@ namespace SageFramework2.Dal.I7_70
             get{ return er_condition; }
             set
             {
-                if (er_condition != value || IsInitializing)
+                if ((int?)er_condition != (int?)value || IsInitializing)
                 {
                     er_condition = value;
                     OnPropertyChanged("ER_Condition");
@@ -80,7 +80,7 @@ namespace SageFramework2.Dal.I7_70
             get{ return er_nbjour; }
             set
             {
-                if (er_nbjour != value || IsInitializing)
+                if ((int?)er_nbjour != (int?)value || IsInitializing)
                 {
                     er_nbjour = value;
                     OnPropertyChanged("ER_NbJour");
@@ -97,7 +97,7 @@ namespace SageFramework2.Dal.I7_70
             get{ return er_jourtb01; }
             set
             {
-                if (er_jourtb01 != value || IsInitializing)
+                if ((int?)er_jourtb01 != (int?)value || IsInitializing)
                 {
                     er_jourtb01 = value;
                     OnPropertyChanged("ER_JourTb01");
@@ -110,7 +110,7 @@ namespace SageFramework2.Dal.I7_70
             get{ return er_jourtb02; }
             set
             {
-                if (er_jourtb02 != value || IsInitializing)
+                if ((int?)er_jourtb02 != (int?)value || IsInitializing)
                 {
                     er_jourtb02 = value;
                     OnPropertyChanged("ER_JourTb02");
@@ -123,7 +123,7 @@ namespace SageFramework2.Dal.I7_70
             get{ return er_jourtb03; }
             set
             {
-                if (er_jourtb03 != value || IsInitializing)
+                if ((int?)er_jourtb03 != (int?)value || IsInitializing)
                 {
                     er_jourtb03 = value;
                     OnPropertyChanged("ER_JourTb03");
@@ -136,7 +136,7 @@ namespace SageFramework2.Dal.I7_70
             get{ return er_jourtb04; }
             set
             {
-                if (er_jourtb04 != value || IsInitializing)
+                if ((int?)er_jourtb04 != (int?)value || IsInitializing)
                 {
                     er_jourtb04 = value;
                     OnPropertyChanged("ER_JourTb04");
@@ -149,7 +149,7 @@ namespace SageFramework2.Dal.I7_70
             get{ return er_jourtb05; }
             set
             {
-                if (er_jourtb05 != value || IsInitializing)
+                if ((int?)er_jourtb05 != (int?)value || IsInitializing)
                 {
                     er_jourtb05 = value;
                     OnPropertyChanged("ER_JourTb05");
@@ -162,7 +162,7 @@ namespace SageFramework2.Dal.I7_70
             get{ return er_jourtb06; }
             set
             {
-                if (er_jourtb06 != value || IsInitializing)
+                if ((int?)er_jourtb06 != (int?)value || IsInitializing)
                 {
                     er_jourtb06 = value;
                     OnPropertyChanged("ER_JourTb06");
@@ -175,7 +175,7 @@ namespace SageFramework2.Dal.I7_70
             get{ return er_trepart; }
             set
             {
-                if (er_trepart != value || IsInitializing)
+                if ((int?)er_trepart != (int?)value || IsInitializing)
                 {
                     er_trepart = value;
                     OnPropertyChanged("ER_TRepart");
@@ -235,16 +235,16 @@ namespace SageFramework2.Dal.I7_70
             // Every numeric property is reset to zero rather than null, so a freshly initialized
             // record never reports a missing value for these fields.
             MR_No = 0;
-            N_Reglement = 0;
-            ER_Condition = 0;
-            ER_NbJour = 0;
-            ER_JourTb01 = 0;
-            ER_JourTb02 = 0;
-            ER_JourTb03 = 0;
-            ER_JourTb04 = 0;
-            ER_JourTb05 = 0;
-            ER_JourTb06 = 0;
-            ER_TRepart = 0;
+            N_Reglement = (Int16)0;
+            ER_Condition = (Int16)0;
+            ER_NbJour = (Int16)0;
+            ER_JourTb01 = (Int16)0;
+            ER_JourTb02 = (Int16)0;
+            ER_JourTb03 = (Int16)0;
+            ER_JourTb04 = (Int16)0;
+            ER_JourTb05 = (Int16)0;
+            ER_JourTb06 = (Int16)0;
+            ER_TRepart = (Int16)0;
             ER_VRepart = 0;
             // The creator is cleared to null, unlike the numeric fields.
             cbCreateur = null;

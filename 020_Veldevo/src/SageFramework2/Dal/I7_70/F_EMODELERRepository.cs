@@ -35,21 +35,21 @@ namespace SageFramework2.Dal.I7_70
             // The direct casts to short require the column to come back as smallint. A column of
             // another numeric type would throw InvalidCastException here instead of being
             // converted.
-            retour.N_Reglement       = dataRow["N_Reglement"]       == DBNull.Value ? null    : (short)dataRow["N_Reglement"];
-            retour.ER_Condition      = dataRow["ER_Condition"]      == DBNull.Value ? null    : (short)dataRow["ER_Condition"];
-            retour.ER_NbJour         = dataRow["ER_NbJour"]         == DBNull.Value ? null    : (short)dataRow["ER_NbJour"];
-            retour.ER_JourTb01       = dataRow["ER_JourTb01"]       == DBNull.Value ? null    : (short)dataRow["ER_JourTb01"];
-            retour.ER_JourTb02       = dataRow["ER_JourTb02"]       == DBNull.Value ? null    : (short)dataRow["ER_JourTb02"];
-            retour.ER_JourTb03       = dataRow["ER_JourTb03"]       == DBNull.Value ? null    : (short)dataRow["ER_JourTb03"];
-            retour.ER_JourTb04       = dataRow["ER_JourTb04"]       == DBNull.Value ? null    : (short)dataRow["ER_JourTb04"];
-            retour.ER_JourTb05       = dataRow["ER_JourTb05"]       == DBNull.Value ? null    : (short)dataRow["ER_JourTb05"];
-            retour.ER_JourTb06       = dataRow["ER_JourTb06"]       == DBNull.Value ? null    : (short)dataRow["ER_JourTb06"];
-            retour.ER_TRepart        = dataRow["ER_TRepart"]        == DBNull.Value ? null    : (short)dataRow["ER_TRepart"];
+            retour.N_Reglement       = dataRow["N_Reglement"]       == DBNull.Value ? (short?)null    : (short)dataRow["N_Reglement"];
+            retour.ER_Condition      = dataRow["ER_Condition"]      == DBNull.Value ? (short?)null    : (short)dataRow["ER_Condition"];
+            retour.ER_NbJour         = dataRow["ER_NbJour"]         == DBNull.Value ? (short?)null    : (short)dataRow["ER_NbJour"];
+            retour.ER_JourTb01       = dataRow["ER_JourTb01"]       == DBNull.Value ? (short?)null    : (short)dataRow["ER_JourTb01"];
+            retour.ER_JourTb02       = dataRow["ER_JourTb02"]       == DBNull.Value ? (short?)null    : (short)dataRow["ER_JourTb02"];
+            retour.ER_JourTb03       = dataRow["ER_JourTb03"]       == DBNull.Value ? (short?)null    : (short)dataRow["ER_JourTb03"];
+            retour.ER_JourTb04       = dataRow["ER_JourTb04"]       == DBNull.Value ? (short?)null    : (short)dataRow["ER_JourTb04"];
+            retour.ER_JourTb05       = dataRow["ER_JourTb05"]       == DBNull.Value ? (short?)null    : (short)dataRow["ER_JourTb05"];
+            retour.ER_JourTb06       = dataRow["ER_JourTb06"]       == DBNull.Value ? (short?)null    : (short)dataRow["ER_JourTb06"];
+            retour.ER_TRepart        = dataRow["ER_TRepart"]        == DBNull.Value ? (short?)null    : (short)dataRow["ER_TRepart"];
             // ER_VRepart is unboxed as decimal, so the column must come back as decimal or
             // numeric.
-            retour.ER_VRepart        = dataRow["ER_VRepart"]        == DBNull.Value ? null    : (decimal)dataRow["ER_VRepart"];
+            retour.ER_VRepart        = dataRow["ER_VRepart"]        == DBNull.Value ? (decimal?)null    : (decimal)dataRow["ER_VRepart"];
             retour.cbCreateur        = dataRow["cbCreateur"]        == DBNull.Value ? null            : (string)dataRow["cbCreateur"];
-            retour.cbModification    = dataRow["cbModification"]    == DBNull.Value ? null : (DateTime)dataRow["cbModification"];
+            retour.cbModification    = dataRow["cbModification"]    == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"];
 
             retour.IsInitializing = false;
 

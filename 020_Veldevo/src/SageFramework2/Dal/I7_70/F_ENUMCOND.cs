@@ -29,7 +29,7 @@ namespace SageFramework2.Dal.I7_70
             {
                 // Widening to int? keeps null distinct from zero, so setting 0 over a null still
                 // notifies.
-                if (ec_champ != value || IsInitializing)
+                if ((int?)ec_champ != (int?)value || IsInitializing)
                 {
                     ec_champ = value;
                     OnPropertyChanged("EC_Champ");
@@ -97,7 +97,7 @@ namespace SageFramework2.Dal.I7_70
         {
             // The field number and quantity reset to zero while the text value resets to null, so
             // an initialized record has a numeric key but no label.
-            EC_Champ = 0;
+            EC_Champ = (Int16)0;
             EC_Enumere = null;
             EC_Quantite = 0;
             cbCreateur = null;

@@ -28,11 +28,11 @@ namespace SageFramework2.Dal.I7_70
         {
             F_ENUMCOND retour = new F_ENUMCOND { IsInitializing = true };
 
-            retour.EC_Champ       = dataRow["EC_Champ"]       == DBNull.Value ? null    : (short)dataRow["EC_Champ"];
+            retour.EC_Champ       = dataRow["EC_Champ"]       == DBNull.Value ? (short?)null    : (short)dataRow["EC_Champ"];
             retour.EC_Enumere     = dataRow["EC_Enumere"]     == DBNull.Value ? null            : (string)dataRow["EC_Enumere"];
-            retour.EC_Quantite    = dataRow["EC_Quantite"]    == DBNull.Value ? null    : (decimal)dataRow["EC_Quantite"];
+            retour.EC_Quantite    = dataRow["EC_Quantite"]    == DBNull.Value ? (decimal?)null    : (decimal)dataRow["EC_Quantite"];
             retour.cbCreateur     = dataRow["cbCreateur"]     == DBNull.Value ? null            : (string)dataRow["cbCreateur"];
-            retour.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"];
+            retour.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"];
 
             retour.IsInitializing = false;
 

@@ -28,7 +28,7 @@ namespace SageFramework2.Dal.I7_70
             get{ return eg_champ; }
             set
             {
-                if (eg_champ != value || IsInitializing)
+                if ((int?)eg_champ != (int?)value || IsInitializing)
                 {
                     eg_champ = value;
                     OnPropertyChanged("EG_Champ");
@@ -43,7 +43,7 @@ namespace SageFramework2.Dal.I7_70
             {
                 // Null and zero line numbers compare as different, so moving between them raises a
                 // notification.
-                if (eg_ligne != value || IsInitializing)
+                if ((int?)eg_ligne != (int?)value || IsInitializing)
                 {
                     eg_ligne = value;
                     OnPropertyChanged("EG_Ligne");
@@ -111,8 +111,8 @@ namespace SageFramework2.Dal.I7_70
         {
             // Field and line numbers both reset to zero, so several freshly initialized records
             // share the same pair until they are set.
-            EG_Champ = 0;
-            EG_Ligne = 0;
+            EG_Champ = (Int16)0;
+            EG_Ligne = (Int16)0;
             EG_Enumere = null;
             // The upper bound resets to zero rather than null, so an initialized record has a
             // defined bound.

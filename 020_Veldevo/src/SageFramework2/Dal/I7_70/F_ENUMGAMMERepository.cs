@@ -29,12 +29,12 @@ namespace SageFramework2.Dal.I7_70
         {
             F_ENUMGAMME retour = new F_ENUMGAMME { IsInitializing = true };
 
-            retour.EG_Champ       = dataRow["EG_Champ"]       == DBNull.Value ? null    : (short)dataRow["EG_Champ"];
-            retour.EG_Ligne       = dataRow["EG_Ligne"]       == DBNull.Value ? null    : (short)dataRow["EG_Ligne"];
+            retour.EG_Champ       = dataRow["EG_Champ"]       == DBNull.Value ? (short?)null    : (short)dataRow["EG_Champ"];
+            retour.EG_Ligne       = dataRow["EG_Ligne"]       == DBNull.Value ? (short?)null    : (short)dataRow["EG_Ligne"];
             retour.EG_Enumere     = dataRow["EG_Enumere"]     == DBNull.Value ? null            : (string)dataRow["EG_Enumere"];
-            retour.EG_BorneSup    = dataRow["EG_BorneSup"]    == DBNull.Value ? null    : (decimal)dataRow["EG_BorneSup"];
+            retour.EG_BorneSup    = dataRow["EG_BorneSup"]    == DBNull.Value ? (decimal?)null    : (decimal)dataRow["EG_BorneSup"];
             retour.cbCreateur     = dataRow["cbCreateur"]     == DBNull.Value ? null            : (string)dataRow["cbCreateur"];
-            retour.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"];
+            retour.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"];
 
             retour.IsInitializing = false;
 

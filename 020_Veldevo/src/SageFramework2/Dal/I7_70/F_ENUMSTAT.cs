@@ -27,7 +27,7 @@ namespace SageFramework2.Dal.I7_70
             set
             {
                 // Widening to int? makes two nulls equal and a null against 0 a change.
-                if (n_statistique != value || IsInitializing)
+                if ((int?)n_statistique != (int?)value || IsInitializing)
                 {
                     n_statistique = value;
                     OnPropertyChanged("N_Statistique");
@@ -80,7 +80,7 @@ namespace SageFramework2.Dal.I7_70
         public override void Initialize()
         {
             // The number resets to zero while the title and creator reset to null.
-            N_Statistique = 0;
+            N_Statistique = (Int16)0;
             ES_Intitule = null;
             cbCreateur = null;
             // The modification date resets to the smalldatetime minimum so that the value stays

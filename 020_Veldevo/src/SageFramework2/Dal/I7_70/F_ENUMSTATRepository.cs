@@ -28,10 +28,10 @@ namespace SageFramework2.Dal.I7_70
         {
             F_ENUMSTAT retour = new F_ENUMSTAT { IsInitializing = true };
 
-            retour.N_Statistique  = dataRow["N_Statistique"]  == DBNull.Value ? null : (short)dataRow["N_Statistique"];
+            retour.N_Statistique  = dataRow["N_Statistique"]  == DBNull.Value ? (short?)null : (short)dataRow["N_Statistique"];
             retour.ES_Intitule    = dataRow["ES_Intitule"]    == DBNull.Value ? null          : (string)dataRow["ES_Intitule"];
             retour.cbCreateur     = dataRow["cbCreateur"]     == DBNull.Value ? null          : (string)dataRow["cbCreateur"];
-            retour.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"];
+            retour.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"];
 
             retour.IsInitializing = false;
 

@@ -32,15 +32,15 @@ namespace SageFramework2.Dal.I7_70
       {
         IsInitializing = true,
         AR_Ref = (string)dataRow["AR_Ref"],
-        AG_No1 = dataRow["AG_No1"] == DBNull.Value ? null : (Int32)dataRow["AG_No1"],
-        AG_No2 = dataRow["AG_No2"] == DBNull.Value ? null : (Int32)dataRow["AG_No2"],
+        AG_No1 = dataRow["AG_No1"] == DBNull.Value ? (Int32?)null : (Int32)dataRow["AG_No1"],
+        AG_No2 = dataRow["AG_No2"] == DBNull.Value ? (Int32?)null : (Int32)dataRow["AG_No2"],
         DE_No = (Int32)dataRow["DE_No"],
         DP_No = (Int32)dataRow["DP_No"],
-        GE_QteSto = dataRow["GE_QteSto"] == DBNull.Value ? null : (Decimal)dataRow["GE_QteSto"],
-        GE_QtePrepa = dataRow["GE_QtePrepa"] == DBNull.Value ? null : (Decimal)dataRow["GE_QtePrepa"],
-        GE_QteAControler = dataRow["GE_QteAControler"] == DBNull.Value ? null : (Decimal)dataRow["GE_QteAControler"],
+        GE_QteSto = dataRow["GE_QteSto"] == DBNull.Value ? (Decimal?)null : (Decimal)dataRow["GE_QteSto"],
+        GE_QtePrepa = dataRow["GE_QtePrepa"] == DBNull.Value ? (Decimal?)null : (Decimal)dataRow["GE_QtePrepa"],
+        GE_QteAControler = dataRow["GE_QteAControler"] == DBNull.Value ? (Decimal?)null : (Decimal)dataRow["GE_QteAControler"],
         cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (String)dataRow["cbCreateur"] : null,
-        cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"],
+        cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
       };
       // Cleared only after every field is assigned; leaving it true would keep the object in its
       // initializing state for later edits.

@@ -31,11 +31,11 @@ namespace SageFramework2.Dal.I7_70
         IsInitializing = true,
         JO_Num = (String)dataRow["JO_Num"],
         JM_Date = (DateTime)dataRow["JM_Date"],
-        JM_Cloture = dataRow["JM_Cloture"] == DBNull.Value ? null : (Int16)dataRow["JM_Cloture"],
-        JM_Impression = dataRow["JM_Impression"] == DBNull.Value ? null : (Int16)dataRow["JM_Impression"],
-        JM_DateCloture = dataRow["JM_DateCloture"] == DBNull.Value ? null : (DateTime?)dataRow["JM_DateCloture"],
+        JM_Cloture = dataRow["JM_Cloture"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["JM_Cloture"],
+        JM_Impression = dataRow["JM_Impression"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["JM_Impression"],
+        JM_DateCloture = dataRow["JM_DateCloture"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["JM_DateCloture"],
         cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (String)dataRow["cbCreateur"] : null,
-        cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"],
+        cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
       };
       // Reset after every field is set so that later property changes run outside initialization.
       item.IsInitializing = false;

@@ -68,43 +68,43 @@ namespace SageFramework2.Dal.I7_70
                     // A null string is sent as DBNull.Value, because a parameter whose Value is
                     // null is treated as missing rather than as SQL NULL. An empty string is not
                     // null and is written as an empty string.
-                    sqlParameter.Value = item.PA_Intitule == null? DBNull.Value: item.PA_Intitule;
+                    sqlParameter.Value = item.PA_Intitule == null? (object)DBNull.Value: (object)item.PA_Intitule;
                     break;
                 case "PA_Code":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.PA_Code == null? DBNull.Value: item.PA_Code;
+                    sqlParameter.Value = item.PA_Code == null? (object)DBNull.Value: (object)item.PA_Code;
                     break;
                 case "PA_CodeEdi":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.PA_CodeEdi == null? DBNull.Value: item.PA_CodeEdi;
+                    sqlParameter.Value = item.PA_CodeEdi == null? (object)DBNull.Value: (object)item.PA_CodeEdi;
                     break;
                 case "PA_Assurance":
                     sqlParameter.SqlDbType = SqlDbType.Decimal;
-                    sqlParameter.Value = (!item.PA_Assurance.HasValue)? DBNull.Value:  item.PA_Assurance;
+                    sqlParameter.Value = (!item.PA_Assurance.HasValue)? (object)DBNull.Value:  (object)item.PA_Assurance;
                     break;
                 case "PA_Transport":
                     sqlParameter.SqlDbType = SqlDbType.Decimal;
-                    sqlParameter.Value = (!item.PA_Transport.HasValue)? DBNull.Value:  item.PA_Transport;
+                    sqlParameter.Value = (!item.PA_Transport.HasValue)? (object)DBNull.Value:  (object)item.PA_Transport;
                     break;
                 case "PA_CodeISO2":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.PA_CodeISO2 == null? DBNull.Value: item.PA_CodeISO2;
+                    sqlParameter.Value = item.PA_CodeISO2 == null? (object)DBNull.Value: (object)item.PA_CodeISO2;
                     break;
                 case "PA_SEPA":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (!item.PA_SEPA.HasValue)? DBNull.Value:  item.PA_SEPA;
+                    sqlParameter.Value = (!item.PA_SEPA.HasValue)? (object)DBNull.Value:  (object)item.PA_SEPA;
                     break;
                 case "cbCreateur":
                     // cbCreateur is sent as fixed-length Char, unlike the VarChar text columns
                     // above.
                     sqlParameter.SqlDbType = SqlDbType.Char;
-                    sqlParameter.Value = item.cbCreateur == null? DBNull.Value: item.cbCreateur;
+                    sqlParameter.Value = item.cbCreateur == null? (object)DBNull.Value: (object)item.cbCreateur;
                     break;
                 case "cbModification":
                     // SmallDateTime only holds minute precision and a narrower range than
                     // DateTime, so seconds are lost and out-of-range dates fail when sent.
                     sqlParameter.SqlDbType = SqlDbType.SmallDateTime;
-                    sqlParameter.Value = (!item.cbModification.HasValue)? DBNull.Value:  item.cbModification;
+                    sqlParameter.Value = (!item.cbModification.HasValue)? (object)DBNull.Value:  (object)item.cbModification;
                     break;
                 default:
                     return null;

@@ -73,59 +73,59 @@ namespace SageFramework2.Dal.I7_70
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
                     // A short? with no value goes as DBNull.Value. Zero is a value and is written
                     // as 0, not NULL.
-                    sqlParameter.Value = (!item.N_Reglement.HasValue)? DBNull.Value:  item.N_Reglement;
+                    sqlParameter.Value = (!item.N_Reglement.HasValue)? (object)DBNull.Value:  (object)item.N_Reglement;
                     break;
                 case "RT_Condition":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (!item.RT_Condition.HasValue)? DBNull.Value:  item.RT_Condition;
+                    sqlParameter.Value = (!item.RT_Condition.HasValue)? (object)DBNull.Value:  (object)item.RT_Condition;
                     break;
                 case "RT_NbJour":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (!item.RT_NbJour.HasValue)? DBNull.Value:  item.RT_NbJour;
+                    sqlParameter.Value = (!item.RT_NbJour.HasValue)? (object)DBNull.Value:  (object)item.RT_NbJour;
                     break;
                 case "RT_JourTb01":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (!item.RT_JourTb01.HasValue)? DBNull.Value:  item.RT_JourTb01;
+                    sqlParameter.Value = (!item.RT_JourTb01.HasValue)? (object)DBNull.Value:  (object)item.RT_JourTb01;
                     break;
                 case "RT_JourTb02":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (!item.RT_JourTb02.HasValue)? DBNull.Value:  item.RT_JourTb02;
+                    sqlParameter.Value = (!item.RT_JourTb02.HasValue)? (object)DBNull.Value:  (object)item.RT_JourTb02;
                     break;
                 case "RT_JourTb03":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (!item.RT_JourTb03.HasValue)? DBNull.Value:  item.RT_JourTb03;
+                    sqlParameter.Value = (!item.RT_JourTb03.HasValue)? (object)DBNull.Value:  (object)item.RT_JourTb03;
                     break;
                 case "RT_JourTb04":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (!item.RT_JourTb04.HasValue)? DBNull.Value:  item.RT_JourTb04;
+                    sqlParameter.Value = (!item.RT_JourTb04.HasValue)? (object)DBNull.Value:  (object)item.RT_JourTb04;
                     break;
                 case "RT_JourTb05":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (!item.RT_JourTb05.HasValue)? DBNull.Value:  item.RT_JourTb05;
+                    sqlParameter.Value = (!item.RT_JourTb05.HasValue)? (object)DBNull.Value:  (object)item.RT_JourTb05;
                     break;
                 case "RT_JourTb06":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (!item.RT_JourTb06.HasValue)? DBNull.Value:  item.RT_JourTb06;
+                    sqlParameter.Value = (!item.RT_JourTb06.HasValue)? (object)DBNull.Value:  (object)item.RT_JourTb06;
                     break;
                 case "RT_TRepart":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (!item.RT_TRepart.HasValue)? DBNull.Value:  item.RT_TRepart;
+                    sqlParameter.Value = (!item.RT_TRepart.HasValue)? (object)DBNull.Value:  (object)item.RT_TRepart;
                     break;
                 case "RT_VRepart":
                     // RT_VRepart is sent as Decimal with no precision or scale set here, so those
                     // are inferred from the value.
                     sqlParameter.SqlDbType = SqlDbType.Decimal;
-                    sqlParameter.Value = (!item.RT_VRepart.HasValue)? DBNull.Value:  item.RT_VRepart;
+                    sqlParameter.Value = (!item.RT_VRepart.HasValue)? (object)DBNull.Value:  (object)item.RT_VRepart;
                     break;
                 case "cbCreateur":
                     sqlParameter.SqlDbType = SqlDbType.Char;
-                    sqlParameter.Value = item.cbCreateur == null? DBNull.Value: item.cbCreateur;
+                    sqlParameter.Value = item.cbCreateur == null? (object)DBNull.Value: (object)item.cbCreateur;
                     break;
                 case "cbModification":
                     // SmallDateTime rounds to the minute, so a value read back may not equal the
                     // one written.
                     sqlParameter.SqlDbType = SqlDbType.SmallDateTime;
-                    sqlParameter.Value = (!item.cbModification.HasValue)? DBNull.Value:  item.cbModification;
+                    sqlParameter.Value = (!item.cbModification.HasValue)? (object)DBNull.Value:  (object)item.cbModification;
                     break;
                 default:
                     return null;

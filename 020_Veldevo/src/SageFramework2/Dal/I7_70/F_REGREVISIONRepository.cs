@@ -67,41 +67,41 @@ namespace SageFramework2.Dal.I7_70
                     // SmallDateTime the other repositories use for cbModification, so seconds are
                     // kept here.
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = (!item.RR_Debut.HasValue)? DBNull.Value:  item.RR_Debut;
+                    sqlParameter.Value = (!item.RR_Debut.HasValue)? (object)DBNull.Value:  (object)item.RR_Debut;
                     break;
                 case "RR_Fin":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = (!item.RR_Fin.HasValue)? DBNull.Value:  item.RR_Fin;
+                    sqlParameter.Value = (!item.RR_Fin.HasValue)? (object)DBNull.Value:  (object)item.RR_Fin;
                     break;
                 case "RR_Reviseur":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
                     // Reviewer, comment and controller strings map null to DBNull.Value. Empty
                     // strings are stored as empty strings.
-                    sqlParameter.Value = item.RR_Reviseur == null? DBNull.Value: item.RR_Reviseur;
+                    sqlParameter.Value = item.RR_Reviseur == null? (object)DBNull.Value: (object)item.RR_Reviseur;
                     break;
                 case "RR_Commentaire":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.RR_Commentaire == null? DBNull.Value: item.RR_Commentaire;
+                    sqlParameter.Value = item.RR_Commentaire == null? (object)DBNull.Value: (object)item.RR_Commentaire;
                     break;
                 case "RR_Controleur":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.RR_Controleur == null? DBNull.Value: item.RR_Controleur;
+                    sqlParameter.Value = item.RR_Controleur == null? (object)DBNull.Value: (object)item.RR_Controleur;
                     break;
                 case "RR_DateRev":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = (!item.RR_DateRev.HasValue)? DBNull.Value:  item.RR_DateRev;
+                    sqlParameter.Value = (!item.RR_DateRev.HasValue)? (object)DBNull.Value:  (object)item.RR_DateRev;
                     break;
                 case "RR_DateCont":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = (!item.RR_DateCont.HasValue)? DBNull.Value:  item.RR_DateCont;
+                    sqlParameter.Value = (!item.RR_DateCont.HasValue)? (object)DBNull.Value:  (object)item.RR_DateCont;
                     break;
                 case "cbCreateur":
                     sqlParameter.SqlDbType = SqlDbType.Char;
-                    sqlParameter.Value = item.cbCreateur == null? DBNull.Value: item.cbCreateur;
+                    sqlParameter.Value = item.cbCreateur == null? (object)DBNull.Value: (object)item.cbCreateur;
                     break;
                 case "cbModification":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = (!item.cbModification.HasValue)? DBNull.Value:  item.cbModification;
+                    sqlParameter.Value = (!item.cbModification.HasValue)? (object)DBNull.Value:  (object)item.cbModification;
                     break;
                 default:
                     return null;

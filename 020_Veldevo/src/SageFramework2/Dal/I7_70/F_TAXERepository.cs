@@ -65,21 +65,21 @@ namespace SageFramework2.Dal.I7_70
             {
                 case "TA_Intitule":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.TA_Intitule == null? DBNull.Value: item.TA_Intitule;
+                    sqlParameter.Value = item.TA_Intitule == null? (object)DBNull.Value: (object)item.TA_Intitule;
                     break;
                 case "TA_TTaux":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (!item.TA_TTaux.HasValue)? DBNull.Value:  item.TA_TTaux;
+                    sqlParameter.Value = (!item.TA_TTaux.HasValue)? (object)DBNull.Value:  (object)item.TA_TTaux;
                     break;
                 case "TA_Taux":
                     // TA_Taux and TA_Assujet go as Decimal with no precision or scale set, so
                     // these are taken from the value.
                     sqlParameter.SqlDbType = SqlDbType.Decimal;
-                    sqlParameter.Value = (!item.TA_Taux.HasValue)? DBNull.Value:  item.TA_Taux;
+                    sqlParameter.Value = (!item.TA_Taux.HasValue)? (object)DBNull.Value:  (object)item.TA_Taux;
                     break;
                 case "TA_Type":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (!item.TA_Type.HasValue)? DBNull.Value:  item.TA_Type;
+                    sqlParameter.Value = (!item.TA_Type.HasValue)? (object)DBNull.Value:  (object)item.TA_Type;
                     break;
                 case "CG_Num":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
@@ -99,44 +99,44 @@ namespace SageFramework2.Dal.I7_70
                     break;
                 case "TA_NP":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (!item.TA_NP.HasValue)? DBNull.Value:  item.TA_NP;
+                    sqlParameter.Value = (!item.TA_NP.HasValue)? (object)DBNull.Value:  (object)item.TA_NP;
                     break;
                 case "TA_Sens":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (!item.TA_Sens.HasValue)? DBNull.Value:  item.TA_Sens;
+                    sqlParameter.Value = (!item.TA_Sens.HasValue)? (object)DBNull.Value:  (object)item.TA_Sens;
                     break;
                 case "TA_Provenance":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (!item.TA_Provenance.HasValue)? DBNull.Value:  item.TA_Provenance;
+                    sqlParameter.Value = (!item.TA_Provenance.HasValue)? (object)DBNull.Value:  (object)item.TA_Provenance;
                     break;
                 case "TA_Regroup":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.TA_Regroup == null? DBNull.Value: item.TA_Regroup;
+                    sqlParameter.Value = item.TA_Regroup == null? (object)DBNull.Value: (object)item.TA_Regroup;
                     break;
                 case "TA_Assujet":
                     sqlParameter.SqlDbType = SqlDbType.Decimal;
-                    sqlParameter.Value = (!item.TA_Assujet.HasValue)? DBNull.Value:  item.TA_Assujet;
+                    sqlParameter.Value = (!item.TA_Assujet.HasValue)? (object)DBNull.Value:  (object)item.TA_Assujet;
                     break;
                 case "TA_GrilleBase":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.TA_GrilleBase == null? DBNull.Value: item.TA_GrilleBase;
+                    sqlParameter.Value = item.TA_GrilleBase == null? (object)DBNull.Value: (object)item.TA_GrilleBase;
                     break;
                 case "TA_GrilleTaxe":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.TA_GrilleTaxe == null? DBNull.Value: item.TA_GrilleTaxe;
+                    sqlParameter.Value = item.TA_GrilleTaxe == null? (object)DBNull.Value: (object)item.TA_GrilleTaxe;
                     break;
                 case "TA_EdiCode":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.TA_EdiCode == null? DBNull.Value: item.TA_EdiCode;
+                    sqlParameter.Value = item.TA_EdiCode == null? (object)DBNull.Value: (object)item.TA_EdiCode;
                     break;
                 case "cbCreateur":
                     sqlParameter.SqlDbType = SqlDbType.Char;
-                    sqlParameter.Value = item.cbCreateur == null? DBNull.Value: item.cbCreateur;
+                    sqlParameter.Value = item.cbCreateur == null? (object)DBNull.Value: (object)item.cbCreateur;
                     break;
                 case "cbModification":
                     // SmallDateTime truncates to minutes and has a limited date range.
                     sqlParameter.SqlDbType = SqlDbType.SmallDateTime;
-                    sqlParameter.Value = (!item.cbModification.HasValue)? DBNull.Value:  item.cbModification;
+                    sqlParameter.Value = (!item.cbModification.HasValue)? (object)DBNull.Value:  (object)item.cbModification;
                     break;
                 default:
                     return null;

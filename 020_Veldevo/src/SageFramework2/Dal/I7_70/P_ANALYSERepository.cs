@@ -51,12 +51,12 @@ namespace SageFramework2.Dal.I7_70
                 case "A_Intitule":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
                     // A null label is sent as DBNull.Value so that it is written as SQL NULL.
-                    sqlParameter.Value = item.A_Intitule == null? DBNull.Value: item.A_Intitule;
+                    sqlParameter.Value = item.A_Intitule == null? (object)DBNull.Value: (object)item.A_Intitule;
                     break;
                 case "cbIndice":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
                     // A cbIndice with no value is sent as NULL. Zero is a value and is sent as 0.
-                    sqlParameter.Value = (!item.cbIndice.HasValue)? DBNull.Value:  item.cbIndice;
+                    sqlParameter.Value = (!item.cbIndice.HasValue)? (object)DBNull.Value:  (object)item.cbIndice;
                     break;
                 default:
                     return null;

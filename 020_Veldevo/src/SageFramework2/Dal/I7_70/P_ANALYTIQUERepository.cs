@@ -47,32 +47,32 @@ namespace SageFramework2.Dal.I7_70
             // Only DBNull becomes null. A stored zero stays 0. The unbox with (Int16) needs the
             // column to come back as smallint exactly: an int or tinyint value would throw
             // InvalidCastException, because a boxed value can only be unboxed to its own type.
-            parseItem.A_Rupture01A_Lg = dataRow["A_Rupture01A_Lg"] == DBNull.Value ? null : (Int16)dataRow["A_Rupture01A_Lg"];
-            parseItem.A_Rupture01A_Type = dataRow["A_Rupture01A_Type"] == DBNull.Value ? null : (Int16)dataRow["A_Rupture01A_Type"];
+            parseItem.A_Rupture01A_Lg = dataRow["A_Rupture01A_Lg"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["A_Rupture01A_Lg"];
+            parseItem.A_Rupture01A_Type = dataRow["A_Rupture01A_Type"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["A_Rupture01A_Type"];
             parseItem.A_Rupture02A_Nom = dataRow["A_Rupture02A_Nom"] != DBNull.Value ? (String)dataRow["A_Rupture02A_Nom"] : null;
-            parseItem.A_Rupture02A_Lg = dataRow["A_Rupture02A_Lg"] == DBNull.Value ? null : (Int16)dataRow["A_Rupture02A_Lg"];
-            parseItem.A_Rupture02A_Type = dataRow["A_Rupture02A_Type"] == DBNull.Value ? null : (Int16)dataRow["A_Rupture02A_Type"];
+            parseItem.A_Rupture02A_Lg = dataRow["A_Rupture02A_Lg"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["A_Rupture02A_Lg"];
+            parseItem.A_Rupture02A_Type = dataRow["A_Rupture02A_Type"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["A_Rupture02A_Type"];
             parseItem.A_Rupture03A_Nom = dataRow["A_Rupture03A_Nom"] != DBNull.Value ? (String)dataRow["A_Rupture03A_Nom"] : null;
-            parseItem.A_Rupture03A_Lg = dataRow["A_Rupture03A_Lg"] == DBNull.Value ? null : (Int16)dataRow["A_Rupture03A_Lg"];
-            parseItem.A_Rupture03A_Type = dataRow["A_Rupture03A_Type"] == DBNull.Value ? null : (Int16)dataRow["A_Rupture03A_Type"];
+            parseItem.A_Rupture03A_Lg = dataRow["A_Rupture03A_Lg"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["A_Rupture03A_Lg"];
+            parseItem.A_Rupture03A_Type = dataRow["A_Rupture03A_Type"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["A_Rupture03A_Type"];
             parseItem.A_Rupture04A_Nom = dataRow["A_Rupture04A_Nom"] != DBNull.Value ? (String)dataRow["A_Rupture04A_Nom"] : null;
-            parseItem.A_Rupture04A_Lg = dataRow["A_Rupture04A_Lg"] == DBNull.Value ? null : (Int16)dataRow["A_Rupture04A_Lg"];
-            parseItem.A_Rupture04A_Type = dataRow["A_Rupture04A_Type"] == DBNull.Value ? null : (Int16)dataRow["A_Rupture04A_Type"];
+            parseItem.A_Rupture04A_Lg = dataRow["A_Rupture04A_Lg"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["A_Rupture04A_Lg"];
+            parseItem.A_Rupture04A_Type = dataRow["A_Rupture04A_Type"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["A_Rupture04A_Type"];
             parseItem.A_Rupture05A_Nom = dataRow["A_Rupture05A_Nom"] != DBNull.Value ? (String)dataRow["A_Rupture05A_Nom"] : null;
-            parseItem.A_Rupture05A_Lg = dataRow["A_Rupture05A_Lg"] == DBNull.Value ? null : (Int16)dataRow["A_Rupture05A_Lg"];
-            parseItem.A_Rupture05A_Type = dataRow["A_Rupture05A_Type"] == DBNull.Value ? null : (Int16)dataRow["A_Rupture05A_Type"];
+            parseItem.A_Rupture05A_Lg = dataRow["A_Rupture05A_Lg"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["A_Rupture05A_Lg"];
+            parseItem.A_Rupture05A_Type = dataRow["A_Rupture05A_Type"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["A_Rupture05A_Type"];
             parseItem.A_Rupture06A_Nom = dataRow["A_Rupture06A_Nom"] != DBNull.Value ? (String)dataRow["A_Rupture06A_Nom"] : null;
-            parseItem.A_Rupture06A_Lg = dataRow["A_Rupture06A_Lg"] == DBNull.Value ? null : (Int16)dataRow["A_Rupture06A_Lg"];
-            parseItem.A_Rupture06A_Type = dataRow["A_Rupture06A_Type"] == DBNull.Value ? null : (Int16)dataRow["A_Rupture06A_Type"];
+            parseItem.A_Rupture06A_Lg = dataRow["A_Rupture06A_Lg"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["A_Rupture06A_Lg"];
+            parseItem.A_Rupture06A_Type = dataRow["A_Rupture06A_Type"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["A_Rupture06A_Type"];
             // Read the same way as the other text columns: DBNull gives null, and any other value
             // must already be a string or the cast throws.
             parseItem.CA_Num = dataRow["CA_Num"] != DBNull.Value ? (String)dataRow["CA_Num"] : null;
-            parseItem.A_Colonne = dataRow["A_Colonne"] == DBNull.Value ? null : (Int16)dataRow["A_Colonne"];
-            parseItem.A_Imputation = dataRow["A_Imputation"] == DBNull.Value ? null : (Int16)dataRow["A_Imputation"];
-            parseItem.A_Obligatoire = dataRow["A_Obligatoire"] == DBNull.Value ? null : (Int16)dataRow["A_Obligatoire"];
+            parseItem.A_Colonne = dataRow["A_Colonne"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["A_Colonne"];
+            parseItem.A_Imputation = dataRow["A_Imputation"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["A_Imputation"];
+            parseItem.A_Obligatoire = dataRow["A_Obligatoire"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["A_Obligatoire"];
             // Read like the other smallint columns. A non-smallint column type would make the
             // unbox throw.
-            parseItem.cbIndice = dataRow["cbIndice"] == DBNull.Value ? null : (Int16)dataRow["cbIndice"];
+            parseItem.cbIndice = dataRow["cbIndice"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["cbIndice"];
             // The flag is cleared only on this path. If a cast or a column lookup above throws,
             // the method exits before reaching this line and no object is returned.
             parseItem.IsInitializing = false;  

@@ -31,11 +31,11 @@ namespace SageFramework2.Dal.I7_70
 
             // Each column is tested against DBNull.Value before the cast, because a direct cast of
             // DBNull to string or a nullable type throws InvalidCastException.
-            p_CATTARIF.CT_Intitule = dataRow["CT_Intitule"] != DBNull.Value ? (string)dataRow["CT_Intitule"] : null;
+            p_CATTARIF.CT_Intitule = dataRow["CT_Intitule"] != DBNull.Value ? (string)dataRow["CT_Intitule"] : (string)null;
             // The cast to short? only succeeds if the column arrives boxed as a short, so a
             // smallint column type is assumed; any wider type would throw here.
-            p_CATTARIF.CT_PrixTTC = dataRow["CT_PrixTTC"] != DBNull.Value ? (short?)dataRow["CT_PrixTTC"] : null;
-            p_CATTARIF.cbIndice = dataRow["cbIndice"] != DBNull.Value ? (short?)dataRow["cbIndice"] : null;
+            p_CATTARIF.CT_PrixTTC = dataRow["CT_PrixTTC"] != DBNull.Value ? (short?)dataRow["CT_PrixTTC"] : (short?)null;
+            p_CATTARIF.cbIndice = dataRow["cbIndice"] != DBNull.Value ? (short?)dataRow["cbIndice"] : (short?)null;
 
             p_CATTARIF.IsInitializing = false;
             return p_CATTARIF;

@@ -30,8 +30,8 @@ namespace SageFramework2.Dal.I7_70
             P_CONDITIONNEMENT p_CONDITIONNEMENT = new P_CONDITIONNEMENT { IsInitializing = true };
 
             // Null-checked before casting, since casting DBNull.Value to string throws.
-            p_CONDITIONNEMENT.P_Conditionnement = dataRow["P_Conditionnement"] != DBNull.Value ? (string)dataRow["P_Conditionnement"] : null;
-            p_CONDITIONNEMENT.cbIndice = dataRow["cbIndice"] != DBNull.Value ? (short?)dataRow["cbIndice"] : null;
+            p_CONDITIONNEMENT.P_Conditionnement = dataRow["P_Conditionnement"] != DBNull.Value ? (string)dataRow["P_Conditionnement"] : (string)null;
+            p_CONDITIONNEMENT.cbIndice = dataRow["cbIndice"] != DBNull.Value ? (short?)dataRow["cbIndice"] : (short?)null;
 
             p_CONDITIONNEMENT.IsInitializing = false;
             return p_CONDITIONNEMENT;

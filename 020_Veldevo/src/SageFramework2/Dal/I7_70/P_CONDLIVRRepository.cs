@@ -28,12 +28,12 @@ namespace SageFramework2.Dal.I7_70
             // so load-time assignments are kept apart from edits.
             P_CONDLIVR p_CONDLIVR = new P_CONDLIVR { IsInitializing = true };
 
-            p_CONDLIVR.C_Intitule = dataRow["C_Intitule"] != DBNull.Value ? (string)dataRow["C_Intitule"] : null;
+            p_CONDLIVR.C_Intitule = dataRow["C_Intitule"] != DBNull.Value ? (string)dataRow["C_Intitule"] : (string)null;
             // C_Mode is read as a string, not a number, and is written back as VarChar to match.
-            p_CONDLIVR.C_Mode = dataRow["C_Mode"] != DBNull.Value ? (string)dataRow["C_Mode"] : null;
+            p_CONDLIVR.C_Mode = dataRow["C_Mode"] != DBNull.Value ? (string)dataRow["C_Mode"] : (string)null;
             // The unboxing cast requires the column to come back as a short; a column of another
             // integer width would make this throw.
-            p_CONDLIVR.cbIndice = dataRow["cbIndice"] != DBNull.Value ? (short?)dataRow["cbIndice"] : null;
+            p_CONDLIVR.cbIndice = dataRow["cbIndice"] != DBNull.Value ? (short?)dataRow["cbIndice"] : (short?)null;
 
             p_CONDLIVR.IsInitializing = false;
             return p_CONDLIVR;

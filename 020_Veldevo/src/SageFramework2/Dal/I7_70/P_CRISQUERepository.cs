@@ -29,13 +29,13 @@ namespace SageFramework2.Dal.I7_70
             // cleared just before return.
             P_CRISQUE p_CRISQUE = new P_CRISQUE { IsInitializing = true };
 
-            p_CRISQUE.R_Intitule = dataRow["R_Intitule"] != DBNull.Value ? (string)dataRow["R_Intitule"] : null;
-            p_CRISQUE.R_Type = dataRow["R_Type"] != DBNull.Value ? (short?)dataRow["R_Type"] : null;
+            p_CRISQUE.R_Intitule = dataRow["R_Intitule"] != DBNull.Value ? (string)dataRow["R_Intitule"] : (string)null;
+            p_CRISQUE.R_Type = dataRow["R_Type"] != DBNull.Value ? (short?)dataRow["R_Type"] : (short?)null;
             // R_Min and R_Max are unboxed as decimal, so the columns must come back as decimal; a
             // float column would throw InvalidCastException.
-            p_CRISQUE.R_Min = dataRow["R_Min"] != DBNull.Value ? (decimal?)dataRow["R_Min"] : null;
-            p_CRISQUE.R_Max = dataRow["R_Max"] != DBNull.Value ? (decimal?)dataRow["R_Max"] : null;
-            p_CRISQUE.cbIndice = dataRow["cbIndice"] != DBNull.Value ? (short?)dataRow["cbIndice"] : null;
+            p_CRISQUE.R_Min = dataRow["R_Min"] != DBNull.Value ? (decimal?)dataRow["R_Min"] : (decimal?)null;
+            p_CRISQUE.R_Max = dataRow["R_Max"] != DBNull.Value ? (decimal?)dataRow["R_Max"] : (decimal?)null;
+            p_CRISQUE.cbIndice = dataRow["cbIndice"] != DBNull.Value ? (short?)dataRow["cbIndice"] : (short?)null;
 
             p_CRISQUE.IsInitializing = false;
             return p_CRISQUE;

@@ -31,34 +31,34 @@ namespace SageFramework2.Dal.I7_70
 
             // Every column is checked against DBNull.Value first, since casting DBNull directly to
             // string or any nullable type throws.
-            p_DEVISE.D_Intitule = dataRow["D_Intitule"] != DBNull.Value ? (string)dataRow["D_Intitule"] : null;
-            p_DEVISE.D_Format = dataRow["D_Format"] != DBNull.Value ? (string)dataRow["D_Format"] : null;
+            p_DEVISE.D_Intitule = dataRow["D_Intitule"] != DBNull.Value ? (string)dataRow["D_Intitule"] : (string)null;
+            p_DEVISE.D_Format = dataRow["D_Format"] != DBNull.Value ? (string)dataRow["D_Format"] : (string)null;
             // The decimal columns D_Cours, D_CoursP, D_CoursClot and D_AncCours are unboxed as
             // decimal and need a decimal column type; any other stored type throws here.
-            p_DEVISE.D_Cours = dataRow["D_Cours"] != DBNull.Value ? (decimal?)dataRow["D_Cours"] : null;
-            p_DEVISE.D_CoursP = dataRow["D_CoursP"] != DBNull.Value ? (decimal?)dataRow["D_CoursP"] : null;
-            p_DEVISE.D_Monnaie = dataRow["D_Monnaie"] != DBNull.Value ? (string)dataRow["D_Monnaie"] : null;
-            p_DEVISE.D_SousMonnaie = dataRow["D_SousMonnaie"] != DBNull.Value ? (string)dataRow["D_SousMonnaie"] : null;
-            p_DEVISE.D_CodeISO = dataRow["D_CodeISO"] != DBNull.Value ? (string)dataRow["D_CodeISO"] : null;
-            p_DEVISE.D_Sigle = dataRow["D_Sigle"] != DBNull.Value ? (string)dataRow["D_Sigle"] : null;
+            p_DEVISE.D_Cours = dataRow["D_Cours"] != DBNull.Value ? (decimal?)dataRow["D_Cours"] : (decimal?)null;
+            p_DEVISE.D_CoursP = dataRow["D_CoursP"] != DBNull.Value ? (decimal?)dataRow["D_CoursP"] : (decimal?)null;
+            p_DEVISE.D_Monnaie = dataRow["D_Monnaie"] != DBNull.Value ? (string)dataRow["D_Monnaie"] : (string)null;
+            p_DEVISE.D_SousMonnaie = dataRow["D_SousMonnaie"] != DBNull.Value ? (string)dataRow["D_SousMonnaie"] : (string)null;
+            p_DEVISE.D_CodeISO = dataRow["D_CodeISO"] != DBNull.Value ? (string)dataRow["D_CodeISO"] : (string)null;
+            p_DEVISE.D_Sigle = dataRow["D_Sigle"] != DBNull.Value ? (string)dataRow["D_Sigle"] : (string)null;
             // D_Mode, N_DeviseCot, D_AncMode, N_DeviseAncCot, D_CodeRemise and D_Euro are unboxed
             // as short, so each column must come back as smallint; an int column would throw
             // InvalidCastException.
-            p_DEVISE.D_Mode = dataRow["D_Mode"] != DBNull.Value ? (short?)dataRow["D_Mode"] : null;
-            p_DEVISE.N_DeviseCot = dataRow["N_DeviseCot"] != DBNull.Value ? (short?)dataRow["N_DeviseCot"] : null;
-            p_DEVISE.D_CoursClot = dataRow["D_CoursClot"] != DBNull.Value ? (decimal?)dataRow["D_CoursClot"] : null;
+            p_DEVISE.D_Mode = dataRow["D_Mode"] != DBNull.Value ? (short?)dataRow["D_Mode"] : (short?)null;
+            p_DEVISE.N_DeviseCot = dataRow["N_DeviseCot"] != DBNull.Value ? (short?)dataRow["N_DeviseCot"] : (short?)null;
+            p_DEVISE.D_CoursClot = dataRow["D_CoursClot"] != DBNull.Value ? (decimal?)dataRow["D_CoursClot"] : (decimal?)null;
             // D_AncDate is the only date field; it is read as DateTime? and written back below as
             // SmallDateTime.
-            p_DEVISE.D_AncDate = dataRow["D_AncDate"] != DBNull.Value ? (DateTime?)dataRow["D_AncDate"] : null;
-            p_DEVISE.D_AncCours = dataRow["D_AncCours"] != DBNull.Value ? (decimal?)dataRow["D_AncCours"] : null;
-            p_DEVISE.D_AncMode = dataRow["D_AncMode"] != DBNull.Value ? (short?)dataRow["D_AncMode"] : null;
-            p_DEVISE.N_DeviseAncCot = dataRow["N_DeviseAncCot"] != DBNull.Value ? (short?)dataRow["N_DeviseAncCot"] : null;
-            p_DEVISE.D_CodeRemise = dataRow["D_CodeRemise"] != DBNull.Value ? (short?)dataRow["D_CodeRemise"] : null;
-            p_DEVISE.D_Euro = dataRow["D_Euro"] != DBNull.Value ? (short?)dataRow["D_Euro"] : null;
+            p_DEVISE.D_AncDate = dataRow["D_AncDate"] != DBNull.Value ? (DateTime?)dataRow["D_AncDate"] : (DateTime?)null;
+            p_DEVISE.D_AncCours = dataRow["D_AncCours"] != DBNull.Value ? (decimal?)dataRow["D_AncCours"] : (decimal?)null;
+            p_DEVISE.D_AncMode = dataRow["D_AncMode"] != DBNull.Value ? (short?)dataRow["D_AncMode"] : (short?)null;
+            p_DEVISE.N_DeviseAncCot = dataRow["N_DeviseAncCot"] != DBNull.Value ? (short?)dataRow["N_DeviseAncCot"] : (short?)null;
+            p_DEVISE.D_CodeRemise = dataRow["D_CodeRemise"] != DBNull.Value ? (short?)dataRow["D_CodeRemise"] : (short?)null;
+            p_DEVISE.D_Euro = dataRow["D_Euro"] != DBNull.Value ? (short?)dataRow["D_Euro"] : (short?)null;
             // D_CodeISONum is kept as a string next to D_CodeISO, not parsed as a number, and is
             // written as VarChar.
-            p_DEVISE.D_CodeISONum = dataRow["D_CodeISONum"] != DBNull.Value ? (string)dataRow["D_CodeISONum"] : null;
-            p_DEVISE.cbIndice = dataRow["cbIndice"] != DBNull.Value ? (short?)dataRow["cbIndice"] : null;
+            p_DEVISE.D_CodeISONum = dataRow["D_CodeISONum"] != DBNull.Value ? (string)dataRow["D_CodeISONum"] : (string)null;
+            p_DEVISE.cbIndice = dataRow["cbIndice"] != DBNull.Value ? (short?)dataRow["cbIndice"] : (short?)null;
 
             p_DEVISE.IsInitializing = false;
             return p_DEVISE;

@@ -45,23 +45,23 @@ namespace SageFramework2.Dal.I7_70
             // smallint. An int or tinyint column throws InvalidCastException here, even when the
             // value would fit. The same rule holds for every (short), (decimal) and (DateTime)
             // cast in this method.
-            item.P_ChpAnal = dataRow["P_ChpAnal"] == DBNull.Value ? null : (short)dataRow["P_ChpAnal"];
-			item.P_ChpAnalDoc = dataRow["P_ChpAnalDoc"] == DBNull.Value ? null : (short)dataRow["P_ChpAnalDoc"];
-			item.P_Conversion = dataRow["P_Conversion"] == DBNull.Value ? null : (short)dataRow["P_Conversion"];
+            item.P_ChpAnal = dataRow["P_ChpAnal"] == DBNull.Value ? (short?)null : (short)dataRow["P_ChpAnal"];
+			item.P_ChpAnalDoc = dataRow["P_ChpAnalDoc"] == DBNull.Value ? (short?)null : (short)dataRow["P_ChpAnalDoc"];
+			item.P_Conversion = dataRow["P_Conversion"] == DBNull.Value ? (short?)null : (short)dataRow["P_Conversion"];
 
-			item.P_Indispo = dataRow["P_Indispo"] == DBNull.Value ? null : (short)dataRow["P_Indispo"];
-			item.P_Echeances = dataRow["P_Echeances"] == DBNull.Value ? null : (short)dataRow["P_Echeances"];
-			item.P_StockSaisie = dataRow["P_StockSaisie"] == DBNull.Value ? null : (short)dataRow["P_StockSaisie"];
+			item.P_Indispo = dataRow["P_Indispo"] == DBNull.Value ? (short?)null : (short)dataRow["P_Indispo"];
+			item.P_Echeances = dataRow["P_Echeances"] == DBNull.Value ? (short?)null : (short)dataRow["P_Echeances"];
+			item.P_StockSaisie = dataRow["P_StockSaisie"] == DBNull.Value ? (short?)null : (short)dataRow["P_StockSaisie"];
 
-			item.P_PeriodEncours = dataRow["P_PeriodEncours"] == DBNull.Value ? null : (short)dataRow["P_PeriodEncours"];
-			item.P_BaseEncours = dataRow["P_BaseEncours"] == DBNull.Value ? null : (short)dataRow["P_BaseEncours"];
-			item.P_Contremarque = dataRow["P_Contremarque"] == DBNull.Value ? null : (short)dataRow["P_Contremarque"];
+			item.P_PeriodEncours = dataRow["P_PeriodEncours"] == DBNull.Value ? (short?)null : (short)dataRow["P_PeriodEncours"];
+			item.P_BaseEncours = dataRow["P_BaseEncours"] == DBNull.Value ? (short?)null : (short)dataRow["P_BaseEncours"];
+			item.P_Contremarque = dataRow["P_Contremarque"] == DBNull.Value ? (short?)null : (short)dataRow["P_Contremarque"];
 
-			item.P_ReportAchat = dataRow["P_ReportAchat"] == DBNull.Value ? null : (short)dataRow["P_ReportAchat"];
-			item.P_Analytique = dataRow["P_Analytique"] == DBNull.Value ? null : (short)dataRow["P_Analytique"];
-			item.P_Devise = dataRow["P_Devise"] == DBNull.Value ? null : (short)dataRow["P_Devise"];
+			item.P_ReportAchat = dataRow["P_ReportAchat"] == DBNull.Value ? (short?)null : (short)dataRow["P_ReportAchat"];
+			item.P_Analytique = dataRow["P_Analytique"] == DBNull.Value ? (short?)null : (short)dataRow["P_Analytique"];
+			item.P_Devise = dataRow["P_Devise"] == DBNull.Value ? (short?)null : (short)dataRow["P_Devise"];
 
-			item.P_TransfertDevise = dataRow["P_TransfertDevise"] == DBNull.Value ? null : (short)dataRow["P_TransfertDevise"];
+			item.P_TransfertDevise = dataRow["P_TransfertDevise"] == DBNull.Value ? (short?)null : (short)dataRow["P_TransfertDevise"];
 			// String columns keep empty strings as they are. Only DBNull becomes null, so "" and
 			// NULL are still different values on the record.
 			item.P_Journal01 = dataRow["P_Journal01"] == DBNull.Value ? null : (string)dataRow["P_Journal01"];
@@ -72,82 +72,82 @@ namespace SageFramework2.Dal.I7_70
 			item.P_Journal05 = dataRow["P_Journal05"] == DBNull.Value ? null : (string)dataRow["P_Journal05"];
 
 			item.P_Journal06 = dataRow["P_Journal06"] == DBNull.Value ? null : (string)dataRow["P_Journal06"];
-			item.P_Piece01 = dataRow["P_Piece01"] == DBNull.Value ? null : (short)dataRow["P_Piece01"];
-			item.P_Piece02 = dataRow["P_Piece02"] == DBNull.Value ? null : (short)dataRow["P_Piece02"];
+			item.P_Piece01 = dataRow["P_Piece01"] == DBNull.Value ? (short?)null : (short)dataRow["P_Piece01"];
+			item.P_Piece02 = dataRow["P_Piece02"] == DBNull.Value ? (short?)null : (short)dataRow["P_Piece02"];
 
-			item.P_Piece03 = dataRow["P_Piece03"] == DBNull.Value ? null : (short)dataRow["P_Piece03"];
-			item.P_Piece04 = dataRow["P_Piece04"] == DBNull.Value ? null : (short)dataRow["P_Piece04"];
+			item.P_Piece03 = dataRow["P_Piece03"] == DBNull.Value ? (short?)null : (short)dataRow["P_Piece03"];
+			item.P_Piece04 = dataRow["P_Piece04"] == DBNull.Value ? (short?)null : (short)dataRow["P_Piece04"];
 			item.P_Libelle01 = dataRow["P_Libelle01"] == DBNull.Value ? null : (string)dataRow["P_Libelle01"];
 
 			item.P_Libelle02 = dataRow["P_Libelle02"] == DBNull.Value ? null : (string)dataRow["P_Libelle02"];
 			item.P_Libelle03 = dataRow["P_Libelle03"] == DBNull.Value ? null : (string)dataRow["P_Libelle03"];
 			item.P_Libelle04 = dataRow["P_Libelle04"] == DBNull.Value ? null : (string)dataRow["P_Libelle04"];
 
-			item.P_LigneNeg = dataRow["P_LigneNeg"] == DBNull.Value ? null : (short)dataRow["P_LigneNeg"];
-			item.P_Quantite = dataRow["P_Quantite"] == DBNull.Value ? null : (short)dataRow["P_Quantite"];
-			item.P_InfoLibre = dataRow["P_InfoLibre"] == DBNull.Value ? null : (short)dataRow["P_InfoLibre"];
+			item.P_LigneNeg = dataRow["P_LigneNeg"] == DBNull.Value ? (short?)null : (short)dataRow["P_LigneNeg"];
+			item.P_Quantite = dataRow["P_Quantite"] == DBNull.Value ? (short?)null : (short)dataRow["P_Quantite"];
+			item.P_InfoLibre = dataRow["P_InfoLibre"] == DBNull.Value ? (short?)null : (short)dataRow["P_InfoLibre"];
 
-			item.P_Seuil = dataRow["P_Seuil"] == DBNull.Value ? null : (short)dataRow["P_Seuil"];
-			item.P_Appel = dataRow["P_Appel"] == DBNull.Value ? null : (short)dataRow["P_Appel"];
-			item.P_Arrondi = dataRow["P_Arrondi"] == DBNull.Value ? null : (short)dataRow["P_Arrondi"];
+			item.P_Seuil = dataRow["P_Seuil"] == DBNull.Value ? (short?)null : (short)dataRow["P_Seuil"];
+			item.P_Appel = dataRow["P_Appel"] == DBNull.Value ? (short?)null : (short)dataRow["P_Appel"];
+			item.P_Arrondi = dataRow["P_Arrondi"] == DBNull.Value ? (short?)null : (short)dataRow["P_Arrondi"];
 
-			item.P_TransfertCaisse = dataRow["P_TransfertCaisse"] == DBNull.Value ? null : (short)dataRow["P_TransfertCaisse"];
+			item.P_TransfertCaisse = dataRow["P_TransfertCaisse"] == DBNull.Value ? (short?)null : (short)dataRow["P_TransfertCaisse"];
 			item.P_JournalCaisse = dataRow["P_JournalCaisse"] == DBNull.Value ? null : (string)dataRow["P_JournalCaisse"];
-			item.P_PieceEcrReg = dataRow["P_PieceEcrReg"] == DBNull.Value ? null : (short)dataRow["P_PieceEcrReg"];
+			item.P_PieceEcrReg = dataRow["P_PieceEcrReg"] == DBNull.Value ? (short?)null : (short)dataRow["P_PieceEcrReg"];
 
-			item.P_RefEcrReg = dataRow["P_RefEcrReg"] == DBNull.Value ? null : (short)dataRow["P_RefEcrReg"];
-			item.P_MvtCaisse = dataRow["P_MvtCaisse"] == DBNull.Value ? null : (short)dataRow["P_MvtCaisse"];
+			item.P_RefEcrReg = dataRow["P_RefEcrReg"] == DBNull.Value ? (short?)null : (short)dataRow["P_RefEcrReg"];
+			item.P_MvtCaisse = dataRow["P_MvtCaisse"] == DBNull.Value ? (short?)null : (short)dataRow["P_MvtCaisse"];
 			item.P_JournEcartRegl = dataRow["P_JournEcartRegl"] == DBNull.Value ? null : (string)dataRow["P_JournEcartRegl"];
 
 			item.P_DebitRegl = dataRow["P_DebitRegl"] == DBNull.Value ? null : (string)dataRow["P_DebitRegl"];
 			item.P_CreditRegl = dataRow["P_CreditRegl"] == DBNull.Value ? null : (string)dataRow["P_CreditRegl"];
 			// The decimal cast needs a numeric or decimal column. A float or money column would
 			// not unbox to decimal and throws here.
-			item.P_MaxEcart = dataRow["P_MaxEcart"] == DBNull.Value ? null : (decimal)dataRow["P_MaxEcart"];
+			item.P_MaxEcart = dataRow["P_MaxEcart"] == DBNull.Value ? (decimal?)null : (decimal)dataRow["P_MaxEcart"];
 
-			item.P_CptaCaisse = dataRow["P_CptaCaisse"] == DBNull.Value ? null : (short)dataRow["P_CptaCaisse"];
+			item.P_CptaCaisse = dataRow["P_CptaCaisse"] == DBNull.Value ? (short?)null : (short)dataRow["P_CptaCaisse"];
 			item.P_DebitCaisse = dataRow["P_DebitCaisse"] == DBNull.Value ? null : (string)dataRow["P_DebitCaisse"];
 			item.P_CreditCaisse = dataRow["P_CreditCaisse"] == DBNull.Value ? null : (string)dataRow["P_CreditCaisse"];
 
 			item.P_JournEcartConv = dataRow["P_JournEcartConv"] == DBNull.Value ? null : (string)dataRow["P_JournEcartConv"];
-			item.P_MaxEcartConv = dataRow["P_MaxEcartConv"] == DBNull.Value ? null : (decimal)dataRow["P_MaxEcartConv"];
-			item.P_UniciteLot = dataRow["P_UniciteLot"] == DBNull.Value ? null : (short)dataRow["P_UniciteLot"];
+			item.P_MaxEcartConv = dataRow["P_MaxEcartConv"] == DBNull.Value ? (decimal?)null : (decimal)dataRow["P_MaxEcartConv"];
+			item.P_UniciteLot = dataRow["P_UniciteLot"] == DBNull.Value ? (short?)null : (short)dataRow["P_UniciteLot"];
 
-			item.P_UniteTemps = dataRow["P_UniteTemps"] == DBNull.Value ? null : (short)dataRow["P_UniteTemps"];
-			item.P_TransfertIFRS = dataRow["P_TransfertIFRS"] == DBNull.Value ? null : (short)dataRow["P_TransfertIFRS"];
-			item.P_ConversionEng = dataRow["P_ConversionEng"] == DBNull.Value ? null : (short)dataRow["P_ConversionEng"];
+			item.P_UniteTemps = dataRow["P_UniteTemps"] == DBNull.Value ? (short?)null : (short)dataRow["P_UniteTemps"];
+			item.P_TransfertIFRS = dataRow["P_TransfertIFRS"] == DBNull.Value ? (short?)null : (short)dataRow["P_TransfertIFRS"];
+			item.P_ConversionEng = dataRow["P_ConversionEng"] == DBNull.Value ? (short?)null : (short)dataRow["P_ConversionEng"];
 
-			item.P_AnalytiqueEng = dataRow["P_AnalytiqueEng"] == DBNull.Value ? null : (short)dataRow["P_AnalytiqueEng"];
-			item.P_DeviseEng = dataRow["P_DeviseEng"] == DBNull.Value ? null : (short)dataRow["P_DeviseEng"];
-			item.P_TransfertDeviseEng = dataRow["P_TransfertDeviseEng"] == DBNull.Value ? null : (short)dataRow["P_TransfertDeviseEng"];
+			item.P_AnalytiqueEng = dataRow["P_AnalytiqueEng"] == DBNull.Value ? (short?)null : (short)dataRow["P_AnalytiqueEng"];
+			item.P_DeviseEng = dataRow["P_DeviseEng"] == DBNull.Value ? (short?)null : (short)dataRow["P_DeviseEng"];
+			item.P_TransfertDeviseEng = dataRow["P_TransfertDeviseEng"] == DBNull.Value ? (short?)null : (short)dataRow["P_TransfertDeviseEng"];
 
-			item.P_LigneNegEng = dataRow["P_LigneNegEng"] == DBNull.Value ? null : (short)dataRow["P_LigneNegEng"];
-			item.P_QuantiteEng = dataRow["P_QuantiteEng"] == DBNull.Value ? null : (short)dataRow["P_QuantiteEng"];
-			item.P_InfoLibreEng = dataRow["P_InfoLibreEng"] == DBNull.Value ? null : (short)dataRow["P_InfoLibreEng"];
+			item.P_LigneNegEng = dataRow["P_LigneNegEng"] == DBNull.Value ? (short?)null : (short)dataRow["P_LigneNegEng"];
+			item.P_QuantiteEng = dataRow["P_QuantiteEng"] == DBNull.Value ? (short?)null : (short)dataRow["P_QuantiteEng"];
+			item.P_InfoLibreEng = dataRow["P_InfoLibreEng"] == DBNull.Value ? (short?)null : (short)dataRow["P_InfoLibreEng"];
 
-			item.P_TransfertIFRSEng = dataRow["P_TransfertIFRSEng"] == DBNull.Value ? null : (short)dataRow["P_TransfertIFRSEng"];
-			item.P_ValSerie01 = dataRow["P_ValSerie01"] == DBNull.Value ? null : (short)dataRow["P_ValSerie01"];
-			item.P_ValSerie02 = dataRow["P_ValSerie02"] == DBNull.Value ? null : (short)dataRow["P_ValSerie02"];
+			item.P_TransfertIFRSEng = dataRow["P_TransfertIFRSEng"] == DBNull.Value ? (short?)null : (short)dataRow["P_TransfertIFRSEng"];
+			item.P_ValSerie01 = dataRow["P_ValSerie01"] == DBNull.Value ? (short?)null : (short)dataRow["P_ValSerie01"];
+			item.P_ValSerie02 = dataRow["P_ValSerie02"] == DBNull.Value ? (short?)null : (short)dataRow["P_ValSerie02"];
 
 			// This unboxes to DateTime, which suits the smalldatetime type used when the value is
 			// saved below.
-			item.P_ExercicePrevision = dataRow["P_ExercicePrevision"] == DBNull.Value ? null : (DateTime)dataRow["P_ExercicePrevision"];
-			item.P_PeriodicitePrevision = dataRow["P_PeriodicitePrevision"] == DBNull.Value ? null : (short)dataRow["P_PeriodicitePrevision"];
-			item.P_InterditSommeil = dataRow["P_InterditSommeil"] == DBNull.Value ? null : (short)dataRow["P_InterditSommeil"];
+			item.P_ExercicePrevision = dataRow["P_ExercicePrevision"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["P_ExercicePrevision"];
+			item.P_PeriodicitePrevision = dataRow["P_PeriodicitePrevision"] == DBNull.Value ? (short?)null : (short)dataRow["P_PeriodicitePrevision"];
+			item.P_InterditSommeil = dataRow["P_InterditSommeil"] == DBNull.Value ? (short?)null : (short)dataRow["P_InterditSommeil"];
 
-			item.P_GestionMulti = dataRow["P_GestionMulti"] == DBNull.Value ? null : (short)dataRow["P_GestionMulti"];
-			item.P_Priorite = dataRow["P_Priorite"] == DBNull.Value ? null : (short)dataRow["P_Priorite"];
-			item.P_GestionControle = dataRow["P_GestionControle"] == DBNull.Value ? null : (short)dataRow["P_GestionControle"];
+			item.P_GestionMulti = dataRow["P_GestionMulti"] == DBNull.Value ? (short?)null : (short)dataRow["P_GestionMulti"];
+			item.P_Priorite = dataRow["P_Priorite"] == DBNull.Value ? (short?)null : (short)dataRow["P_Priorite"];
+			item.P_GestionControle = dataRow["P_GestionControle"] == DBNull.Value ? (short?)null : (short)dataRow["P_GestionControle"];
 
-			item.P_ReportInfos = dataRow["P_ReportInfos"] == DBNull.Value ? null : (short)dataRow["P_ReportInfos"];
-			item.P_ReportPrixRev = dataRow["P_ReportPrixRev"] == DBNull.Value ? null : (short)dataRow["P_ReportPrixRev"];
-			item.P_ComptaRegl = dataRow["P_ComptaRegl"] == DBNull.Value ? null : (short)dataRow["P_ComptaRegl"];
+			item.P_ReportInfos = dataRow["P_ReportInfos"] == DBNull.Value ? (short?)null : (short)dataRow["P_ReportInfos"];
+			item.P_ReportPrixRev = dataRow["P_ReportPrixRev"] == DBNull.Value ? (short?)null : (short)dataRow["P_ReportPrixRev"];
+			item.P_ComptaRegl = dataRow["P_ComptaRegl"] == DBNull.Value ? (short?)null : (short)dataRow["P_ComptaRegl"];
 
-			item.P_BaseCalculMarge = dataRow["P_BaseCalculMarge"] == DBNull.Value ? null : (short)dataRow["P_BaseCalculMarge"];
-			item.P_GestionPlanning = dataRow["P_GestionPlanning"] == DBNull.Value ? null : (short)dataRow["P_GestionPlanning"];
-			item.P_EvtPlanning = dataRow["P_EvtPlanning"] == DBNull.Value ? null : (short)dataRow["P_EvtPlanning"];
+			item.P_BaseCalculMarge = dataRow["P_BaseCalculMarge"] == DBNull.Value ? (short?)null : (short)dataRow["P_BaseCalculMarge"];
+			item.P_GestionPlanning = dataRow["P_GestionPlanning"] == DBNull.Value ? (short?)null : (short)dataRow["P_GestionPlanning"];
+			item.P_EvtPlanning = dataRow["P_EvtPlanning"] == DBNull.Value ? (short?)null : (short)dataRow["P_EvtPlanning"];
 
-			item.P_RefStructuree = dataRow["P_RefStructuree"] == DBNull.Value ? null : (short)dataRow["P_RefStructuree"];
+			item.P_RefStructuree = dataRow["P_RefStructuree"] == DBNull.Value ? (short?)null : (short)dataRow["P_RefStructuree"];
 			item.P_LibellePoidsNet = dataRow["P_LibellePoidsNet"] == DBNull.Value ? null : (string)dataRow["P_LibellePoidsNet"];
 			item.P_LibellePoidsBrut = dataRow["P_LibellePoidsBrut"] == DBNull.Value ? null : (string)dataRow["P_LibellePoidsBrut"];
 
@@ -159,7 +159,7 @@ namespace SageFramework2.Dal.I7_70
 			item.P_LibelleEntete4 = dataRow["P_LibelleEntete4"] == DBNull.Value ? null : (string)dataRow["P_LibelleEntete4"];
 			item.P_LibelleReference = dataRow["P_LibelleReference"] == DBNull.Value ? null : (string)dataRow["P_LibelleReference"];
 
-			item.P_TauxEscompte = dataRow["P_TauxEscompte"] == DBNull.Value ? null : (decimal)dataRow["P_TauxEscompte"];
+			item.P_TauxEscompte = dataRow["P_TauxEscompte"] == DBNull.Value ? (decimal?)null : (decimal)dataRow["P_TauxEscompte"];
 			item.P_ExonerationTVA = dataRow["P_ExonerationTVA"] == DBNull.Value ? null : (string)dataRow["P_ExonerationTVA"];
 
 

@@ -33,7 +33,7 @@ namespace SageFramework2.Dal.I7_70
         {
             P_PERIOD instance = new P_PERIOD { IsInitializing = true }; 
             instance.P_Period = dataRow["P_Period"] == DBNull.Value ? null : (string)dataRow["P_Period" ]; 
-            instance.cbIndice = dataRow["cbIndice"] == DBNull.Value ? null : (short?)dataRow["cbIndice" ]; 
+            instance.cbIndice = dataRow["cbIndice"] == DBNull.Value ? (short?)null : (short?)dataRow["cbIndice" ]; 
             instance.IsInitializing = false; 
 
             return instance;

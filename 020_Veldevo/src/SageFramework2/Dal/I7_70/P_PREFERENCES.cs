@@ -996,22 +996,22 @@ namespace SageFramework2.Dal.I7_70
             // Numeric preferences are reset to 0, not to null. After this method HasValue is true
             // for every short?, int? and decimal? member, and code that tests HasValue to detect
             // an unloaded value will see every one of them as set.
-            PR_AlerteAg = 0;
-            PR_DelaiPreAlert = 0;
+            PR_AlerteAg =(short ) 0;
+            PR_DelaiPreAlert =(short ) 0;
             // The cast to short is required for the literal to fit short?, because an int constant
             // does not convert implicitly to a nullable short through the setter. The cast spacing
             // varies from line to line with no effect on the result.
-            PR_Confirmation = 0;
-            PR_ChoixRemise = 0;
-            PR_UnitePoids = 0;
-            PR_Marge = 0;
-            PR_CodeEAN = 0;
-            PR_Prefixe20 = 0;
-            PR_UnitePrix = 0;
-            PR_Poids = 0;
-            PR_ModifImport = 0;
-            PR_StockNeg = 0;
-            PR_DelaiLivr = 0;
+            PR_Confirmation = (short)0;
+            PR_ChoixRemise =(short ) 0;
+            PR_UnitePoids = (short)0;
+            PR_Marge = (short)0;
+            PR_CodeEAN =(short ) 0;
+            PR_Prefixe20 =(short ) 0;
+            PR_UnitePrix = (short)0;
+            PR_Poids =(short ) 0;
+            PR_ModifImport = (short)0;
+            PR_StockNeg = (short)0;
+            PR_DelaiLivr = (short)0;
             // This is a string column like PR_RefEsc, so the reset value is null and not an empty
             // string.
             PR_RefTaxeNP = null;
@@ -1020,51 +1020,51 @@ namespace SageFramework2.Dal.I7_70
             CG_NumCli = null;
             CG_NumFrs = null;
             CT_Num = null;
-            PR_LignesAfficheur = 0;
-            PR_ColonnesAfficheur = 0;
-            PR_IdentifCaissier = 0;
-            PR_PrixTTC = 0;
+            PR_LignesAfficheur = (short)0;
+            PR_ColonnesAfficheur = (short)0;
+            PR_IdentifCaissier = (short)0;
+            PR_PrixTTC = (short)0;
             // The transfer account is cleared to null like the other CG_ account references.
             CG_NumVirement = null;
-            PR_Souche = 0;
-            PR_RegroupTicket = 0;
-            PR_RegroupRglt = 0;
+            PR_Souche = (short)0;
+            PR_RegroupTicket = (short)0;
+            PR_RegroupRglt = (short)0;
             PR_EMail = null;
             // DE_No is int?, so the plain literal 0 converts implicitly and needs no cast, unlike
             // the short? members around it.
             DE_No = 0;
-            PR_ArtNonLivre = 0;
-            PR_RecalculModele = 0;
-            PR_MajPAFrs = 0;
-            PR_CreeFrs = 0;
+            PR_ArtNonLivre = (short)0;
+            PR_RecalculModele = (short)0;
+            PR_MajPAFrs = (short)0;
+            PR_CreeFrs = (short)0;
             // N_Reglement is reset to 0 like the PR_ flags, even though its name follows a
             // different prefix.
-            N_Reglement = 0;
-            PR_DateFact = 0;
-            PR_CliCaisse = 0;
+            N_Reglement = (short)0;
+            PR_DateFact = (short)0;
+            PR_CliCaisse =(short ) 0;
             // Both counter accounts are cleared to null. A debit account without a credit account,
             // or the reverse, is never produced by this reset.
             CG_NumComptoirDebit = null;
             CG_NumComptoirCredit =null;
-            PR_FondCaisse = 0;
-            PR_Integration = 0;
-            PR_ComptaBonAchat = 0;
+            PR_FondCaisse = (short)0;
+            PR_Integration =(short ) 0;
+            PR_ComptaBonAchat = (short)0;
             // The int literal 0 converts implicitly to decimal?, giving a zero amount rather than
             // null. A check for an unset maximum must test for 0, since HasValue is true after a
             // reset.
             PR_MontantMaxTicket =0;
             // CD_No is int? and reset to 0, the same as DE_No.
             CD_No =0;
-            PR_FormatFacture = 0;
+            PR_FormatFacture = (short)0;
             // The certificate string is reset to null like the other text columns.
             PR_Certificat = null;
-            PR_CreeArticle = 0;
-            PR_CreeTiers = 0;
-            PR_CreeAffaire = 0;
+            PR_CreeArticle = (short)0;
+            PR_CreeTiers = (short)0;
+            PR_CreeAffaire = (short)0;
             // This is the last field reset. Every member declared above is assigned here, so a
             // column added to the class must also be added to this list, or it keeps its previous
             // value across a reset.
-            PR_EFacture = 0;
+            PR_EFacture = (short)0;
         }
         #endregion Initialize
     }

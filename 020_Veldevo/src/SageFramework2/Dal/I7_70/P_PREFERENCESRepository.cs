@@ -42,58 +42,58 @@ namespace SageFramework2.Dal.I7_70
             // int or byte would throw InvalidCastException here instead of converting. The types
             // used below must match the column types: short for smallint, int for the two number
             // columns, and decimal for the amount.
-            instance.PR_AlerteAg = dataRow["PR_AlerteAg"] == DBNull.Value ? null : (short?)dataRow["PR_AlerteAg" ]; 
-            instance.PR_DelaiPreAlert = dataRow["PR_DelaiPreAlert"] == DBNull.Value ? null : (short?)dataRow["PR_DelaiPreAlert" ]; 
-            instance.PR_Confirmation = dataRow["PR_Confirmation"] == DBNull.Value ? null : (short?)dataRow["PR_Confirmation" ]; 
-            instance.PR_ChoixRemise = dataRow["PR_ChoixRemise"] == DBNull.Value ? null : (short?)dataRow["PR_ChoixRemise" ]; 
-            instance.PR_UnitePoids = dataRow["PR_UnitePoids"] == DBNull.Value ? null : (short?)dataRow["PR_UnitePoids" ]; 
-            instance.PR_Marge = dataRow["PR_Marge"] == DBNull.Value ? null : (short?)dataRow["PR_Marge" ]; 
-            instance.PR_CodeEAN = dataRow["PR_CodeEAN"] == DBNull.Value ? null : (short?)dataRow["PR_CodeEAN" ]; 
-            instance.PR_Prefixe20 = dataRow["PR_Prefixe20"] == DBNull.Value ? null : (short?)dataRow["PR_Prefixe20" ]; 
-            instance.PR_UnitePrix = dataRow["PR_UnitePrix"] == DBNull.Value ? null : (short?)dataRow["PR_UnitePrix" ]; 
-            instance.PR_Poids = dataRow["PR_Poids"] == DBNull.Value ? null : (short?)dataRow["PR_Poids" ]; 
-            instance.PR_ModifImport = dataRow["PR_ModifImport"] == DBNull.Value ? null : (short?)dataRow["PR_ModifImport" ]; 
-            instance.PR_StockNeg = dataRow["PR_StockNeg"] == DBNull.Value ? null : (short?)dataRow["PR_StockNeg" ]; 
-            instance.PR_DelaiLivr = dataRow["PR_DelaiLivr"] == DBNull.Value ? null : (short?)dataRow["PR_DelaiLivr" ]; 
+            instance.PR_AlerteAg = dataRow["PR_AlerteAg"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_AlerteAg" ]; 
+            instance.PR_DelaiPreAlert = dataRow["PR_DelaiPreAlert"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_DelaiPreAlert" ]; 
+            instance.PR_Confirmation = dataRow["PR_Confirmation"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_Confirmation" ]; 
+            instance.PR_ChoixRemise = dataRow["PR_ChoixRemise"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_ChoixRemise" ]; 
+            instance.PR_UnitePoids = dataRow["PR_UnitePoids"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_UnitePoids" ]; 
+            instance.PR_Marge = dataRow["PR_Marge"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_Marge" ]; 
+            instance.PR_CodeEAN = dataRow["PR_CodeEAN"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_CodeEAN" ]; 
+            instance.PR_Prefixe20 = dataRow["PR_Prefixe20"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_Prefixe20" ]; 
+            instance.PR_UnitePrix = dataRow["PR_UnitePrix"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_UnitePrix" ]; 
+            instance.PR_Poids = dataRow["PR_Poids"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_Poids" ]; 
+            instance.PR_ModifImport = dataRow["PR_ModifImport"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_ModifImport" ]; 
+            instance.PR_StockNeg = dataRow["PR_StockNeg"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_StockNeg" ]; 
+            instance.PR_DelaiLivr = dataRow["PR_DelaiLivr"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_DelaiLivr" ]; 
             instance.PR_RefTaxeNP = dataRow["PR_RefTaxeNP"] == DBNull.Value ? null : (string)dataRow["PR_RefTaxeNP" ]; 
             instance.CG_NumCli = dataRow["CG_NumCli"] == DBNull.Value ? null : (string)dataRow["CG_NumCli" ]; 
             instance.CG_NumFrs = dataRow["CG_NumFrs"] == DBNull.Value ? null : (string)dataRow["CG_NumFrs" ]; 
             instance.CT_Num = dataRow["CT_Num"] == DBNull.Value ? null : (string)dataRow["CT_Num" ]; 
-            instance.PR_LignesAfficheur = dataRow["PR_LignesAfficheur"] == DBNull.Value ? null : (short?)dataRow["PR_LignesAfficheur" ]; 
-            instance.PR_ColonnesAfficheur = dataRow["PR_ColonnesAfficheur"] == DBNull.Value ? null : (short?)dataRow["PR_ColonnesAfficheur" ]; 
-            instance.PR_IdentifCaissier = dataRow["PR_IdentifCaissier"] == DBNull.Value ? null : (short?)dataRow["PR_IdentifCaissier" ]; 
-            instance.PR_PrixTTC = dataRow["PR_PrixTTC"] == DBNull.Value ? null : (short?)dataRow["PR_PrixTTC" ]; 
+            instance.PR_LignesAfficheur = dataRow["PR_LignesAfficheur"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_LignesAfficheur" ]; 
+            instance.PR_ColonnesAfficheur = dataRow["PR_ColonnesAfficheur"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_ColonnesAfficheur" ]; 
+            instance.PR_IdentifCaissier = dataRow["PR_IdentifCaissier"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_IdentifCaissier" ]; 
+            instance.PR_PrixTTC = dataRow["PR_PrixTTC"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_PrixTTC" ]; 
             instance.CG_NumVirement = dataRow["CG_NumVirement"] == DBNull.Value ? null : (string)dataRow["CG_NumVirement" ]; 
-            instance.PR_Souche = dataRow["PR_Souche"] == DBNull.Value ? null : (short?)dataRow["PR_Souche" ]; 
-            instance.PR_RegroupTicket = dataRow["PR_RegroupTicket"] == DBNull.Value ? null : (short?)dataRow["PR_RegroupTicket" ]; 
-            instance.PR_RegroupRglt = dataRow["PR_RegroupRglt"] == DBNull.Value ? null : (short?)dataRow["PR_RegroupRglt" ]; 
+            instance.PR_Souche = dataRow["PR_Souche"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_Souche" ]; 
+            instance.PR_RegroupTicket = dataRow["PR_RegroupTicket"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_RegroupTicket" ]; 
+            instance.PR_RegroupRglt = dataRow["PR_RegroupRglt"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_RegroupRglt" ]; 
             instance.PR_EMail = dataRow["PR_EMail"] == DBNull.Value ? null : (string)dataRow["PR_EMail" ]; 
             // DE_No is read as int, not short, so it must match an int column; the parameter side
             // uses SqlDbType.Int to match.
-            instance.DE_No = dataRow["DE_No"] == DBNull.Value ? null : (int?)dataRow["DE_No" ]; 
-            instance.PR_ArtNonLivre = dataRow["PR_ArtNonLivre"] == DBNull.Value ? null : (short?)dataRow["PR_ArtNonLivre" ]; 
-            instance.PR_RecalculModele = dataRow["PR_RecalculModele"] == DBNull.Value ? null : (short?)dataRow["PR_RecalculModele" ]; 
-            instance.PR_MajPAFrs = dataRow["PR_MajPAFrs"] == DBNull.Value ? null : (short?)dataRow["PR_MajPAFrs" ]; 
-            instance.PR_CreeFrs = dataRow["PR_CreeFrs"] == DBNull.Value ? null : (short?)dataRow["PR_CreeFrs" ]; 
-            instance.N_Reglement = dataRow["N_Reglement"] == DBNull.Value ? null : (short?)dataRow["N_Reglement" ]; 
-            instance.PR_DateFact = dataRow["PR_DateFact"] == DBNull.Value ? null : (short?)dataRow["PR_DateFact" ]; 
-            instance.PR_CliCaisse = dataRow["PR_CliCaisse"] == DBNull.Value ? null : (short?)dataRow["PR_CliCaisse" ]; 
+            instance.DE_No = dataRow["DE_No"] == DBNull.Value ? (int?)null : (int?)dataRow["DE_No" ]; 
+            instance.PR_ArtNonLivre = dataRow["PR_ArtNonLivre"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_ArtNonLivre" ]; 
+            instance.PR_RecalculModele = dataRow["PR_RecalculModele"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_RecalculModele" ]; 
+            instance.PR_MajPAFrs = dataRow["PR_MajPAFrs"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_MajPAFrs" ]; 
+            instance.PR_CreeFrs = dataRow["PR_CreeFrs"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_CreeFrs" ]; 
+            instance.N_Reglement = dataRow["N_Reglement"] == DBNull.Value ? (short?)null : (short?)dataRow["N_Reglement" ]; 
+            instance.PR_DateFact = dataRow["PR_DateFact"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_DateFact" ]; 
+            instance.PR_CliCaisse = dataRow["PR_CliCaisse"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_CliCaisse" ]; 
             instance.CG_NumComptoirDebit = dataRow["CG_NumComptoirDebit"] == DBNull.Value ? null : (string)dataRow["CG_NumComptoirDebit" ]; 
             instance.CG_NumComptoirCredit = dataRow["CG_NumComptoirCredit"] == DBNull.Value ? null : (string)dataRow["CG_NumComptoirCredit" ]; 
-            instance.PR_FondCaisse = dataRow["PR_FondCaisse"] == DBNull.Value ? null : (short?)dataRow["PR_FondCaisse" ]; 
-            instance.PR_Integration = dataRow["PR_Integration"] == DBNull.Value ? null : (short?)dataRow["PR_Integration" ]; 
-            instance.PR_ComptaBonAchat = dataRow["PR_ComptaBonAchat"] == DBNull.Value ? null : (short?)dataRow["PR_ComptaBonAchat" ]; 
+            instance.PR_FondCaisse = dataRow["PR_FondCaisse"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_FondCaisse" ]; 
+            instance.PR_Integration = dataRow["PR_Integration"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_Integration" ]; 
+            instance.PR_ComptaBonAchat = dataRow["PR_ComptaBonAchat"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_ComptaBonAchat" ]; 
             // PR_MontantMaxTicket is the only decimal column. A float or money value boxed as
             // another type would fail the unbox, so the column must arrive as decimal.
-            instance.PR_MontantMaxTicket = dataRow["PR_MontantMaxTicket"] == DBNull.Value ? null : (decimal?)dataRow["PR_MontantMaxTicket" ]; 
+            instance.PR_MontantMaxTicket = dataRow["PR_MontantMaxTicket"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["PR_MontantMaxTicket" ]; 
             // CD_No, like DE_No, is an int column, read as int? and sent as SqlDbType.Int.
-            instance.CD_No = dataRow["CD_No"] == DBNull.Value ? null : (int?)dataRow["CD_No" ]; 
-            instance.PR_FormatFacture = dataRow["PR_FormatFacture"] == DBNull.Value ? null : (short?)dataRow["PR_FormatFacture" ]; 
+            instance.CD_No = dataRow["CD_No"] == DBNull.Value ? (int?)null : (int?)dataRow["CD_No" ]; 
+            instance.PR_FormatFacture = dataRow["PR_FormatFacture"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_FormatFacture" ]; 
             instance.PR_Certificat = dataRow["PR_Certificat"] == DBNull.Value ? null : (string)dataRow["PR_Certificat" ]; 
-            instance.PR_CreeArticle = dataRow["PR_CreeArticle"] == DBNull.Value ? null : (short?)dataRow["PR_CreeArticle" ]; 
-            instance.PR_CreeTiers = dataRow["PR_CreeTiers"] == DBNull.Value ? null : (short?)dataRow["PR_CreeTiers" ]; 
-            instance.PR_CreeAffaire = dataRow["PR_CreeAffaire"] == DBNull.Value ? null : (short?)dataRow["PR_CreeAffaire" ]; 
-            instance.PR_EFacture = dataRow["PR_EFacture"] == DBNull.Value ? null : (short?)dataRow["PR_EFacture" ]; 
+            instance.PR_CreeArticle = dataRow["PR_CreeArticle"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_CreeArticle" ]; 
+            instance.PR_CreeTiers = dataRow["PR_CreeTiers"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_CreeTiers" ]; 
+            instance.PR_CreeAffaire = dataRow["PR_CreeAffaire"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_CreeAffaire" ]; 
+            instance.PR_EFacture = dataRow["PR_EFacture"] == DBNull.Value ? (short?)null : (short?)dataRow["PR_EFacture" ]; 
             // Cleared last so that the finished object leaves the load phase only once all columns
             // are in place.
             instance.IsInitializing = false; 

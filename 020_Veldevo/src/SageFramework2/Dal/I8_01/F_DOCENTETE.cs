@@ -1744,8 +1744,8 @@ namespace SageFramework2.Dal.I8_01
         {
             // Numeric short and int properties default to 0, not null. After a reset, HasValue is
             // true for them, and code that tests for null will not see an unset state.
-            this.DO_Domaine = 0;
-            this.DO_Type = 0;
+            this.DO_Domaine = ((short)(0));
+            this.DO_Type = ((short)(0));
             // String properties default to null rather than an empty string. Because the setters
             // treat null and empty as different, a later assignment of an empty string still
             // counts as a change.
@@ -1761,75 +1761,75 @@ namespace SageFramework2.Dal.I8_01
             // ET_No all reset to 0. Zero is therefore the shown "no value" marker for them after
             // Initialize, not null.
             this.CO_No = 0;
-            this.DO_Period = 0;
-            this.DO_Devise = 0;
+            this.DO_Period = ((short)(0));
+            this.DO_Devise = ((short)(0));
             // Decimal properties reset to 0m, which has scale 0. A later assignment of 0.00m
             // compares equal and is neither stored nor announced outside initialization.
-            this.DO_Cours = 0;
+            this.DO_Cours = ((decimal)(0));
             this.DE_No = 0;
             this.LI_No = 0;
             this.CT_NumPayeur = null;
-            this.DO_Expedit = 0;
-            this.DO_NbFacture = 0;
-            this.DO_BLFact = 0;
-            this.DO_TxEscompte = 0;
-            this.DO_Reliquat = 0;
-            this.DO_Imprim = 0;
+            this.DO_Expedit = ((short)(0));
+            this.DO_NbFacture = ((short)(0));
+            this.DO_BLFact = ((short)(0));
+            this.DO_TxEscompte = ((decimal)(0));
+            this.DO_Reliquat = ((short)(0));
+            this.DO_Imprim = ((short)(0));
             this.CA_Num = null;
             this.DO_Coord01 = null;
             this.DO_Coord02 = null;
             this.DO_Coord03 = null;
             this.DO_Coord04 = null;
-            this.DO_Souche = 0;
+            this.DO_Souche = ((short)(0));
             this.DO_DateLivr = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
-            this.DO_Condition = 0;
-            this.DO_Tarif = 0;
-            this.DO_Colisage = 0;
-            this.DO_TypeColis = 0;
-            this.DO_Transaction = 0;
-            this.DO_Langue = 0;
-            this.DO_Ecart = 0;
-            this.DO_Regime = 0;
-            this.N_CatCompta = 0;
-            this.DO_Ventile = 0;
+            this.DO_Condition = ((short)(0));
+            this.DO_Tarif = ((short)(0));
+            this.DO_Colisage = ((short)(0));
+            this.DO_TypeColis = ((short)(0));
+            this.DO_Transaction = ((short)(0));
+            this.DO_Langue = ((short)(0));
+            this.DO_Ecart = ((decimal)(0));
+            this.DO_Regime = ((short)(0));
+            this.N_CatCompta = ((short)(0));
+            this.DO_Ventile = ((short)(0));
             this.AB_No = 0;
             this.DO_DebutAbo = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             this.DO_FinAbo = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             this.DO_DebutPeriod = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             this.DO_FinPeriod = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             this.CG_Num = null;
-            this.DO_Statut = 0;
+            this.DO_Statut = ((short)(0));
             this.DO_Heure = null;
             this.CA_No = 0;
             this.CO_NoCaissier = 0;
-            this.DO_Transfere = 0;
-            this.DO_Cloture = 0;
+            this.DO_Transfere = ((short)(0));
+            this.DO_Cloture = ((short)(0));
             this.DO_NoWeb = null;
-            this.DO_Attente = 0;
-            this.DO_Provenance = 0;
+            this.DO_Attente = ((short)(0));
+            this.DO_Provenance = ((short)(0));
             this.CA_NumIFRS = null;
             this.MR_No = 0;
-            this.DO_TypeFrais = 0;
-            this.DO_ValFrais = 0;
-            this.DO_TypeLigneFrais = 0;
-            this.DO_TypeFranco = 0;
-            this.DO_ValFranco = 0;
-            this.DO_TypeLigneFranco = 0;
-            this.DO_Taxe1 = 0;
-            this.DO_TypeTaux1 = 0;
-            this.DO_TypeTaxe1 = 0;
-            this.DO_Taxe2 = 0;
-            this.DO_TypeTaux2 = 0;
-            this.DO_TypeTaxe2 = 0;
-            this.DO_Taxe3 = 0;
-            this.DO_TypeTaux3 = 0;
-            this.DO_TypeTaxe3 = 0;
-            this.DO_MajCpta = 0;
+            this.DO_TypeFrais = ((short)(0));
+            this.DO_ValFrais = ((decimal)(0));
+            this.DO_TypeLigneFrais = ((short)(0));
+            this.DO_TypeFranco = ((short)(0));
+            this.DO_ValFranco = ((decimal)(0));
+            this.DO_TypeLigneFranco = ((short)(0));
+            this.DO_Taxe1 = ((decimal)(0));
+            this.DO_TypeTaux1 = ((short)(0));
+            this.DO_TypeTaxe1 = ((short)(0));
+            this.DO_Taxe2 = ((decimal)(0));
+            this.DO_TypeTaux2 = ((short)(0));
+            this.DO_TypeTaxe2 = ((short)(0));
+            this.DO_Taxe3 = ((decimal)(0));
+            this.DO_TypeTaux3 = ((short)(0));
+            this.DO_TypeTaxe3 = ((short)(0));
+            this.DO_MajCpta = ((short)(0));
             this.DO_Motif = null;
             this.CT_NumCentrale = null;
             this.DO_Contact = null;
-            this.DO_FactureElec = 0;
-            this.DO_TypeTransac = 0;
+            this.DO_FactureElec = ((short)(0));
+            this.DO_TypeTransac = ((short)(0));
             this.DO_DateLivrRealisee = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             this.DO_DateExpedition = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             this.DO_FactureFrs = null;
@@ -1837,16 +1837,16 @@ namespace SageFramework2.Dal.I8_01
             // DO_GUID is the one non-string property that resets to null instead of a value. After
             // Initialize it has no value until one is assigned.
             this.DO_GUID = null;
-            this.DO_EStatut = 0;
-            this.DO_DemandeRegul = 0;
+            this.DO_EStatut = ((short)(0));
+            this.DO_DemandeRegul = ((short)(0));
             this.ET_No = 0;
-            this.DO_Valide = 0;
-            this.DO_Coffre = 0;
+            this.DO_Valide = ((short)(0));
+            this.DO_Coffre = ((short)(0));
             this.DO_CodeTaxe1 = null;
             this.DO_CodeTaxe2 = null;
             this.DO_CodeTaxe3 = null;
-            this.DO_TotalHT = 0;
-            this.DO_StatutBAP = 0;
+            this.DO_TotalHT = ((decimal)(0));
+            this.DO_StatutBAP = ((short)(0));
             this.cbCreateur = null;
             // cbModification receives the same minimum date as the other date properties. It is
             // reset like any other property, not set to the current time.

@@ -65,22 +65,22 @@ namespace SageFramework2.Dal.I8_01
                     param.SqlDbType = SqlDbType.SmallInt;
                     // Null is sent as DBNull.Value because a null SqlParameter.Value means no
                     // value supplied, not SQL NULL.
-                    param.Value = item.JM_Cloture == null ? System.DBNull.Value : item.JM_Cloture;
+                    param.Value = item.JM_Cloture == null ? System.DBNull.Value : (object)item.JM_Cloture;
                     break;
 
                 case Const.DB_FIELD_JM_IMPRESSION:
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.JM_Impression == null ? System.DBNull.Value : item.JM_Impression;
+                    param.Value = item.JM_Impression == null ? System.DBNull.Value : (object)item.JM_Impression;
                     break;
                 case Const.DB_FIELD_CB_CREATEUR:
                     // Sent as fixed-length Char, unlike the VarChar key above.
                     param.SqlDbType = SqlDbType.Char;
-                    param.Value = item.cbCreateur == null ? System.DBNull.Value : item.cbCreateur;
+                    param.Value = item.cbCreateur == null ? System.DBNull.Value : (object)item.cbCreateur;
                     break;
 
                 case Const.DB_FIELD_CB_MODIFICATION:
                     param.SqlDbType = SqlDbType.SmallDateTime;
-                    param.Value = item.cbModification == null ? System.DBNull.Value : item.cbModification;
+                    param.Value = item.cbModification == null ? System.DBNull.Value : (object)item.cbModification;
                     break;
 
                 // Unknown field names yield null rather than a parameter; callers must be ready to

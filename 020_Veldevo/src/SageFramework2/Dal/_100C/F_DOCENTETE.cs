@@ -1330,8 +1330,8 @@ namespace SageFramework2.Dal._100C
         /// </summary>
         public override void Initialize()
         {
-            this.DO_Domaine = 0;
-            this.DO_Type = 0;
+            this.DO_Domaine = (short)0;
+            this.DO_Type = (short)0;
             // Text fields reset to null, not to an empty string. The setter treats the two as
             // different, so setting an empty string later raises a notification.
             this.DO_Piece = null;
@@ -1342,75 +1342,75 @@ namespace SageFramework2.Dal._100C
             this.DO_Tiers = null;
             // The casts only fix the literal's type. The stored value is a non-null zero, so this
             // field compares unequal to a later null assignment.
-            this.CO_No = 0;
-            this.DO_Period = 0;
-            this.DO_Devise = 0;
+            this.CO_No = (int)0;
+            this.DO_Period = (short)0;
+            this.DO_Devise = (short)0;
             // The literal 0 converts implicitly to decimal?, so the stored value is 0m, not null.
             this.DO_Cours = 0;
             this.DE_No = 0;
 			this.LI_No = 0;
             this.CT_NumPayeur = null;
-            this.DO_Expedit = 0;
-			this.DO_NbFacture = 0;
-			this.DO_BLFact = 0;
+            this.DO_Expedit = (short)0;
+			this.DO_NbFacture = (short)0;
+			this.DO_BLFact = (short)0;
 			this.DO_TxEscompte = 0;
-			this.DO_Reliquat = 0;
-			this.DO_Imprim = 0;
+			this.DO_Reliquat = (short)0;
+			this.DO_Imprim = (short)0;
 			this.CA_Num = null;
 			this.DO_Coord01 = null;
 			this.DO_Coord02 = null;
 			this.DO_Coord03 = null;
 			this.DO_Coord04 = null;
-			this.DO_Souche = 0;
+			this.DO_Souche = (short)0;
             this.DO_DateLivr = SqlDateTime.MinValue;
-			this.DO_Condition = 0;
-			this.DO_Tarif = 0;
-			this.DO_Colisage = 0;
-			this.DO_TypeColis = 0;
-			this.DO_Transaction = 0;
-			this.DO_Langue = 0;
+			this.DO_Condition = (short)0;
+			this.DO_Tarif = (short)0;
+			this.DO_Colisage = (short)0;
+			this.DO_TypeColis = (short)0;
+			this.DO_Transaction = (short)0;
+			this.DO_Langue = (short)0;
 			this.DO_Ecart = 0;
-			this.DO_Regime = 0;
-			this.N_CatCompta = 0;
-			this.DO_Ventile = 0;
+			this.DO_Regime = (short)0;
+			this.N_CatCompta = (short)0;
+			this.DO_Ventile = (short)0;
 			this.AB_No = 0;
             this.DO_DebutAbo = SqlDateTime.MinValue;
             this.DO_FinAbo = SqlDateTime.MinValue;
 			this.DO_DebutPeriod = SqlDateTime.MinValue;
 			this.DO_FinPeriod = SqlDateTime.MinValue;
 			this.CG_Num = null;
-			this.DO_Statut = 0;
+			this.DO_Statut = (short)0;
 			this.DO_Heure = null;
 			this.CA_No = 0;
 			this.CO_NoCaissier = 0;
-			this.DO_Transfere = 0;
-			this.DO_Cloture = 0;
+			this.DO_Transfere = (short)0;
+			this.DO_Cloture = (short)0;
 			this.DO_NoWeb = null;
-			this.DO_Attente = 0;
-			this.DO_Provenance = 0;
+			this.DO_Attente = (short)0;
+			this.DO_Provenance = (short)0;
 			this.CA_NumIFRS = null;
 			this.MR_No = 0;
-			this.DO_TypeFrais = 0;
+			this.DO_TypeFrais = (short)0;
 			this.DO_ValFrais = 0;
-			this.DO_TypeLigneFrais = 0;
-			this.DO_TypeFranco = 0;
+			this.DO_TypeLigneFrais = (short)0;
+			this.DO_TypeFranco = (short)0;
 			this.DO_ValFranco = 0;
-			this.DO_TypeLigneFranco = 0;
+			this.DO_TypeLigneFranco = (short)0;
 			this.DO_Taxe1 = 0;
-			this.DO_TypeTaux1 = 0;
-			this.DO_TypeTaxe1 = 0;
+			this.DO_TypeTaux1 = (short)0;
+			this.DO_TypeTaxe1 = (short)0;
 			this.DO_Taxe2 = 0;
-			this.DO_TypeTaux2 = 0;
-			this.DO_TypeTaxe2 = 0;
+			this.DO_TypeTaux2 = (short)0;
+			this.DO_TypeTaxe2 = (short)0;
 			this.DO_Taxe3 = 0;
-			this.DO_TypeTaux3 = 0;
-			this.DO_TypeTaxe3 = 0;
-			this.DO_MajCpta = 0;
+			this.DO_TypeTaux3 = (short)0;
+			this.DO_TypeTaxe3 = (short)0;
+			this.DO_MajCpta = (short)0;
 			this.DO_Motif = null;
 			this.CT_NumCentrale = null;
 			this.DO_Contact = null;
-			this.DO_FactureElec = 0;
-			this.DO_TypeTransac = 0;
+			this.DO_FactureElec = (short)0;
+			this.DO_TypeTransac = (short)0;
 			this.DO_DateLivrRealisee = SqlDateTime.MinValue;
 			this.DO_DateExpedition = SqlDateTime.MinValue;
 			this.DO_FactureFrs = null;
@@ -1418,16 +1418,16 @@ namespace SageFramework2.Dal._100C
 			// This is the only non-text field reset to null instead of a zero or minimum value.
 			// After Initialize, callers must still handle a missing DO_GUID.
 			this.DO_GUID = null;
-			this.DO_EStatut = 0;
-			this.DO_DemandeRegul = 0;
+			this.DO_EStatut = (short)0;
+			this.DO_DemandeRegul = (short)0;
 			this.ET_No = 0;
-			this.DO_Valide = 0;
-			this.DO_Coffre = 0;
+			this.DO_Valide = (short)0;
+			this.DO_Coffre = (short)0;
 			this.DO_CodeTaxe1 = null;
 			this.DO_CodeTaxe2 = null;
 			this.DO_CodeTaxe3 = null;
 			this.DO_TotalHT = 0;
-			this.DO_StatutBAP = 0;
+			this.DO_StatutBAP = (short)0;
 			this.cbCreateur = null;
 			// This field takes its minimum from SqlSmallDateTime, while the other dates use
 			// SqlDateTime. A test for a "reset" date must check against the matching type's

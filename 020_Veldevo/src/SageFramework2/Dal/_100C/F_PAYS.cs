@@ -174,11 +174,11 @@ namespace SageFramework2.Dal._100C
 			this.PA_CodeEdi = null;
 			// Assurance and transport start at 0 rather than null, so a new country carries
 			// explicit zero rates.
-			this.PA_Assurance = 0;
-			this.PA_Transport = 0;
+			this.PA_Assurance = ((decimal?)(0));
+			this.PA_Transport = ((decimal?)(0));
 			this.PA_CodeISO2 = null;
-			this.PA_SEPA = 0;
-			this.PA_No = 0;
+			this.PA_SEPA = ((short?)(0));
+			this.PA_No = ((int?)(0));
 			this.cbCreateur = null;
 			// The modification stamp starts at the smallest smalldatetime value instead of null,
 			// which keeps the default inside the range that column type accepts.

@@ -36,15 +36,15 @@ namespace SageFramework2.Dal._100C
             item.PA_CodeEdi = dataRow["PA_CodeEdi"] != DBNull.Value ? (string)dataRow["PA_CodeEdi"] : null;
             // The cast unboxes, so the column must hold a decimal exactly; a double or int value
             // would throw InvalidCastException.
-            item.PA_Assurance = dataRow["PA_Assurance"] == DBNull.Value ? null : (decimal?)dataRow["PA_Assurance"];
-            item.PA_Transport = dataRow["PA_Transport"] == DBNull.Value ? null : (decimal?)dataRow["PA_Transport"];
+            item.PA_Assurance = dataRow["PA_Assurance"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["PA_Assurance"];
+            item.PA_Transport = dataRow["PA_Transport"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["PA_Transport"];
             item.PA_CodeISO2 = dataRow["PA_CodeISO2"] != DBNull.Value ? (string)dataRow["PA_CodeISO2"] : null;
             // PA_SEPA must come back as a boxed short (smallint). An int value would fail the
             // unboxing cast.
-            item.PA_SEPA = dataRow["PA_SEPA"] == DBNull.Value ? null : (short?)dataRow["PA_SEPA"];
-            item.PA_No = dataRow["PA_No"] == DBNull.Value ? null : (int?)dataRow["PA_No"];
+            item.PA_SEPA = dataRow["PA_SEPA"] == DBNull.Value ? (short?)null : (short?)dataRow["PA_SEPA"];
+            item.PA_No = dataRow["PA_No"] == DBNull.Value ? (int?)null : (int?)dataRow["PA_No"];
             item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-            item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
+            item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
             item.IsInitializing = false;
             return item;
         }

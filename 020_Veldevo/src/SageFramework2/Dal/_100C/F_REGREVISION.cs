@@ -167,7 +167,7 @@ namespace SageFramework2.Dal._100C
 		/// </summary>
 		public override void Initialize()
 		{
-			this.EC_No = 0;
+			this.EC_No = ((int)(0));
 			// Period and review dates default to the smallest SQL datetime rather than null, so a
 			// fresh record always has a value the datetime column can store.
 			this.RR_Debut = SqlDateTime.MinValue;

@@ -33,15 +33,15 @@ namespace SageFramework2.Dal._100C
             item.EC_No = (int)dataRow["EC_No"];
             // The date columns are nullable and become null on DBNull. A column missing from the
             // row still throws.
-            item.RR_Debut = dataRow["RR_Debut"] == DBNull.Value ? null : (DateTime?)dataRow["RR_Debut"];
-            item.RR_Fin = dataRow["RR_Fin"] == DBNull.Value ? null : (DateTime?)dataRow["RR_Fin"];
+            item.RR_Debut = dataRow["RR_Debut"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["RR_Debut"];
+            item.RR_Fin = dataRow["RR_Fin"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["RR_Fin"];
             item.RR_Reviseur = dataRow["RR_Reviseur"] != DBNull.Value ? (string)dataRow["RR_Reviseur"] : null;
             item.RR_Commentaire = dataRow["RR_Commentaire"] != DBNull.Value ? (string)dataRow["RR_Commentaire"] : null;
             item.RR_Controleur = dataRow["RR_Controleur"] != DBNull.Value ? (string)dataRow["RR_Controleur"] : null;
-            item.RR_DateRev = dataRow["RR_DateRev"] == DBNull.Value ? null : (DateTime?)dataRow["RR_DateRev"];
-            item.RR_DateCont = dataRow["RR_DateCont"] == DBNull.Value ? null : (DateTime?)dataRow["RR_DateCont"];
+            item.RR_DateRev = dataRow["RR_DateRev"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["RR_DateRev"];
+            item.RR_DateCont = dataRow["RR_DateCont"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["RR_DateCont"];
             item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-            item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
+            item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
             item.IsInitializing = false;
             return item;
         }

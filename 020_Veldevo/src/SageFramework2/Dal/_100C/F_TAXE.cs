@@ -266,24 +266,24 @@ namespace SageFramework2.Dal._100C
 		public override void Initialize()
 		{
 			this.TA_Intitule = null;
-			this.TA_TTaux = 0;
-			this.TA_Taux = 0;
-			this.TA_Type = 0;
+			this.TA_TTaux = ((short?)(0));
+			this.TA_Taux = ((decimal?)(0));
+			this.TA_Type = ((short?)(0));
 			// CG_Num and TA_Code default to an empty string rather than null, unlike the other
 			// text fields, so callers reading a fresh record get "" for these two and null for the
 			// rest.
 			this.CG_Num = String.Empty;
-			this.TA_No = 0;
+			this.TA_No = ((int)(0));
 			// Because the compare uses string equality, setting null over this empty default
 			// counts as a change and raises a notice.
 			this.TA_Code = String.Empty;
-			this.TA_NP = 0;
-			this.TA_Sens = 0;
-			this.TA_Provenance = 0;
+			this.TA_NP = ((short?)(0));
+			this.TA_Sens = ((short?)(0));
+			this.TA_Provenance = ((short?)(0));
 			this.TA_Regroup = null;
 			// TA_Assujet starts at 0 alongside the numeric code fields, so none of the rate or
 			// code values of a new record are null.
-			this.TA_Assujet = 0;
+			this.TA_Assujet = ((decimal?)(0));
 			this.TA_GrilleBase = null;
 			this.TA_GrilleTaxe = null;
 			this.TA_EdiCode = null;

@@ -29,27 +29,27 @@ namespace SageFramework2.Dal._100C
             // column is set.
             var item = new F_TAXE { IsInitializing = true};
             item.TA_Intitule = dataRow["TA_Intitule"] != DBNull.Value ? (string)dataRow["TA_Intitule"] : null;
-            item.TA_TTaux = dataRow["TA_TTaux"] == DBNull.Value ? null : (short?)dataRow["TA_TTaux"];
+            item.TA_TTaux = dataRow["TA_TTaux"] == DBNull.Value ? (short?)null : (short?)dataRow["TA_TTaux"];
             // The unboxing casts need exact CLR types: decimal for TA_Taux and TA_Assujet, short
             // for the smallint columns. Any other stored type throws.
-            item.TA_Taux = dataRow["TA_Taux"] == DBNull.Value ? null : (decimal?)dataRow["TA_Taux"];
-            item.TA_Type = dataRow["TA_Type"] == DBNull.Value ? null : (short?)dataRow["TA_Type"];
+            item.TA_Taux = dataRow["TA_Taux"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["TA_Taux"];
+            item.TA_Type = dataRow["TA_Type"] == DBNull.Value ? (short?)null : (short?)dataRow["TA_Type"];
             // CG_Num, TA_No and TA_Code are read with no DBNull check, so a NULL in any of them
             // throws InvalidCastException during the load.
             item.CG_Num = (string)dataRow["CG_Num"];
             item.TA_No = (int)dataRow["TA_No"];
             item.TA_Code = (string)dataRow["TA_Code"];
             // TA_NP, TA_Sens and TA_Provenance are nullable shorts, and DBNull becomes null.
-            item.TA_NP = dataRow["TA_NP"] == DBNull.Value ? null : (short?)dataRow["TA_NP"];
-            item.TA_Sens = dataRow["TA_Sens"] == DBNull.Value ? null : (short?)dataRow["TA_Sens"];
-            item.TA_Provenance = dataRow["TA_Provenance"] == DBNull.Value ? null : (short?)dataRow["TA_Provenance"];
+            item.TA_NP = dataRow["TA_NP"] == DBNull.Value ? (short?)null : (short?)dataRow["TA_NP"];
+            item.TA_Sens = dataRow["TA_Sens"] == DBNull.Value ? (short?)null : (short?)dataRow["TA_Sens"];
+            item.TA_Provenance = dataRow["TA_Provenance"] == DBNull.Value ? (short?)null : (short?)dataRow["TA_Provenance"];
             item.TA_Regroup = dataRow["TA_Regroup"] != DBNull.Value ? (string)dataRow["TA_Regroup"] : null;
-            item.TA_Assujet = dataRow["TA_Assujet"] == DBNull.Value ? null : (decimal?)dataRow["TA_Assujet"];
+            item.TA_Assujet = dataRow["TA_Assujet"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["TA_Assujet"];
             item.TA_GrilleBase = dataRow["TA_GrilleBase"] != DBNull.Value ? (string)dataRow["TA_GrilleBase"] : null;
             item.TA_GrilleTaxe = dataRow["TA_GrilleTaxe"] != DBNull.Value ? (string)dataRow["TA_GrilleTaxe"] : null;
             item.TA_EdiCode = dataRow["TA_EdiCode"] != DBNull.Value ? (string)dataRow["TA_EdiCode"] : null;
             item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-            item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
+            item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
             item.IsInitializing = false;
             return item;
         }

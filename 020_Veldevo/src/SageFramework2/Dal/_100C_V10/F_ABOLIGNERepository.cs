@@ -151,7 +151,7 @@ namespace SageFramework2.Dal._100C_V10
                     // cast to Object lets both branches of the conditional share a type.
                     param.Value = item.AL_Ligne == null
                         ? DBNull.Value
-                        : item.AL_Ligne;
+                        : (Object)item.AL_Ligne;
                     break;
 				case "AL_Ref":
                     // No Size is set, so ADO.NET takes the length from the value. A string longer
@@ -159,7 +159,7 @@ namespace SageFramework2.Dal._100C_V10
                     param.SqlDbType = SqlDbType.VarChar;
                     param.Value = item.AL_Ref == null
                         ? DBNull.Value
-                        : item.AL_Ref;
+                        : (Object)item.AL_Ref;
                     break;
 				case "AL_TRemPied":
                     // The SmallInt fields match the Int16? properties read in
@@ -168,25 +168,25 @@ namespace SageFramework2.Dal._100C_V10
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_TRemPied == null
                         ? DBNull.Value
-                        : item.AL_TRemPied;
+                        : (Object)item.AL_TRemPied;
                     break;
 				case "AL_TRemExep":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_TRemExep == null
                         ? DBNull.Value
-                        : item.AL_TRemExep;
+                        : (Object)item.AL_TRemExep;
                     break;
 				case "AR_Ref":
                     param.SqlDbType = SqlDbType.VarChar;
                     param.Value = item.AR_Ref == null
                         ? DBNull.Value
-                        : item.AR_Ref;
+                        : (Object)item.AR_Ref;
                     break;
 				case "AL_Design":
                     param.SqlDbType = SqlDbType.VarChar;
                     param.Value = item.AL_Design == null
                         ? DBNull.Value
-                        : item.AL_Design;
+                        : (Object)item.AL_Design;
                     break;
 				case "AL_Qte":
                     // Precision and Scale are not set, so they are taken from the decimal value
@@ -195,193 +195,193 @@ namespace SageFramework2.Dal._100C_V10
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_Qte == null
                         ? DBNull.Value
-                        : item.AL_Qte;
+                        : (Object)item.AL_Qte;
                     break;
 				case "AL_PoidsNet":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_PoidsNet == null
                         ? DBNull.Value
-                        : item.AL_PoidsNet;
+                        : (Object)item.AL_PoidsNet;
                     break;
 				case "AL_PoidsBrut":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_PoidsBrut == null
                         ? DBNull.Value
-                        : item.AL_PoidsBrut;
+                        : (Object)item.AL_PoidsBrut;
                     break;
 				case "AL_Remise01REM_Valeur":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_Remise01REM_Valeur == null
                         ? DBNull.Value
-                        : item.AL_Remise01REM_Valeur;
+                        : (Object)item.AL_Remise01REM_Valeur;
                     break;
 				case "AL_Remise01REM_Type":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_Remise01REM_Type == null
                         ? DBNull.Value
-                        : item.AL_Remise01REM_Type;
+                        : (Object)item.AL_Remise01REM_Type;
                     break;
 				case "AL_Remise02REM_Valeur":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_Remise02REM_Valeur == null
                         ? DBNull.Value
-                        : item.AL_Remise02REM_Valeur;
+                        : (Object)item.AL_Remise02REM_Valeur;
                     break;
 				case "AL_Remise02REM_Type":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_Remise02REM_Type == null
                         ? DBNull.Value
-                        : item.AL_Remise02REM_Type;
+                        : (Object)item.AL_Remise02REM_Type;
                     break;
 				case "AL_Remise03REM_Valeur":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_Remise03REM_Valeur == null
                         ? DBNull.Value
-                        : item.AL_Remise03REM_Valeur;
+                        : (Object)item.AL_Remise03REM_Valeur;
                     break;
 				case "AL_Remise03REM_Type":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_Remise03REM_Type == null
                         ? DBNull.Value
-                        : item.AL_Remise03REM_Type;
+                        : (Object)item.AL_Remise03REM_Type;
                     break;
 				case "AL_PrixUnitaire":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_PrixUnitaire == null
                         ? DBNull.Value
-                        : item.AL_PrixUnitaire;
+                        : (Object)item.AL_PrixUnitaire;
                     break;
 				case "AL_Taxe1":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_Taxe1 == null
                         ? DBNull.Value
-                        : item.AL_Taxe1;
+                        : (Object)item.AL_Taxe1;
                     break;
 				case "AL_TypeTaux1":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_TypeTaux1 == null
                         ? DBNull.Value
-                        : item.AL_TypeTaux1;
+                        : (Object)item.AL_TypeTaux1;
                     break;
 				case "AL_TypeTaxe1":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_TypeTaxe1 == null
                         ? DBNull.Value
-                        : item.AL_TypeTaxe1;
+                        : (Object)item.AL_TypeTaxe1;
                     break;
 				case "AL_Taxe2":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_Taxe2 == null
                         ? DBNull.Value
-                        : item.AL_Taxe2;
+                        : (Object)item.AL_Taxe2;
                     break;
 				case "AL_TypeTaux2":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_TypeTaux2 == null
                         ? DBNull.Value
-                        : item.AL_TypeTaux2;
+                        : (Object)item.AL_TypeTaux2;
                     break;
 				case "AL_TypeTaxe2":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_TypeTaxe2 == null
                         ? DBNull.Value
-                        : item.AL_TypeTaxe2;
+                        : (Object)item.AL_TypeTaxe2;
                     break;
 				case "CO_No":
                     param.SqlDbType = SqlDbType.Int;
                     param.Value = item.CO_No == null
                         ? DBNull.Value
-                        : item.CO_No;
+                        : (Object)item.CO_No;
                     break;
 				case "AG_No1":
                     param.SqlDbType = SqlDbType.Int;
                     param.Value = item.AG_No1 == null
                         ? DBNull.Value
-                        : item.AG_No1;
+                        : (Object)item.AG_No1;
                     break;
 				case "AG_No2":
                     param.SqlDbType = SqlDbType.Int;
                     param.Value = item.AG_No2 == null
                         ? DBNull.Value
-                        : item.AG_No2;
+                        : (Object)item.AG_No2;
                     break;
 				case "DT_No":
                     param.SqlDbType = SqlDbType.Int;
                     param.Value = item.DT_No == null
                         ? DBNull.Value
-                        : item.DT_No;
+                        : (Object)item.DT_No;
                     break;
 				case "AF_RefFourniss":
                     param.SqlDbType = SqlDbType.VarChar;
                     param.Value = item.AF_RefFourniss == null
                         ? DBNull.Value
-                        : item.AF_RefFourniss;
+                        : (Object)item.AF_RefFourniss;
                     break;
 				case "EU_Enumere":
                     param.SqlDbType = SqlDbType.VarChar;
                     param.Value = item.EU_Enumere == null
                         ? DBNull.Value
-                        : item.EU_Enumere;
+                        : (Object)item.EU_Enumere;
                     break;
 				case "EU_Qte":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.EU_Qte == null
                         ? DBNull.Value
-                        : item.EU_Qte;
+                        : (Object)item.EU_Qte;
                     break;
 				case "AL_TTC":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_TTC == null
                         ? DBNull.Value
-                        : item.AL_TTC;
+                        : (Object)item.AL_TTC;
                     break;
 				case "DE_No":
                     param.SqlDbType = SqlDbType.Int;
                     param.Value = item.DE_No == null
                         ? DBNull.Value
-                        : item.DE_No;
+                        : (Object)item.DE_No;
                     break;
 				case "AL_PUDevise":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_PUDevise == null
                         ? DBNull.Value
-                        : item.AL_PUDevise;
+                        : (Object)item.AL_PUDevise;
                     break;
 				case "AL_PUTTC":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_PUTTC == null
                         ? DBNull.Value
-                        : item.AL_PUTTC;
+                        : (Object)item.AL_PUTTC;
                     break;
 				case "CA_Num":
                     param.SqlDbType = SqlDbType.VarChar;
                     param.Value = item.CA_Num == null
                         ? DBNull.Value
-                        : item.CA_Num;
+                        : (Object)item.CA_Num;
                     break;
 				case "AL_Taxe3":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_Taxe3 == null
                         ? DBNull.Value
-                        : item.AL_Taxe3;
+                        : (Object)item.AL_Taxe3;
                     break;
 				case "AL_TypeTaux3":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_TypeTaux3 == null
                         ? DBNull.Value
-                        : item.AL_TypeTaux3;
+                        : (Object)item.AL_TypeTaux3;
                     break;
 				case "AL_TypeTaxe3":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_TypeTaxe3 == null
                         ? DBNull.Value
-                        : item.AL_TypeTaxe3;
+                        : (Object)item.AL_TypeTaxe3;
                     break;
 				case "AL_Period":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_Period == null
                         ? DBNull.Value
-                        : item.AL_Period;
+                        : (Object)item.AL_Period;
                     break;
 				case "AL_Debut":
                     // SqlDbType.DateTime covers a narrower range than System.DateTime. A
@@ -390,127 +390,127 @@ namespace SageFramework2.Dal._100C_V10
                     param.SqlDbType = SqlDbType.DateTime;
                     param.Value = item.AL_Debut == null
                         ? DBNull.Value
-                        : item.AL_Debut;
+                        : (Object)item.AL_Debut;
                     break;
 				case "AL_Fin":
                     param.SqlDbType = SqlDbType.DateTime;
                     param.Value = item.AL_Fin == null
                         ? DBNull.Value
-                        : item.AL_Fin;
+                        : (Object)item.AL_Fin;
                     break;
 				case "AL_GestAnnee":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_GestAnnee == null
                         ? DBNull.Value
-                        : item.AL_GestAnnee;
+                        : (Object)item.AL_GestAnnee;
                     break;
 				case "AL_Prorata":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_Prorata == null
                         ? DBNull.Value
-                        : item.AL_Prorata;
+                        : (Object)item.AL_Prorata;
                     break;
 				case "AL_Reconduction":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_Reconduction == null
                         ? DBNull.Value
-                        : item.AL_Reconduction;
+                        : (Object)item.AL_Reconduction;
                     break;
 				case "AL_PrixRU":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_PrixRU == null
                         ? DBNull.Value
-                        : item.AL_PrixRU;
+                        : (Object)item.AL_PrixRU;
                     break;
 				case "AL_CMUP":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_CMUP == null
                         ? DBNull.Value
-                        : item.AL_CMUP;
+                        : (Object)item.AL_CMUP;
                     break;
 				case "AL_Valorise":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_Valorise == null
                         ? DBNull.Value
-                        : item.AL_Valorise;
+                        : (Object)item.AL_Valorise;
                     break;
 				case "AR_RefCompose":
                     param.SqlDbType = SqlDbType.VarChar;
                     param.Value = item.AR_RefCompose == null
                         ? DBNull.Value
-                        : item.AR_RefCompose;
+                        : (Object)item.AR_RefCompose;
                     break;
 				case "AC_RefClient":
                     param.SqlDbType = SqlDbType.VarChar;
                     param.Value = item.AC_RefClient == null
                         ? DBNull.Value
-                        : item.AC_RefClient;
+                        : (Object)item.AC_RefClient;
                     break;
 				case "AL_MontantHT":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_MontantHT == null
                         ? DBNull.Value
-                        : item.AL_MontantHT;
+                        : (Object)item.AL_MontantHT;
                     break;
 				case "AL_MontantTTC":
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.AL_MontantTTC == null
                         ? DBNull.Value
-                        : item.AL_MontantTTC;
+                        : (Object)item.AL_MontantTTC;
                     break;
 				case "AL_FactPoids":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_FactPoids == null
                         ? DBNull.Value
-                        : item.AL_FactPoids;
+                        : (Object)item.AL_FactPoids;
                     break;
 				case "AL_Escompte":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_Escompte == null
                         ? DBNull.Value
-                        : item.AL_Escompte;
+                        : (Object)item.AL_Escompte;
                     break;
 				case "RP_Code":
                     param.SqlDbType = SqlDbType.VarChar;
                     param.Value = item.RP_Code == null
                         ? DBNull.Value
-                        : item.RP_Code;
+                        : (Object)item.RP_Code;
                     break;
 				case "AL_QteRessource":
                     param.SqlDbType = SqlDbType.Int;
                     param.Value = item.AL_QteRessource == null
                         ? DBNull.Value
-                        : item.AL_QteRessource;
+                        : (Object)item.AL_QteRessource;
                     break;
 				case "AL_No":
                     param.SqlDbType = SqlDbType.Int;
                     param.Value = item.AL_No == null
                         ? DBNull.Value
-                        : item.AL_No;
+                        : (Object)item.AL_No;
                     break;
 				case "AL_CodeTaxe1":
                     param.SqlDbType = SqlDbType.VarChar;
                     param.Value = item.AL_CodeTaxe1 == null
                         ? DBNull.Value
-                        : item.AL_CodeTaxe1;
+                        : (Object)item.AL_CodeTaxe1;
                     break;
 				case "AL_CodeTaxe2":
                     param.SqlDbType = SqlDbType.VarChar;
                     param.Value = item.AL_CodeTaxe2 == null
                         ? DBNull.Value
-                        : item.AL_CodeTaxe2;
+                        : (Object)item.AL_CodeTaxe2;
                     break;
 				case "AL_CodeTaxe3":
                     param.SqlDbType = SqlDbType.VarChar;
                     param.Value = item.AL_CodeTaxe3 == null
                         ? DBNull.Value
-                        : item.AL_CodeTaxe3;
+                        : (Object)item.AL_CodeTaxe3;
                     break;
 				case "AL_NoSousTotal":
                     param.SqlDbType = SqlDbType.Int;
                     param.Value = item.AL_NoSousTotal == null
                         ? DBNull.Value
-                        : item.AL_NoSousTotal;
+                        : (Object)item.AL_NoSousTotal;
                     break;
 				case "cbCreateur":
                     // cbCreateur is declared as Char, which is fixed-width on the server, while
@@ -518,7 +518,7 @@ namespace SageFramework2.Dal._100C_V10
                     param.SqlDbType = SqlDbType.Char;
                     param.Value = item.cbCreateur == null
                         ? DBNull.Value
-                        : item.cbCreateur;
+                        : (Object)item.cbCreateur;
                     break;
 				case "cbModification":
                     // The audit stamps are sent like any other column. Nothing here fills them in,
@@ -526,13 +526,13 @@ namespace SageFramework2.Dal._100C_V10
                     param.SqlDbType = SqlDbType.DateTime;
                     param.Value = item.cbModification == null
                         ? DBNull.Value
-                        : item.cbModification;
+                        : (Object)item.cbModification;
                     break;
 				case "cbCreation":
                     param.SqlDbType = SqlDbType.DateTime;
                     param.Value = item.cbCreation == null
                         ? DBNull.Value
-                        : item.cbCreation;
+                        : (Object)item.cbCreation;
                     break;
 				case "cbCreationUser":
                     // UniqueIdentifier expects a Guid value. The nullable Guid boxes to a plain
@@ -540,19 +540,19 @@ namespace SageFramework2.Dal._100C_V10
                     param.SqlDbType = SqlDbType.UniqueIdentifier;
                     param.Value = item.cbCreationUser == null
                         ? DBNull.Value
-                        : item.cbCreationUser;
+                        : (Object)item.cbCreationUser;
                     break;
 				case "AL_NbPeriodes":
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.AL_NbPeriodes == null
                         ? DBNull.Value
-                        : item.AL_NbPeriodes;
+                        : (Object)item.AL_NbPeriodes;
                     break;
 				case "AL_RefExterne":
                     param.SqlDbType = SqlDbType.VarChar;
                     param.Value = item.AL_RefExterne == null
                         ? DBNull.Value
-                        : item.AL_RefExterne;
+                        : (Object)item.AL_RefExterne;
                     break;
 				// Any name not listed, including a column added to the table later, yields null
 				// instead of throwing. A new column needs a case here and a line in

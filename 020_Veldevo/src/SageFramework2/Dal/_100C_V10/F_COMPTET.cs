@@ -2140,7 +2140,7 @@ internal class F_COMPTET : SageObject
 		CT_Intitule = null;
 		// Casts to short make the literal match the short? property type. Assigning 0 without the
 		// cast also compiles, because an int constant within range converts to short.
-		CT_Type = 0;
+		CT_Type = (short)0;
 		CG_NumPrinc = null;
 		CT_Qualite = null;
 		CT_Classement = null;
@@ -2152,8 +2152,8 @@ internal class F_COMPTET : SageObject
 		CT_CodeRegion = null;
 		CT_Pays = null;
 		CT_Raccourci = null;
-		BT_Num = 0;
-		N_Devise = 0;
+		BT_Num = (short)0;
+		N_Devise = (short)0;
 		CT_Ape = null;
 		CT_Identifiant = null;
 		CT_Siret = null;
@@ -2173,37 +2173,37 @@ internal class F_COMPTET : SageObject
 		CT_Encours = 0;
 		CT_Assurance = 0;
 		CT_NumPayeur = null;
-		N_Risque = 0;
+		N_Risque = (short)0;
 		// Foreign-key-like numbers reset to 0 rather than null. A 0 here reads as a set value, so
 		// a null check alone will not detect an unassigned link.
-		CO_No = 0;
-		N_CatTarif = 0;
+		CO_No = (int)0;
+		N_CatTarif = (short)0;
 		CT_Taux01 = 0;
 		CT_Taux02 = 0;
 		CT_Taux03 = 0;
 		CT_Taux04 = 0;
-		N_CatCompta = 0;
-		N_Period = 0;
-		CT_Facture = 0;
-		CT_BLFact = 0;
-		CT_Langue = 0;
-		N_Expedition = 0;
-		N_Condition = 0;
-		CT_Saut = 0;
-		CT_Lettrage = 0;
-		CT_ValidEch = 0;
-		CT_Sommeil = 0;
-		DE_No = 0;
-		CT_ControlEnc = 0;
-		CT_NotRappel = 0;
-		N_Analytique = 0;
+		N_CatCompta = (short)0;
+		N_Period = (short)0;
+		CT_Facture = (short)0;
+		CT_BLFact = (short)0;
+		CT_Langue = (short)0;
+		N_Expedition = (short)0;
+		N_Condition = (short)0;
+		CT_Saut = (short)0;
+		CT_Lettrage = (short)0;
+		CT_ValidEch = (short)0;
+		CT_Sommeil = (short)0;
+		DE_No = (int)0;
+		CT_ControlEnc = (short)0;
+		CT_NotRappel = (short)0;
+		N_Analytique = (short)0;
 		CA_Num = null;
 		CT_Telephone = null;
 		CT_Telecopie = null;
 		CT_EMail = null;
 		CT_Site = null;
 		CT_Coface = null;
-		CT_Surveillance = 0;
+		CT_Surveillance = (short)0;
 		// Dates reset to SqlDateTime.MinValue rather than null, so every reset date field holds
 		// the same sentinel minimum. Comparisons and "is empty" checks on any of these date fields
 		// need to account for that value.
@@ -2212,84 +2212,84 @@ internal class F_COMPTET : SageObject
 		CT_SvEffectif = null;
 		CT_SvCA = 0;
 		CT_SvResultat = 0;
-		CT_SvIncident = 0;
+		CT_SvIncident = (short)0;
 		CT_SvDateIncid = SqlDateTime.MinValue;
-		CT_SvPrivil = 0;
+		CT_SvPrivil = (short)0;
 		CT_SvRegul = null;
 		CT_SvCotation = null;
 		CT_SvDateMaj = SqlDateTime.MinValue;
 		CT_SvObjetMaj = null;
 		CT_SvDateBilan = SqlDateTime.MinValue;
-		CT_SvNbMoisBilan = 0;
-		N_AnalytiqueIFRS = 0;
+		CT_SvNbMoisBilan = (short)0;
+		N_AnalytiqueIFRS = (short)0;
 		CA_NumIFRS = null;
-		CT_PrioriteLivr = 0;
-		CT_LivrPartielle = 0;
-		MR_No = 0;
-		CT_NotPenal = 0;
-		EB_No = 0;
+		CT_PrioriteLivr = (short)0;
+		CT_LivrPartielle = (short)0;
+		MR_No = (int)0;
+		CT_NotPenal = (short)0;
+		EB_No = (int)0;
 		CT_NumCentrale = null;
 		CT_DateFermeDebut = SqlDateTime.MinValue;
 		CT_DateFermeFin = SqlDateTime.MinValue;
-		CT_FactureElec = 0;
-		CT_TypeNIF = 0;
+		CT_FactureElec = (short)0;
+		CT_TypeNIF = (short)0;
 		CT_RepresentInt = null;
 		CT_RepresentNIF = null;
-		CT_EdiCodeType = 0;
+		CT_EdiCodeType = (short)0;
 		CT_EdiCode = null;
 		CT_EdiCodeSage = null;
-		CT_ProfilSoc = 0;
-		CT_StatutContrat = 0;
+		CT_ProfilSoc = (short)0;
+		CT_StatutContrat = (short)0;
 		CT_DateMAJ = SqlDateTime.MinValue;
-		CT_EchangeRappro = 0;
-		CT_EchangeCR = 0;
-		PI_NoEchange = 0;
-		CT_BonAPayer = 0;
-		CT_DelaiTransport = 0;
-		CT_DelaiAppro = 0;
+		CT_EchangeRappro = (short)0;
+		CT_EchangeCR = (short)0;
+		PI_NoEchange = (int)0;
+		CT_BonAPayer = (short)0;
+		CT_DelaiTransport = (short)0;
+		CT_DelaiAppro = (short)0;
 		CT_LangueISO2 = null;
-		CT_AnnulationCR = 0;
+		CT_AnnulationCR = (short)0;
 		cbCreateur = null;
 		// Reset to the same minimum date as the other date fields, so a reset record shows that
 		// value as its modification date.
 		cbModification = SqlDateTime.MinValue;
 		CT_Facebook = null;
 		CT_LinkedIn = null;
-		CT_ExclureTrait = 0;
-		CT_GDPR = 0;
-		CT_Prospect = 0;
+		CT_ExclureTrait = (short)0;
+		CT_GDPR = (short)0;
+		CT_Prospect = (short)0;
 		cbCreation = SqlDateTime.MinValue;
 		// Left null, unlike the date and numeric fields around it, which receive explicit
 		// defaults.
 		cbCreationUser = null;
 		// Each of the seven order-day and seven delivery-day fields is reset to 0 individually.
 		// When adding or removing a day column, keep this list and the property list in step.
-		CT_OrderDay01 = 0;
-		CT_OrderDay02 = 0;
-		CT_OrderDay03 = 0;
-		CT_OrderDay04 = 0;
-		CT_OrderDay05 = 0;
-		CT_OrderDay06 = 0;
-		CT_OrderDay07 = 0;
-		CT_DeliveryDay01 = 0;
-		CT_DeliveryDay02 = 0;
-		CT_DeliveryDay03 = 0;
-		CT_DeliveryDay04 = 0;
-		CT_DeliveryDay05 = 0;
-		CT_DeliveryDay06 = 0;
-		CT_DeliveryDay07 = 0;
-		CAL_No = 0;
-		CT_FEAssujetti = 0;
-		CT_FEAutreIdentifType = 0;
+		CT_OrderDay01 = (short)0;
+		CT_OrderDay02 = (short)0;
+		CT_OrderDay03 = (short)0;
+		CT_OrderDay04 = (short)0;
+		CT_OrderDay05 = (short)0;
+		CT_OrderDay06 = (short)0;
+		CT_OrderDay07 = (short)0;
+		CT_DeliveryDay01 = (short)0;
+		CT_DeliveryDay02 = (short)0;
+		CT_DeliveryDay03 = (short)0;
+		CT_DeliveryDay04 = (short)0;
+		CT_DeliveryDay05 = (short)0;
+		CT_DeliveryDay06 = (short)0;
+		CT_DeliveryDay07 = (short)0;
+		CAL_No = (int)0;
+		CT_FEAssujetti = (short)0;
+		CT_FEAutreIdentifType = (short)0;
 		CT_FEAutreIdentifVal = null;
-		CT_FEEntiteType = 0;
-		CT_FEEmission = 0;
-		CT_FEApplication = 0;
+		CT_FEEntiteType = (short)0;
+		CT_FEEmission = (short)0;
+		CT_FEApplication = (short)0;
 		// Reset to the minimum date like the other dates, so an unsynchronised record and a reset
 		// record hold the same value.
 		CT_FEDateSynchro = SqlDateTime.MinValue;
-		CT_ModeTest = 0;
-		CT_Confiance = 0;
+		CT_ModeTest = (short)0;
+		CT_Confiance = (short)0;
 	}
 
 	#endregion

@@ -27,23 +27,23 @@ namespace SageFramework2.Dal._100C_V10
 
                 CT_Num = (string)dataRow["CT_Num"],
 
-                CFAR_No = dataRow["CFAR_No"] == DBNull.Value ? null : (int?)dataRow["CFAR_No"],
+                CFAR_No = dataRow["CFAR_No"] == DBNull.Value ? (int?)null : (int?)dataRow["CFAR_No"],
 
-                CFAR_CodeRoutageType = dataRow["CFAR_CodeRoutageType"] == DBNull.Value ? null : (short?)dataRow["CFAR_CodeRoutageType"],
+                CFAR_CodeRoutageType = dataRow["CFAR_CodeRoutageType"] == DBNull.Value ? (short?)null : (short?)dataRow["CFAR_CodeRoutageType"],
 
                 CFAR_CodeRoutageVal = dataRow["CFAR_CodeRoutageVal"] == DBNull.Value ? null : (String)dataRow["CFAR_CodeRoutageVal"],
 
                 CFAR_CodeRoutageIntitule = dataRow["CFAR_CodeRoutageIntitule"] == DBNull.Value ? null : (String)dataRow["CFAR_CodeRoutageIntitule"],
 
-                CFAR_Actif = dataRow["CFAR_Actif"] == DBNull.Value ? null : (short?)dataRow["CFAR_Actif"],
+                CFAR_Actif = dataRow["CFAR_Actif"] == DBNull.Value ? (short?)null : (short?)dataRow["CFAR_Actif"],
 
                 cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (String)dataRow["cbCreateur"],
 
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"],
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
 
-                cbCreation = dataRow["cbCreation"] == DBNull.Value ? null : (DateTime?)dataRow["cbCreation"],
+                cbCreation = dataRow["cbCreation"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbCreation"],
 
-                cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? null : (Guid?)dataRow["cbCreationUser"],
+                cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid?)null : (Guid?)dataRow["cbCreationUser"],
             };
             res.IsInitializing = false;
             return res;

@@ -45,7 +45,7 @@ namespace SageFramework2.Dal._100C_V10
 
 			// Nullable columns follow one rule: DBNull becomes null, and any other value is
 			// unboxed to the property's exact type.
-			tF_DOCLIGNE.DO_Domaine = dataRow["DO_Domaine"] == DBNull.Value ? null : (short?)dataRow["DO_Domaine"];
+			tF_DOCLIGNE.DO_Domaine = dataRow["DO_Domaine"] == DBNull.Value ? (short?)null : (short?)dataRow["DO_Domaine"];
 			// DO_Type is cast without a DBNull check, so a row holding NULL here throws instead of
 			// yielding a line object.
 			tF_DOCLIGNE.DO_Type = (short)dataRow["DO_Type"];
@@ -55,80 +55,80 @@ namespace SageFramework2.Dal._100C_V10
 			tF_DOCLIGNE.DO_Piece = (string)dataRow["DO_Piece"];
 			tF_DOCLIGNE.DL_PieceBC = dataRow["DL_PieceBC"] == DBNull.Value ? null : (string)dataRow["DL_PieceBC"];
 			tF_DOCLIGNE.DL_PieceBL = dataRow["DL_PieceBL"] == DBNull.Value ? null : (string)dataRow["DL_PieceBL"];
-			tF_DOCLIGNE.DO_Date = dataRow["DO_Date"] == DBNull.Value ? null : (DateTime?)dataRow["DO_Date"];
-			tF_DOCLIGNE.DL_DateBC = dataRow["DL_DateBC"] == DBNull.Value ? null : (DateTime?)dataRow["DL_DateBC"];
-			tF_DOCLIGNE.DL_DateBL = dataRow["DL_DateBL"] == DBNull.Value ? null : (DateTime?)dataRow["DL_DateBL"];
+			tF_DOCLIGNE.DO_Date = dataRow["DO_Date"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["DO_Date"];
+			tF_DOCLIGNE.DL_DateBC = dataRow["DL_DateBC"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["DL_DateBC"];
+			tF_DOCLIGNE.DL_DateBL = dataRow["DL_DateBL"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["DL_DateBL"];
 			// DL_Ligne is nullable here, so a row without a line number still loads.
-			tF_DOCLIGNE.DL_Ligne = dataRow["DL_Ligne"] == DBNull.Value ? null : (int?)dataRow["DL_Ligne"];
+			tF_DOCLIGNE.DL_Ligne = dataRow["DL_Ligne"] == DBNull.Value ? (int?)null : (int?)dataRow["DL_Ligne"];
 			tF_DOCLIGNE.DO_Ref = dataRow["DO_Ref"] == DBNull.Value ? null : (string)dataRow["DO_Ref"];
-			tF_DOCLIGNE.DL_TNomencl = dataRow["DL_TNomencl"] == DBNull.Value ? null : (short?)dataRow["DL_TNomencl"];
-			tF_DOCLIGNE.DL_TRemPied = dataRow["DL_TRemPied"] == DBNull.Value ? null : (short?)dataRow["DL_TRemPied"];
-			tF_DOCLIGNE.DL_TRemExep = dataRow["DL_TRemExep"] == DBNull.Value ? null : (short?)dataRow["DL_TRemExep"];
+			tF_DOCLIGNE.DL_TNomencl = dataRow["DL_TNomencl"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_TNomencl"];
+			tF_DOCLIGNE.DL_TRemPied = dataRow["DL_TRemPied"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_TRemPied"];
+			tF_DOCLIGNE.DL_TRemExep = dataRow["DL_TRemExep"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_TRemExep"];
 			tF_DOCLIGNE.AR_Ref = dataRow["AR_Ref"] == DBNull.Value ? null : (string)dataRow["AR_Ref"];
 			tF_DOCLIGNE.DL_Design = dataRow["DL_Design"] == DBNull.Value ? null : (string)dataRow["DL_Design"];
 			// Quantities, weights, prices and amounts are read as decimal to keep exact values
 			// without floating-point rounding.
-			tF_DOCLIGNE.DL_Qte = dataRow["DL_Qte"] == DBNull.Value ? null : (decimal?)dataRow["DL_Qte"];
-			tF_DOCLIGNE.DL_QteBC = dataRow["DL_QteBC"] == DBNull.Value ? null : (decimal?)dataRow["DL_QteBC"];
-			tF_DOCLIGNE.DL_QteBL = dataRow["DL_QteBL"] == DBNull.Value ? null : (decimal?)dataRow["DL_QteBL"];
-			tF_DOCLIGNE.DL_PoidsNet = dataRow["DL_PoidsNet"] == DBNull.Value ? null : (decimal?)dataRow["DL_PoidsNet"];
-			tF_DOCLIGNE.DL_PoidsBrut = dataRow["DL_PoidsBrut"] == DBNull.Value ? null : (decimal?)dataRow["DL_PoidsBrut"];
-			tF_DOCLIGNE.DL_Remise01REM_Valeur = dataRow["DL_Remise01REM_Valeur"] == DBNull.Value ? null : (decimal?)dataRow["DL_Remise01REM_Valeur"];
-			tF_DOCLIGNE.DL_Remise01REM_Type = dataRow["DL_Remise01REM_Type"] == DBNull.Value ? null : (short?)dataRow["DL_Remise01REM_Type"];
-			tF_DOCLIGNE.DL_Remise02REM_Valeur = dataRow["DL_Remise02REM_Valeur"] == DBNull.Value ? null : (decimal?)dataRow["DL_Remise02REM_Valeur"];
-			tF_DOCLIGNE.DL_Remise02REM_Type = dataRow["DL_Remise02REM_Type"] == DBNull.Value ? null : (short?)dataRow["DL_Remise02REM_Type"];
-			tF_DOCLIGNE.DL_Remise03REM_Valeur = dataRow["DL_Remise03REM_Valeur"] == DBNull.Value ? null : (decimal?)dataRow["DL_Remise03REM_Valeur"];
-			tF_DOCLIGNE.DL_Remise03REM_Type = dataRow["DL_Remise03REM_Type"] == DBNull.Value ? null : (short?)dataRow["DL_Remise03REM_Type"];
-			tF_DOCLIGNE.DL_PrixUnitaire = dataRow["DL_PrixUnitaire"] == DBNull.Value ? null : (decimal?)dataRow["DL_PrixUnitaire"];
-			tF_DOCLIGNE.DL_PUBC = dataRow["DL_PUBC"] == DBNull.Value ? null : (decimal?)dataRow["DL_PUBC"];
-			tF_DOCLIGNE.DL_Taxe1 = dataRow["DL_Taxe1"] == DBNull.Value ? null : (decimal?)dataRow["DL_Taxe1"];
-			tF_DOCLIGNE.DL_TypeTaux1 = dataRow["DL_TypeTaux1"] == DBNull.Value ? null : (short?)dataRow["DL_TypeTaux1"];
-			tF_DOCLIGNE.DL_TypeTaxe1 = dataRow["DL_TypeTaxe1"] == DBNull.Value ? null : (short?)dataRow["DL_TypeTaxe1"];
-			tF_DOCLIGNE.DL_Taxe2 = dataRow["DL_Taxe2"] == DBNull.Value ? null : (decimal?)dataRow["DL_Taxe2"];
-			tF_DOCLIGNE.DL_TypeTaux2 = dataRow["DL_TypeTaux2"] == DBNull.Value ? null : (short?)dataRow["DL_TypeTaux2"];
-			tF_DOCLIGNE.DL_TypeTaxe2 = dataRow["DL_TypeTaxe2"] == DBNull.Value ? null : (short?)dataRow["DL_TypeTaxe2"];
-			tF_DOCLIGNE.CO_No = dataRow["CO_No"] == DBNull.Value ? null : (int?)dataRow["CO_No"];
-			tF_DOCLIGNE.AG_No1 = dataRow["AG_No1"] == DBNull.Value ? null : (int?)dataRow["AG_No1"];
-			tF_DOCLIGNE.AG_No2 = dataRow["AG_No2"] == DBNull.Value ? null : (int?)dataRow["AG_No2"];
-			tF_DOCLIGNE.DL_PrixRU = dataRow["DL_PrixRU"] == DBNull.Value ? null : (decimal?)dataRow["DL_PrixRU"];
-			tF_DOCLIGNE.DL_CMUP = dataRow["DL_CMUP"] == DBNull.Value ? null : (decimal?)dataRow["DL_CMUP"];
-			tF_DOCLIGNE.DL_MvtStock = dataRow["DL_MvtStock"] == DBNull.Value ? null : (short?)dataRow["DL_MvtStock"];
-			tF_DOCLIGNE.DT_No = dataRow["DT_No"] == DBNull.Value ? null : (int?)dataRow["DT_No"];
+			tF_DOCLIGNE.DL_Qte = dataRow["DL_Qte"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Qte"];
+			tF_DOCLIGNE.DL_QteBC = dataRow["DL_QteBC"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_QteBC"];
+			tF_DOCLIGNE.DL_QteBL = dataRow["DL_QteBL"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_QteBL"];
+			tF_DOCLIGNE.DL_PoidsNet = dataRow["DL_PoidsNet"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_PoidsNet"];
+			tF_DOCLIGNE.DL_PoidsBrut = dataRow["DL_PoidsBrut"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_PoidsBrut"];
+			tF_DOCLIGNE.DL_Remise01REM_Valeur = dataRow["DL_Remise01REM_Valeur"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Remise01REM_Valeur"];
+			tF_DOCLIGNE.DL_Remise01REM_Type = dataRow["DL_Remise01REM_Type"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_Remise01REM_Type"];
+			tF_DOCLIGNE.DL_Remise02REM_Valeur = dataRow["DL_Remise02REM_Valeur"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Remise02REM_Valeur"];
+			tF_DOCLIGNE.DL_Remise02REM_Type = dataRow["DL_Remise02REM_Type"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_Remise02REM_Type"];
+			tF_DOCLIGNE.DL_Remise03REM_Valeur = dataRow["DL_Remise03REM_Valeur"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Remise03REM_Valeur"];
+			tF_DOCLIGNE.DL_Remise03REM_Type = dataRow["DL_Remise03REM_Type"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_Remise03REM_Type"];
+			tF_DOCLIGNE.DL_PrixUnitaire = dataRow["DL_PrixUnitaire"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_PrixUnitaire"];
+			tF_DOCLIGNE.DL_PUBC = dataRow["DL_PUBC"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_PUBC"];
+			tF_DOCLIGNE.DL_Taxe1 = dataRow["DL_Taxe1"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Taxe1"];
+			tF_DOCLIGNE.DL_TypeTaux1 = dataRow["DL_TypeTaux1"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_TypeTaux1"];
+			tF_DOCLIGNE.DL_TypeTaxe1 = dataRow["DL_TypeTaxe1"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_TypeTaxe1"];
+			tF_DOCLIGNE.DL_Taxe2 = dataRow["DL_Taxe2"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Taxe2"];
+			tF_DOCLIGNE.DL_TypeTaux2 = dataRow["DL_TypeTaux2"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_TypeTaux2"];
+			tF_DOCLIGNE.DL_TypeTaxe2 = dataRow["DL_TypeTaxe2"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_TypeTaxe2"];
+			tF_DOCLIGNE.CO_No = dataRow["CO_No"] == DBNull.Value ? (int?)null : (int?)dataRow["CO_No"];
+			tF_DOCLIGNE.AG_No1 = dataRow["AG_No1"] == DBNull.Value ? (int?)null : (int?)dataRow["AG_No1"];
+			tF_DOCLIGNE.AG_No2 = dataRow["AG_No2"] == DBNull.Value ? (int?)null : (int?)dataRow["AG_No2"];
+			tF_DOCLIGNE.DL_PrixRU = dataRow["DL_PrixRU"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_PrixRU"];
+			tF_DOCLIGNE.DL_CMUP = dataRow["DL_CMUP"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_CMUP"];
+			tF_DOCLIGNE.DL_MvtStock = dataRow["DL_MvtStock"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_MvtStock"];
+			tF_DOCLIGNE.DT_No = dataRow["DT_No"] == DBNull.Value ? (int?)null : (int?)dataRow["DT_No"];
 			tF_DOCLIGNE.AF_RefFourniss = dataRow["AF_RefFourniss"] == DBNull.Value ? null : (string)dataRow["AF_RefFourniss"];
 			tF_DOCLIGNE.EU_Enumere = dataRow["EU_Enumere"] == DBNull.Value ? null : (string)dataRow["EU_Enumere"];
-			tF_DOCLIGNE.EU_Qte = dataRow["EU_Qte"] == DBNull.Value ? null : (decimal?)dataRow["EU_Qte"];
-			tF_DOCLIGNE.DL_TTC = dataRow["DL_TTC"] == DBNull.Value ? null : (short?)dataRow["DL_TTC"];
-			tF_DOCLIGNE.DE_No = dataRow["DE_No"] == DBNull.Value ? null : (int?)dataRow["DE_No"];
-			tF_DOCLIGNE.DL_NoRef = dataRow["DL_NoRef"] == DBNull.Value ? null : (short?)dataRow["DL_NoRef"];
-			tF_DOCLIGNE.DL_TypePL = dataRow["DL_TypePL"] == DBNull.Value ? null : (short?)dataRow["DL_TypePL"];
-			tF_DOCLIGNE.DL_PUDevise = dataRow["DL_PUDevise"] == DBNull.Value ? null : (decimal?)dataRow["DL_PUDevise"];
-			tF_DOCLIGNE.DL_PUTTC = dataRow["DL_PUTTC"] == DBNull.Value ? null : (decimal?)dataRow["DL_PUTTC"];
+			tF_DOCLIGNE.EU_Qte = dataRow["EU_Qte"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["EU_Qte"];
+			tF_DOCLIGNE.DL_TTC = dataRow["DL_TTC"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_TTC"];
+			tF_DOCLIGNE.DE_No = dataRow["DE_No"] == DBNull.Value ? (int?)null : (int?)dataRow["DE_No"];
+			tF_DOCLIGNE.DL_NoRef = dataRow["DL_NoRef"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_NoRef"];
+			tF_DOCLIGNE.DL_TypePL = dataRow["DL_TypePL"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_TypePL"];
+			tF_DOCLIGNE.DL_PUDevise = dataRow["DL_PUDevise"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_PUDevise"];
+			tF_DOCLIGNE.DL_PUTTC = dataRow["DL_PUTTC"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_PUTTC"];
 			// DL_No is loaded as nullable int even though it identifies the line, so code that
 			// uses it as a key must handle null.
-			tF_DOCLIGNE.DL_No = dataRow["DL_No"] == DBNull.Value ? null : (int?)dataRow["DL_No"];
-			tF_DOCLIGNE.DO_DateLivr = dataRow["DO_DateLivr"] == DBNull.Value ? null : (DateTime?)dataRow["DO_DateLivr"];
+			tF_DOCLIGNE.DL_No = dataRow["DL_No"] == DBNull.Value ? (int?)null : (int?)dataRow["DL_No"];
+			tF_DOCLIGNE.DO_DateLivr = dataRow["DO_DateLivr"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["DO_DateLivr"];
 			tF_DOCLIGNE.CA_Num = dataRow["CA_Num"] == DBNull.Value ? null : (string)dataRow["CA_Num"];
-			tF_DOCLIGNE.DL_Taxe3 = dataRow["DL_Taxe3"] == DBNull.Value ? null : (decimal?)dataRow["DL_Taxe3"];
-			tF_DOCLIGNE.DL_TypeTaux3 = dataRow["DL_TypeTaux3"] == DBNull.Value ? null : (short?)dataRow["DL_TypeTaux3"];
-			tF_DOCLIGNE.DL_TypeTaxe3 = dataRow["DL_TypeTaxe3"] == DBNull.Value ? null : (short?)dataRow["DL_TypeTaxe3"];
-			tF_DOCLIGNE.DL_Frais = dataRow["DL_Frais"] == DBNull.Value ? null : (decimal?)dataRow["DL_Frais"];
-			tF_DOCLIGNE.DL_Valorise = dataRow["DL_Valorise"] == DBNull.Value ? null : (short?)dataRow["DL_Valorise"];
+			tF_DOCLIGNE.DL_Taxe3 = dataRow["DL_Taxe3"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Taxe3"];
+			tF_DOCLIGNE.DL_TypeTaux3 = dataRow["DL_TypeTaux3"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_TypeTaux3"];
+			tF_DOCLIGNE.DL_TypeTaxe3 = dataRow["DL_TypeTaxe3"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_TypeTaxe3"];
+			tF_DOCLIGNE.DL_Frais = dataRow["DL_Frais"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Frais"];
+			tF_DOCLIGNE.DL_Valorise = dataRow["DL_Valorise"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_Valorise"];
 			tF_DOCLIGNE.AR_RefCompose = dataRow["AR_RefCompose"] == DBNull.Value ? null : (string)dataRow["AR_RefCompose"];
-			tF_DOCLIGNE.DL_NonLivre = dataRow["DL_NonLivre"] == DBNull.Value ? null : (short?)dataRow["DL_NonLivre"];
+			tF_DOCLIGNE.DL_NonLivre = dataRow["DL_NonLivre"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_NonLivre"];
 			tF_DOCLIGNE.AC_RefClient = dataRow["AC_RefClient"] == DBNull.Value ? null : (string)dataRow["AC_RefClient"];
-			tF_DOCLIGNE.DL_MontantHT = dataRow["DL_MontantHT"] == DBNull.Value ? null : (decimal?)dataRow["DL_MontantHT"];
-			tF_DOCLIGNE.DL_MontantTTC = dataRow["DL_MontantTTC"] == DBNull.Value ? null : (decimal?)dataRow["DL_MontantTTC"];
-			tF_DOCLIGNE.DL_FactPoids = dataRow["DL_FactPoids"] == DBNull.Value ? null : (short?)dataRow["DL_FactPoids"];
-			tF_DOCLIGNE.DL_Escompte = dataRow["DL_Escompte"] == DBNull.Value ? null : (short?)dataRow["DL_Escompte"];
+			tF_DOCLIGNE.DL_MontantHT = dataRow["DL_MontantHT"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_MontantHT"];
+			tF_DOCLIGNE.DL_MontantTTC = dataRow["DL_MontantTTC"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_MontantTTC"];
+			tF_DOCLIGNE.DL_FactPoids = dataRow["DL_FactPoids"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_FactPoids"];
+			tF_DOCLIGNE.DL_Escompte = dataRow["DL_Escompte"] == DBNull.Value ? (short?)null : (short?)dataRow["DL_Escompte"];
 			tF_DOCLIGNE.DL_PiecePL = dataRow["DL_PiecePL"] == DBNull.Value ? null : (string)dataRow["DL_PiecePL"];
-			tF_DOCLIGNE.DL_DatePL = dataRow["DL_DatePL"] == DBNull.Value ? null : (DateTime?)dataRow["DL_DatePL"];
-			tF_DOCLIGNE.DL_QtePL = dataRow["DL_QtePL"] == DBNull.Value ? null : (decimal?)dataRow["DL_QtePL"];
+			tF_DOCLIGNE.DL_DatePL = dataRow["DL_DatePL"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["DL_DatePL"];
+			tF_DOCLIGNE.DL_QtePL = dataRow["DL_QtePL"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_QtePL"];
 			tF_DOCLIGNE.DL_NoColis = dataRow["DL_NoColis"] == DBNull.Value ? null : (string)dataRow["DL_NoColis"];
-			tF_DOCLIGNE.DL_NoLink = dataRow["DL_NoLink"] == DBNull.Value ? null : (int?)dataRow["DL_NoLink"];
+			tF_DOCLIGNE.DL_NoLink = dataRow["DL_NoLink"] == DBNull.Value ? (int?)null : (int?)dataRow["DL_NoLink"];
 			tF_DOCLIGNE.RP_Code = dataRow["RP_Code"] == DBNull.Value ? null : (string)dataRow["RP_Code"];
 			// DL_QteRessource is an int column, unlike the other quantities, which are decimal.
-			tF_DOCLIGNE.DL_QteRessource = dataRow["DL_QteRessource"] == DBNull.Value ? null : (int?)dataRow["DL_QteRessource"];
-			tF_DOCLIGNE.DL_DateAvancement = dataRow["DL_DateAvancement"] == DBNull.Value ? null : (DateTime?)dataRow["DL_DateAvancement"];
+			tF_DOCLIGNE.DL_QteRessource = dataRow["DL_QteRessource"] == DBNull.Value ? (int?)null : (int?)dataRow["DL_QteRessource"];
+			tF_DOCLIGNE.DL_DateAvancement = dataRow["DL_DateAvancement"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["DL_DateAvancement"];
 			// PF_Num is read as required, like DO_Type and DO_Piece. A NULL value throws
 			// InvalidCastException here.
 			tF_DOCLIGNE.PF_Num = (string)dataRow["PF_Num"];
@@ -137,21 +137,21 @@ namespace SageFramework2.Dal._100C_V10
 			tF_DOCLIGNE.DL_CodeTaxe3 = dataRow["DL_CodeTaxe3"] == DBNull.Value ? null : (string)dataRow["DL_CodeTaxe3"];
 			// DL_PieceOFProd is an int, not a string like the other piece references, so its cast
 			// differs.
-			tF_DOCLIGNE.DL_PieceOFProd = dataRow["DL_PieceOFProd"] == DBNull.Value ? null : (int?)dataRow["DL_PieceOFProd"];
+			tF_DOCLIGNE.DL_PieceOFProd = dataRow["DL_PieceOFProd"] == DBNull.Value ? (int?)null : (int?)dataRow["DL_PieceOFProd"];
 			tF_DOCLIGNE.DL_PieceDE = dataRow["DL_PieceDE"] == DBNull.Value ? null : (string)dataRow["DL_PieceDE"];
-			tF_DOCLIGNE.DL_DateDE = dataRow["DL_DateDE"] == DBNull.Value ? null : (DateTime?)dataRow["DL_DateDE"];
-			tF_DOCLIGNE.DL_QteDE = dataRow["DL_QteDE"] == DBNull.Value ? null : (decimal?)dataRow["DL_QteDE"];
+			tF_DOCLIGNE.DL_DateDE = dataRow["DL_DateDE"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["DL_DateDE"];
+			tF_DOCLIGNE.DL_QteDE = dataRow["DL_QteDE"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_QteDE"];
 			tF_DOCLIGNE.DL_Operation = dataRow["DL_Operation"] == DBNull.Value ? null : (string)dataRow["DL_Operation"];
-			tF_DOCLIGNE.DL_NoSousTotal = dataRow["DL_NoSousTotal"] == DBNull.Value ? null : (int?)dataRow["DL_NoSousTotal"];
+			tF_DOCLIGNE.DL_NoSousTotal = dataRow["DL_NoSousTotal"] == DBNull.Value ? (int?)null : (int?)dataRow["DL_NoSousTotal"];
 			tF_DOCLIGNE.cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"];
 			// The audit columns cbModification, cbCreation and cbCreationUser are loaded like any
 			// other field.
-			tF_DOCLIGNE.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
-			tF_DOCLIGNE.CA_No = dataRow["CA_No"] == DBNull.Value ? null : (int?)dataRow["CA_No"];
-			tF_DOCLIGNE.DO_DocType = dataRow["DO_DocType"] == DBNull.Value ? null : (short?)dataRow["DO_DocType"];
-			tF_DOCLIGNE.cbCreation = dataRow["cbCreation"] == DBNull.Value ? null : (DateTime?)dataRow["cbCreation"];
+			tF_DOCLIGNE.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
+			tF_DOCLIGNE.CA_No = dataRow["CA_No"] == DBNull.Value ? (int?)null : (int?)dataRow["CA_No"];
+			tF_DOCLIGNE.DO_DocType = dataRow["DO_DocType"] == DBNull.Value ? (short?)null : (short?)dataRow["DO_DocType"];
+			tF_DOCLIGNE.cbCreation = dataRow["cbCreation"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbCreation"];
 			// cbCreationUser is a uniqueidentifier column, so it unboxes to Guid, not string.
-			tF_DOCLIGNE.cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? null : (Guid?)dataRow["cbCreationUser"];
+			tF_DOCLIGNE.cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid?)null : (Guid?)dataRow["cbCreationUser"];
 			tF_DOCLIGNE.DL_RefExterne = dataRow["DL_RefExterne"] == DBNull.Value ? null : (string)dataRow["DL_RefExterne"];
 
 			// Clearing the flag must remain the last step before returning. Any assignment placed

@@ -66,73 +66,73 @@ namespace SageFramework2.Dal._100C_V10
                     parameter.SqlDbType = SqlDbType.VarChar;
                     // A null string is sent as DBNull, so SQL receives NULL and not an empty
                     // string.
-                    parameter.Value = (item.PA_Intitule == null ? System.DBNull.Value : item.PA_Intitule);
+                    parameter.Value = (item.PA_Intitule == null ? System.DBNull.Value : (object)item.PA_Intitule);
                     break;
 
                 case "PA_Code":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = (item.PA_Code == null ? System.DBNull.Value : item.PA_Code);
+                    parameter.Value = (item.PA_Code == null ? System.DBNull.Value : (object)item.PA_Code);
                     break;
 
                 case "PA_CodeEdi":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = (item.PA_CodeEdi == null ? System.DBNull.Value : item.PA_CodeEdi);
+                    parameter.Value = (item.PA_CodeEdi == null ? System.DBNull.Value : (object)item.PA_CodeEdi);
                     break;
 
                 case "PA_Assurance":
                     parameter.SqlDbType = SqlDbType.Decimal;
                     // Nullable value types are boxed only when HasValue is true; otherwise DBNull
                     // is sent so the column is written as NULL.
-                    parameter.Value = (item.PA_Assurance.HasValue ? item.PA_Assurance : System.DBNull.Value);
+                    parameter.Value = (item.PA_Assurance.HasValue ? (object)item.PA_Assurance : System.DBNull.Value);
                     break;
 
                 case "PA_Transport":
                     parameter.SqlDbType = SqlDbType.Decimal;
-                    parameter.Value = (item.PA_Transport.HasValue ? item.PA_Transport : System.DBNull.Value);
+                    parameter.Value = (item.PA_Transport.HasValue ? (object)item.PA_Transport : System.DBNull.Value);
                     break;
 
                 case "PA_CodeISO2":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = (item.PA_CodeISO2 == null ? System.DBNull.Value : item.PA_CodeISO2);
+                    parameter.Value = (item.PA_CodeISO2 == null ? System.DBNull.Value : (object)item.PA_CodeISO2);
                     break;
 
                 case "PA_SEPA":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = (item.PA_SEPA.HasValue ? item.PA_SEPA : System.DBNull.Value);
+                    parameter.Value = (item.PA_SEPA.HasValue ? (object)item.PA_SEPA : System.DBNull.Value);
                     break;
 
                 case "PA_No":
                     parameter.SqlDbType = SqlDbType.Int;
-                    parameter.Value = (item.PA_No.HasValue ? item.PA_No : System.DBNull.Value);
+                    parameter.Value = (item.PA_No.HasValue ? (object)item.PA_No : System.DBNull.Value);
                     break;
 
                 case "cbCreateur":
                     // cbCreateur is typed Char, not VarChar like the other string columns,
                     // matching a fixed-length column.
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = (item.cbCreateur == null ? System.DBNull.Value : item.cbCreateur);
+                    parameter.Value = (item.cbCreateur == null ? System.DBNull.Value : (object)item.cbCreateur);
                     break;
 
                 case "cbModification":
                     // Typed DateTime, not DateTime2, so values go through SQL Server's DATETIME
                     // range and precision.
                     parameter.SqlDbType = SqlDbType.DateTime;
-                    parameter.Value = (item.cbModification.HasValue ? item.cbModification : System.DBNull.Value);
+                    parameter.Value = (item.cbModification.HasValue ? (object)item.cbModification : System.DBNull.Value);
                     break;
 
                 case "cbCreation":
                     parameter.SqlDbType = SqlDbType.DateTime;
-                    parameter.Value = (item.cbCreation.HasValue ? item.cbCreation : System.DBNull.Value);
+                    parameter.Value = (item.cbCreation.HasValue ? (object)item.cbCreation : System.DBNull.Value);
                     break;
 
                 case "cbCreationUser":
                     parameter.SqlDbType = SqlDbType.UniqueIdentifier;
-                    parameter.Value = (item.cbCreationUser.HasValue ? item.cbCreationUser : System.DBNull.Value);
+                    parameter.Value = (item.cbCreationUser.HasValue ? (object)item.cbCreationUser : System.DBNull.Value);
                     break;
 
                 case "PA_Localisation":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = (item.PA_Localisation.HasValue ? item.PA_Localisation : System.DBNull.Value);
+                    parameter.Value = (item.PA_Localisation.HasValue ? (object)item.PA_Localisation : System.DBNull.Value);
                     break;
 
                 default:

@@ -2114,283 +2114,283 @@ namespace SageFramework2.Dal._100C_V10
 			
 			// The (short?) cast only fixes the constant's type. The stored value is a non-null 0,
 			// which the setters treat as different from null.
-			this.D_Valide = 0;
+			this.D_Valide = (short?)0;
 			
-			this.D_Coche01 = 0;
+			this.D_Coche01 = (short?)0;
 			
-			this.D_Coche02 = 0;
+			this.D_Coche02 = (short?)0;
 			
-			this.D_Coche03 = 0;
+			this.D_Coche03 = (short?)0;
 			
-			this.D_Coche04 = 0;
+			this.D_Coche04 = (short?)0;
 			
-			this.D_Coche05 = 0;
+			this.D_Coche05 = (short?)0;
 			
-			this.D_Coche06 = 0;
+			this.D_Coche06 = (short?)0;
 			
-			this.D_Coche07 = 0;
+			this.D_Coche07 = (short?)0;
 			
-			this.D_Coche08 = 0;
+			this.D_Coche08 = (short?)0;
 			
-			this.D_Coche09 = 0;
+			this.D_Coche09 = (short?)0;
 			
-			this.D_Coche10 = 0;
+			this.D_Coche10 = (short?)0;
 			
-			this.D_Coche11 = 0;
+			this.D_Coche11 = (short?)0;
 			
-			this.D_Coche12 = 0;
+			this.D_Coche12 = (short?)0;
 			
-			this.D_Coche13 = 0;
+			this.D_Coche13 = (short?)0;
 			
-			this.D_Coche14 = 0;
+			this.D_Coche14 = (short?)0;
 			
-			this.D_Coche15 = 0;
+			this.D_Coche15 = (short?)0;
 			
-			this.D_Coche16 = 0;
+			this.D_Coche16 = (short?)0;
 			
-			this.D_Coche17 = 0;
+			this.D_Coche17 = (short?)0;
 			
-			this.D_Coche18 = 0;
+			this.D_Coche18 = (short?)0;
 			
-			this.D_Coche19 = 0;
+			this.D_Coche19 = (short?)0;
 			
-			this.D_Coche20 = 0;
+			this.D_Coche20 = (short?)0;
 			
-			this.D_Coche21 = 0;
+			this.D_Coche21 = (short?)0;
 			
-			this.D_Coche22 = 0;
+			this.D_Coche22 = (short?)0;
 			
-			this.D_Coche23 = 0;
+			this.D_Coche23 = (short?)0;
 			
-			this.D_Coche24 = 0;
+			this.D_Coche24 = (short?)0;
 			
-			this.D_Coche25 = 0;
+			this.D_Coche25 = (short?)0;
 			
-			this.D_Coche26 = 0;
+			this.D_Coche26 = (short?)0;
 			
-			this.D_Coche27 = 0;
+			this.D_Coche27 = (short?)0;
 			
-			this.D_Coche28 = 0;
+			this.D_Coche28 = (short?)0;
 			
-			this.D_Coche29 = 0;
+			this.D_Coche29 = (short?)0;
 			
-			this.D_Coche30 = 0;
+			this.D_Coche30 = (short?)0;
 			
-			this.D_Coche31 = 0;
+			this.D_Coche31 = (short?)0;
 			
-			this.D_Coche32 = 0;
+			this.D_Coche32 = (short?)0;
 			
-			this.D_Coche33 = 0;
+			this.D_Coche33 = (short?)0;
 			
-			this.D_Coche34 = 0;
+			this.D_Coche34 = (short?)0;
 			
-			this.D_Coche35 = 0;
+			this.D_Coche35 = (short?)0;
 			
-			this.D_Coche36 = 0;
+			this.D_Coche36 = (short?)0;
 			
-			this.D_Coche37 = 0;
+			this.D_Coche37 = (short?)0;
 			
-			this.D_Coche38 = 0;
+			this.D_Coche38 = (short?)0;
 			
-			this.D_Coche39 = 0;
+			this.D_Coche39 = (short?)0;
 			
-			this.D_Coche40 = 0;
+			this.D_Coche40 = (short?)0;
 			
-			this.D_Coche41 = 0;
+			this.D_Coche41 = (short?)0;
 			
-			this.D_Coche42 = 0;
+			this.D_Coche42 = (short?)0;
 			
-			this.D_Coche43 = 0;
+			this.D_Coche43 = (short?)0;
 			
-			this.D_Coche44 = 0;
+			this.D_Coche44 = (short?)0;
 			
-			this.D_Coche45 = 0;
+			this.D_Coche45 = (short?)0;
 			
-			this.D_Coche46 = 0;
+			this.D_Coche46 = (short?)0;
 			
-			this.D_Coche47 = 0;
+			this.D_Coche47 = (short?)0;
 			
-			this.D_Coche48 = 0;
+			this.D_Coche48 = (short?)0;
 			
-			this.D_Coche49 = 0;
+			this.D_Coche49 = (short?)0;
 			
-			this.D_Coche50 = 0;
+			this.D_Coche50 = (short?)0;
 			
-			this.D_Coche51 = 0;
+			this.D_Coche51 = (short?)0;
 			
-			this.D_Coche52 = 0;
+			this.D_Coche52 = (short?)0;
 			
-			this.D_Coche53 = 0;
+			this.D_Coche53 = (short?)0;
 			
-			this.D_Coche54 = 0;
+			this.D_Coche54 = (short?)0;
 			
-			this.D_Coche55 = 0;
+			this.D_Coche55 = (short?)0;
 			
-			this.D_Coche56 = 0;
+			this.D_Coche56 = (short?)0;
 			
-			this.D_Coche57 = 0;
+			this.D_Coche57 = (short?)0;
 			
-			this.D_Coche58 = 0;
+			this.D_Coche58 = (short?)0;
 			
-			this.D_Coche59 = 0;
+			this.D_Coche59 = (short?)0;
 			
-			this.D_Coche60 = 0;
+			this.D_Coche60 = (short?)0;
 			
-			this.D_Coche61 = 0;
+			this.D_Coche61 = (short?)0;
 			
-			this.D_Coche62 = 0;
+			this.D_Coche62 = (short?)0;
 			
-			this.D_Coche63 = 0;
+			this.D_Coche63 = (short?)0;
 			
-			this.D_Coche64 = 0;
+			this.D_Coche64 = (short?)0;
 			
-			this.D_Coche65 = 0;
+			this.D_Coche65 = (short?)0;
 			
-			this.D_Coche66 = 0;
+			this.D_Coche66 = (short?)0;
 			
-			this.D_Coche67 = 0;
+			this.D_Coche67 = (short?)0;
 			
-			this.D_Coche68 = 0;
+			this.D_Coche68 = (short?)0;
 			
-			this.D_Coche69 = 0;
+			this.D_Coche69 = (short?)0;
 			
-			this.D_Coche70 = 0;
+			this.D_Coche70 = (short?)0;
 			
-			this.D_Coche71 = 0;
+			this.D_Coche71 = (short?)0;
 			
-			this.D_Coche72 = 0;
+			this.D_Coche72 = (short?)0;
 			
-			this.D_Coche73 = 0;
+			this.D_Coche73 = (short?)0;
 			
-			this.D_Coche74 = 0;
+			this.D_Coche74 = (short?)0;
 			
-			this.D_Coche75 = 0;
+			this.D_Coche75 = (short?)0;
 			
-			this.D_Coche76 = 0;
+			this.D_Coche76 = (short?)0;
 			
-			this.D_Coche77 = 0;
+			this.D_Coche77 = (short?)0;
 			
-			this.D_Coche78 = 0;
+			this.D_Coche78 = (short?)0;
 			
-			this.D_Coche79 = 0;
+			this.D_Coche79 = (short?)0;
 			
-			this.D_Coche80 = 0;
+			this.D_Coche80 = (short?)0;
 			
-			this.D_Coche81 = 0;
+			this.D_Coche81 = (short?)0;
 			
-			this.D_Coche82 = 0;
+			this.D_Coche82 = (short?)0;
 			
-			this.D_Coche83 = 0;
+			this.D_Coche83 = (short?)0;
 			
-			this.D_Coche84 = 0;
+			this.D_Coche84 = (short?)0;
 			
-			this.D_Coche85 = 0;
+			this.D_Coche85 = (short?)0;
 			
-			this.D_Coche86 = 0;
+			this.D_Coche86 = (short?)0;
 			
-			this.D_Coche87 = 0;
+			this.D_Coche87 = (short?)0;
 			
-			this.D_Coche88 = 0;
+			this.D_Coche88 = (short?)0;
 			
-			this.D_Coche89 = 0;
+			this.D_Coche89 = (short?)0;
 			
-			this.D_Coche90 = 0;
+			this.D_Coche90 = (short?)0;
 			
-			this.D_Coche91 = 0;
+			this.D_Coche91 = (short?)0;
 			
-			this.D_Coche92 = 0;
+			this.D_Coche92 = (short?)0;
 			
-			this.D_Coche93 = 0;
+			this.D_Coche93 = (short?)0;
 			
-			this.D_Coche94 = 0;
+			this.D_Coche94 = (short?)0;
 			
-			this.D_Coche95 = 0;
+			this.D_Coche95 = (short?)0;
 			
-			this.D_Coche96 = 0;
+			this.D_Coche96 = (short?)0;
 			
-			this.D_Coche97 = 0;
+			this.D_Coche97 = (short?)0;
 			
-			this.D_Coche98 = 0;
+			this.D_Coche98 = (short?)0;
 			
-			this.D_Coche99 = 0;
+			this.D_Coche99 = (short?)0;
 			
-			this.D_Coche100 = 0;
+			this.D_Coche100 = (short?)0;
 			
-			this.D_Coche101 = 0;
+			this.D_Coche101 = (short?)0;
 			
-			this.D_Coche102 = 0;
+			this.D_Coche102 = (short?)0;
 			
-			this.D_Coche103 = 0;
+			this.D_Coche103 = (short?)0;
 			
-			this.D_Coche104 = 0;
+			this.D_Coche104 = (short?)0;
 			
-			this.D_Coche105 = 0;
+			this.D_Coche105 = (short?)0;
 			
-			this.D_Coche106 = 0;
+			this.D_Coche106 = (short?)0;
 			
-			this.D_Coche107 = 0;
+			this.D_Coche107 = (short?)0;
 			
-			this.D_Coche108 = 0;
+			this.D_Coche108 = (short?)0;
 			
-			this.D_Coche109 = 0;
+			this.D_Coche109 = (short?)0;
 			
-			this.D_Coche110 = 0;
+			this.D_Coche110 = (short?)0;
 			
-			this.D_Coche111 = 0;
+			this.D_Coche111 = (short?)0;
 			
-			this.D_Coche112 = 0;
+			this.D_Coche112 = (short?)0;
 			
-			this.D_Coche113 = 0;
+			this.D_Coche113 = (short?)0;
 			
-			this.D_Coche114 = 0;
+			this.D_Coche114 = (short?)0;
 			
-			this.D_Coche115 = 0;
+			this.D_Coche115 = (short?)0;
 			
-			this.D_Coche116 = 0;
+			this.D_Coche116 = (short?)0;
 			
-			this.D_Coche117 = 0;
+			this.D_Coche117 = (short?)0;
 			
-			this.D_Coche118 = 0;
+			this.D_Coche118 = (short?)0;
 			
-			this.D_Coche119 = 0;
+			this.D_Coche119 = (short?)0;
 			
-			this.D_Coche120 = 0;
+			this.D_Coche120 = (short?)0;
 			
-			this.D_Coche121 = 0;
+			this.D_Coche121 = (short?)0;
 			
-			this.D_Coche122 = 0;
+			this.D_Coche122 = (short?)0;
 			
-			this.D_Coche123 = 0;
+			this.D_Coche123 = (short?)0;
 			
-			this.D_Coche124 = 0;
+			this.D_Coche124 = (short?)0;
 			
-			this.D_Coche125 = 0;
+			this.D_Coche125 = (short?)0;
 			
-			this.D_Coche126 = 0;
+			this.D_Coche126 = (short?)0;
 			
-			this.D_Coche127 = 0;
+			this.D_Coche127 = (short?)0;
 			
-			this.D_Coche128 = 0;
+			this.D_Coche128 = (short?)0;
 			
-			this.D_Coche129 = 0;
+			this.D_Coche129 = (short?)0;
 			
-			this.D_Coche130 = 0;
+			this.D_Coche130 = (short?)0;
 			
-			this.D_Coche131 = 0;
+			this.D_Coche131 = (short?)0;
 			
-			this.D_Coche132 = 0;
+			this.D_Coche132 = (short?)0;
 			
-			this.D_Saisie = 0;
+			this.D_Saisie = (short?)0;
 			
-			this.D_Confirme = 0;
+			this.D_Confirme = (short?)0;
 			
-			this.D_Defaut = 0;
+			this.D_Defaut = (short?)0;
 			
-			this.D_Nombre01 = 0;
+			this.D_Nombre01 = (short?)0;
 			
-			this.D_Nombre02 = 0;
+			this.D_Nombre02 = (short?)0;
 			
-			this.D_Nombre03 = 0;
+			this.D_Nombre03 = (short?)0;
 			
 			// The labels are reset to null, not to an empty string. Code that reads them straight
 			// after Initialize must cope with null.
@@ -2402,15 +2402,15 @@ namespace SageFramework2.Dal._100C_V10
 			
 			// cbIndice is zeroed along with the other shorts. This assignment runs before D_Perdu,
 			// D_Archive and D_Coche133, so listeners see the notifications in this order.
-			this.cbIndice = 0;
+			this.cbIndice = (short?)0;
 			
-			this.D_Perdu = 0;
+			this.D_Perdu = (short?)0;
 			
-			this.D_Archive = 0;
+			this.D_Archive = (short?)0;
 			
 			// D_Coche133 is reset last, matching its place at the end of the field and property
 			// lists. A new column added here should also be added to the fields and properties.
-			this.D_Coche133 = 0;
+			this.D_Coche133 = (short?)0;
 			#endregion
         }
     }

@@ -1766,19 +1766,19 @@ namespace SageFramework2.Dal._100C_V10
             // each assignment goes through the change check and may raise OnPropertyChanged. If
             // IsInitializing is set while this runs, all 92 settings raise a notification.
             // Otherwise, only those that actually differ from the default do.
-            this.P_ChpAnal = 0;
-            this.P_ChpAnalDoc = 0;
-            this.P_Conversion = 0;
-            this.P_Indispo = 0;
-            this.P_Echeances = 0;
-            this.P_StockSaisie = 0;
-            this.P_PeriodEncours = 0;
-            this.P_BaseEncours = 0;
-            this.P_Contremarque = 0;
-            this.P_ReportAchat = 0;
-            this.P_Analytique = 0;
-            this.P_Devise = 0;
-            this.P_TransfertDevise = 0;
+            this.P_ChpAnal = ((Nullable<short>) 0);
+            this.P_ChpAnalDoc = ((Nullable<short>) 0);
+            this.P_Conversion = ((Nullable<short>) 0);
+            this.P_Indispo = ((Nullable<short>) 0);
+            this.P_Echeances = ((Nullable<short>) 0);
+            this.P_StockSaisie = ((Nullable<short>) 0);
+            this.P_PeriodEncours = ((Nullable<short>) 0);
+            this.P_BaseEncours = ((Nullable<short>) 0);
+            this.P_Contremarque = ((Nullable<short>) 0);
+            this.P_ReportAchat = ((Nullable<short>) 0);
+            this.P_Analytique = ((Nullable<short>) 0);
+            this.P_Devise = ((Nullable<short>) 0);
+            this.P_TransfertDevise = ((Nullable<short>) 0);
             // Journal codes and other text settings reset to null, not to the empty string. Code
             // that reads them after a reset must handle null.
             this.P_Journal01 = null;
@@ -1787,66 +1787,66 @@ namespace SageFramework2.Dal._100C_V10
             this.P_Journal04 = null;
             this.P_Journal05 = null;
             this.P_Journal06 = null;
-            this.P_Piece01 = 0;
-            this.P_Piece02 = 0;
-            this.P_Piece03 = 0;
-            this.P_Piece04 = 0;
+            this.P_Piece01 = ((Nullable<short>) 0);
+            this.P_Piece02 = ((Nullable<short>) 0);
+            this.P_Piece03 = ((Nullable<short>) 0);
+            this.P_Piece04 = ((Nullable<short>) 0);
             this.P_Libelle01 = null;
             this.P_Libelle02 = null;
             this.P_Libelle03 = null;
             this.P_Libelle04 = null;
-            this.P_LigneNeg = 0;
-            this.P_Quantite = 0;
-            this.P_InfoLibre = 0;
-            this.P_Seuil = 0;
-            this.P_Appel = 0;
-            this.P_Arrondi = 0;
-            this.P_TransfertCaisse = 0;
+            this.P_LigneNeg = ((Nullable<short>) 0);
+            this.P_Quantite = ((Nullable<short>) 0);
+            this.P_InfoLibre = ((Nullable<short>) 0);
+            this.P_Seuil = ((Nullable<short>) 0);
+            this.P_Appel = ((Nullable<short>) 0);
+            this.P_Arrondi = ((Nullable<short>) 0);
+            this.P_TransfertCaisse = ((Nullable<short>) 0);
             this.P_JournalCaisse = null;
-            this.P_PieceEcrReg = 0;
-            this.P_RefEcrReg = 0;
-            this.P_MvtCaisse = 0;
+            this.P_PieceEcrReg = ((Nullable<short>) 0);
+            this.P_RefEcrReg = ((Nullable<short>) 0);
+            this.P_MvtCaisse = ((Nullable<short>) 0);
             this.P_JournEcartRegl = null;
             this.P_DebitRegl = null;
             this.P_CreditRegl = null;
             // Decimal amounts and rates reset to 0. A later assignment of 0.00m does not count as
             // a change, because decimal equality ignores scale.
-            this.P_MaxEcart = 0;
-            this.P_CptaCaisse = 0;
+            this.P_MaxEcart = ((Nullable<decimal>) 0);
+            this.P_CptaCaisse = ((Nullable<short>) 0);
             this.P_DebitCaisse = null;
             this.P_CreditCaisse = null;
             this.P_JournEcartConv = null;
-            this.P_MaxEcartConv = 0;
-            this.P_UniciteLot = 0;
-            this.P_UniteTemps = 0;
-            this.P_TransfertIFRS = 0;
-            this.P_ConversionEng = 0;
-            this.P_AnalytiqueEng = 0;
-            this.P_DeviseEng = 0;
-            this.P_TransfertDeviseEng = 0;
-            this.P_LigneNegEng = 0;
-            this.P_QuantiteEng = 0;
-            this.P_InfoLibreEng = 0;
-            this.P_TransfertIFRSEng = 0;
-            this.P_ValSerie01 = 0;
-            this.P_ValSerie02 = 0;
+            this.P_MaxEcartConv = ((Nullable<decimal>) 0);
+            this.P_UniciteLot = ((Nullable<short>) 0);
+            this.P_UniteTemps = ((Nullable<short>) 0);
+            this.P_TransfertIFRS = ((Nullable<short>) 0);
+            this.P_ConversionEng = ((Nullable<short>) 0);
+            this.P_AnalytiqueEng = ((Nullable<short>) 0);
+            this.P_DeviseEng = ((Nullable<short>) 0);
+            this.P_TransfertDeviseEng = ((Nullable<short>) 0);
+            this.P_LigneNegEng = ((Nullable<short>) 0);
+            this.P_QuantiteEng = ((Nullable<short>) 0);
+            this.P_InfoLibreEng = ((Nullable<short>) 0);
+            this.P_TransfertIFRSEng = ((Nullable<short>) 0);
+            this.P_ValSerie01 = ((Nullable<short>) 0);
+            this.P_ValSerie02 = ((Nullable<short>) 0);
             // The forecast-year date resets to SqlDateTime.MinValue instead of null or
             // DateTime.MinValue. A DateTime.MinValue default would fall outside the range that SQL
             // Server's datetime type accepts, which starts at 1753-01-01, so it could not be
             // stored as it is.
             this.P_ExercicePrevision = ((Nullable<System.DateTime>) Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue);
-            this.P_PeriodicitePrevision = 0;
-            this.P_InterditSommeil = 0;
-            this.P_GestionMulti = 0;
-            this.P_Priorite = 0;
-            this.P_GestionControle = 0;
-            this.P_ReportInfos = 0;
-            this.P_ReportPrixRev = 0;
-            this.P_ComptaRegl = 0;
-            this.P_BaseCalculMarge = 0;
-            this.P_GestionPlanning = 0;
-            this.P_EvtPlanning = 0;
-            this.P_RefStructuree = 0;
+            this.P_PeriodicitePrevision = ((Nullable<short>) 0);
+            this.P_InterditSommeil = ((Nullable<short>) 0);
+            this.P_GestionMulti = ((Nullable<short>) 0);
+            this.P_Priorite = ((Nullable<short>) 0);
+            this.P_GestionControle = ((Nullable<short>) 0);
+            this.P_ReportInfos = ((Nullable<short>) 0);
+            this.P_ReportPrixRev = ((Nullable<short>) 0);
+            this.P_ComptaRegl = ((Nullable<short>) 0);
+            this.P_BaseCalculMarge = ((Nullable<short>) 0);
+            this.P_GestionPlanning = ((Nullable<short>) 0);
+            this.P_EvtPlanning = ((Nullable<short>) 0);
+            this.P_RefStructuree = ((Nullable<short>) 0);
             this.P_LibellePoidsNet = null;
             this.P_LibellePoidsBrut = null;
             this.P_LibelleCondi = null;
@@ -1855,21 +1855,21 @@ namespace SageFramework2.Dal._100C_V10
             this.P_LibelleEntete3 = null;
             this.P_LibelleEntete4 = null;
             this.P_LibelleReference = null;
-            this.P_TauxEscompte = 0;
+            this.P_TauxEscompte = ((Nullable<decimal>) 0);
             this.P_ExonerationTVA = null;
             this.AR_Ref = null;
-            this.P_Calendrier = 0;
-            this.P_AlerteNegatif = 0;
+            this.P_Calendrier = ((Nullable<short>) 0);
+            this.P_AlerteNegatif = ((Nullable<short>) 0);
             this.AR_RefAcompte = null;
             // EB_No resets to 0 as an int, unlike the short-typed flags around it. Its default is
             // still a non-null 0, so the null-versus-zero rule applies as for the others.
-            this.EB_No = 0;
-            this.P_LogoFacturX = 0;
-            this.P_EmplLogoFacturX = 0;
+            this.EB_No = ((Nullable<int>) 0);
+            this.P_LogoFacturX = ((Nullable<short>) 0);
+            this.P_EmplLogoFacturX = ((Nullable<short>) 0);
             // This is the last assignment. Any setting added to the class needs a matching line
             // here, or a reset will leave its previous value in place and raise no notification
             // for it.
-            this.P_FormatFacture = 0;
+            this.P_FormatFacture = ((Nullable<short>) 0);
         }
     }
 }

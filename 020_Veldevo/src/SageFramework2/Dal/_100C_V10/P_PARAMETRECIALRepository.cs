@@ -144,9 +144,9 @@ namespace SageFramework2.Dal._100C_V10
             // The explicit (Int16?)null cast gives the conditional a nullable type on its own, so
             // these three lines do not depend on the target property type to resolve null. The
             // effect is the same as the bare null used on the lines above.
-            currentInstance.P_LogoFacturX = dataRow["P_LogoFacturX"] == System.DBNull.Value ? null : (System.Int16?)dataRow["P_LogoFacturX"];
-            currentInstance.P_EmplLogoFacturX = dataRow["P_EmplLogoFacturX"] == System.DBNull.Value ? null : (System.Int16?)dataRow["P_EmplLogoFacturX"];
-            currentInstance.P_FormatFacture = dataRow["P_FormatFacture"] == System.DBNull.Value ? null : (System.Int16?)dataRow["P_FormatFacture"];
+            currentInstance.P_LogoFacturX = dataRow["P_LogoFacturX"] == System.DBNull.Value ? (System.Int16?)null : (System.Int16?)dataRow["P_LogoFacturX"];
+            currentInstance.P_EmplLogoFacturX = dataRow["P_EmplLogoFacturX"] == System.DBNull.Value ? (System.Int16?)null : (System.Int16?)dataRow["P_EmplLogoFacturX"];
+            currentInstance.P_FormatFacture = dataRow["P_FormatFacture"] == System.DBNull.Value ? (System.Int16?)null : (System.Int16?)dataRow["P_FormatFacture"];
 
             
             // This must remain the last step before returning. Clearing the flag earlier would let

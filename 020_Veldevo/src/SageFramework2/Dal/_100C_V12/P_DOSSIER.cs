@@ -586,7 +586,7 @@ namespace SageFramework2.Dal._100C_V12
 				// Both sides are cast to int? so the lifted comparison runs on nullable ints. Null
 				// equals null, null differs from 0, and equal numbers count as unchanged, so
 				// setting 0 over null notifies but setting 0 over 0 does not.
-				if (d_lgcg != value || this.IsInitializing)
+				if ((int?)d_lgcg != (int?)value || this.IsInitializing)
 				{
 					d_lgcg = value;
 					OnPropertyChanged("D_LgCg");
@@ -602,7 +602,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_lgan != value || this.IsInitializing)
+				if ((int?)d_lgan != (int?)value || this.IsInitializing)
 				{
 					d_lgan = value;
 					OnPropertyChanged("D_LgAn");
@@ -637,7 +637,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_codetrait != value || this.IsInitializing)
+				if ((int?)d_codetrait != (int?)value || this.IsInitializing)
 				{
 					d_codetrait = value;
 					OnPropertyChanged("D_CodeTrait");
@@ -653,7 +653,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_confsupp != value || this.IsInitializing)
+				if ((int?)d_confsupp != (int?)value || this.IsInitializing)
 				{
 					d_confsupp = value;
 					OnPropertyChanged("D_ConfSupp");
@@ -673,7 +673,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_analysegl01 != value || this.IsInitializing)
+				if ((int?)d_analysegl01 != (int?)value || this.IsInitializing)
 				{
 					d_analysegl01 = value;
 					OnPropertyChanged("D_AnalyseGL01");
@@ -689,7 +689,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_analysegl02 != value || this.IsInitializing)
+				if ((int?)d_analysegl02 != (int?)value || this.IsInitializing)
 				{
 					d_analysegl02 = value;
 					OnPropertyChanged("D_AnalyseGL02");
@@ -705,7 +705,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_analysegl03 != value || this.IsInitializing)
+				if ((int?)d_analysegl03 != (int?)value || this.IsInitializing)
 				{
 					d_analysegl03 = value;
 					OnPropertyChanged("D_AnalyseGL03");
@@ -721,7 +721,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_delai != value || this.IsInitializing)
+				if ((int?)d_delai != (int?)value || this.IsInitializing)
 				{
 					d_delai = value;
 					OnPropertyChanged("D_Delai");
@@ -737,7 +737,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_ouvcompte != value || this.IsInitializing)
+				if ((int?)d_ouvcompte != (int?)value || this.IsInitializing)
 				{
 					d_ouvcompte = value;
 					OnPropertyChanged("D_OuvCompte");
@@ -753,7 +753,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_budget != value || this.IsInitializing)
+				if ((int?)d_budget != (int?)value || this.IsInitializing)
 				{
 					d_budget = value;
 					OnPropertyChanged("D_Budget");
@@ -769,7 +769,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_suppec != value || this.IsInitializing)
+				if ((int?)d_suppec != (int?)value || this.IsInitializing)
 				{
 					d_suppec = value;
 					OnPropertyChanged("D_SuppEc");
@@ -785,7 +785,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_regtaxe != value || this.IsInitializing)
+				if ((int?)d_regtaxe != (int?)value || this.IsInitializing)
 				{
 					d_regtaxe = value;
 					OnPropertyChanged("D_RegTaxe");
@@ -801,7 +801,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_ventil != value || this.IsInitializing)
+				if ((int?)d_ventil != (int?)value || this.IsInitializing)
 				{
 					d_ventil = value;
 					OnPropertyChanged("D_Ventil");
@@ -821,7 +821,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_archivage01 != value || this.IsInitializing)
+				if ((int?)d_archivage01 != (int?)value || this.IsInitializing)
 				{
 					d_archivage01 = value;
 					OnPropertyChanged("D_Archivage01");
@@ -837,7 +837,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_archivage02 != value || this.IsInitializing)
+				if ((int?)d_archivage02 != (int?)value || this.IsInitializing)
 				{
 					d_archivage02 = value;
 					OnPropertyChanged("D_Archivage02");
@@ -853,7 +853,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_archivage03 != value || this.IsInitializing)
+				if ((int?)d_archivage03 != (int?)value || this.IsInitializing)
 				{
 					d_archivage03 = value;
 					OnPropertyChanged("D_Archivage03");
@@ -869,7 +869,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_archivage04 != value || this.IsInitializing)
+				if ((int?)d_archivage04 != (int?)value || this.IsInitializing)
 				{
 					d_archivage04 = value;
 					OnPropertyChanged("D_Archivage04");
@@ -885,7 +885,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_archivage05 != value || this.IsInitializing)
+				if ((int?)d_archivage05 != (int?)value || this.IsInitializing)
 				{
 					d_archivage05 = value;
 					OnPropertyChanged("D_Archivage05");
@@ -901,7 +901,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_rbsupp != value || this.IsInitializing)
+				if ((int?)d_rbsupp != (int?)value || this.IsInitializing)
 				{
 					d_rbsupp = value;
 					OnPropertyChanged("D_RBSupp");
@@ -917,7 +917,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_majimport != value || this.IsInitializing)
+				if ((int?)d_majimport != (int?)value || this.IsInitializing)
 				{
 					d_majimport = value;
 					OnPropertyChanged("D_MajImport");
@@ -933,7 +933,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_saiscab != value || this.IsInitializing)
+				if ((int?)d_saiscab != (int?)value || this.IsInitializing)
 				{
 					d_saiscab = value;
 					OnPropertyChanged("D_SaisCab");
@@ -949,7 +949,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_typevalid != value || this.IsInitializing)
+				if ((int?)d_typevalid != (int?)value || this.IsInitializing)
 				{
 					d_typevalid = value;
 					OnPropertyChanged("D_TypeValid");
@@ -965,7 +965,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_impresszero != value || this.IsInitializing)
+				if ((int?)d_impresszero != (int?)value || this.IsInitializing)
 				{
 					d_impresszero = value;
 					OnPropertyChanged("D_ImpressZero");
@@ -985,7 +985,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (n_devisecompte != value || this.IsInitializing)
+				if ((int?)n_devisecompte != (int?)value || this.IsInitializing)
 				{
 					n_devisecompte = value;
 					OnPropertyChanged("N_DeviseCompte");
@@ -1001,7 +1001,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (n_deviseequival != value || this.IsInitializing)
+				if ((int?)n_deviseequival != (int?)value || this.IsInitializing)
 				{
 					n_deviseequival = value;
 					OnPropertyChanged("N_DeviseEquival");
@@ -1017,7 +1017,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_ansais != value || this.IsInitializing)
+				if ((int?)d_ansais != (int?)value || this.IsInitializing)
 				{
 					d_ansais = value;
 					OnPropertyChanged("D_ANSais");
@@ -1101,7 +1101,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_tvaencreg != value || this.IsInitializing)
+				if ((int?)d_tvaencreg != (int?)value || this.IsInitializing)
 				{
 					d_tvaencreg = value;
 					OnPropertyChanged("D_TVAEncReg");
@@ -1117,7 +1117,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_tvaencaffect != value || this.IsInitializing)
+				if ((int?)d_tvaencaffect != (int?)value || this.IsInitializing)
 				{
 					d_tvaencaffect = value;
 					OnPropertyChanged("D_TVAEncAffect");
@@ -1133,7 +1133,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_deviseeq != value || this.IsInitializing)
+				if ((int?)d_deviseeq != (int?)value || this.IsInitializing)
 				{
 					d_deviseeq = value;
 					OnPropertyChanged("D_DeviseEq");
@@ -1149,7 +1149,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_anaffect != value || this.IsInitializing)
+				if ((int?)d_anaffect != (int?)value || this.IsInitializing)
 				{
 					d_anaffect = value;
 					OnPropertyChanged("D_AnAffect");
@@ -1165,7 +1165,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_reglpiece != value || this.IsInitializing)
+				if ((int?)d_reglpiece != (int?)value || this.IsInitializing)
 				{
 					d_reglpiece = value;
 					OnPropertyChanged("D_ReglPiece");
@@ -1181,7 +1181,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_extneg != value || this.IsInitializing)
+				if ((int?)d_extneg != (int?)value || this.IsInitializing)
 				{
 					d_extneg = value;
 					OnPropertyChanged("D_ExtNeg");
@@ -1197,7 +1197,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_rapprodevise != value || this.IsInitializing)
+				if ((int?)d_rapprodevise != (int?)value || this.IsInitializing)
 				{
 					d_rapprodevise = value;
 					OnPropertyChanged("D_RapproDevise");
@@ -1213,7 +1213,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_importeqjo != value || this.IsInitializing)
+				if ((int?)d_importeqjo != (int?)value || this.IsInitializing)
 				{
 					d_importeqjo = value;
 					OnPropertyChanged("D_ImportEqJo");
@@ -1229,7 +1229,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_importeqan != value || this.IsInitializing)
+				if ((int?)d_importeqan != (int?)value || this.IsInitializing)
 				{
 					d_importeqan = value;
 					OnPropertyChanged("D_ImportEqAn");
@@ -1277,7 +1277,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (n_analytique != value || this.IsInitializing)
+				if ((int?)n_analytique != (int?)value || this.IsInitializing)
 				{
 					n_analytique = value;
 					OnPropertyChanged("N_Analytique");
@@ -1421,7 +1421,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_appeltiers != value || this.IsInitializing)
+				if ((int?)d_appeltiers != (int?)value || this.IsInitializing)
 				{
 					d_appeltiers = value;
 					OnPropertyChanged("D_AppelTiers");
@@ -1437,7 +1437,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_appelsection != value || this.IsInitializing)
+				if ((int?)d_appelsection != (int?)value || this.IsInitializing)
 				{
 					d_appelsection = value;
 					OnPropertyChanged("D_AppelSection");
@@ -1453,7 +1453,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_protpiece != value || this.IsInitializing)
+				if ((int?)d_protpiece != (int?)value || this.IsInitializing)
 				{
 					d_protpiece = value;
 					OnPropertyChanged("D_ProtPiece");
@@ -1469,7 +1469,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_numcont != value || this.IsInitializing)
+				if ((int?)d_numcont != (int?)value || this.IsInitializing)
 				{
 					d_numcont = value;
 					OnPropertyChanged("D_NumCont");
@@ -1501,7 +1501,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_comptegtotal != value || this.IsInitializing)
+				if ((int?)d_comptegtotal != (int?)value || this.IsInitializing)
 				{
 					d_comptegtotal = value;
 					OnPropertyChanged("D_CompteGTotal");
@@ -1517,7 +1517,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_rapprorecherche != value || this.IsInitializing)
+				if ((int?)d_rapprorecherche != (int?)value || this.IsInitializing)
 				{
 					d_rapprorecherche = value;
 					OnPropertyChanged("D_RapproRecherche");
@@ -1569,7 +1569,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_rapprocontrepartie != value || this.IsInitializing)
+				if ((int?)d_rapprocontrepartie != (int?)value || this.IsInitializing)
 				{
 					d_rapprocontrepartie = value;
 					OnPropertyChanged("D_RapproContrepartie");
@@ -1585,7 +1585,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_comsens != value || this.IsInitializing)
+				if ((int?)d_comsens != (int?)value || this.IsInitializing)
 				{
 					d_comsens = value;
 					OnPropertyChanged("D_ComSens");
@@ -1601,7 +1601,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_comtype != value || this.IsInitializing)
+				if ((int?)d_comtype != (int?)value || this.IsInitializing)
 				{
 					d_comtype = value;
 					OnPropertyChanged("D_ComType");
@@ -1617,7 +1617,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_commoyen != value || this.IsInitializing)
+				if ((int?)d_commoyen != (int?)value || this.IsInitializing)
 				{
 					d_commoyen = value;
 					OnPropertyChanged("D_ComMoyen");
@@ -1633,7 +1633,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_comsoft != value || this.IsInitializing)
+				if ((int?)d_comsoft != (int?)value || this.IsInitializing)
 				{
 					d_comsoft = value;
 					OnPropertyChanged("D_ComSoft");
@@ -1701,7 +1701,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_rapprotypeecart != value || this.IsInitializing)
+				if ((int?)d_rapprotypeecart != (int?)value || this.IsInitializing)
 				{
 					d_rapprotypeecart = value;
 					OnPropertyChanged("D_RapproTypeEcart");
@@ -1717,7 +1717,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_rapproreport != value || this.IsInitializing)
+				if ((int?)d_rapproreport != (int?)value || this.IsInitializing)
 				{
 					d_rapproreport = value;
 					OnPropertyChanged("D_RapproReport");
@@ -1753,7 +1753,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (pi_norapproesccl != value || this.IsInitializing)
+				if ((int?)pi_norapproesccl != (int?)value || this.IsInitializing)
 				{
 					pi_norapproesccl = value;
 					OnPropertyChanged("PI_NoRapproEscCl");
@@ -1785,7 +1785,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (pi_norapproescfr != value || this.IsInitializing)
+				if ((int?)pi_norapproescfr != (int?)value || this.IsInitializing)
 				{
 					pi_norapproescfr = value;
 					OnPropertyChanged("PI_NoRapproEscFr");
@@ -1801,7 +1801,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_gestionifrs != value || this.IsInitializing)
+				if ((int?)d_gestionifrs != (int?)value || this.IsInitializing)
 				{
 					d_gestionifrs = value;
 					OnPropertyChanged("D_GestionIFRS");
@@ -1817,7 +1817,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_saisieifrs != value || this.IsInitializing)
+				if ((int?)d_saisieifrs != (int?)value || this.IsInitializing)
 				{
 					d_saisieifrs = value;
 					OnPropertyChanged("D_SaisieIFRS");
@@ -1833,7 +1833,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (n_analytiqueifrs != value || this.IsInitializing)
+				if ((int?)n_analytiqueifrs != (int?)value || this.IsInitializing)
 				{
 					n_analytiqueifrs = value;
 					OnPropertyChanged("N_AnalytiqueIFRS");
@@ -1917,7 +1917,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_importventil != value || this.IsInitializing)
+				if ((int?)d_importventil != (int?)value || this.IsInitializing)
 				{
 					d_importventil = value;
 					OnPropertyChanged("D_ImportVentil");
@@ -1949,7 +1949,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_penalimputation != value || this.IsInitializing)
+				if ((int?)d_penalimputation != (int?)value || this.IsInitializing)
 				{
 					d_penalimputation = value;
 					OnPropertyChanged("D_PenalImputation");
@@ -1981,7 +1981,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (pi_nopenal != value || this.IsInitializing)
+				if ((int?)pi_nopenal != (int?)value || this.IsInitializing)
 				{
 					pi_nopenal = value;
 					OnPropertyChanged("PI_NoPenal");
@@ -2013,7 +2013,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (pi_noimpayes != value || this.IsInitializing)
+				if ((int?)pi_noimpayes != (int?)value || this.IsInitializing)
 				{
 					pi_noimpayes = value;
 					OnPropertyChanged("PI_NoImpayes");
@@ -2029,7 +2029,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_impressfactref != value || this.IsInitializing)
+				if ((int?)d_impressfactref != (int?)value || this.IsInitializing)
 				{
 					d_impressfactref = value;
 					OnPropertyChanged("D_ImpressFactRef");
@@ -2061,7 +2061,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_notsaisiesommeil != value || this.IsInitializing)
+				if ((int?)d_notsaisiesommeil != (int?)value || this.IsInitializing)
 				{
 					d_notsaisiesommeil = value;
 					OnPropertyChanged("D_NotSaisieSommeil");
@@ -2100,7 +2100,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_ecnocloture01 != value || this.IsInitializing)
+				if ((int?)d_ecnocloture01 != (int?)value || this.IsInitializing)
 				{
 					d_ecnocloture01 = value;
 					OnPropertyChanged("D_ECNoCloture01");
@@ -2116,7 +2116,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_ecnocloture02 != value || this.IsInitializing)
+				if ((int?)d_ecnocloture02 != (int?)value || this.IsInitializing)
 				{
 					d_ecnocloture02 = value;
 					OnPropertyChanged("D_ECNoCloture02");
@@ -2132,7 +2132,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_ecnocloture03 != value || this.IsInitializing)
+				if ((int?)d_ecnocloture03 != (int?)value || this.IsInitializing)
 				{
 					d_ecnocloture03 = value;
 					OnPropertyChanged("D_ECNoCloture03");
@@ -2148,7 +2148,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_ecnocloture04 != value || this.IsInitializing)
+				if ((int?)d_ecnocloture04 != (int?)value || this.IsInitializing)
 				{
 					d_ecnocloture04 = value;
 					OnPropertyChanged("D_ECNoCloture04");
@@ -2164,7 +2164,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_ecnocloture05 != value || this.IsInitializing)
+				if ((int?)d_ecnocloture05 != (int?)value || this.IsInitializing)
 				{
 					d_ecnocloture05 = value;
 					OnPropertyChanged("D_ECNoCloture05");
@@ -2199,7 +2199,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_materialpiece != value || this.IsInitializing)
+				if ((int?)d_materialpiece != (int?)value || this.IsInitializing)
 				{
 					d_materialpiece = value;
 					OnPropertyChanged("D_MaterialPiece");
@@ -2215,7 +2215,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_budgetan != value || this.IsInitializing)
+				if ((int?)d_budgetan != (int?)value || this.IsInitializing)
 				{
 					d_budgetan = value;
 					OnPropertyChanged("D_BudgetAn");
@@ -2327,7 +2327,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_updatedevise != value || this.IsInitializing)
+				if ((int?)d_updatedevise != (int?)value || this.IsInitializing)
 				{
 					d_updatedevise = value;
 					OnPropertyChanged("D_UpdateDevise");
@@ -2343,7 +2343,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_updatedevisesaisie != value || this.IsInitializing)
+				if ((int?)d_updatedevisesaisie != (int?)value || this.IsInitializing)
 				{
 					d_updatedevisesaisie = value;
 					OnPropertyChanged("D_UpdateDeviseSaisie");
@@ -2359,7 +2359,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_laf != value || this.IsInitializing)
+				if ((int?)d_laf != (int?)value || this.IsInitializing)
 				{
 					d_laf = value;
 					OnPropertyChanged("D_Laf");
@@ -2410,7 +2410,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_inserelogo != value || this.IsInitializing)
+				if ((int?)d_inserelogo != (int?)value || this.IsInitializing)
 				{
 					d_inserelogo = value;
 					OnPropertyChanged("D_InsereLogo");
@@ -2426,7 +2426,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_createprospect != value || this.IsInitializing)
+				if ((int?)d_createprospect != (int?)value || this.IsInitializing)
 				{
 					d_createprospect = value;
 					OnPropertyChanged("D_CreateProspect");
@@ -2442,7 +2442,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_reportnoecriture != value || this.IsInitializing)
+				if ((int?)d_reportnoecriture != (int?)value || this.IsInitializing)
 				{
 					d_reportnoecriture = value;
 					OnPropertyChanged("D_ReportNoEcriture");
@@ -2458,7 +2458,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_regimefec != value || this.IsInitializing)
+				if ((int?)d_regimefec != (int?)value || this.IsInitializing)
 				{
 					d_regimefec = value;
 					OnPropertyChanged("D_RegimeFEC");
@@ -2506,7 +2506,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_conservemaj != value || this.IsInitializing)
+				if ((int?)d_conservemaj != (int?)value || this.IsInitializing)
 				{
 					d_conservemaj = value;
 					OnPropertyChanged("D_ConserveMaj");
@@ -2693,7 +2693,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_archivage06 != value || this.IsInitializing)
+				if ((int?)d_archivage06 != (int?)value || this.IsInitializing)
 				{
 					d_archivage06 = value;
 					OnPropertyChanged("D_Archivage06");
@@ -2709,7 +2709,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_archivage07 != value || this.IsInitializing)
+				if ((int?)d_archivage07 != (int?)value || this.IsInitializing)
 				{
 					d_archivage07 = value;
 					OnPropertyChanged("D_Archivage07");
@@ -2725,7 +2725,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_archivage08 != value || this.IsInitializing)
+				if ((int?)d_archivage08 != (int?)value || this.IsInitializing)
 				{
 					d_archivage08 = value;
 					OnPropertyChanged("D_Archivage08");
@@ -2741,7 +2741,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_archivage09 != value || this.IsInitializing)
+				if ((int?)d_archivage09 != (int?)value || this.IsInitializing)
 				{
 					d_archivage09 = value;
 					OnPropertyChanged("D_Archivage09");
@@ -2757,7 +2757,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_archivage10 != value || this.IsInitializing)
+				if ((int?)d_archivage10 != (int?)value || this.IsInitializing)
 				{
 					d_archivage10 = value;
 					OnPropertyChanged("D_Archivage10");
@@ -2776,7 +2776,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_ecnocloture06 != value || this.IsInitializing)
+				if ((int?)d_ecnocloture06 != (int?)value || this.IsInitializing)
 				{
 					d_ecnocloture06 = value;
 					OnPropertyChanged("D_ECNoCloture06");
@@ -2792,7 +2792,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_ecnocloture07 != value || this.IsInitializing)
+				if ((int?)d_ecnocloture07 != (int?)value || this.IsInitializing)
 				{
 					d_ecnocloture07 = value;
 					OnPropertyChanged("D_ECNoCloture07");
@@ -2808,7 +2808,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_ecnocloture08 != value || this.IsInitializing)
+				if ((int?)d_ecnocloture08 != (int?)value || this.IsInitializing)
 				{
 					d_ecnocloture08 = value;
 					OnPropertyChanged("D_ECNoCloture08");
@@ -2824,7 +2824,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_ecnocloture09 != value || this.IsInitializing)
+				if ((int?)d_ecnocloture09 != (int?)value || this.IsInitializing)
 				{
 					d_ecnocloture09 = value;
 					OnPropertyChanged("D_ECNoCloture09");
@@ -2840,7 +2840,7 @@ namespace SageFramework2.Dal._100C_V12
 			}
 			set
 			{
-				if (d_ecnocloture10 != value || this.IsInitializing)
+				if ((int?)d_ecnocloture10 != (int?)value || this.IsInitializing)
 				{
 					d_ecnocloture10 = value;
 					OnPropertyChanged("D_ECNoCloture10");
@@ -2889,49 +2889,49 @@ namespace SageFramework2.Dal._100C_V12
 			this.D_FinExo05 = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			// The (short) cast makes the literal a short before it is wrapped into the nullable,
 			// which gives zero rather than null.
-			this.D_LgCg = 0;
-			this.D_LgAn = 0;
+			this.D_LgCg = (short)0;
+			this.D_LgAn = (short)0;
 			this.D_FormatQtes = null;
-			this.D_CodeTrait = 0;
-			this.D_ConfSupp = 0;
-			this.D_AnalyseGL01 = 0;
-			this.D_AnalyseGL02 = 0;
-			this.D_AnalyseGL03 = 0;
-			this.D_Delai = 0;
-			this.D_OuvCompte = 0;
-			this.D_Budget = 0;
-			this.D_SuppEc = 0;
-			this.D_RegTaxe = 0;
-			this.D_Ventil = 0;
-			this.D_Archivage01 = 0;
-			this.D_Archivage02 = 0;
-			this.D_Archivage03 = 0;
-			this.D_Archivage04 = 0;
-			this.D_Archivage05 = 0;
-			this.D_RBSupp = 0;
-			this.D_MajImport = 0;
-			this.D_SaisCab = 0;
-			this.D_TypeValid = 0;
-			this.D_ImpressZero = 0;
-			this.N_DeviseCompte = 0;
-			this.N_DeviseEquival = 0;
-			this.D_ANSais = 0;
+			this.D_CodeTrait = (short)0;
+			this.D_ConfSupp = (short)0;
+			this.D_AnalyseGL01 = (short)0;
+			this.D_AnalyseGL02 = (short)0;
+			this.D_AnalyseGL03 = (short)0;
+			this.D_Delai = (short)0;
+			this.D_OuvCompte = (short)0;
+			this.D_Budget = (short)0;
+			this.D_SuppEc = (short)0;
+			this.D_RegTaxe = (short)0;
+			this.D_Ventil = (short)0;
+			this.D_Archivage01 = (short)0;
+			this.D_Archivage02 = (short)0;
+			this.D_Archivage03 = (short)0;
+			this.D_Archivage04 = (short)0;
+			this.D_Archivage05 = (short)0;
+			this.D_RBSupp = (short)0;
+			this.D_MajImport = (short)0;
+			this.D_SaisCab = (short)0;
+			this.D_TypeValid = (short)0;
+			this.D_ImpressZero = (short)0;
+			this.N_DeviseCompte = (short)0;
+			this.N_DeviseEquival = (short)0;
+			this.D_ANSais = (short)0;
 			this.JO_NumAN = null;
 			this.CG_NumANOuv = null;
 			this.CG_NumANBenef = null;
 			this.CG_NumANPerte = null;
-			this.D_TVAEncReg = 0;
-			this.D_TVAEncAffect = 0;
-			this.D_DeviseEq = 0;
-			this.D_AnAffect = 0;
-			this.D_ReglPiece = 0;
-			this.D_ExtNeg = 0;
-			this.D_RapproDevise = 0;
-			this.D_ImportEqJo = 0;
-			this.D_ImportEqAn = 0;
+			this.D_TVAEncReg = (short)0;
+			this.D_TVAEncAffect = (short)0;
+			this.D_DeviseEq = (short)0;
+			this.D_AnAffect = (short)0;
+			this.D_ReglPiece = (short)0;
+			this.D_ExtNeg = (short)0;
+			this.D_RapproDevise = (short)0;
+			this.D_ImportEqJo = (short)0;
+			this.D_ImportEqAn = (short)0;
 			this.CG_NumImportDebit = null;
 			this.CG_NumImportCredit = null;
-			this.N_Analytique = 0;
+			this.N_Analytique = (short)0;
 			this.D_NumDoss = null;
 			this.D_EMail = null;
 			this.D_EMailExpert = null;
@@ -2940,50 +2940,50 @@ namespace SageFramework2.Dal._100C_V12
 			this.D_Telecopie = null;
 			this.D_EMailSoc = null;
 			this.D_Site = null;
-			this.D_AppelTiers = 0;
-			this.D_AppelSection = 0;
-			this.D_ProtPiece = 0;
-			this.D_NumCont = 0;
+			this.D_AppelTiers = (short)0;
+			this.D_AppelSection = (short)0;
+			this.D_ProtPiece = (short)0;
+			this.D_NumCont = (short)0;
 			this.D_DateClot = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
-			this.D_CompteGTotal = 0;
-			this.D_RapproRecherche = 0;
+			this.D_CompteGTotal = (short)0;
+			this.D_RapproRecherche = (short)0;
 			// The reset value is a decimal zero with scale 0. Under the setter's value comparison,
 			// a later assignment of 0.00 counts as unchanged.
-			this.D_RapproEcart = 0;
+			this.D_RapproEcart = (decimal)0;
 			this.CG_NumRappro = null;
-			this.D_RapproContrepartie = 0;
-			this.D_ComSens = 0;
-			this.D_ComType = 0;
-			this.D_ComMoyen = 0;
-			this.D_ComSoft = 0;
+			this.D_RapproContrepartie = (short)0;
+			this.D_ComSens = (short)0;
+			this.D_ComType = (short)0;
+			this.D_ComMoyen = (short)0;
+			this.D_ComSoft = (short)0;
 			this.D_ComCodeExpert = null;
 			this.D_ComDateSynchro = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			// Guid reset to null, unlike the dates, which get a minimum value.
 			this.D_ComGUID = null;
-			this.D_RapproTypeEcart = 0;
-			this.D_RapproReport = 0;
+			this.D_RapproTypeEcart = (short)0;
+			this.D_RapproReport = (short)0;
 			this.JO_NumRapproEscCl = null;
 			// The literal converts implicitly to int?, so the reset value is zero, not null.
 			this.PI_NoRapproEscCl = 0;
 			this.JO_NumRapproEscFr = null;
 			this.PI_NoRapproEscFr = 0;
-			this.D_GestionIFRS = 0;
-			this.D_SaisieIFRS = 0;
-			this.N_AnalytiqueIFRS = 0;
+			this.D_GestionIFRS = (short)0;
+			this.D_SaisieIFRS = (short)0;
+			this.N_AnalytiqueIFRS = (short)0;
 			this.JA_NumAN = null;
 			this.JO_NumANIFRS = null;
 			this.JA_NumANIFRS = null;
-			this.D_RappelSoldeMin = 0;
-			this.D_ImportVentil = 0;
-			this.D_PenalTaux = 0;
-			this.D_PenalImputation = 0;
+			this.D_RappelSoldeMin = (decimal)0;
+			this.D_ImportVentil = (short)0;
+			this.D_PenalTaux = (decimal)0;
+			this.D_PenalImputation = (short)0;
 			this.JO_NumPenal = null;
 			this.PI_NoPenal = 0;
 			this.JO_NumImpayes = null;
 			this.PI_NoImpayes = 0;
-			this.D_ImpressFactRef = 0;
-			this.D_SeuilTVA = 0;
-			this.D_NotSaisieSommeil = 0;
+			this.D_ImpressFactRef = (short)0;
+			this.D_SeuilTVA = (decimal)0;
+			this.D_NotSaisieSommeil = (short)0;
 			this.D_ArchivePeriod = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			this.D_ECNoCloture01 = 0;
 			this.D_ECNoCloture02 = 0;
@@ -2991,28 +2991,28 @@ namespace SageFramework2.Dal._100C_V12
 			this.D_ECNoCloture04 = 0;
 			this.D_ECNoCloture05 = 0;
 			this.D_CloturePeriod = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
-			this.D_MaterialPiece = 0;
-			this.D_BudgetAn = 0;
-			this.D_Capital = 0;
+			this.D_MaterialPiece = (short)0;
+			this.D_BudgetAn = (short)0;
+			this.D_Capital = (decimal)0;
 			this.D_FormeJuridique = null;
-			this.D_ForfaitImpayes = 0;
+			this.D_ForfaitImpayes = (decimal)0;
 			this.D_CodeOctave = null;
 			this.D_Facebook = null;
 			this.D_LinkedIn = null;
-			this.D_UpdateDevise = 0;
-			this.D_UpdateDeviseSaisie = 0;
-			this.D_Laf = 0;
-			this.D_PasEcriture = 0;
+			this.D_UpdateDevise = (short)0;
+			this.D_UpdateDeviseSaisie = (short)0;
+			this.D_Laf = (short)0;
+			this.D_PasEcriture = (decimal)0;
 			// Logo Guid cleared to null. D_InsereLogo is reset separately, on the next line, to
 			// zero.
 			this.D_Logo = null;
-			this.D_InsereLogo = 0;
-			this.D_CreateProspect = 0;
-			this.D_ReportNoEcriture = 0;
-			this.D_RegimeFEC = 0;
+			this.D_InsereLogo = (short)0;
+			this.D_CreateProspect = (short)0;
+			this.D_ReportNoEcriture = (short)0;
+			this.D_RegimeFEC = (short)0;
 			this.D_TVADateAcompte = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			this.BM_Intitule = null;
-			this.D_ConserveMaj = 0;
+			this.D_ConserveMaj = (short)0;
 			// Second fiscal-year block, years 06 to 10, reset with the same minimum SQL date as
 			// years 01 to 05 above.
 			this.D_DebutExo06 = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
@@ -3025,11 +3025,11 @@ namespace SageFramework2.Dal._100C_V12
 			this.D_FinExo08 = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			this.D_FinExo09 = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			this.D_FinExo10 = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
-			this.D_Archivage06 = 0;
-			this.D_Archivage07 = 0;
-			this.D_Archivage08 = 0;
-			this.D_Archivage09 = 0;
-			this.D_Archivage10 = 0;
+			this.D_Archivage06 = (short)0;
+			this.D_Archivage07 = (short)0;
+			this.D_Archivage08 = (short)0;
+			this.D_Archivage09 = (short)0;
+			this.D_Archivage10 = (short)0;
 			// Closing counters 06 to 10, reset to zero like counters 01 to 05.
 			this.D_ECNoCloture06 = 0;
 			this.D_ECNoCloture07 = 0;

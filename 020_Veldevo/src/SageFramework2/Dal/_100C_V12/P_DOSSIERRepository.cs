@@ -412,62 +412,62 @@ namespace SageFramework2.Dal._100C_V12
                     // instead of storing NULL. The cast to object is needed so both branches of
                     // the conditional share one type. No Size is set, so ADO.NET infers the length
                     // from the string itself.
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_RaisonSoc == null? System.DBNull.Value : item.D_RaisonSoc };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_RaisonSoc == null? System.DBNull.Value : (object) item.D_RaisonSoc };
                     
                     break;
                 case "D_Profession":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Profession == null? System.DBNull.Value : item.D_Profession };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Profession == null? System.DBNull.Value : (object) item.D_Profession };
                     
                     break;
                 case "D_Adresse":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Adresse == null? System.DBNull.Value : item.D_Adresse };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Adresse == null? System.DBNull.Value : (object) item.D_Adresse };
                     
                     break;
                 case "D_Complement":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Complement == null? System.DBNull.Value : item.D_Complement };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Complement == null? System.DBNull.Value : (object) item.D_Complement };
                     
                     break;
                 case "D_CodePostal":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_CodePostal == null? System.DBNull.Value : item.D_CodePostal };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_CodePostal == null? System.DBNull.Value : (object) item.D_CodePostal };
                     
                     break;
                 case "D_Ville":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Ville == null? System.DBNull.Value : item.D_Ville };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Ville == null? System.DBNull.Value : (object) item.D_Ville };
                     
                     break;
                 case "D_CodeRegion":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_CodeRegion == null? System.DBNull.Value : item.D_CodeRegion };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_CodeRegion == null? System.DBNull.Value : (object) item.D_CodeRegion };
                     
                     break;
                 case "D_Pays":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Pays == null? System.DBNull.Value : item.D_Pays };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Pays == null? System.DBNull.Value : (object) item.D_Pays };
                     
                     break;
                 case "D_Commentaire":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Commentaire == null? System.DBNull.Value : item.D_Commentaire };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Commentaire == null? System.DBNull.Value : (object) item.D_Commentaire };
                     
                     break;
                 case "D_Siret":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Siret == null? System.DBNull.Value : item.D_Siret };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Siret == null? System.DBNull.Value : (object) item.D_Siret };
                     
                     break;
                 case "D_Ape":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Ape == null? System.DBNull.Value : item.D_Ape };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Ape == null? System.DBNull.Value : (object) item.D_Ape };
                     
                     break;
                 case "D_Identifiant":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Identifiant == null? System.DBNull.Value : item.D_Identifiant };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Identifiant == null? System.DBNull.Value : (object) item.D_Identifiant };
                     
                     break;
                 case "D_DebutExo01":
@@ -475,344 +475,344 @@ namespace SageFramework2.Dal._100C_V12
                     // SqlDbType.DateTime accepts only dates from 1753-01-01 onward. A record
                     // holding DateTime.MinValue (0001-01-01) fails when the command runs. Leave
                     // the value null to store NULL instead.
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo01 == null? System.DBNull.Value : item.D_DebutExo01 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo01 == null? System.DBNull.Value : (object) item.D_DebutExo01 };
                     
                     break;
                 case "D_DebutExo02":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo02 == null? System.DBNull.Value : item.D_DebutExo02 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo02 == null? System.DBNull.Value : (object) item.D_DebutExo02 };
                     
                     break;
                 case "D_DebutExo03":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo03 == null? System.DBNull.Value : item.D_DebutExo03 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo03 == null? System.DBNull.Value : (object) item.D_DebutExo03 };
                     
                     break;
                 case "D_DebutExo04":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo04 == null? System.DBNull.Value : item.D_DebutExo04 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo04 == null? System.DBNull.Value : (object) item.D_DebutExo04 };
                     
                     break;
                 case "D_DebutExo05":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo05 == null? System.DBNull.Value : item.D_DebutExo05 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo05 == null? System.DBNull.Value : (object) item.D_DebutExo05 };
                     
                     break;
                 case "D_FinExo01":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo01 == null? System.DBNull.Value : item.D_FinExo01 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo01 == null? System.DBNull.Value : (object) item.D_FinExo01 };
                     
                     break;
                 case "D_FinExo02":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo02 == null? System.DBNull.Value : item.D_FinExo02 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo02 == null? System.DBNull.Value : (object) item.D_FinExo02 };
                     
                     break;
                 case "D_FinExo03":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo03 == null? System.DBNull.Value : item.D_FinExo03 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo03 == null? System.DBNull.Value : (object) item.D_FinExo03 };
                     
                     break;
                 case "D_FinExo04":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo04 == null? System.DBNull.Value : item.D_FinExo04 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo04 == null? System.DBNull.Value : (object) item.D_FinExo04 };
                     
                     break;
                 case "D_FinExo05":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo05 == null? System.DBNull.Value : item.D_FinExo05 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo05 == null? System.DBNull.Value : (object) item.D_FinExo05 };
                     
                     break;
                 case "D_LgCg":
 
                     // A non-null short? boxes as a plain Int16, which matches SmallInt. Null goes
                     // to the DBNull branch.
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_LgCg == null? System.DBNull.Value : item.D_LgCg };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_LgCg == null? System.DBNull.Value : (object) item.D_LgCg };
                     
                     break;
                 case "D_LgAn":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_LgAn == null? System.DBNull.Value : item.D_LgAn };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_LgAn == null? System.DBNull.Value : (object) item.D_LgAn };
                     
                     break;
                 case "D_FormatQtes":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_FormatQtes == null? System.DBNull.Value : item.D_FormatQtes };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_FormatQtes == null? System.DBNull.Value : (object) item.D_FormatQtes };
                     
                     break;
                 case "D_CodeTrait":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_CodeTrait == null? System.DBNull.Value : item.D_CodeTrait };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_CodeTrait == null? System.DBNull.Value : (object) item.D_CodeTrait };
                     
                     break;
                 case "D_ConfSupp":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ConfSupp == null? System.DBNull.Value : item.D_ConfSupp };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ConfSupp == null? System.DBNull.Value : (object) item.D_ConfSupp };
                     
                     break;
                 case "D_AnalyseGL01":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_AnalyseGL01 == null? System.DBNull.Value : item.D_AnalyseGL01 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_AnalyseGL01 == null? System.DBNull.Value : (object) item.D_AnalyseGL01 };
                     
                     break;
                 case "D_AnalyseGL02":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_AnalyseGL02 == null? System.DBNull.Value : item.D_AnalyseGL02 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_AnalyseGL02 == null? System.DBNull.Value : (object) item.D_AnalyseGL02 };
                     
                     break;
                 case "D_AnalyseGL03":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_AnalyseGL03 == null? System.DBNull.Value : item.D_AnalyseGL03 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_AnalyseGL03 == null? System.DBNull.Value : (object) item.D_AnalyseGL03 };
                     
                     break;
                 case "D_Delai":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Delai == null? System.DBNull.Value : item.D_Delai };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Delai == null? System.DBNull.Value : (object) item.D_Delai };
                     
                     break;
                 case "D_OuvCompte":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_OuvCompte == null? System.DBNull.Value : item.D_OuvCompte };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_OuvCompte == null? System.DBNull.Value : (object) item.D_OuvCompte };
                     
                     break;
                 case "D_Budget":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Budget == null? System.DBNull.Value : item.D_Budget };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Budget == null? System.DBNull.Value : (object) item.D_Budget };
                     
                     break;
                 case "D_SuppEc":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_SuppEc == null? System.DBNull.Value : item.D_SuppEc };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_SuppEc == null? System.DBNull.Value : (object) item.D_SuppEc };
                     
                     break;
                 case "D_RegTaxe":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RegTaxe == null? System.DBNull.Value : item.D_RegTaxe };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RegTaxe == null? System.DBNull.Value : (object) item.D_RegTaxe };
                     
                     break;
                 case "D_Ventil":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Ventil == null? System.DBNull.Value : item.D_Ventil };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Ventil == null? System.DBNull.Value : (object) item.D_Ventil };
                     
                     break;
                 case "D_Archivage01":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage01 == null? System.DBNull.Value : item.D_Archivage01 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage01 == null? System.DBNull.Value : (object) item.D_Archivage01 };
                     
                     break;
                 case "D_Archivage02":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage02 == null? System.DBNull.Value : item.D_Archivage02 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage02 == null? System.DBNull.Value : (object) item.D_Archivage02 };
                     
                     break;
                 case "D_Archivage03":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage03 == null? System.DBNull.Value : item.D_Archivage03 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage03 == null? System.DBNull.Value : (object) item.D_Archivage03 };
                     
                     break;
                 case "D_Archivage04":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage04 == null? System.DBNull.Value : item.D_Archivage04 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage04 == null? System.DBNull.Value : (object) item.D_Archivage04 };
                     
                     break;
                 case "D_Archivage05":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage05 == null? System.DBNull.Value : item.D_Archivage05 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage05 == null? System.DBNull.Value : (object) item.D_Archivage05 };
                     
                     break;
                 case "D_RBSupp":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RBSupp == null? System.DBNull.Value : item.D_RBSupp };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RBSupp == null? System.DBNull.Value : (object) item.D_RBSupp };
                     
                     break;
                 case "D_MajImport":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_MajImport == null? System.DBNull.Value : item.D_MajImport };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_MajImport == null? System.DBNull.Value : (object) item.D_MajImport };
                     
                     break;
                 case "D_SaisCab":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_SaisCab == null? System.DBNull.Value : item.D_SaisCab };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_SaisCab == null? System.DBNull.Value : (object) item.D_SaisCab };
                     
                     break;
                 case "D_TypeValid":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_TypeValid == null? System.DBNull.Value : item.D_TypeValid };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_TypeValid == null? System.DBNull.Value : (object) item.D_TypeValid };
                     
                     break;
                 case "D_ImpressZero":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ImpressZero == null? System.DBNull.Value : item.D_ImpressZero };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ImpressZero == null? System.DBNull.Value : (object) item.D_ImpressZero };
                     
                     break;
                 case "N_DeviseCompte":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.N_DeviseCompte == null? System.DBNull.Value : item.N_DeviseCompte };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.N_DeviseCompte == null? System.DBNull.Value : (object) item.N_DeviseCompte };
                     
                     break;
                 case "N_DeviseEquival":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.N_DeviseEquival == null? System.DBNull.Value : item.N_DeviseEquival };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.N_DeviseEquival == null? System.DBNull.Value : (object) item.N_DeviseEquival };
                     
                     break;
                 case "D_ANSais":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ANSais == null? System.DBNull.Value : item.D_ANSais };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ANSais == null? System.DBNull.Value : (object) item.D_ANSais };
                     
                     break;
                 case "JO_NumAN":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JO_NumAN == null? System.DBNull.Value : item.JO_NumAN };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JO_NumAN == null? System.DBNull.Value : (object) item.JO_NumAN };
                     
                     break;
                 case "CG_NumANOuv":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.CG_NumANOuv == null? System.DBNull.Value : item.CG_NumANOuv };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.CG_NumANOuv == null? System.DBNull.Value : (object) item.CG_NumANOuv };
                     
                     break;
                 case "CG_NumANBenef":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.CG_NumANBenef == null? System.DBNull.Value : item.CG_NumANBenef };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.CG_NumANBenef == null? System.DBNull.Value : (object) item.CG_NumANBenef };
                     
                     break;
                 case "CG_NumANPerte":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.CG_NumANPerte == null? System.DBNull.Value : item.CG_NumANPerte };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.CG_NumANPerte == null? System.DBNull.Value : (object) item.CG_NumANPerte };
                     
                     break;
                 case "D_TVAEncReg":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_TVAEncReg == null? System.DBNull.Value : item.D_TVAEncReg };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_TVAEncReg == null? System.DBNull.Value : (object) item.D_TVAEncReg };
                     
                     break;
                 case "D_TVAEncAffect":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_TVAEncAffect == null? System.DBNull.Value : item.D_TVAEncAffect };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_TVAEncAffect == null? System.DBNull.Value : (object) item.D_TVAEncAffect };
                     
                     break;
                 case "D_DeviseEq":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_DeviseEq == null? System.DBNull.Value : item.D_DeviseEq };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_DeviseEq == null? System.DBNull.Value : (object) item.D_DeviseEq };
                     
                     break;
                 case "D_AnAffect":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_AnAffect == null? System.DBNull.Value : item.D_AnAffect };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_AnAffect == null? System.DBNull.Value : (object) item.D_AnAffect };
                     
                     break;
                 case "D_ReglPiece":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ReglPiece == null? System.DBNull.Value : item.D_ReglPiece };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ReglPiece == null? System.DBNull.Value : (object) item.D_ReglPiece };
                     
                     break;
                 case "D_ExtNeg":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ExtNeg == null? System.DBNull.Value : item.D_ExtNeg };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ExtNeg == null? System.DBNull.Value : (object) item.D_ExtNeg };
                     
                     break;
                 case "D_RapproDevise":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RapproDevise == null? System.DBNull.Value : item.D_RapproDevise };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RapproDevise == null? System.DBNull.Value : (object) item.D_RapproDevise };
                     
                     break;
                 case "D_ImportEqJo":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ImportEqJo == null? System.DBNull.Value : item.D_ImportEqJo };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ImportEqJo == null? System.DBNull.Value : (object) item.D_ImportEqJo };
                     
                     break;
                 case "D_ImportEqAn":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ImportEqAn == null? System.DBNull.Value : item.D_ImportEqAn };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ImportEqAn == null? System.DBNull.Value : (object) item.D_ImportEqAn };
                     
                     break;
                 case "CG_NumImportDebit":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.CG_NumImportDebit == null? System.DBNull.Value : item.CG_NumImportDebit };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.CG_NumImportDebit == null? System.DBNull.Value : (object) item.CG_NumImportDebit };
                     
                     break;
                 case "CG_NumImportCredit":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.CG_NumImportCredit == null? System.DBNull.Value : item.CG_NumImportCredit };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.CG_NumImportCredit == null? System.DBNull.Value : (object) item.CG_NumImportCredit };
                     
                     break;
                 case "N_Analytique":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.N_Analytique == null? System.DBNull.Value : item.N_Analytique };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.N_Analytique == null? System.DBNull.Value : (object) item.N_Analytique };
                     
                     break;
                 case "D_NumDoss":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_NumDoss == null? System.DBNull.Value : item.D_NumDoss };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_NumDoss == null? System.DBNull.Value : (object) item.D_NumDoss };
                     
                     break;
                 case "D_EMail":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_EMail == null? System.DBNull.Value : item.D_EMail };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_EMail == null? System.DBNull.Value : (object) item.D_EMail };
                     
                     break;
                 case "D_EMailExpert":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_EMailExpert == null? System.DBNull.Value : item.D_EMailExpert };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_EMailExpert == null? System.DBNull.Value : (object) item.D_EMailExpert };
                     
                     break;
                 case "D_Expert":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Expert == null? System.DBNull.Value : item.D_Expert };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Expert == null? System.DBNull.Value : (object) item.D_Expert };
                     
                     break;
                 case "D_Telephone":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Telephone == null? System.DBNull.Value : item.D_Telephone };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Telephone == null? System.DBNull.Value : (object) item.D_Telephone };
                     
                     break;
                 case "D_Telecopie":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Telecopie == null? System.DBNull.Value : item.D_Telecopie };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Telecopie == null? System.DBNull.Value : (object) item.D_Telecopie };
                     
                     break;
                 case "D_EMailSoc":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_EMailSoc == null? System.DBNull.Value : item.D_EMailSoc };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_EMailSoc == null? System.DBNull.Value : (object) item.D_EMailSoc };
                     
                     break;
                 case "D_Site":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Site == null? System.DBNull.Value : item.D_Site };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Site == null? System.DBNull.Value : (object) item.D_Site };
                     
                     break;
                 case "D_AppelTiers":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_AppelTiers == null? System.DBNull.Value : item.D_AppelTiers };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_AppelTiers == null? System.DBNull.Value : (object) item.D_AppelTiers };
                     
                     break;
                 case "D_AppelSection":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_AppelSection == null? System.DBNull.Value : item.D_AppelSection };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_AppelSection == null? System.DBNull.Value : (object) item.D_AppelSection };
                     
                     break;
                 case "D_ProtPiece":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ProtPiece == null? System.DBNull.Value : item.D_ProtPiece };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ProtPiece == null? System.DBNull.Value : (object) item.D_ProtPiece };
                     
                     break;
                 case "D_NumCont":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_NumCont == null? System.DBNull.Value : item.D_NumCont };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_NumCont == null? System.DBNull.Value : (object) item.D_NumCont };
                     
                     break;
                 case "D_DateClot":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DateClot == null? System.DBNull.Value : item.D_DateClot };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DateClot == null? System.DBNull.Value : (object) item.D_DateClot };
                     
                     break;
                 case "D_CompteGTotal":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_CompteGTotal == null? System.DBNull.Value : item.D_CompteGTotal };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_CompteGTotal == null? System.DBNull.Value : (object) item.D_CompteGTotal };
                     
                     break;
                 case "D_RapproRecherche":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RapproRecherche == null? System.DBNull.Value : item.D_RapproRecherche };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RapproRecherche == null? System.DBNull.Value : (object) item.D_RapproRecherche };
                     
                     break;
                 case "D_RapproEcart":
@@ -820,405 +820,405 @@ namespace SageFramework2.Dal._100C_V12
                     // No Precision or Scale is set, so they are inferred from the decimal value.
                     // For example, 12.50m is sent with scale 2, and the column's own definition
                     // decides the rounding when it is stored.
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Decimal, Value = item.D_RapproEcart == null? System.DBNull.Value : item.D_RapproEcart };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Decimal, Value = item.D_RapproEcart == null? System.DBNull.Value : (object) item.D_RapproEcart };
                     
                     break;
                 case "CG_NumRappro":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.CG_NumRappro == null? System.DBNull.Value : item.CG_NumRappro };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.CG_NumRappro == null? System.DBNull.Value : (object) item.CG_NumRappro };
                     
                     break;
                 case "D_RapproContrepartie":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RapproContrepartie == null? System.DBNull.Value : item.D_RapproContrepartie };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RapproContrepartie == null? System.DBNull.Value : (object) item.D_RapproContrepartie };
                     
                     break;
                 case "D_ComSens":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ComSens == null? System.DBNull.Value : item.D_ComSens };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ComSens == null? System.DBNull.Value : (object) item.D_ComSens };
                     
                     break;
                 case "D_ComType":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ComType == null? System.DBNull.Value : item.D_ComType };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ComType == null? System.DBNull.Value : (object) item.D_ComType };
                     
                     break;
                 case "D_ComMoyen":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ComMoyen == null? System.DBNull.Value : item.D_ComMoyen };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ComMoyen == null? System.DBNull.Value : (object) item.D_ComMoyen };
                     
                     break;
                 case "D_ComSoft":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ComSoft == null? System.DBNull.Value : item.D_ComSoft };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ComSoft == null? System.DBNull.Value : (object) item.D_ComSoft };
                     
                     break;
                 case "D_ComCodeExpert":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_ComCodeExpert == null? System.DBNull.Value : item.D_ComCodeExpert };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_ComCodeExpert == null? System.DBNull.Value : (object) item.D_ComCodeExpert };
                     
                     break;
                 case "D_ComDateSynchro":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_ComDateSynchro == null? System.DBNull.Value : item.D_ComDateSynchro };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_ComDateSynchro == null? System.DBNull.Value : (object) item.D_ComDateSynchro };
                     
                     break;
                 case "D_ComGUID":
 
                     // A non-null Guid? boxes as a Guid, which UniqueIdentifier requires.
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.UniqueIdentifier, Value = item.D_ComGUID == null? System.DBNull.Value : item.D_ComGUID };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.UniqueIdentifier, Value = item.D_ComGUID == null? System.DBNull.Value : (object) item.D_ComGUID };
                     
                     break;
                 case "D_RapproTypeEcart":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RapproTypeEcart == null? System.DBNull.Value : item.D_RapproTypeEcart };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RapproTypeEcart == null? System.DBNull.Value : (object) item.D_RapproTypeEcart };
                     
                     break;
                 case "D_RapproReport":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RapproReport == null? System.DBNull.Value : item.D_RapproReport };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RapproReport == null? System.DBNull.Value : (object) item.D_RapproReport };
                     
                     break;
                 case "JO_NumRapproEscCl":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JO_NumRapproEscCl == null? System.DBNull.Value : item.JO_NumRapproEscCl };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JO_NumRapproEscCl == null? System.DBNull.Value : (object) item.JO_NumRapproEscCl };
                     
                     break;
                 case "PI_NoRapproEscCl":
 
                     // PI_No and D_ECNoCloture fields use Int, matching their int? properties.
                     // Switching them to SmallInt would overflow for values above 32767.
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.PI_NoRapproEscCl == null? System.DBNull.Value : item.PI_NoRapproEscCl };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.PI_NoRapproEscCl == null? System.DBNull.Value : (object) item.PI_NoRapproEscCl };
                     
                     break;
                 case "JO_NumRapproEscFr":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JO_NumRapproEscFr == null? System.DBNull.Value : item.JO_NumRapproEscFr };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JO_NumRapproEscFr == null? System.DBNull.Value : (object) item.JO_NumRapproEscFr };
                     
                     break;
                 case "PI_NoRapproEscFr":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.PI_NoRapproEscFr == null? System.DBNull.Value : item.PI_NoRapproEscFr };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.PI_NoRapproEscFr == null? System.DBNull.Value : (object) item.PI_NoRapproEscFr };
                     
                     break;
                 case "D_GestionIFRS":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_GestionIFRS == null? System.DBNull.Value : item.D_GestionIFRS };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_GestionIFRS == null? System.DBNull.Value : (object) item.D_GestionIFRS };
                     
                     break;
                 case "D_SaisieIFRS":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_SaisieIFRS == null? System.DBNull.Value : item.D_SaisieIFRS };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_SaisieIFRS == null? System.DBNull.Value : (object) item.D_SaisieIFRS };
                     
                     break;
                 case "N_AnalytiqueIFRS":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.N_AnalytiqueIFRS == null? System.DBNull.Value : item.N_AnalytiqueIFRS };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.N_AnalytiqueIFRS == null? System.DBNull.Value : (object) item.N_AnalytiqueIFRS };
                     
                     break;
                 case "JA_NumAN":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JA_NumAN == null? System.DBNull.Value : item.JA_NumAN };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JA_NumAN == null? System.DBNull.Value : (object) item.JA_NumAN };
                     
                     break;
                 case "JO_NumANIFRS":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JO_NumANIFRS == null? System.DBNull.Value : item.JO_NumANIFRS };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JO_NumANIFRS == null? System.DBNull.Value : (object) item.JO_NumANIFRS };
                     
                     break;
                 case "JA_NumANIFRS":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JA_NumANIFRS == null? System.DBNull.Value : item.JA_NumANIFRS };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JA_NumANIFRS == null? System.DBNull.Value : (object) item.JA_NumANIFRS };
                     
                     break;
                 case "D_RappelSoldeMin":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Decimal, Value = item.D_RappelSoldeMin == null? System.DBNull.Value : item.D_RappelSoldeMin };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Decimal, Value = item.D_RappelSoldeMin == null? System.DBNull.Value : (object) item.D_RappelSoldeMin };
                     
                     break;
                 case "D_ImportVentil":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ImportVentil == null? System.DBNull.Value : item.D_ImportVentil };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ImportVentil == null? System.DBNull.Value : (object) item.D_ImportVentil };
                     
                     break;
                 case "D_PenalTaux":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Decimal, Value = item.D_PenalTaux == null? System.DBNull.Value : item.D_PenalTaux };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Decimal, Value = item.D_PenalTaux == null? System.DBNull.Value : (object) item.D_PenalTaux };
                     
                     break;
                 case "D_PenalImputation":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_PenalImputation == null? System.DBNull.Value : item.D_PenalImputation };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_PenalImputation == null? System.DBNull.Value : (object) item.D_PenalImputation };
                     
                     break;
                 case "JO_NumPenal":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JO_NumPenal == null? System.DBNull.Value : item.JO_NumPenal };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JO_NumPenal == null? System.DBNull.Value : (object) item.JO_NumPenal };
                     
                     break;
                 case "PI_NoPenal":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.PI_NoPenal == null? System.DBNull.Value : item.PI_NoPenal };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.PI_NoPenal == null? System.DBNull.Value : (object) item.PI_NoPenal };
                     
                     break;
                 case "JO_NumImpayes":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JO_NumImpayes == null? System.DBNull.Value : item.JO_NumImpayes };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.JO_NumImpayes == null? System.DBNull.Value : (object) item.JO_NumImpayes };
                     
                     break;
                 case "PI_NoImpayes":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.PI_NoImpayes == null? System.DBNull.Value : item.PI_NoImpayes };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.PI_NoImpayes == null? System.DBNull.Value : (object) item.PI_NoImpayes };
                     
                     break;
                 case "D_ImpressFactRef":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ImpressFactRef == null? System.DBNull.Value : item.D_ImpressFactRef };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ImpressFactRef == null? System.DBNull.Value : (object) item.D_ImpressFactRef };
                     
                     break;
                 case "D_SeuilTVA":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Decimal, Value = item.D_SeuilTVA == null? System.DBNull.Value : item.D_SeuilTVA };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Decimal, Value = item.D_SeuilTVA == null? System.DBNull.Value : (object) item.D_SeuilTVA };
                     
                     break;
                 case "D_NotSaisieSommeil":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_NotSaisieSommeil == null? System.DBNull.Value : item.D_NotSaisieSommeil };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_NotSaisieSommeil == null? System.DBNull.Value : (object) item.D_NotSaisieSommeil };
                     
                     break;
                 case "D_ArchivePeriod":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_ArchivePeriod == null? System.DBNull.Value : item.D_ArchivePeriod };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_ArchivePeriod == null? System.DBNull.Value : (object) item.D_ArchivePeriod };
                     
                     break;
                 case "D_ECNoCloture01":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture01 == null? System.DBNull.Value : item.D_ECNoCloture01 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture01 == null? System.DBNull.Value : (object) item.D_ECNoCloture01 };
                     
                     break;
                 case "D_ECNoCloture02":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture02 == null? System.DBNull.Value : item.D_ECNoCloture02 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture02 == null? System.DBNull.Value : (object) item.D_ECNoCloture02 };
                     
                     break;
                 case "D_ECNoCloture03":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture03 == null? System.DBNull.Value : item.D_ECNoCloture03 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture03 == null? System.DBNull.Value : (object) item.D_ECNoCloture03 };
                     
                     break;
                 case "D_ECNoCloture04":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture04 == null? System.DBNull.Value : item.D_ECNoCloture04 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture04 == null? System.DBNull.Value : (object) item.D_ECNoCloture04 };
                     
                     break;
                 case "D_ECNoCloture05":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture05 == null? System.DBNull.Value : item.D_ECNoCloture05 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture05 == null? System.DBNull.Value : (object) item.D_ECNoCloture05 };
                     
                     break;
                 case "D_CloturePeriod":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_CloturePeriod == null? System.DBNull.Value : item.D_CloturePeriod };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_CloturePeriod == null? System.DBNull.Value : (object) item.D_CloturePeriod };
                     
                     break;
                 case "D_MaterialPiece":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_MaterialPiece == null? System.DBNull.Value : item.D_MaterialPiece };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_MaterialPiece == null? System.DBNull.Value : (object) item.D_MaterialPiece };
                     
                     break;
                 case "D_BudgetAn":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_BudgetAn == null? System.DBNull.Value : item.D_BudgetAn };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_BudgetAn == null? System.DBNull.Value : (object) item.D_BudgetAn };
                     
                     break;
                 case "D_Capital":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Decimal, Value = item.D_Capital == null? System.DBNull.Value : item.D_Capital };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Decimal, Value = item.D_Capital == null? System.DBNull.Value : (object) item.D_Capital };
                     
                     break;
                 case "D_FormeJuridique":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_FormeJuridique == null? System.DBNull.Value : item.D_FormeJuridique };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_FormeJuridique == null? System.DBNull.Value : (object) item.D_FormeJuridique };
                     
                     break;
                 case "D_ForfaitImpayes":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Decimal, Value = item.D_ForfaitImpayes == null? System.DBNull.Value : item.D_ForfaitImpayes };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Decimal, Value = item.D_ForfaitImpayes == null? System.DBNull.Value : (object) item.D_ForfaitImpayes };
                     
                     break;
                 case "D_CodeOctave":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_CodeOctave == null? System.DBNull.Value : item.D_CodeOctave };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_CodeOctave == null? System.DBNull.Value : (object) item.D_CodeOctave };
                     
                     break;
                 case "D_Facebook":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Facebook == null? System.DBNull.Value : item.D_Facebook };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_Facebook == null? System.DBNull.Value : (object) item.D_Facebook };
                     
                     break;
                 case "D_LinkedIn":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_LinkedIn == null? System.DBNull.Value : item.D_LinkedIn };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.D_LinkedIn == null? System.DBNull.Value : (object) item.D_LinkedIn };
                     
                     break;
                 case "D_UpdateDevise":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_UpdateDevise == null? System.DBNull.Value : item.D_UpdateDevise };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_UpdateDevise == null? System.DBNull.Value : (object) item.D_UpdateDevise };
                     
                     break;
                 case "D_UpdateDeviseSaisie":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_UpdateDeviseSaisie == null? System.DBNull.Value : item.D_UpdateDeviseSaisie };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_UpdateDeviseSaisie == null? System.DBNull.Value : (object) item.D_UpdateDeviseSaisie };
                     
                     break;
                 case "D_Laf":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Laf == null? System.DBNull.Value : item.D_Laf };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Laf == null? System.DBNull.Value : (object) item.D_Laf };
                     
                     break;
                 case "D_PasEcriture":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Decimal, Value = item.D_PasEcriture == null? System.DBNull.Value : item.D_PasEcriture };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Decimal, Value = item.D_PasEcriture == null? System.DBNull.Value : (object) item.D_PasEcriture };
                     
                     break;
                 case "D_Logo":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.UniqueIdentifier, Value = item.D_Logo == null? System.DBNull.Value : item.D_Logo };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.UniqueIdentifier, Value = item.D_Logo == null? System.DBNull.Value : (object) item.D_Logo };
                     
                     break;
                 case "D_InsereLogo":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_InsereLogo == null? System.DBNull.Value : item.D_InsereLogo };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_InsereLogo == null? System.DBNull.Value : (object) item.D_InsereLogo };
                     
                     break;
                 case "D_CreateProspect":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_CreateProspect == null? System.DBNull.Value : item.D_CreateProspect };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_CreateProspect == null? System.DBNull.Value : (object) item.D_CreateProspect };
                     
                     break;
                 case "D_ReportNoEcriture":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ReportNoEcriture == null? System.DBNull.Value : item.D_ReportNoEcriture };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ReportNoEcriture == null? System.DBNull.Value : (object) item.D_ReportNoEcriture };
                     
                     break;
                 case "D_RegimeFEC":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RegimeFEC == null? System.DBNull.Value : item.D_RegimeFEC };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_RegimeFEC == null? System.DBNull.Value : (object) item.D_RegimeFEC };
                     
                     break;
                 case "D_TVADateAcompte":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_TVADateAcompte == null? System.DBNull.Value : item.D_TVADateAcompte };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_TVADateAcompte == null? System.DBNull.Value : (object) item.D_TVADateAcompte };
                     
                     break;
                 case "BM_Intitule":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.BM_Intitule == null? System.DBNull.Value : item.BM_Intitule };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.VarChar, Value = item.BM_Intitule == null? System.DBNull.Value : (object) item.BM_Intitule };
                     
                     break;
                 case "D_ConserveMaj":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ConserveMaj == null? System.DBNull.Value : item.D_ConserveMaj };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_ConserveMaj == null? System.DBNull.Value : (object) item.D_ConserveMaj };
                     
                     break;
                 case "D_DebutExo06":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo06 == null? System.DBNull.Value : item.D_DebutExo06 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo06 == null? System.DBNull.Value : (object) item.D_DebutExo06 };
                     
                     break;
                 case "D_DebutExo07":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo07 == null? System.DBNull.Value : item.D_DebutExo07 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo07 == null? System.DBNull.Value : (object) item.D_DebutExo07 };
                     
                     break;
                 case "D_DebutExo08":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo08 == null? System.DBNull.Value : item.D_DebutExo08 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo08 == null? System.DBNull.Value : (object) item.D_DebutExo08 };
                     
                     break;
                 case "D_DebutExo09":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo09 == null? System.DBNull.Value : item.D_DebutExo09 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo09 == null? System.DBNull.Value : (object) item.D_DebutExo09 };
                     
                     break;
                 case "D_DebutExo10":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo10 == null? System.DBNull.Value : item.D_DebutExo10 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_DebutExo10 == null? System.DBNull.Value : (object) item.D_DebutExo10 };
                     
                     break;
                 case "D_FinExo06":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo06 == null? System.DBNull.Value : item.D_FinExo06 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo06 == null? System.DBNull.Value : (object) item.D_FinExo06 };
                     
                     break;
                 case "D_FinExo07":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo07 == null? System.DBNull.Value : item.D_FinExo07 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo07 == null? System.DBNull.Value : (object) item.D_FinExo07 };
                     
                     break;
                 case "D_FinExo08":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo08 == null? System.DBNull.Value : item.D_FinExo08 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo08 == null? System.DBNull.Value : (object) item.D_FinExo08 };
                     
                     break;
                 case "D_FinExo09":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo09 == null? System.DBNull.Value : item.D_FinExo09 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo09 == null? System.DBNull.Value : (object) item.D_FinExo09 };
                     
                     break;
                 case "D_FinExo10":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo10 == null? System.DBNull.Value : item.D_FinExo10 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.DateTime, Value = item.D_FinExo10 == null? System.DBNull.Value : (object) item.D_FinExo10 };
                     
                     break;
                 case "D_Archivage06":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage06 == null? System.DBNull.Value : item.D_Archivage06 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage06 == null? System.DBNull.Value : (object) item.D_Archivage06 };
                     
                     break;
                 case "D_Archivage07":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage07 == null? System.DBNull.Value : item.D_Archivage07 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage07 == null? System.DBNull.Value : (object) item.D_Archivage07 };
                     
                     break;
                 case "D_Archivage08":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage08 == null? System.DBNull.Value : item.D_Archivage08 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage08 == null? System.DBNull.Value : (object) item.D_Archivage08 };
                     
                     break;
                 case "D_Archivage09":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage09 == null? System.DBNull.Value : item.D_Archivage09 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage09 == null? System.DBNull.Value : (object) item.D_Archivage09 };
                     
                     break;
                 case "D_Archivage10":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage10 == null? System.DBNull.Value : item.D_Archivage10 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.SmallInt, Value = item.D_Archivage10 == null? System.DBNull.Value : (object) item.D_Archivage10 };
                     
                     break;
                 case "D_ECNoCloture06":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture06 == null? System.DBNull.Value : item.D_ECNoCloture06 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture06 == null? System.DBNull.Value : (object) item.D_ECNoCloture06 };
                     
                     break;
                 case "D_ECNoCloture07":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture07 == null? System.DBNull.Value : item.D_ECNoCloture07 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture07 == null? System.DBNull.Value : (object) item.D_ECNoCloture07 };
                     
                     break;
                 case "D_ECNoCloture08":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture08 == null? System.DBNull.Value : item.D_ECNoCloture08 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture08 == null? System.DBNull.Value : (object) item.D_ECNoCloture08 };
                     
                     break;
                 case "D_ECNoCloture09":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture09 == null? System.DBNull.Value : item.D_ECNoCloture09 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture09 == null? System.DBNull.Value : (object) item.D_ECNoCloture09 };
                     
                     break;
                 case "D_ECNoCloture10":
 
-                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture10 == null? System.DBNull.Value : item.D_ECNoCloture10 };
+                    parameter = new SqlParameter { ParameterName = $"@{Tools.StringTool.RemoveDiacritics(fieldName)}", SqlDbType=System.Data.SqlDbType.Int, Value = item.D_ECNoCloture10 == null? System.DBNull.Value : (object) item.D_ECNoCloture10 };
                     
                     break;
                 // Unknown field names return null. This covers any column missing from the switch,

@@ -101,7 +101,7 @@ namespace SageFramework2.Dal._100C_V2
 			{
 				// Both sides are short?, so two nulls count as equal and null against 0 counts as
 				// different; clearing a value that was 0 therefore raises a notification.
-				if(n_service != value || this.IsInitializing)
+				if((short?)n_service != (short?)value || this.IsInitializing)
 				{
 					n_service = value;
 					OnPropertyChanged("N_Service");
@@ -193,7 +193,7 @@ namespace SageFramework2.Dal._100C_V2
 			get { return ct_civilite; }
 			set
 			{
-				if(ct_civilite != value || this.IsInitializing)
+				if((short?)ct_civilite != (short?)value || this.IsInitializing)
 				{
 					ct_civilite = value;
 					OnPropertyChanged("CT_Civilite");
@@ -208,7 +208,7 @@ namespace SageFramework2.Dal._100C_V2
 			get { return n_contact; }
 			set
 			{
-				if(n_contact != value || this.IsInitializing)
+				if((short?)n_contact != (short?)value || this.IsInitializing)
 				{
 					n_contact = value;
 					OnPropertyChanged("N_Contact");
@@ -320,18 +320,18 @@ namespace SageFramework2.Dal._100C_V2
             this.CT_Prenom = null;
             // Numeric codes reset to 0 rather than null, so after Initialize they read as the zero
             // code and not as "unset".
-            this.N_Service = 0;
+            this.N_Service = (Int16?)0;
             this.CT_Fonction = null;
             this.CT_Telephone = null;
             this.CT_TelPortable = null;
             this.CT_Telecopie = null;
             this.CT_EMail = null;
             // The reset value 0 is the first code listed in the property summary.
-            this.CT_Civilite = 0;
-            this.N_Contact = 0;
+            this.CT_Civilite = (Int16?)0;
+            this.N_Contact = (Int16?)0;
             // CT_No starts at 0, not null, so a new record carries a zero key until a real number
             // is assigned.
-            this.CT_No = 0;
+            this.CT_No = (Int32?)0;
             this.cbCreateur = null;
             // The reset date is SqlSmallDateTime.MinValue, the lowest value a smalldatetime column
             // accepts, rather than DateTime.MinValue or null, so a freshly initialized record

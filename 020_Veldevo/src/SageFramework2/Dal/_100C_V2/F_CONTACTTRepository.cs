@@ -77,70 +77,70 @@ namespace SageFramework2.Dal._100C_V2
                     parameter.SqlDbType = SqlDbType.VarChar;
                     // A null property becomes DBNull.Value, which SQL Server stores as NULL; an
                     // empty string is not null and is sent as an empty value.
-                    parameter.Value = item.CT_Nom == null ? System.DBNull.Value : item.CT_Nom;
+                    parameter.Value = item.CT_Nom == null ? System.DBNull.Value : (object)item.CT_Nom;
                     break;
                 case "CT_Prenom":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.CT_Prenom == null ? System.DBNull.Value : item.CT_Prenom;
+                    parameter.Value = item.CT_Prenom == null ? System.DBNull.Value : (object)item.CT_Prenom;
                     break;
                 case "N_Service":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.N_Service == null ? System.DBNull.Value : item.N_Service;
+                    parameter.Value = item.N_Service == null ? System.DBNull.Value : (object)item.N_Service;
                     break;
                 case "CT_Fonction":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.CT_Fonction == null ? System.DBNull.Value : item.CT_Fonction;
+                    parameter.Value = item.CT_Fonction == null ? System.DBNull.Value : (object)item.CT_Fonction;
                     break;
                 case "CT_Telephone":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.CT_Telephone == null ? System.DBNull.Value : item.CT_Telephone;
+                    parameter.Value = item.CT_Telephone == null ? System.DBNull.Value : (object)item.CT_Telephone;
                     break;
                 case "CT_TelPortable":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.CT_TelPortable == null ? System.DBNull.Value : item.CT_TelPortable;
+                    parameter.Value = item.CT_TelPortable == null ? System.DBNull.Value : (object)item.CT_TelPortable;
                     break;
                 case "CT_Telecopie":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.CT_Telecopie == null ? System.DBNull.Value : item.CT_Telecopie;
+                    parameter.Value = item.CT_Telecopie == null ? System.DBNull.Value : (object)item.CT_Telecopie;
                     break;
                 case "CT_EMail":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.CT_EMail == null ? System.DBNull.Value : item.CT_EMail;
+                    parameter.Value = item.CT_EMail == null ? System.DBNull.Value : (object)item.CT_EMail;
                     break;
                 case "CT_Civilite":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.CT_Civilite == null ? System.DBNull.Value : item.CT_Civilite;
+                    parameter.Value = item.CT_Civilite == null ? System.DBNull.Value : (object)item.CT_Civilite;
                     break;
                 case "N_Contact":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.N_Contact == null ? System.DBNull.Value : item.N_Contact;
+                    parameter.Value = item.N_Contact == null ? System.DBNull.Value : (object)item.N_Contact;
                     break;
                 case "CT_No":
                     parameter.SqlDbType = SqlDbType.Int;
-                    parameter.Value = item.CT_No == null ? System.DBNull.Value : item.CT_No;
+                    parameter.Value = item.CT_No == null ? System.DBNull.Value : (object)item.CT_No;
                     break;
                 case "cbCreateur":
                     // cbCreateur is sent as fixed-length Char, unlike the VarChar text fields.
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.cbCreateur == null ? System.DBNull.Value : item.cbCreateur;
+                    parameter.Value = item.cbCreateur == null ? System.DBNull.Value : (object)item.cbCreateur;
                     break;
                 case "cbModification":
                     // SmallDateTime keeps whole minutes only and a narrower range than DateTime,
                     // so values outside that range are rejected by the server.
                     parameter.SqlDbType = SqlDbType.SmallDateTime;
-                    parameter.Value = item.cbModification == null ? System.DBNull.Value : item.cbModification;
+                    parameter.Value = item.cbModification == null ? System.DBNull.Value : (object)item.cbModification;
                     break;
                 case "CT_Facebook":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.CT_Facebook == null ? System.DBNull.Value : item.CT_Facebook;
+                    parameter.Value = item.CT_Facebook == null ? System.DBNull.Value : (object)item.CT_Facebook;
                     break;
                 case "CT_LinkedIn":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.CT_LinkedIn == null ? System.DBNull.Value : item.CT_LinkedIn;
+                    parameter.Value = item.CT_LinkedIn == null ? System.DBNull.Value : (object)item.CT_LinkedIn;
                     break;
                 case "CT_Skype":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.CT_Skype == null ? System.DBNull.Value : item.CT_Skype;
+                    parameter.Value = item.CT_Skype == null ? System.DBNull.Value : (object)item.CT_Skype;
                     break;
 
                 // Unknown field names yield null rather than a parameter, so callers must handle a

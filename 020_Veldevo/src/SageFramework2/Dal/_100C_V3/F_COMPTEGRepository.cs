@@ -86,101 +86,101 @@ namespace SageFramework2.Dal._100C_V3
                     // SqlClient treats a null Value as a missing parameter rather than SQL NULL;
                     // the object cast is needed so both branches of the conditional share one
                     // type.
-                    param.Value = (item.CG_Type == null ? DBNull.Value : item.CG_Type);
+                    param.Value = (item.CG_Type == null ? (object)DBNull.Value : item.CG_Type);
                     break;
                 case "CG_Intitule":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = (item.CG_Intitule == null ? DBNull.Value : item.CG_Intitule);
+                    param.Value = (item.CG_Intitule == null ? (object)DBNull.Value : item.CG_Intitule);
                     break;
                 case "CG_Classement":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = (item.CG_Classement == null ? DBNull.Value : item.CG_Classement);
+                    param.Value = (item.CG_Classement == null ? (object)DBNull.Value : item.CG_Classement);
                     break;
                 case "N_Nature":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.N_Nature == null ? DBNull.Value : item.N_Nature);
+                    param.Value = (item.N_Nature == null ? (object)DBNull.Value : item.N_Nature);
                     break;
                 case "CG_Report":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.CG_Report == null ? DBNull.Value : item.CG_Report);
+                    param.Value = (item.CG_Report == null ? (object)DBNull.Value : item.CG_Report);
                     break;
                 case "CR_Num":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = (item.CR_Num == null ? DBNull.Value : item.CR_Num);
+                    param.Value = (item.CR_Num == null ? (object)DBNull.Value : item.CR_Num);
                     break;
                 case "CG_Raccourci":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = (item.CG_Raccourci == null ? DBNull.Value : item.CG_Raccourci);
+                    param.Value = (item.CG_Raccourci == null ? (object)DBNull.Value : item.CG_Raccourci);
                     break;
                 case "CG_Saut":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.CG_Saut == null ? DBNull.Value : item.CG_Saut);
+                    param.Value = (item.CG_Saut == null ? (object)DBNull.Value : item.CG_Saut);
                     break;
                 case "CG_Regroup":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.CG_Regroup == null ? DBNull.Value : item.CG_Regroup);
+                    param.Value = (item.CG_Regroup == null ? (object)DBNull.Value : item.CG_Regroup);
                     break;
                 case "CG_Analytique":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.CG_Analytique == null ? DBNull.Value : item.CG_Analytique);
+                    param.Value = (item.CG_Analytique == null ? (object)DBNull.Value : item.CG_Analytique);
                     break;
                 case "CG_Echeance":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.CG_Echeance == null ? DBNull.Value : item.CG_Echeance);
+                    param.Value = (item.CG_Echeance == null ? (object)DBNull.Value : item.CG_Echeance);
                     break;
                 case "CG_Quantite":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.CG_Quantite == null ? DBNull.Value : item.CG_Quantite);
+                    param.Value = (item.CG_Quantite == null ? (object)DBNull.Value : item.CG_Quantite);
                     break;
                 case "CG_Lettrage":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.CG_Lettrage == null ? DBNull.Value : item.CG_Lettrage);
+                    param.Value = (item.CG_Lettrage == null ? (object)DBNull.Value : item.CG_Lettrage);
                     break;
                 case "CG_Tiers":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.CG_Tiers == null ? DBNull.Value : item.CG_Tiers);
+                    param.Value = (item.CG_Tiers == null ? (object)DBNull.Value : item.CG_Tiers);
                     break;
                 case "CG_DateCreate":
                     // CG_DateCreate goes out as DateTime while cbModification goes out as
                     // SmallDateTime, which holds only dates from 1900 to 2079 at minute precision,
                     // so a value such as 10:15:45 is rounded to 10:16.
                     param.SqlDbType = SqlDbType.DateTime;
-                    param.Value = (item.CG_DateCreate == null ? DBNull.Value : item.CG_DateCreate);
+                    param.Value = (item.CG_DateCreate == null ? (object)DBNull.Value : item.CG_DateCreate);
                     break;
                 case "CG_Devise":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.CG_Devise == null ? DBNull.Value : item.CG_Devise);
+                    param.Value = (item.CG_Devise == null ? (object)DBNull.Value : item.CG_Devise);
                     break;
                 case "N_Devise":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.N_Devise == null ? DBNull.Value : item.N_Devise);
+                    param.Value = (item.N_Devise == null ? (object)DBNull.Value : item.N_Devise);
                     break;
                 case "TA_Code":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = (item.TA_Code == null ? DBNull.Value : item.TA_Code);
+                    param.Value = (item.TA_Code == null ? (object)DBNull.Value : item.TA_Code);
                     break;
                 case "CG_Sommeil":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.CG_Sommeil == null ? DBNull.Value : item.CG_Sommeil);
+                    param.Value = (item.CG_Sommeil == null ? (object)DBNull.Value : item.CG_Sommeil);
                     break;
                 case "CG_ReportAnal":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.CG_ReportAnal == null ? DBNull.Value : item.CG_ReportAnal);
+                    param.Value = (item.CG_ReportAnal == null ? (object)DBNull.Value : item.CG_ReportAnal);
                     break;
                 case "cbCreateur":
                     // cbCreateur is sent as fixed-length Char, unlike the VarChar text fields
                     // above; SqlClient pads or sizes a Char parameter differently, so changing the
                     // type alters how the stored value compares.
                     param.SqlDbType = SqlDbType.Char;
-                    param.Value = (item.cbCreateur == null ? DBNull.Value : item.cbCreateur);
+                    param.Value = (item.cbCreateur == null ? (object)DBNull.Value : item.cbCreateur);
                     break;
                 case "cbModification":
                     param.SqlDbType = SqlDbType.SmallDateTime;
-                    param.Value = (item.cbModification == null ? DBNull.Value : item.cbModification);
+                    param.Value = (item.cbModification == null ? (object)DBNull.Value : item.cbModification);
                     break;
                 case "CG_LettrageSaisie":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.CG_LettrageSaisie == null ? DBNull.Value : item.CG_LettrageSaisie);
+                    param.Value = (item.CG_LettrageSaisie == null ? (object)DBNull.Value : item.CG_LettrageSaisie);
                     break;
                 // Returning null here, rather than throwing, is the signal that the field has no
                 // mapping in this table.

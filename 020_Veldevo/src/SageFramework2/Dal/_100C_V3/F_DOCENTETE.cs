@@ -134,7 +134,7 @@ namespace SageFramework2.Dal._100C_V3
 				// value is stored and the event raised even when old and new are equal. That lets
 				// a reset announce every field, not only the ones that moved. The same pattern
 				// holds for every short? and int? property below.
-				if (do_domaine != value || IsInitializing)
+				if ((int?)do_domaine != (int?)value || IsInitializing)
 				{
 				    // The field is written before the event is raised. Handlers reading the
 				    // property inside the event therefore see the new value.
@@ -157,7 +157,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_type != value || IsInitializing)
+				if ((int?)do_type != (int?)value || IsInitializing)
 				{
 				    do_type = value;
 				    OnPropertyChanged("DO_Type");
@@ -257,7 +257,7 @@ namespace SageFramework2.Dal._100C_V3
 				// int? values are compared directly, and the cast to int? does not change the
 				// result. 0 over null raises "CO_No", and 0 over 0 raises only during
 				// initialisation.
-				if (co_no != value || IsInitializing)
+				if ((int?)co_no != (int?)value || IsInitializing)
 				{
 				    co_no = value;
 				    OnPropertyChanged("CO_No");
@@ -275,7 +275,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_period != value || IsInitializing)
+				if ((int?)do_period != (int?)value || IsInitializing)
 				{
 				    do_period = value;
 				    OnPropertyChanged("DO_Period");
@@ -293,7 +293,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_devise != value || IsInitializing)
+				if ((int?)do_devise != (int?)value || IsInitializing)
 				{
 				    do_devise = value;
 				    OnPropertyChanged("DO_Devise");
@@ -315,7 +315,7 @@ namespace SageFramework2.Dal._100C_V3
 				// stored 1.0 keeps 1.0 and raises nothing, unless IsInitializing is true. The same
 				// holds for every decimal? property here: DO_TxEscompte, DO_Ecart, the fees, the
 				// franco and tax values, and DO_TotalHT.
-				if (do_cours != value || IsInitializing)
+				if ((decimal?)do_cours != (decimal?)value || IsInitializing)
 				{
 				    do_cours = value;
 				    OnPropertyChanged("DO_Cours");
@@ -333,7 +333,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (de_no != value || IsInitializing)
+				if ((int?)de_no != (int?)value || IsInitializing)
 				{
 				    de_no = value;
 				    OnPropertyChanged("DE_No");
@@ -351,7 +351,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (li_no != value || IsInitializing)
+				if ((int?)li_no != (int?)value || IsInitializing)
 				{
 				    li_no = value;
 				    OnPropertyChanged("LI_No");
@@ -387,7 +387,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_expedit != value || IsInitializing)
+				if ((int?)do_expedit != (int?)value || IsInitializing)
 				{
 				    do_expedit = value;
 				    OnPropertyChanged("DO_Expedit");
@@ -405,7 +405,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_nbfacture != value || IsInitializing)
+				if ((int?)do_nbfacture != (int?)value || IsInitializing)
 				{
 				    do_nbfacture = value;
 				    OnPropertyChanged("DO_NbFacture");
@@ -423,7 +423,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_blfact != value || IsInitializing)
+				if ((int?)do_blfact != (int?)value || IsInitializing)
 				{
 				    do_blfact = value;
 				    OnPropertyChanged("DO_BLFact");
@@ -441,7 +441,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_txescompte != value || IsInitializing)
+				if ((decimal?)do_txescompte != (decimal?)value || IsInitializing)
 				{
 				    do_txescompte = value;
 				    OnPropertyChanged("DO_TxEscompte");
@@ -459,7 +459,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_reliquat != value || IsInitializing)
+				if ((int?)do_reliquat != (int?)value || IsInitializing)
 				{
 				    do_reliquat = value;
 				    OnPropertyChanged("DO_Reliquat");
@@ -477,7 +477,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_imprim != value || IsInitializing)
+				if ((int?)do_imprim != (int?)value || IsInitializing)
 				{
 				    do_imprim = value;
 				    OnPropertyChanged("DO_Imprim");
@@ -585,7 +585,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_souche != value || IsInitializing)
+				if ((int?)do_souche != (int?)value || IsInitializing)
 				{
 				    do_souche = value;
 				    OnPropertyChanged("DO_Souche");
@@ -621,7 +621,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_condition != value || IsInitializing)
+				if ((int?)do_condition != (int?)value || IsInitializing)
 				{
 				    do_condition = value;
 				    OnPropertyChanged("DO_Condition");
@@ -639,7 +639,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_tarif != value || IsInitializing)
+				if ((int?)do_tarif != (int?)value || IsInitializing)
 				{
 				    do_tarif = value;
 				    OnPropertyChanged("DO_Tarif");
@@ -657,7 +657,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_colisage != value || IsInitializing)
+				if ((int?)do_colisage != (int?)value || IsInitializing)
 				{
 				    do_colisage = value;
 				    OnPropertyChanged("DO_Colisage");
@@ -675,7 +675,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_typecolis != value || IsInitializing)
+				if ((int?)do_typecolis != (int?)value || IsInitializing)
 				{
 				    do_typecolis = value;
 				    OnPropertyChanged("DO_TypeColis");
@@ -693,7 +693,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_transaction != value || IsInitializing)
+				if ((int?)do_transaction != (int?)value || IsInitializing)
 				{
 				    do_transaction = value;
 				    OnPropertyChanged("DO_Transaction");
@@ -711,7 +711,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_langue != value || IsInitializing)
+				if ((int?)do_langue != (int?)value || IsInitializing)
 				{
 				    do_langue = value;
 				    OnPropertyChanged("DO_Langue");
@@ -729,7 +729,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_ecart != value || IsInitializing)
+				if ((decimal?)do_ecart != (decimal?)value || IsInitializing)
 				{
 				    do_ecart = value;
 				    OnPropertyChanged("DO_Ecart");
@@ -747,7 +747,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_regime != value || IsInitializing)
+				if ((int?)do_regime != (int?)value || IsInitializing)
 				{
 				    do_regime = value;
 				    OnPropertyChanged("DO_Regime");
@@ -765,7 +765,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (n_catcompta != value || IsInitializing)
+				if ((int?)n_catcompta != (int?)value || IsInitializing)
 				{
 				    n_catcompta = value;
 				    OnPropertyChanged("N_CatCompta");
@@ -783,7 +783,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_ventile != value || IsInitializing)
+				if ((int?)do_ventile != (int?)value || IsInitializing)
 				{
 				    do_ventile = value;
 				    OnPropertyChanged("DO_Ventile");
@@ -801,7 +801,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (ab_no != value || IsInitializing)
+				if ((int?)ab_no != (int?)value || IsInitializing)
 				{
 				    ab_no = value;
 				    OnPropertyChanged("AB_No");
@@ -909,7 +909,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_statut != value || IsInitializing)
+				if ((int?)do_statut != (int?)value || IsInitializing)
 				{
 				    do_statut = value;
 				    OnPropertyChanged("DO_Statut");
@@ -945,7 +945,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (ca_no != value || IsInitializing)
+				if ((int?)ca_no != (int?)value || IsInitializing)
 				{
 				    ca_no = value;
 				    OnPropertyChanged("CA_No");
@@ -963,7 +963,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (co_nocaissier != value || IsInitializing)
+				if ((int?)co_nocaissier != (int?)value || IsInitializing)
 				{
 				    co_nocaissier = value;
 				    OnPropertyChanged("CO_NoCaissier");
@@ -981,7 +981,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_transfere != value || IsInitializing)
+				if ((int?)do_transfere != (int?)value || IsInitializing)
 				{
 				    do_transfere = value;
 				    OnPropertyChanged("DO_Transfere");
@@ -999,7 +999,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_cloture != value || IsInitializing)
+				if ((int?)do_cloture != (int?)value || IsInitializing)
 				{
 				    do_cloture = value;
 				    OnPropertyChanged("DO_Cloture");
@@ -1035,7 +1035,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_attente != value || IsInitializing)
+				if ((int?)do_attente != (int?)value || IsInitializing)
 				{
 				    do_attente = value;
 				    OnPropertyChanged("DO_Attente");
@@ -1053,7 +1053,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_provenance != value || IsInitializing)
+				if ((int?)do_provenance != (int?)value || IsInitializing)
 				{
 				    do_provenance = value;
 				    OnPropertyChanged("DO_Provenance");
@@ -1089,7 +1089,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (mr_no != value || IsInitializing)
+				if ((int?)mr_no != (int?)value || IsInitializing)
 				{
 				    mr_no = value;
 				    OnPropertyChanged("MR_No");
@@ -1107,7 +1107,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_typefrais != value || IsInitializing)
+				if ((int?)do_typefrais != (int?)value || IsInitializing)
 				{
 				    do_typefrais = value;
 				    OnPropertyChanged("DO_TypeFrais");
@@ -1125,7 +1125,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_valfrais != value || IsInitializing)
+				if ((decimal?)do_valfrais != (decimal?)value || IsInitializing)
 				{
 				    do_valfrais = value;
 				    OnPropertyChanged("DO_ValFrais");
@@ -1143,7 +1143,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_typelignefrais != value || IsInitializing)
+				if ((int?)do_typelignefrais != (int?)value || IsInitializing)
 				{
 				    do_typelignefrais = value;
 				    OnPropertyChanged("DO_TypeLigneFrais");
@@ -1161,7 +1161,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_typefranco != value || IsInitializing)
+				if ((int?)do_typefranco != (int?)value || IsInitializing)
 				{
 				    do_typefranco = value;
 				    OnPropertyChanged("DO_TypeFranco");
@@ -1179,7 +1179,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_valfranco != value || IsInitializing)
+				if ((decimal?)do_valfranco != (decimal?)value || IsInitializing)
 				{
 				    do_valfranco = value;
 				    OnPropertyChanged("DO_ValFranco");
@@ -1197,7 +1197,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_typelignefranco != value || IsInitializing)
+				if ((int?)do_typelignefranco != (int?)value || IsInitializing)
 				{
 				    do_typelignefranco = value;
 				    OnPropertyChanged("DO_TypeLigneFranco");
@@ -1215,7 +1215,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_taxe1 != value || IsInitializing)
+				if ((decimal?)do_taxe1 != (decimal?)value || IsInitializing)
 				{
 				    do_taxe1 = value;
 				    OnPropertyChanged("DO_Taxe1");
@@ -1233,7 +1233,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_typetaux1 != value || IsInitializing)
+				if ((int?)do_typetaux1 != (int?)value || IsInitializing)
 				{
 				    do_typetaux1 = value;
 				    OnPropertyChanged("DO_TypeTaux1");
@@ -1251,7 +1251,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_typetaxe1 != value || IsInitializing)
+				if ((int?)do_typetaxe1 != (int?)value || IsInitializing)
 				{
 				    do_typetaxe1 = value;
 				    OnPropertyChanged("DO_TypeTaxe1");
@@ -1269,7 +1269,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_taxe2 != value || IsInitializing)
+				if ((decimal?)do_taxe2 != (decimal?)value || IsInitializing)
 				{
 				    do_taxe2 = value;
 				    OnPropertyChanged("DO_Taxe2");
@@ -1287,7 +1287,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_typetaux2 != value || IsInitializing)
+				if ((int?)do_typetaux2 != (int?)value || IsInitializing)
 				{
 				    do_typetaux2 = value;
 				    OnPropertyChanged("DO_TypeTaux2");
@@ -1305,7 +1305,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_typetaxe2 != value || IsInitializing)
+				if ((int?)do_typetaxe2 != (int?)value || IsInitializing)
 				{
 				    do_typetaxe2 = value;
 				    OnPropertyChanged("DO_TypeTaxe2");
@@ -1323,7 +1323,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_taxe3 != value || IsInitializing)
+				if ((decimal?)do_taxe3 != (decimal?)value || IsInitializing)
 				{
 				    do_taxe3 = value;
 				    OnPropertyChanged("DO_Taxe3");
@@ -1341,7 +1341,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_typetaux3 != value || IsInitializing)
+				if ((int?)do_typetaux3 != (int?)value || IsInitializing)
 				{
 				    do_typetaux3 = value;
 				    OnPropertyChanged("DO_TypeTaux3");
@@ -1359,7 +1359,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_typetaxe3 != value || IsInitializing)
+				if ((int?)do_typetaxe3 != (int?)value || IsInitializing)
 				{
 				    do_typetaxe3 = value;
 				    OnPropertyChanged("DO_TypeTaxe3");
@@ -1377,7 +1377,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_majcpta != value || IsInitializing)
+				if ((int?)do_majcpta != (int?)value || IsInitializing)
 				{
 				    do_majcpta = value;
 				    OnPropertyChanged("DO_MajCpta");
@@ -1449,7 +1449,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_factureelec != value || IsInitializing)
+				if ((int?)do_factureelec != (int?)value || IsInitializing)
 				{
 				    do_factureelec = value;
 				    OnPropertyChanged("DO_FactureElec");
@@ -1467,7 +1467,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_typetransac != value || IsInitializing)
+				if ((int?)do_typetransac != (int?)value || IsInitializing)
 				{
 				    do_typetransac = value;
 				    OnPropertyChanged("DO_TypeTransac");
@@ -1560,7 +1560,7 @@ namespace SageFramework2.Dal._100C_V3
 				// Guid? compares by value. Any two nulls are equal, and Guid.Empty is not equal to
 				// null. So clearing DO_GUID from Guid.Empty to null stores the null and raises
 				// "DO_GUID".
-				if (do_guid != value || IsInitializing)
+				if ((Guid?)do_guid != (Guid?)value || IsInitializing)
 				{
 				    do_guid = value;
 				    OnPropertyChanged("DO_GUID");
@@ -1578,7 +1578,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_estatut != value || IsInitializing)
+				if ((int?)do_estatut != (int?)value || IsInitializing)
 				{
 				    do_estatut = value;
 				    OnPropertyChanged("DO_EStatut");
@@ -1596,7 +1596,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_demanderegul != value || IsInitializing)
+				if ((int?)do_demanderegul != (int?)value || IsInitializing)
 				{
 				    do_demanderegul = value;
 				    OnPropertyChanged("DO_DemandeRegul");
@@ -1614,7 +1614,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (et_no != value || IsInitializing)
+				if ((int?)et_no != (int?)value || IsInitializing)
 				{
 				    et_no = value;
 				    OnPropertyChanged("ET_No");
@@ -1632,7 +1632,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_valide != value || IsInitializing)
+				if ((int?)do_valide != (int?)value || IsInitializing)
 				{
 				    do_valide = value;
 				    OnPropertyChanged("DO_Valide");
@@ -1650,7 +1650,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_coffre != value || IsInitializing)
+				if ((int?)do_coffre != (int?)value || IsInitializing)
 				{
 				    do_coffre = value;
 				    OnPropertyChanged("DO_Coffre");
@@ -1722,7 +1722,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_totalht != value || IsInitializing)
+				if ((decimal?)do_totalht != (decimal?)value || IsInitializing)
 				{
 				    do_totalht = value;
 				    OnPropertyChanged("DO_TotalHT");
@@ -1740,7 +1740,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_statutbap != value || IsInitializing)
+				if ((int?)do_statutbap != (int?)value || IsInitializing)
 				{
 				    do_statutbap = value;
 				    OnPropertyChanged("DO_StatutBAP");
@@ -1798,7 +1798,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_escompte != value || IsInitializing)
+				if ((int?)do_escompte != (int?)value || IsInitializing)
 				{
 				    do_escompte = value;
 				    OnPropertyChanged("DO_Escompte");
@@ -1838,7 +1838,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_doctype != value || IsInitializing)
+				if ((int?)do_doctype != (int?)value || IsInitializing)
 				{
 				    do_doctype = value;
 				    OnPropertyChanged("DO_DocType");
@@ -1856,7 +1856,7 @@ namespace SageFramework2.Dal._100C_V3
 			}
 			set
 			{
-				if (do_typecalcul != value || IsInitializing)
+				if ((int?)do_typecalcul != (int?)value || IsInitializing)
 				{
 				    do_typecalcul = value;
 				    // DO_TypeCalcul follows the short? rule. Its reset value 0 is distinct from
@@ -1879,7 +1879,7 @@ namespace SageFramework2.Dal._100C_V3
 			{
 				// Same rule as DO_GUID: null and Guid.Empty differ, so moving between them raises
 				// "DO_FactureFile".
-				if (do_facturefile != value || IsInitializing)
+				if ((Guid?)do_facturefile != (Guid?)value || IsInitializing)
 				{
 				    do_facturefile = value;
 				    OnPropertyChanged("DO_FactureFile");
@@ -1899,8 +1899,8 @@ namespace SageFramework2.Dal._100C_V3
 			// change notification. Under IsInitializing, all of them raise, one per field, in the
 			// order written. A listener that reacts to one field may see the fields after it still
 			// holding their previous values. Moving a line changes that order.
-			this.DO_Domaine = 0;
-				this.DO_Type = 0;
+			this.DO_Domaine = (short?)0;
+				this.DO_Type = (short?)0;
 				// Text fields start as null, not as empty strings. A setter comparing null with ""
 				// treats them as different, so a later assignment of "" stores it and raises the
 				// event.
@@ -1913,77 +1913,77 @@ namespace SageFramework2.Dal._100C_V3
 				// Integer references such as CO_No, DE_No, LI_No, AB_No, CA_No, CO_NoCaissier,
 				// MR_No and ET_No start at 0, not null. Code treating null as "no link" will not
 				// see a reset record as unlinked.
-				this.CO_No = 0;
-				this.DO_Period = 0;
-				this.DO_Devise = 0;
+				this.CO_No = (int?)0;
+				this.DO_Period = (short?)0;
+				this.DO_Devise = (short?)0;
 				// Amounts, rates and totals start at decimal.Zero, so they are never null after a
 				// reset. Setting zero again later, outside initialisation, raises nothing because
 				// the values compare equal.
 				this.DO_Cours = decimal.Zero;
-				this.DE_No = 0;
-				this.LI_No = 0;
+				this.DE_No = (int?)0;
+				this.LI_No = (int?)0;
 				this.CT_NumPayeur = null;
-				this.DO_Expedit = 0;
-				this.DO_NbFacture = 0;
-				this.DO_BLFact = 0;
+				this.DO_Expedit = (short?)0;
+				this.DO_NbFacture = (short?)0;
+				this.DO_BLFact = (short?)0;
 				this.DO_TxEscompte = decimal.Zero;
-				this.DO_Reliquat = 0;
-				this.DO_Imprim = 0;
+				this.DO_Reliquat = (short?)0;
+				this.DO_Imprim = (short?)0;
 				this.CA_Num = null;
 				this.DO_Coord01 = null;
 				this.DO_Coord02 = null;
 				this.DO_Coord03 = null;
 				this.DO_Coord04 = null;
-				this.DO_Souche = 0;
+				this.DO_Souche = (short?)0;
 				this.DO_DateLivr = SqlDateTime.MinValue;
-				this.DO_Condition = 0;
-				this.DO_Tarif = 0;
-				this.DO_Colisage = 0;
-				this.DO_TypeColis = 0;
-				this.DO_Transaction = 0;
-				this.DO_Langue = 0;
+				this.DO_Condition = (short?)0;
+				this.DO_Tarif = (short?)0;
+				this.DO_Colisage = (short?)0;
+				this.DO_TypeColis = (short?)0;
+				this.DO_Transaction = (short?)0;
+				this.DO_Langue = (short?)0;
 				this.DO_Ecart = decimal.Zero;
-				this.DO_Regime = 0;
-				this.N_CatCompta = 0;
-				this.DO_Ventile = 0;
-				this.AB_No = 0;
+				this.DO_Regime = (short?)0;
+				this.N_CatCompta = (short?)0;
+				this.DO_Ventile = (short?)0;
+				this.AB_No = (int?)0;
 				this.DO_DebutAbo = SqlDateTime.MinValue;
 				this.DO_FinAbo = SqlDateTime.MinValue;
 				this.DO_DebutPeriod = SqlDateTime.MinValue;
 				this.DO_FinPeriod = SqlDateTime.MinValue;
 				this.CG_Num = null;
-				this.DO_Statut = 0;
+				this.DO_Statut = (short?)0;
 				this.DO_Heure = null;
-				this.CA_No = 0;
-				this.CO_NoCaissier = 0;
-				this.DO_Transfere = 0;
-				this.DO_Cloture = 0;
+				this.CA_No = (int?)0;
+				this.CO_NoCaissier = (int?)0;
+				this.DO_Transfere = (short?)0;
+				this.DO_Cloture = (short?)0;
 				this.DO_NoWeb = null;
-				this.DO_Attente = 0;
-				this.DO_Provenance = 0;
+				this.DO_Attente = (short?)0;
+				this.DO_Provenance = (short?)0;
 				this.CA_NumIFRS = null;
-				this.MR_No = 0;
-				this.DO_TypeFrais = 0;
+				this.MR_No = (int?)0;
+				this.DO_TypeFrais = (short?)0;
 				this.DO_ValFrais = decimal.Zero;
-				this.DO_TypeLigneFrais = 0;
-				this.DO_TypeFranco = 0;
+				this.DO_TypeLigneFrais = (short?)0;
+				this.DO_TypeFranco = (short?)0;
 				this.DO_ValFranco = decimal.Zero;
-				this.DO_TypeLigneFranco = 0;
+				this.DO_TypeLigneFranco = (short?)0;
 				this.DO_Taxe1 = decimal.Zero;
-				this.DO_TypeTaux1 = 0;
-				this.DO_TypeTaxe1 = 0;
+				this.DO_TypeTaux1 = (short?)0;
+				this.DO_TypeTaxe1 = (short?)0;
 				this.DO_Taxe2 = decimal.Zero;
-				this.DO_TypeTaux2 = 0;
-				this.DO_TypeTaxe2 = 0;
+				this.DO_TypeTaux2 = (short?)0;
+				this.DO_TypeTaxe2 = (short?)0;
 				this.DO_Taxe3 = decimal.Zero;
-				this.DO_TypeTaux3 = 0;
-				this.DO_TypeTaxe3 = 0;
-				this.DO_MajCpta = 0;
+				this.DO_TypeTaux3 = (short?)0;
+				this.DO_TypeTaxe3 = (short?)0;
+				this.DO_MajCpta = (short?)0;
 				this.DO_Motif = null;
 				this.CT_NumCentrale = null;
 				this.DO_Contact = null;
-				this.DO_FactureElec = 0;
-				this.DO_TypeTransac = 0;
+				this.DO_FactureElec = (short?)0;
+				this.DO_TypeTransac = (short?)0;
 				this.DO_DateLivrRealisee = SqlDateTime.MinValue;
 				this.DO_DateExpedition = SqlDateTime.MinValue;
 				this.DO_FactureFrs = null;
@@ -1991,27 +1991,27 @@ namespace SageFramework2.Dal._100C_V3
 				// default(Guid?) is null, not Guid.Empty. DO_GUID and DO_FactureFile therefore
 				// have no value after a reset.
 				this.DO_GUID = default(Guid?);
-				this.DO_EStatut = 0;
-				this.DO_DemandeRegul = 0;
-				this.ET_No = 0;
-				this.DO_Valide = 0;
-				this.DO_Coffre = 0;
+				this.DO_EStatut = (short?)0;
+				this.DO_DemandeRegul = (short?)0;
+				this.ET_No = (int?)0;
+				this.DO_Valide = (short?)0;
+				this.DO_Coffre = (short?)0;
 				this.DO_CodeTaxe1 = null;
 				this.DO_CodeTaxe2 = null;
 				this.DO_CodeTaxe3 = null;
 				this.DO_TotalHT = decimal.Zero;
-				this.DO_StatutBAP = 0;
+				this.DO_StatutBAP = (short?)0;
 				this.cbCreateur = null;
 				// cbModification starts at SqlSmallDateTime.MinValue, not SqlDateTime.MinValue
 				// like the other dates. The two floors are separate values, so a check for "unset"
 				// must compare against the floor of its own field.
 				this.cbModification = SqlSmallDateTime.MinValue;
-				this.DO_Escompte = 0;
+				this.DO_Escompte = (short?)0;
 				// cbHash starts as null, not as an empty array. Code reading it after a reset must
 				// handle null.
 				this.cbHash = null;
-				this.DO_DocType = 0;
-				this.DO_TypeCalcul = 0;
+				this.DO_DocType = (short?)0;
+				this.DO_TypeCalcul = (short?)0;
 				// Last step of the reset; fields are not reset anywhere else in this class.
 				this.DO_FactureFile = default(Guid?);
 				}

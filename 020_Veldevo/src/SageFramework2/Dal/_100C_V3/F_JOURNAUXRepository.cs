@@ -88,67 +88,67 @@ namespace SageFramework2.Dal._100C_V3
                     // ADO.NET sends SQL NULL only for DBNull.Value, so a C# null is translated
                     // here. The (object) cast gives both branches of the conditional a common
                     // type.
-                    result.Value = item.JO_Intitule == null ? DBNull.Value : item.JO_Intitule;
+                    result.Value = item.JO_Intitule == null ? DBNull.Value : (object)item.JO_Intitule;
                     break;
                 case "CG_Num":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = item.CG_Num == null ? DBNull.Value : item.CG_Num;
+                    result.Value = item.CG_Num == null ? DBNull.Value : (object)item.CG_Num;
                     break;
                 case "JO_Type":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.JO_Type == null ? DBNull.Value : item.JO_Type;
+                    result.Value = item.JO_Type == null ? DBNull.Value : (object)item.JO_Type;
                     break;
                 case "JO_NumPiece":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.JO_NumPiece == null ? DBNull.Value : item.JO_NumPiece;
+                    result.Value = item.JO_NumPiece == null ? DBNull.Value : (object)item.JO_NumPiece;
                     break;
                 case "JO_Contrepartie":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.JO_Contrepartie == null ? DBNull.Value : item.JO_Contrepartie;
+                    result.Value = item.JO_Contrepartie == null ? DBNull.Value : (object)item.JO_Contrepartie;
                     break;
                 case "JO_SaisAnal":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.JO_SaisAnal == null ? DBNull.Value : item.JO_SaisAnal;
+                    result.Value = item.JO_SaisAnal == null ? DBNull.Value : (object)item.JO_SaisAnal;
                     break;
                 case "JO_NotCalcTot":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.JO_NotCalcTot == null ? DBNull.Value : item.JO_NotCalcTot;
+                    result.Value = item.JO_NotCalcTot == null ? DBNull.Value : (object)item.JO_NotCalcTot;
                     break;
                 case "JO_Rappro":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.JO_Rappro == null ? DBNull.Value : item.JO_Rappro;
+                    result.Value = item.JO_Rappro == null ? DBNull.Value : (object)item.JO_Rappro;
                     break;
                 case "JO_Sommeil":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.JO_Sommeil == null ? DBNull.Value : item.JO_Sommeil;
+                    result.Value = item.JO_Sommeil == null ? DBNull.Value : (object)item.JO_Sommeil;
                     break;
                 case "JO_IFRS":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.JO_IFRS == null ? DBNull.Value : item.JO_IFRS;
+                    result.Value = item.JO_IFRS == null ? DBNull.Value : (object)item.JO_IFRS;
                     break;
                 case "JO_Reglement":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.JO_Reglement == null ? DBNull.Value : item.JO_Reglement;
+                    result.Value = item.JO_Reglement == null ? DBNull.Value : (object)item.JO_Reglement;
                     break;
                 case "JO_SuiviTreso":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.JO_SuiviTreso == null ? DBNull.Value : item.JO_SuiviTreso;
+                    result.Value = item.JO_SuiviTreso == null ? DBNull.Value : (object)item.JO_SuiviTreso;
                     break;
                 case "cbCreateur":
                     // Char is fixed-length, unlike the VarChar columns, so the server pads shorter
                     // values.
                     result.SqlDbType = SqlDbType.Char;
-                    result.Value = item.cbCreateur == null ? DBNull.Value : item.cbCreateur;
+                    result.Value = item.cbCreateur == null ? DBNull.Value : (object)item.cbCreateur;
                     break;
                 case "cbModification":
                     // SmallDateTime has a narrower range and minute precision compared with
                     // DateTime. Values outside that range fail when the command runs.
                     result.SqlDbType = SqlDbType.SmallDateTime;
-                    result.Value = item.cbModification == null ? DBNull.Value : item.cbModification;
+                    result.Value = item.cbModification == null ? DBNull.Value : (object)item.cbModification;
                     break;
                 case "JO_LettrageSaisie":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.JO_LettrageSaisie == null ? DBNull.Value : item.JO_LettrageSaisie;
+                    result.Value = item.JO_LettrageSaisie == null ? DBNull.Value : (object)item.JO_LettrageSaisie;
                     break;
                 default:
                     // Unknown field names yield null instead of an exception. Callers must skip or

@@ -73,45 +73,45 @@ namespace SageFramework2.Dal._100C_V3
                     result.SqlDbType = SqlDbType.VarChar;
                     // A null string becomes DBNull.Value, since a parameter whose Value is C# null
                     // is not sent as SQL NULL.
-                    result.Value = item.E_Intitule == null ? DBNull.Value : item.E_Intitule;
+                    result.Value = item.E_Intitule == null ? DBNull.Value : (object)item.E_Intitule;
                     break;
                 case "E_Mode":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = item.E_Mode == null ? DBNull.Value : item.E_Mode;
+                    result.Value = item.E_Mode == null ? DBNull.Value : (object)item.E_Mode;
                     break;
                 case "AR_Ref":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = item.AR_Ref == null ? DBNull.Value : item.AR_Ref;
+                    result.Value = item.AR_Ref == null ? DBNull.Value : (object)item.AR_Ref;
                     break;
                 case "E_TypeFrais":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.E_TypeFrais == null ? DBNull.Value : item.E_TypeFrais;
+                    result.Value = item.E_TypeFrais == null ? DBNull.Value : (object)item.E_TypeFrais;
                     break;
                 case "E_ValFrais":
                     // No Precision or Scale is set, so only the SqlDbType is fixed here and the
                     // value's own digits are sent.
                     result.SqlDbType = SqlDbType.Decimal;
-                    result.Value = item.E_ValFrais == null ? DBNull.Value : item.E_ValFrais;
+                    result.Value = item.E_ValFrais == null ? DBNull.Value : (object)item.E_ValFrais;
                     break;
                 case "E_TypeLigneFrais":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.E_TypeLigneFrais == null ? DBNull.Value : item.E_TypeLigneFrais;
+                    result.Value = item.E_TypeLigneFrais == null ? DBNull.Value : (object)item.E_TypeLigneFrais;
                     break;
                 case "E_TypeFranco":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.E_TypeFranco == null ? DBNull.Value : item.E_TypeFranco;
+                    result.Value = item.E_TypeFranco == null ? DBNull.Value : (object)item.E_TypeFranco;
                     break;
                 case "E_ValFranco":
                     result.SqlDbType = SqlDbType.Decimal;
-                    result.Value = item.E_ValFranco == null ? DBNull.Value : item.E_ValFranco;
+                    result.Value = item.E_ValFranco == null ? DBNull.Value : (object)item.E_ValFranco;
                     break;
                 case "E_TypeLigneFranco":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.E_TypeLigneFranco == null ? DBNull.Value : item.E_TypeLigneFranco;
+                    result.Value = item.E_TypeLigneFranco == null ? DBNull.Value : (object)item.E_TypeLigneFranco;
                     break;
                 case "cbIndice":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = item.cbIndice == null ? DBNull.Value : item.cbIndice;
+                    result.Value = item.cbIndice == null ? DBNull.Value : (object)item.cbIndice;
                     break;
                 default:
                     // Returning null instead of throwing lets callers ignore fields with no

@@ -118,7 +118,7 @@ namespace SageFramework2.Dal._100C_V5
 			set {
 				// Both sides are lifted to int? before comparing; two nulls compare equal, and
 				// null against 0 does not.
-				if (this.ae_sommeil != value || this.IsInitializing)
+				if ((int?)this.ae_sommeil != (int?)value || this.IsInitializing)
 				{
 					this.ae_sommeil = value;
 					this.OnPropertyChanged("AE_Sommeil");

@@ -41,138 +41,138 @@ namespace SageFramework2.Dal._100C_V5 {
             // CAL_No unboxes as Int32. If the column type changes, the cast type must change with
             // it, because unboxing never widens or narrows.
             item.CAL_No = (dataRow["CAL_No"] == DBNull.Value)
-                        ? null
+                        ? ((Nullable<int>)(null))
                         : ((Nullable<int>)(dataRow["CAL_No"] ?? null));
             // Unboxing to Nullable<short> only works when the DataRow holds a boxed Int16, so the
             // column must come back as smallint. A boxed int or byte in the same column would
             // throw InvalidCastException, not convert. The same holds for every CAL_Ouvre column
             // below.
             item.CAL_FirstWeekDay = (dataRow["CAL_FirstWeekDay"] == DBNull.Value)
-                        ? null
+                        ? ((Nullable<short>)(null))
                         : ((Nullable<short>)(dataRow["CAL_FirstWeekDay"] ?? null));
             item.CAL_FirstWeek = (dataRow["CAL_FirstWeek"] == DBNull.Value)
-                        ? null
+                        ? ((Nullable<short>)(null))
                         : ((Nullable<short>)(dataRow["CAL_FirstWeek"] ?? null));
             item.CAL_Ouvre01 = (dataRow["CAL_Ouvre01"] == DBNull.Value)
-                        ? null
+                        ? ((Nullable<short>)(null))
                         : ((Nullable<short>)(dataRow["CAL_Ouvre01"] ?? null));
             item.CAL_Ouvre02 = (dataRow["CAL_Ouvre02"] == DBNull.Value)
-                        ? null
+                        ? ((Nullable<short>)(null))
                         : ((Nullable<short>)(dataRow["CAL_Ouvre02"] ?? null));
             item.CAL_Ouvre03 = (dataRow["CAL_Ouvre03"] == DBNull.Value)
-                        ? null
+                        ? ((Nullable<short>)(null))
                         : ((Nullable<short>)(dataRow["CAL_Ouvre03"] ?? null));
             item.CAL_Ouvre04 = (dataRow["CAL_Ouvre04"] == DBNull.Value)
-                        ? null
+                        ? ((Nullable<short>)(null))
                         : ((Nullable<short>)(dataRow["CAL_Ouvre04"] ?? null));
             item.CAL_Ouvre05 = (dataRow["CAL_Ouvre05"] == DBNull.Value)
-                        ? null
+                        ? ((Nullable<short>)(null))
                         : ((Nullable<short>)(dataRow["CAL_Ouvre05"] ?? null));
             item.CAL_Ouvre06 = (dataRow["CAL_Ouvre06"] == DBNull.Value)
-                        ? null
+                        ? ((Nullable<short>)(null))
                         : ((Nullable<short>)(dataRow["CAL_Ouvre06"] ?? null));
             item.CAL_Ouvre07 = (dataRow["CAL_Ouvre07"] == DBNull.Value)
-                        ? null
+                        ? ((Nullable<short>)(null))
                         : ((Nullable<short>)(dataRow["CAL_Ouvre07"] ?? null));
             // Time ranges are read as strings, not as time values, so any format checking has to
             // happen outside this repository.
             item.CAL_Horaire0101CAL_PlageDebut = (dataRow["CAL_Horaire0101CAL_PlageDebut"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0101CAL_PlageDebut"] ?? null));
             item.CAL_Horaire0101CAL_PlageFin = (dataRow["CAL_Horaire0101CAL_PlageFin"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0101CAL_PlageFin"] ?? null));
             item.CAL_Horaire0102CAL_PlageDebut = (dataRow["CAL_Horaire0102CAL_PlageDebut"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0102CAL_PlageDebut"] ?? null));
             item.CAL_Horaire0102CAL_PlageFin = (dataRow["CAL_Horaire0102CAL_PlageFin"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0102CAL_PlageFin"] ?? null));
             item.CAL_Horaire0201CAL_PlageDebut = (dataRow["CAL_Horaire0201CAL_PlageDebut"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0201CAL_PlageDebut"] ?? null));
             item.CAL_Horaire0201CAL_PlageFin = (dataRow["CAL_Horaire0201CAL_PlageFin"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0201CAL_PlageFin"] ?? null));
             item.CAL_Horaire0202CAL_PlageDebut = (dataRow["CAL_Horaire0202CAL_PlageDebut"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0202CAL_PlageDebut"] ?? null));
             item.CAL_Horaire0202CAL_PlageFin = (dataRow["CAL_Horaire0202CAL_PlageFin"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0202CAL_PlageFin"] ?? null));
             item.CAL_Horaire0301CAL_PlageDebut = (dataRow["CAL_Horaire0301CAL_PlageDebut"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0301CAL_PlageDebut"] ?? null));
             item.CAL_Horaire0301CAL_PlageFin = (dataRow["CAL_Horaire0301CAL_PlageFin"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0301CAL_PlageFin"] ?? null));
             item.CAL_Horaire0302CAL_PlageDebut = (dataRow["CAL_Horaire0302CAL_PlageDebut"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0302CAL_PlageDebut"] ?? null));
             item.CAL_Horaire0302CAL_PlageFin = (dataRow["CAL_Horaire0302CAL_PlageFin"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0302CAL_PlageFin"] ?? null));
             item.CAL_Horaire0401CAL_PlageDebut = (dataRow["CAL_Horaire0401CAL_PlageDebut"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0401CAL_PlageDebut"] ?? null));
             item.CAL_Horaire0401CAL_PlageFin = (dataRow["CAL_Horaire0401CAL_PlageFin"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0401CAL_PlageFin"] ?? null));
             item.CAL_Horaire0402CAL_PlageDebut = (dataRow["CAL_Horaire0402CAL_PlageDebut"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0402CAL_PlageDebut"] ?? null));
             item.CAL_Horaire0402CAL_PlageFin = (dataRow["CAL_Horaire0402CAL_PlageFin"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0402CAL_PlageFin"] ?? null));
             item.CAL_Horaire0501CAL_PlageDebut = (dataRow["CAL_Horaire0501CAL_PlageDebut"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0501CAL_PlageDebut"] ?? null));
             item.CAL_Horaire0501CAL_PlageFin = (dataRow["CAL_Horaire0501CAL_PlageFin"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0501CAL_PlageFin"] ?? null));
             item.CAL_Horaire0502CAL_PlageDebut = (dataRow["CAL_Horaire0502CAL_PlageDebut"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0502CAL_PlageDebut"] ?? null));
             item.CAL_Horaire0502CAL_PlageFin = (dataRow["CAL_Horaire0502CAL_PlageFin"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0502CAL_PlageFin"] ?? null));
             item.CAL_Horaire0601CAL_PlageDebut = (dataRow["CAL_Horaire0601CAL_PlageDebut"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0601CAL_PlageDebut"] ?? null));
             item.CAL_Horaire0601CAL_PlageFin = (dataRow["CAL_Horaire0601CAL_PlageFin"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0601CAL_PlageFin"] ?? null));
             item.CAL_Horaire0602CAL_PlageDebut = (dataRow["CAL_Horaire0602CAL_PlageDebut"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0602CAL_PlageDebut"] ?? null));
             item.CAL_Horaire0602CAL_PlageFin = (dataRow["CAL_Horaire0602CAL_PlageFin"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0602CAL_PlageFin"] ?? null));
             item.CAL_Horaire0701CAL_PlageDebut = (dataRow["CAL_Horaire0701CAL_PlageDebut"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0701CAL_PlageDebut"] ?? null));
             item.CAL_Horaire0701CAL_PlageFin = (dataRow["CAL_Horaire0701CAL_PlageFin"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0701CAL_PlageFin"] ?? null));
             item.CAL_Horaire0702CAL_PlageDebut = (dataRow["CAL_Horaire0702CAL_PlageDebut"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0702CAL_PlageDebut"] ?? null));
             item.CAL_Horaire0702CAL_PlageFin = (dataRow["CAL_Horaire0702CAL_PlageFin"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["CAL_Horaire0702CAL_PlageFin"] ?? null));
             item.cbCreateur = (dataRow["cbCreateur"] == DBNull.Value)
-                        ? null
+                        ? ((string)(null))
                         : ((string)(dataRow["cbCreateur"] ?? null));
             // The audit dates unbox as DateTime, and cbCreationUser below unboxes as Guid. The
             // columns must return exactly those CLR types for the casts to succeed.
             item.cbModification = (dataRow["cbModification"] == DBNull.Value)
-                        ? null
+                        ? ((Nullable<DateTime>)(null))
                         : ((Nullable<DateTime>)(dataRow["cbModification"] ?? null));
             item.cbCreation = (dataRow["cbCreation"] == DBNull.Value)
-                        ? null
+                        ? ((Nullable<DateTime>)(null))
                         : ((Nullable<DateTime>)(dataRow["cbCreation"] ?? null));
             item.cbCreationUser = (dataRow["cbCreationUser"] == DBNull.Value)
-                        ? null
+                        ? ((Nullable<Guid>)(null))
                         : ((Nullable<Guid>)(dataRow["cbCreationUser"] ?? null));
             item.IsInitializing = false;
             return item;
@@ -204,61 +204,61 @@ namespace SageFramework2.Dal._100C_V5 {
                     // Otherwise the boxed int is sent. The cast to object gives both branches of
                     // the conditional a common type.
                     sqlParameter.Value = ((item.CAL_No == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_No);
                     break;
                 case "CAL_FirstWeekDay":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.SmallInt;
                     sqlParameter.Value = ((item.CAL_FirstWeekDay == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_FirstWeekDay);
                     break;
                 case "CAL_FirstWeek":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.SmallInt;
                     sqlParameter.Value = ((item.CAL_FirstWeek == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_FirstWeek);
                     break;
                 case "CAL_Ouvre01":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.SmallInt;
                     sqlParameter.Value = ((item.CAL_Ouvre01 == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Ouvre01);
                     break;
                 case "CAL_Ouvre02":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.SmallInt;
                     sqlParameter.Value = ((item.CAL_Ouvre02 == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Ouvre02);
                     break;
                 case "CAL_Ouvre03":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.SmallInt;
                     sqlParameter.Value = ((item.CAL_Ouvre03 == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Ouvre03);
                     break;
                 case "CAL_Ouvre04":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.SmallInt;
                     sqlParameter.Value = ((item.CAL_Ouvre04 == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Ouvre04);
                     break;
                 case "CAL_Ouvre05":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.SmallInt;
                     sqlParameter.Value = ((item.CAL_Ouvre05 == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Ouvre05);
                     break;
                 case "CAL_Ouvre06":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.SmallInt;
                     sqlParameter.Value = ((item.CAL_Ouvre06 == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Ouvre06);
                     break;
                 case "CAL_Ouvre07":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.SmallInt;
                     sqlParameter.Value = ((item.CAL_Ouvre07 == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Ouvre07);
                     break;
                 // The time-range fields are sent as fixed-length Char with no Size set, so the
@@ -268,169 +268,169 @@ namespace SageFramework2.Dal._100C_V5 {
                 case "CAL_Horaire0101CAL_PlageDebut":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0101CAL_PlageDebut == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0101CAL_PlageDebut);
                     break;
                 case "CAL_Horaire0101CAL_PlageFin":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0101CAL_PlageFin == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0101CAL_PlageFin);
                     break;
                 case "CAL_Horaire0102CAL_PlageDebut":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0102CAL_PlageDebut == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0102CAL_PlageDebut);
                     break;
                 case "CAL_Horaire0102CAL_PlageFin":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0102CAL_PlageFin == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0102CAL_PlageFin);
                     break;
                 case "CAL_Horaire0201CAL_PlageDebut":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0201CAL_PlageDebut == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0201CAL_PlageDebut);
                     break;
                 case "CAL_Horaire0201CAL_PlageFin":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0201CAL_PlageFin == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0201CAL_PlageFin);
                     break;
                 case "CAL_Horaire0202CAL_PlageDebut":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0202CAL_PlageDebut == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0202CAL_PlageDebut);
                     break;
                 case "CAL_Horaire0202CAL_PlageFin":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0202CAL_PlageFin == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0202CAL_PlageFin);
                     break;
                 case "CAL_Horaire0301CAL_PlageDebut":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0301CAL_PlageDebut == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0301CAL_PlageDebut);
                     break;
                 case "CAL_Horaire0301CAL_PlageFin":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0301CAL_PlageFin == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0301CAL_PlageFin);
                     break;
                 case "CAL_Horaire0302CAL_PlageDebut":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0302CAL_PlageDebut == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0302CAL_PlageDebut);
                     break;
                 case "CAL_Horaire0302CAL_PlageFin":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0302CAL_PlageFin == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0302CAL_PlageFin);
                     break;
                 case "CAL_Horaire0401CAL_PlageDebut":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0401CAL_PlageDebut == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0401CAL_PlageDebut);
                     break;
                 case "CAL_Horaire0401CAL_PlageFin":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0401CAL_PlageFin == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0401CAL_PlageFin);
                     break;
                 case "CAL_Horaire0402CAL_PlageDebut":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0402CAL_PlageDebut == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0402CAL_PlageDebut);
                     break;
                 case "CAL_Horaire0402CAL_PlageFin":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0402CAL_PlageFin == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0402CAL_PlageFin);
                     break;
                 case "CAL_Horaire0501CAL_PlageDebut":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0501CAL_PlageDebut == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0501CAL_PlageDebut);
                     break;
                 case "CAL_Horaire0501CAL_PlageFin":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0501CAL_PlageFin == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0501CAL_PlageFin);
                     break;
                 case "CAL_Horaire0502CAL_PlageDebut":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0502CAL_PlageDebut == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0502CAL_PlageDebut);
                     break;
                 case "CAL_Horaire0502CAL_PlageFin":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0502CAL_PlageFin == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0502CAL_PlageFin);
                     break;
                 case "CAL_Horaire0601CAL_PlageDebut":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0601CAL_PlageDebut == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0601CAL_PlageDebut);
                     break;
                 case "CAL_Horaire0601CAL_PlageFin":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0601CAL_PlageFin == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0601CAL_PlageFin);
                     break;
                 case "CAL_Horaire0602CAL_PlageDebut":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0602CAL_PlageDebut == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0602CAL_PlageDebut);
                     break;
                 case "CAL_Horaire0602CAL_PlageFin":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0602CAL_PlageFin == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0602CAL_PlageFin);
                     break;
                 case "CAL_Horaire0701CAL_PlageDebut":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0701CAL_PlageDebut == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0701CAL_PlageDebut);
                     break;
                 case "CAL_Horaire0701CAL_PlageFin":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0701CAL_PlageFin == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0701CAL_PlageFin);
                     break;
                 case "CAL_Horaire0702CAL_PlageDebut":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0702CAL_PlageDebut == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0702CAL_PlageDebut);
                     break;
                 case "CAL_Horaire0702CAL_PlageFin":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.CAL_Horaire0702CAL_PlageFin == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.CAL_Horaire0702CAL_PlageFin);
                     break;
                 // cbCreateur is sent as Char like the time ranges. As with those, a null becomes
@@ -438,7 +438,7 @@ namespace SageFramework2.Dal._100C_V5 {
                 case "cbCreateur":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.Char;
                     sqlParameter.Value = ((item.cbCreateur == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.cbCreateur);
                     break;
                 case "cbModification":
@@ -447,13 +447,13 @@ namespace SageFramework2.Dal._100C_V5 {
                     // rejected by the server rather than stored.
                     sqlParameter.SqlDbType = System.Data.SqlDbType.DateTime;
                     sqlParameter.Value = ((item.cbModification == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.cbModification);
                     break;
                 case "cbCreation":
                     sqlParameter.SqlDbType = System.Data.SqlDbType.DateTime;
                     sqlParameter.Value = ((item.cbCreation == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.cbCreation);
                     break;
                 case "cbCreationUser":
@@ -461,7 +461,7 @@ namespace SageFramework2.Dal._100C_V5 {
                     // NULL; Guid.Empty is sent as an ordinary value.
                     sqlParameter.SqlDbType = System.Data.SqlDbType.UniqueIdentifier;
                     sqlParameter.Value = ((item.cbCreationUser == null)
-                                ? DBNull.Value
+                                ? ((object)(DBNull.Value))
                                 : item.cbCreationUser);
                     break;
                 // Any field name not listed yields null rather than a parameter, so callers must

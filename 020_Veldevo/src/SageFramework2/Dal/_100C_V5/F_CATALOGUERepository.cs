@@ -38,16 +38,16 @@ namespace SageFramework2.Dal._100C_V5
             var item = new F_CATALOGUE
             {
                 IsInitializing = true,
-                CL_No = dataRow["CL_No"] == DBNull.Value ? null : (int?)dataRow["CL_No"], // INT
+                CL_No = dataRow["CL_No"] == DBNull.Value ? (int?)null : (int?)dataRow["CL_No"], // INT
                 CL_Intitule = (string)dataRow["CL_Intitule"], // VARCHAR (69)
                 CL_Code = dataRow["CL_Code"] == DBNull.Value ? null : (string)dataRow["CL_Code"], // VARCHAR (17)
-                CL_Stock = dataRow["CL_Stock"] == DBNull.Value ? null : (short?)dataRow["CL_Stock"], // SMALLINT
-                CL_NoParent = dataRow["CL_NoParent"] == DBNull.Value ? null : (int?)dataRow["CL_NoParent"], // INT
-                CL_Niveau = dataRow["CL_Niveau"] == DBNull.Value ? null : (short?)dataRow["CL_Niveau"], // SMALLINT
+                CL_Stock = dataRow["CL_Stock"] == DBNull.Value ? (short?)null : (short?)dataRow["CL_Stock"], // SMALLINT
+                CL_NoParent = dataRow["CL_NoParent"] == DBNull.Value ? (int?)null : (int?)dataRow["CL_NoParent"], // INT
+                CL_Niveau = dataRow["CL_Niveau"] == DBNull.Value ? (short?)null : (short?)dataRow["CL_Niveau"], // SMALLINT
                 cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"], // CHAR (16)
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"], // DATETIME
-                cbCreation = dataRow["cbCreation"] == DBNull.Value ? null : (DateTime?)dataRow["cbCreation"], // DATETIME
-                cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? null : (Guid?)dataRow["cbCreationUser"]
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"], // DATETIME
+                cbCreation = dataRow["cbCreation"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbCreation"], // DATETIME
+                cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid?)null : (Guid?)dataRow["cbCreationUser"]
             };
             item.IsInitializing = false;
             return item;
@@ -103,7 +103,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CL_Code;
+                            sqlParam.Value = (string)item.CL_Code;
                         }
                         break;
                 
@@ -153,7 +153,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.cbCreateur;
+                            sqlParam.Value = (string)item.cbCreateur;
                         }
                         break;
                 

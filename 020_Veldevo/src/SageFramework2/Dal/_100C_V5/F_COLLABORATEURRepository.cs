@@ -38,7 +38,7 @@ namespace SageFramework2.Dal._100C_V5
             var item = new F_COLLABORATEUR
             {
                 IsInitializing = true,
-                CO_No = dataRow["CO_No"] == DBNull.Value ? null : (int?)dataRow["CO_No"], // INT
+                CO_No = dataRow["CO_No"] == DBNull.Value ? (int?)null : (int?)dataRow["CO_No"], // INT
                 CO_Nom = dataRow["CO_Nom"] == DBNull.Value ? null : (string)dataRow["CO_Nom"], // VARCHAR (35)
                 CO_Prenom = dataRow["CO_Prenom"] == DBNull.Value ? null : (string)dataRow["CO_Prenom"], // VARCHAR (35)
                 CO_Fonction = dataRow["CO_Fonction"] == DBNull.Value ? null : (string)dataRow["CO_Fonction"], // VARCHAR (35)
@@ -49,26 +49,26 @@ namespace SageFramework2.Dal._100C_V5
                 CO_CodeRegion = dataRow["CO_CodeRegion"] == DBNull.Value ? null : (string)dataRow["CO_CodeRegion"], // VARCHAR (25)
                 CO_Pays = dataRow["CO_Pays"] == DBNull.Value ? null : (string)dataRow["CO_Pays"], // VARCHAR (35)
                 CO_Service = dataRow["CO_Service"] == DBNull.Value ? null : (string)dataRow["CO_Service"], // VARCHAR (35)
-                CO_Vendeur = dataRow["CO_Vendeur"] == DBNull.Value ? null : (short?)dataRow["CO_Vendeur"], // SMALLINT
-                CO_Caissier = dataRow["CO_Caissier"] == DBNull.Value ? null : (short?)dataRow["CO_Caissier"], // SMALLINT
-                CO_Acheteur = dataRow["CO_Acheteur"] == DBNull.Value ? null : (short?)dataRow["CO_Acheteur"], // SMALLINT
+                CO_Vendeur = dataRow["CO_Vendeur"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Vendeur"], // SMALLINT
+                CO_Caissier = dataRow["CO_Caissier"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Caissier"], // SMALLINT
+                CO_Acheteur = dataRow["CO_Acheteur"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Acheteur"], // SMALLINT
                 CO_Telephone = dataRow["CO_Telephone"] == DBNull.Value ? null : (string)dataRow["CO_Telephone"], // VARCHAR (21)
                 CO_Telecopie = dataRow["CO_Telecopie"] == DBNull.Value ? null : (string)dataRow["CO_Telecopie"], // VARCHAR (21)
                 CO_EMail = dataRow["CO_EMail"] == DBNull.Value ? null : (string)dataRow["CO_EMail"], // VARCHAR (69)
-                CO_Receptionnaire = dataRow["CO_Receptionnaire"] == DBNull.Value ? null : (short?)dataRow["CO_Receptionnaire"], // SMALLINT
-                PROT_No = dataRow["PROT_No"] == DBNull.Value ? null : (int?)dataRow["PROT_No"], // INT
+                CO_Receptionnaire = dataRow["CO_Receptionnaire"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Receptionnaire"], // SMALLINT
+                PROT_No = dataRow["PROT_No"] == DBNull.Value ? (int?)null : (int?)dataRow["PROT_No"], // INT
                 CO_TelPortable = dataRow["CO_TelPortable"] == DBNull.Value ? null : (string)dataRow["CO_TelPortable"], // VARCHAR (21)
-                CO_ChargeRecouvr = dataRow["CO_ChargeRecouvr"] == DBNull.Value ? null : (short?)dataRow["CO_ChargeRecouvr"], // SMALLINT
+                CO_ChargeRecouvr = dataRow["CO_ChargeRecouvr"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_ChargeRecouvr"], // SMALLINT
                 CO_Matricule = dataRow["CO_Matricule"] == DBNull.Value ? null : (string)dataRow["CO_Matricule"], // VARCHAR (36)
-                CO_Financier = dataRow["CO_Financier"] == DBNull.Value ? null : (short?)dataRow["CO_Financier"], // SMALLINT
-                CO_Transmission = dataRow["CO_Transmission"] == DBNull.Value ? null : (short?)dataRow["CO_Transmission"], // SMALLINT
+                CO_Financier = dataRow["CO_Financier"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Financier"], // SMALLINT
+                CO_Transmission = dataRow["CO_Transmission"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Transmission"], // SMALLINT
                 cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"], // CHAR (16)
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"], // DATETIME
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"], // DATETIME
                 CO_Facebook = dataRow["CO_Facebook"] == DBNull.Value ? null : (string)dataRow["CO_Facebook"], // VARCHAR (69)
                 CO_LinkedIn = dataRow["CO_LinkedIn"] == DBNull.Value ? null : (string)dataRow["CO_LinkedIn"], // VARCHAR (69)
                 CO_Skype = dataRow["CO_Skype"] == DBNull.Value ? null : (string)dataRow["CO_Skype"], // VARCHAR (69)
-                cbCreation = dataRow["cbCreation"] == DBNull.Value ? null : (DateTime?)dataRow["cbCreation"], // DATETIME
-                cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? null : (Guid?)dataRow["cbCreationUser"]
+                cbCreation = dataRow["cbCreation"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbCreation"], // DATETIME
+                cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid?)null : (Guid?)dataRow["cbCreationUser"]
             };
             item.IsInitializing = false;
             return item;
@@ -120,7 +120,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_Nom;
+                            sqlParam.Value = (string)item.CO_Nom;
                         }
                         break;
                 
@@ -132,7 +132,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_Prenom;
+                            sqlParam.Value = (string)item.CO_Prenom;
                         }
                         break;
                 
@@ -144,7 +144,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_Fonction;
+                            sqlParam.Value = (string)item.CO_Fonction;
                         }
                         break;
                 
@@ -156,7 +156,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_Adresse;
+                            sqlParam.Value = (string)item.CO_Adresse;
                         }
                         break;
                 
@@ -168,7 +168,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_Complement;
+                            sqlParam.Value = (string)item.CO_Complement;
                         }
                         break;
                 
@@ -180,7 +180,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_CodePostal;
+                            sqlParam.Value = (string)item.CO_CodePostal;
                         }
                         break;
                 
@@ -192,7 +192,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_Ville;
+                            sqlParam.Value = (string)item.CO_Ville;
                         }
                         break;
                 
@@ -204,7 +204,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_CodeRegion;
+                            sqlParam.Value = (string)item.CO_CodeRegion;
                         }
                         break;
                 
@@ -216,7 +216,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_Pays;
+                            sqlParam.Value = (string)item.CO_Pays;
                         }
                         break;
                 
@@ -228,7 +228,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_Service;
+                            sqlParam.Value = (string)item.CO_Service;
                         }
                         break;
                 
@@ -278,7 +278,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_Telephone;
+                            sqlParam.Value = (string)item.CO_Telephone;
                         }
                         break;
                 
@@ -290,7 +290,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_Telecopie;
+                            sqlParam.Value = (string)item.CO_Telecopie;
                         }
                         break;
                 
@@ -302,7 +302,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_EMail;
+                            sqlParam.Value = (string)item.CO_EMail;
                         }
                         break;
                 
@@ -340,7 +340,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_TelPortable;
+                            sqlParam.Value = (string)item.CO_TelPortable;
                         }
                         break;
                 
@@ -364,7 +364,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_Matricule;
+                            sqlParam.Value = (string)item.CO_Matricule;
                         }
                         break;
                 
@@ -402,7 +402,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.cbCreateur;
+                            sqlParam.Value = (string)item.cbCreateur;
                         }
                         break;
                 
@@ -428,7 +428,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_Facebook;
+                            sqlParam.Value = (string)item.CO_Facebook;
                         }
                         break;
                 
@@ -440,7 +440,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_LinkedIn;
+                            sqlParam.Value = (string)item.CO_LinkedIn;
                         }
                         break;
                 
@@ -452,7 +452,7 @@ namespace SageFramework2.Dal._100C_V5
                         }
                         else
                         {
-                            sqlParam.Value = item.CO_Skype;
+                            sqlParam.Value = (string)item.CO_Skype;
                         }
                         break;
                 

@@ -43,31 +43,31 @@ namespace SageFramework2.Dal._100C_V5
 			f_COMPTEA.N_Analytique = (Int16)dataRow["N_Analytique"];
 			f_COMPTEA.CA_Num = (String)dataRow["CA_Num"];
 			f_COMPTEA.CA_Intitule = dataRow["CA_Intitule"] == DBNull.Value ? null : (String)dataRow["CA_Intitule"];
-			f_COMPTEA.CA_Type = dataRow["CA_Type"] == DBNull.Value ? null : (Int16)dataRow["CA_Type"];
+			f_COMPTEA.CA_Type = dataRow["CA_Type"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["CA_Type"];
 			f_COMPTEA.CA_Classement = dataRow["CA_Classement"] == DBNull.Value ? null : (String)dataRow["CA_Classement"];
 			f_COMPTEA.CA_Raccourci = dataRow["CA_Raccourci"] == DBNull.Value ? null : (String)dataRow["CA_Raccourci"];
-			f_COMPTEA.CA_Report = dataRow["CA_Report"] == DBNull.Value ? null : (Int16)dataRow["CA_Report"];
-			f_COMPTEA.N_Analyse = dataRow["N_Analyse"] == DBNull.Value ? null : (Int16)dataRow["N_Analyse"];
-			f_COMPTEA.CA_Saut = dataRow["CA_Saut"] == DBNull.Value ? null : (Int16)dataRow["CA_Saut"];
-			f_COMPTEA.CA_Sommeil = dataRow["CA_Sommeil"] == DBNull.Value ? null : (Int16)dataRow["CA_Sommeil"];
-			f_COMPTEA.CA_Domaine = dataRow["CA_Domaine"] == DBNull.Value ? null : (Int16)dataRow["CA_Domaine"];
+			f_COMPTEA.CA_Report = dataRow["CA_Report"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["CA_Report"];
+			f_COMPTEA.N_Analyse = dataRow["N_Analyse"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["N_Analyse"];
+			f_COMPTEA.CA_Saut = dataRow["CA_Saut"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["CA_Saut"];
+			f_COMPTEA.CA_Sommeil = dataRow["CA_Sommeil"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["CA_Sommeil"];
+			f_COMPTEA.CA_Domaine = dataRow["CA_Domaine"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["CA_Domaine"];
 			// Decimal columns come back as System.Decimal, so the cast stays exact and does not go
 			// through double.
-			f_COMPTEA.CA_Achat = dataRow["CA_Achat"] == DBNull.Value ? null : (Decimal)dataRow["CA_Achat"];
-			f_COMPTEA.CA_Vente = dataRow["CA_Vente"] == DBNull.Value ? null : (Decimal)dataRow["CA_Vente"];
-			f_COMPTEA.CO_No = dataRow["CO_No"] == DBNull.Value ? null : (Int32)dataRow["CO_No"];
-			f_COMPTEA.CA_Statut = dataRow["CA_Statut"] == DBNull.Value ? null : (Int16)dataRow["CA_Statut"];
-			f_COMPTEA.CA_DateCreationAffaire = dataRow["CA_DateCreationAffaire"] == DBNull.Value ? null : (DateTime)dataRow["CA_DateCreationAffaire"];
-			f_COMPTEA.CA_DateAcceptAffaire = dataRow["CA_DateAcceptAffaire"] == DBNull.Value ? null : (DateTime)dataRow["CA_DateAcceptAffaire"];
-			f_COMPTEA.CA_DateDebutAffaire = dataRow["CA_DateDebutAffaire"] == DBNull.Value ? null : (DateTime)dataRow["CA_DateDebutAffaire"];
-			f_COMPTEA.CA_DateFinAffaire = dataRow["CA_DateFinAffaire"] == DBNull.Value ? null : (DateTime)dataRow["CA_DateFinAffaire"];
-			f_COMPTEA.CA_ModeFacturation = dataRow["CA_ModeFacturation"] == DBNull.Value ? null : (Int16)dataRow["CA_ModeFacturation"];
+			f_COMPTEA.CA_Achat = dataRow["CA_Achat"] == DBNull.Value ? (Decimal?)null : (Decimal)dataRow["CA_Achat"];
+			f_COMPTEA.CA_Vente = dataRow["CA_Vente"] == DBNull.Value ? (Decimal?)null : (Decimal)dataRow["CA_Vente"];
+			f_COMPTEA.CO_No = dataRow["CO_No"] == DBNull.Value ? (Int32?)null : (Int32)dataRow["CO_No"];
+			f_COMPTEA.CA_Statut = dataRow["CA_Statut"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["CA_Statut"];
+			f_COMPTEA.CA_DateCreationAffaire = dataRow["CA_DateCreationAffaire"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["CA_DateCreationAffaire"];
+			f_COMPTEA.CA_DateAcceptAffaire = dataRow["CA_DateAcceptAffaire"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["CA_DateAcceptAffaire"];
+			f_COMPTEA.CA_DateDebutAffaire = dataRow["CA_DateDebutAffaire"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["CA_DateDebutAffaire"];
+			f_COMPTEA.CA_DateFinAffaire = dataRow["CA_DateFinAffaire"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["CA_DateFinAffaire"];
+			f_COMPTEA.CA_ModeFacturation = dataRow["CA_ModeFacturation"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["CA_ModeFacturation"];
 			f_COMPTEA.cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (String)dataRow["cbCreateur"];
-			f_COMPTEA.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"];
-			f_COMPTEA.cbCreation = dataRow["cbCreation"] == DBNull.Value ? null : (DateTime)dataRow["cbCreation"];
+			f_COMPTEA.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"];
+			f_COMPTEA.cbCreation = dataRow["cbCreation"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbCreation"];
 			// The column must hold a uniqueidentifier, because the cast to Guid needs a boxed Guid
 			// and does not parse text.
-			f_COMPTEA.cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? null : (Guid)dataRow["cbCreationUser"];
+			f_COMPTEA.cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid?)null : (Guid)dataRow["cbCreationUser"];
 
 			f_COMPTEA.IsInitializing = false;
 
@@ -102,96 +102,96 @@ namespace SageFramework2.Dal._100C_V5
 					// A null value is sent as DBNull.Value so the column is written as SQL NULL.
 					// The cast to object is needed so both branches of the conditional have the
 					// same type.
-					parameter.Value = item.CA_Intitule == null ? DBNull.Value : item.CA_Intitule;
+					parameter.Value = item.CA_Intitule == null ? DBNull.Value : (object)item.CA_Intitule;
 					break;
 				case "CA_Type":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = item.CA_Type == null ? DBNull.Value : item.CA_Type;
+					parameter.Value = item.CA_Type == null ? DBNull.Value : (object)item.CA_Type;
 					break;
 				case "CA_Classement":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = item.CA_Classement == null ? DBNull.Value : item.CA_Classement;
+					parameter.Value = item.CA_Classement == null ? DBNull.Value : (object)item.CA_Classement;
 					break;
 				case "CA_Raccourci":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = item.CA_Raccourci == null ? DBNull.Value : item.CA_Raccourci;
+					parameter.Value = item.CA_Raccourci == null ? DBNull.Value : (object)item.CA_Raccourci;
 					break;
 				case "CA_Report":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = item.CA_Report == null ? DBNull.Value : item.CA_Report;
+					parameter.Value = item.CA_Report == null ? DBNull.Value : (object)item.CA_Report;
 					break;
 				case "N_Analyse":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = item.N_Analyse == null ? DBNull.Value : item.N_Analyse;
+					parameter.Value = item.N_Analyse == null ? DBNull.Value : (object)item.N_Analyse;
 					break;
 				case "CA_Saut":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = item.CA_Saut == null ? DBNull.Value : item.CA_Saut;
+					parameter.Value = item.CA_Saut == null ? DBNull.Value : (object)item.CA_Saut;
 					break;
 				case "CA_Sommeil":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = item.CA_Sommeil == null ? DBNull.Value : item.CA_Sommeil;
+					parameter.Value = item.CA_Sommeil == null ? DBNull.Value : (object)item.CA_Sommeil;
 					break;
 				case "CA_Domaine":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = item.CA_Domaine == null ? DBNull.Value : item.CA_Domaine;
+					parameter.Value = item.CA_Domaine == null ? DBNull.Value : (object)item.CA_Domaine;
 					break;
 				case "CA_Achat":
 					// The Precision and Scale of the parameter are not set, so the provider takes
 					// them from the value it is given.
 					parameter.SqlDbType = SqlDbType.Decimal;
-					parameter.Value = item.CA_Achat == null ? DBNull.Value : item.CA_Achat;
+					parameter.Value = item.CA_Achat == null ? DBNull.Value : (object)item.CA_Achat;
 					break;
 				case "CA_Vente":
 					parameter.SqlDbType = SqlDbType.Decimal;
-					parameter.Value = item.CA_Vente == null ? DBNull.Value : item.CA_Vente;
+					parameter.Value = item.CA_Vente == null ? DBNull.Value : (object)item.CA_Vente;
 					break;
 				case "CO_No":
 					parameter.SqlDbType = SqlDbType.Int;
-					parameter.Value = item.CO_No == null ? DBNull.Value : item.CO_No;
+					parameter.Value = item.CO_No == null ? DBNull.Value : (object)item.CO_No;
 					break;
 				case "CA_Statut":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = item.CA_Statut == null ? DBNull.Value : item.CA_Statut;
+					parameter.Value = item.CA_Statut == null ? DBNull.Value : (object)item.CA_Statut;
 					break;
 				case "CA_DateCreationAffaire":
 					parameter.SqlDbType = SqlDbType.DateTime;
-					parameter.Value = item.CA_DateCreationAffaire == null ? DBNull.Value : item.CA_DateCreationAffaire;
+					parameter.Value = item.CA_DateCreationAffaire == null ? DBNull.Value : (object)item.CA_DateCreationAffaire;
 					break;
 				case "CA_DateAcceptAffaire":
 					parameter.SqlDbType = SqlDbType.DateTime;
-					parameter.Value = item.CA_DateAcceptAffaire == null ? DBNull.Value : item.CA_DateAcceptAffaire;
+					parameter.Value = item.CA_DateAcceptAffaire == null ? DBNull.Value : (object)item.CA_DateAcceptAffaire;
 					break;
 				case "CA_DateDebutAffaire":
 					parameter.SqlDbType = SqlDbType.DateTime;
-					parameter.Value = item.CA_DateDebutAffaire == null ? DBNull.Value : item.CA_DateDebutAffaire;
+					parameter.Value = item.CA_DateDebutAffaire == null ? DBNull.Value : (object)item.CA_DateDebutAffaire;
 					break;
 				case "CA_DateFinAffaire":
 					parameter.SqlDbType = SqlDbType.DateTime;
-					parameter.Value = item.CA_DateFinAffaire == null ? DBNull.Value : item.CA_DateFinAffaire;
+					parameter.Value = item.CA_DateFinAffaire == null ? DBNull.Value : (object)item.CA_DateFinAffaire;
 					break;
 				case "CA_ModeFacturation":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = item.CA_ModeFacturation == null ? DBNull.Value : item.CA_ModeFacturation;
+					parameter.Value = item.CA_ModeFacturation == null ? DBNull.Value : (object)item.CA_ModeFacturation;
 					break;
 				case "cbCreateur":
 					// This is the only string column sent as Char rather than VarChar. A
 					// fixed-length column pads shorter values with spaces, so reading the value
 					// back may not give the same string.
 					parameter.SqlDbType = SqlDbType.Char;
-					parameter.Value = item.cbCreateur == null ? DBNull.Value : item.cbCreateur;
+					parameter.Value = item.cbCreateur == null ? DBNull.Value : (object)item.cbCreateur;
 					break;
 				case "cbModification":
 					parameter.SqlDbType = SqlDbType.DateTime;
-					parameter.Value = item.cbModification == null ? DBNull.Value : item.cbModification;
+					parameter.Value = item.cbModification == null ? DBNull.Value : (object)item.cbModification;
 					break;
 				case "cbCreation":
 					parameter.SqlDbType = SqlDbType.DateTime;
-					parameter.Value = item.cbCreation == null ? DBNull.Value : item.cbCreation;
+					parameter.Value = item.cbCreation == null ? DBNull.Value : (object)item.cbCreation;
 					break;
 				case "cbCreationUser":
 					parameter.SqlDbType = SqlDbType.UniqueIdentifier;
-					parameter.Value = item.cbCreationUser == null ? DBNull.Value : item.cbCreationUser;
+					parameter.Value = item.cbCreationUser == null ? DBNull.Value : (object)item.cbCreationUser;
 					break;
 				default:
 					parameter = null;

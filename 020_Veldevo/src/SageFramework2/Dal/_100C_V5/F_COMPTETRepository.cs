@@ -202,7 +202,7 @@ namespace SageFramework2.Dal._100C_V5
                     // A null Value on a SqlParameter means "not supplied", not SQL NULL. Every
                     // nullable field is therefore mapped to DBNull.Value explicitly. The (object)
                     // cast lets both branches of the conditional share one type.
-                    result.Value = (item.CT_Intitule == null) ? DBNull.Value : item.CT_Intitule;
+                    result.Value = (item.CT_Intitule == null) ? DBNull.Value : (object)item.CT_Intitule;
                     break;
                 case "CT_Type":
                     // SmallInt matches the Int16? property, so any value the property can hold
@@ -210,464 +210,464 @@ namespace SageFramework2.Dal._100C_V5
                     result.SqlDbType = SqlDbType.SmallInt;
                     // For nullable value types, HasValue decides between DBNull and the boxed
                     // value. Boxing a non-empty Int16? boxes the underlying short.
-                    result.Value = (!item.CT_Type.HasValue) ? DBNull.Value : item.CT_Type;
+                    result.Value = (!item.CT_Type.HasValue) ? DBNull.Value : (object)item.CT_Type;
                     break;
                 case "CG_NumPrinc":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CG_NumPrinc == null) ? DBNull.Value : item.CG_NumPrinc;
+                    result.Value = (item.CG_NumPrinc == null) ? DBNull.Value : (object)item.CG_NumPrinc;
                     break;
                 case "CT_Qualite":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Qualite == null) ? DBNull.Value : item.CT_Qualite;
+                    result.Value = (item.CT_Qualite == null) ? DBNull.Value : (object)item.CT_Qualite;
                     break;
                 case "CT_Classement":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Classement == null) ? DBNull.Value : item.CT_Classement;
+                    result.Value = (item.CT_Classement == null) ? DBNull.Value : (object)item.CT_Classement;
                     break;
                 case "CT_Contact":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Contact == null) ? DBNull.Value : item.CT_Contact;
+                    result.Value = (item.CT_Contact == null) ? DBNull.Value : (object)item.CT_Contact;
                     break;
                 case "CT_Adresse":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Adresse == null) ? DBNull.Value : item.CT_Adresse;
+                    result.Value = (item.CT_Adresse == null) ? DBNull.Value : (object)item.CT_Adresse;
                     break;
                 case "CT_Complement":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Complement == null) ? DBNull.Value : item.CT_Complement;
+                    result.Value = (item.CT_Complement == null) ? DBNull.Value : (object)item.CT_Complement;
                     break;
                 case "CT_CodePostal":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_CodePostal == null) ? DBNull.Value : item.CT_CodePostal;
+                    result.Value = (item.CT_CodePostal == null) ? DBNull.Value : (object)item.CT_CodePostal;
                     break;
                 case "CT_Ville":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Ville == null) ? DBNull.Value : item.CT_Ville;
+                    result.Value = (item.CT_Ville == null) ? DBNull.Value : (object)item.CT_Ville;
                     break;
                 case "CT_CodeRegion":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_CodeRegion == null) ? DBNull.Value : item.CT_CodeRegion;
+                    result.Value = (item.CT_CodeRegion == null) ? DBNull.Value : (object)item.CT_CodeRegion;
                     break;
                 case "CT_Pays":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Pays == null) ? DBNull.Value : item.CT_Pays;
+                    result.Value = (item.CT_Pays == null) ? DBNull.Value : (object)item.CT_Pays;
                     break;
                 case "CT_Raccourci":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Raccourci == null) ? DBNull.Value : item.CT_Raccourci;
+                    result.Value = (item.CT_Raccourci == null) ? DBNull.Value : (object)item.CT_Raccourci;
                     break;
                 case "BT_Num":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.BT_Num.HasValue) ? DBNull.Value : item.BT_Num;
+                    result.Value = (!item.BT_Num.HasValue) ? DBNull.Value : (object)item.BT_Num;
                     break;
                 case "N_Devise":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.N_Devise.HasValue) ? DBNull.Value : item.N_Devise;
+                    result.Value = (!item.N_Devise.HasValue) ? DBNull.Value : (object)item.N_Devise;
                     break;
                 case "CT_Ape":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Ape == null) ? DBNull.Value : item.CT_Ape;
+                    result.Value = (item.CT_Ape == null) ? DBNull.Value : (object)item.CT_Ape;
                     break;
                 case "CT_Identifiant":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Identifiant == null) ? DBNull.Value : item.CT_Identifiant;
+                    result.Value = (item.CT_Identifiant == null) ? DBNull.Value : (object)item.CT_Identifiant;
                     break;
                 case "CT_Siret":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Siret == null) ? DBNull.Value : item.CT_Siret;
+                    result.Value = (item.CT_Siret == null) ? DBNull.Value : (object)item.CT_Siret;
                     break;
                 case "CT_Statistique01":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Statistique01 == null) ? DBNull.Value : item.CT_Statistique01;
+                    result.Value = (item.CT_Statistique01 == null) ? DBNull.Value : (object)item.CT_Statistique01;
                     break;
                 case "CT_Statistique02":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Statistique02 == null) ? DBNull.Value : item.CT_Statistique02;
+                    result.Value = (item.CT_Statistique02 == null) ? DBNull.Value : (object)item.CT_Statistique02;
                     break;
                 case "CT_Statistique03":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Statistique03 == null) ? DBNull.Value : item.CT_Statistique03;
+                    result.Value = (item.CT_Statistique03 == null) ? DBNull.Value : (object)item.CT_Statistique03;
                     break;
                 case "CT_Statistique04":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Statistique04 == null) ? DBNull.Value : item.CT_Statistique04;
+                    result.Value = (item.CT_Statistique04 == null) ? DBNull.Value : (object)item.CT_Statistique04;
                     break;
                 case "CT_Statistique05":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Statistique05 == null) ? DBNull.Value : item.CT_Statistique05;
+                    result.Value = (item.CT_Statistique05 == null) ? DBNull.Value : (object)item.CT_Statistique05;
                     break;
                 case "CT_Statistique06":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Statistique06 == null) ? DBNull.Value : item.CT_Statistique06;
+                    result.Value = (item.CT_Statistique06 == null) ? DBNull.Value : (object)item.CT_Statistique06;
                     break;
                 case "CT_Statistique07":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Statistique07 == null) ? DBNull.Value : item.CT_Statistique07;
+                    result.Value = (item.CT_Statistique07 == null) ? DBNull.Value : (object)item.CT_Statistique07;
                     break;
                 case "CT_Statistique08":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Statistique08 == null) ? DBNull.Value : item.CT_Statistique08;
+                    result.Value = (item.CT_Statistique08 == null) ? DBNull.Value : (object)item.CT_Statistique08;
                     break;
                 case "CT_Statistique09":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Statistique09 == null) ? DBNull.Value : item.CT_Statistique09;
+                    result.Value = (item.CT_Statistique09 == null) ? DBNull.Value : (object)item.CT_Statistique09;
                     break;
                 case "CT_Statistique10":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Statistique10 == null) ? DBNull.Value : item.CT_Statistique10;
+                    result.Value = (item.CT_Statistique10 == null) ? DBNull.Value : (object)item.CT_Statistique10;
                     break;
                 case "CT_Commentaire":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Commentaire == null) ? DBNull.Value : item.CT_Commentaire;
+                    result.Value = (item.CT_Commentaire == null) ? DBNull.Value : (object)item.CT_Commentaire;
                     break;
                 case "CT_Encours":
                     // No Precision or Scale is set, so SqlClient takes them from the decimal value
                     // itself. For example, 1500.50 is sent with scale 2. A value with more digits
                     // than the column allows is rejected or rounded by the server.
                     result.SqlDbType = SqlDbType.Decimal;
-                    result.Value = (!item.CT_Encours.HasValue) ? DBNull.Value : item.CT_Encours;
+                    result.Value = (!item.CT_Encours.HasValue) ? DBNull.Value : (object)item.CT_Encours;
                     break;
                 case "CT_Assurance":
                     result.SqlDbType = SqlDbType.Decimal;
-                    result.Value = (!item.CT_Assurance.HasValue) ? DBNull.Value : item.CT_Assurance;
+                    result.Value = (!item.CT_Assurance.HasValue) ? DBNull.Value : (object)item.CT_Assurance;
                     break;
                 case "CT_NumPayeur":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_NumPayeur == null) ? DBNull.Value : item.CT_NumPayeur;
+                    result.Value = (item.CT_NumPayeur == null) ? DBNull.Value : (object)item.CT_NumPayeur;
                     break;
                 case "N_Risque":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.N_Risque.HasValue) ? DBNull.Value : item.N_Risque;
+                    result.Value = (!item.N_Risque.HasValue) ? DBNull.Value : (object)item.N_Risque;
                     break;
                 case "CO_No":
                     // CO_No is an int column, unlike the smallint codes around it. It is sent as
                     // SqlDbType.Int so the full Int32 range goes through.
                     result.SqlDbType = SqlDbType.Int;
-                    result.Value = (!item.CO_No.HasValue) ? DBNull.Value : item.CO_No;
+                    result.Value = (!item.CO_No.HasValue) ? DBNull.Value : (object)item.CO_No;
                     break;
                 case "N_CatTarif":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.N_CatTarif.HasValue) ? DBNull.Value : item.N_CatTarif;
+                    result.Value = (!item.N_CatTarif.HasValue) ? DBNull.Value : (object)item.N_CatTarif;
                     break;
                 case "CT_Taux01":
                     result.SqlDbType = SqlDbType.Decimal;
-                    result.Value = (!item.CT_Taux01.HasValue) ? DBNull.Value : item.CT_Taux01;
+                    result.Value = (!item.CT_Taux01.HasValue) ? DBNull.Value : (object)item.CT_Taux01;
                     break;
                 case "CT_Taux02":
                     result.SqlDbType = SqlDbType.Decimal;
-                    result.Value = (!item.CT_Taux02.HasValue) ? DBNull.Value : item.CT_Taux02;
+                    result.Value = (!item.CT_Taux02.HasValue) ? DBNull.Value : (object)item.CT_Taux02;
                     break;
                 case "CT_Taux03":
                     result.SqlDbType = SqlDbType.Decimal;
-                    result.Value = (!item.CT_Taux03.HasValue) ? DBNull.Value : item.CT_Taux03;
+                    result.Value = (!item.CT_Taux03.HasValue) ? DBNull.Value : (object)item.CT_Taux03;
                     break;
                 case "CT_Taux04":
                     result.SqlDbType = SqlDbType.Decimal;
-                    result.Value = (!item.CT_Taux04.HasValue) ? DBNull.Value : item.CT_Taux04;
+                    result.Value = (!item.CT_Taux04.HasValue) ? DBNull.Value : (object)item.CT_Taux04;
                     break;
                 case "N_CatCompta":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.N_CatCompta.HasValue) ? DBNull.Value : item.N_CatCompta;
+                    result.Value = (!item.N_CatCompta.HasValue) ? DBNull.Value : (object)item.N_CatCompta;
                     break;
                 case "N_Period":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.N_Period.HasValue) ? DBNull.Value : item.N_Period;
+                    result.Value = (!item.N_Period.HasValue) ? DBNull.Value : (object)item.N_Period;
                     break;
                 case "CT_Facture":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_Facture.HasValue) ? DBNull.Value : item.CT_Facture;
+                    result.Value = (!item.CT_Facture.HasValue) ? DBNull.Value : (object)item.CT_Facture;
                     break;
                 case "CT_BLFact":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_BLFact.HasValue) ? DBNull.Value : item.CT_BLFact;
+                    result.Value = (!item.CT_BLFact.HasValue) ? DBNull.Value : (object)item.CT_BLFact;
                     break;
                 case "CT_Langue":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_Langue.HasValue) ? DBNull.Value : item.CT_Langue;
+                    result.Value = (!item.CT_Langue.HasValue) ? DBNull.Value : (object)item.CT_Langue;
                     break;
                 case "N_Expedition":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.N_Expedition.HasValue) ? DBNull.Value : item.N_Expedition;
+                    result.Value = (!item.N_Expedition.HasValue) ? DBNull.Value : (object)item.N_Expedition;
                     break;
                 case "N_Condition":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.N_Condition.HasValue) ? DBNull.Value : item.N_Condition;
+                    result.Value = (!item.N_Condition.HasValue) ? DBNull.Value : (object)item.N_Condition;
                     break;
                 case "CT_Saut":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_Saut.HasValue) ? DBNull.Value : item.CT_Saut;
+                    result.Value = (!item.CT_Saut.HasValue) ? DBNull.Value : (object)item.CT_Saut;
                     break;
                 case "CT_Lettrage":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_Lettrage.HasValue) ? DBNull.Value : item.CT_Lettrage;
+                    result.Value = (!item.CT_Lettrage.HasValue) ? DBNull.Value : (object)item.CT_Lettrage;
                     break;
                 case "CT_ValidEch":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_ValidEch.HasValue) ? DBNull.Value : item.CT_ValidEch;
+                    result.Value = (!item.CT_ValidEch.HasValue) ? DBNull.Value : (object)item.CT_ValidEch;
                     break;
                 case "CT_Sommeil":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_Sommeil.HasValue) ? DBNull.Value : item.CT_Sommeil;
+                    result.Value = (!item.CT_Sommeil.HasValue) ? DBNull.Value : (object)item.CT_Sommeil;
                     break;
                 case "DE_No":
                     result.SqlDbType = SqlDbType.Int;
-                    result.Value = (!item.DE_No.HasValue) ? DBNull.Value : item.DE_No;
+                    result.Value = (!item.DE_No.HasValue) ? DBNull.Value : (object)item.DE_No;
                     break;
                 case "CT_ControlEnc":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_ControlEnc.HasValue) ? DBNull.Value : item.CT_ControlEnc;
+                    result.Value = (!item.CT_ControlEnc.HasValue) ? DBNull.Value : (object)item.CT_ControlEnc;
                     break;
                 case "CT_NotRappel":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_NotRappel.HasValue) ? DBNull.Value : item.CT_NotRappel;
+                    result.Value = (!item.CT_NotRappel.HasValue) ? DBNull.Value : (object)item.CT_NotRappel;
                     break;
                 case "N_Analytique":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.N_Analytique.HasValue) ? DBNull.Value : item.N_Analytique;
+                    result.Value = (!item.N_Analytique.HasValue) ? DBNull.Value : (object)item.N_Analytique;
                     break;
                 case "CA_Num":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CA_Num == null) ? DBNull.Value : item.CA_Num;
+                    result.Value = (item.CA_Num == null) ? DBNull.Value : (object)item.CA_Num;
                     break;
                 case "CT_Telephone":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Telephone == null) ? DBNull.Value : item.CT_Telephone;
+                    result.Value = (item.CT_Telephone == null) ? DBNull.Value : (object)item.CT_Telephone;
                     break;
                 case "CT_Telecopie":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Telecopie == null) ? DBNull.Value : item.CT_Telecopie;
+                    result.Value = (item.CT_Telecopie == null) ? DBNull.Value : (object)item.CT_Telecopie;
                     break;
                 case "CT_EMail":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_EMail == null) ? DBNull.Value : item.CT_EMail;
+                    result.Value = (item.CT_EMail == null) ? DBNull.Value : (object)item.CT_EMail;
                     break;
                 case "CT_Site":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Site == null) ? DBNull.Value : item.CT_Site;
+                    result.Value = (item.CT_Site == null) ? DBNull.Value : (object)item.CT_Site;
                     break;
                 case "CT_Coface":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Coface == null) ? DBNull.Value : item.CT_Coface;
+                    result.Value = (item.CT_Coface == null) ? DBNull.Value : (object)item.CT_Coface;
                     break;
                 case "CT_Surveillance":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_Surveillance.HasValue) ? DBNull.Value : item.CT_Surveillance;
+                    result.Value = (!item.CT_Surveillance.HasValue) ? DBNull.Value : (object)item.CT_Surveillance;
                     break;
                 case "CT_SvDateCreate":
                     // SqlDbType.DateTime only covers 1753-01-01 to 9999-12-31. A DateTime.MinValue
                     // left in a property fails when the command runs, so an empty date must be
                     // null, not a default value.
                     result.SqlDbType = SqlDbType.DateTime;
-                    result.Value = (!item.CT_SvDateCreate.HasValue) ? DBNull.Value : item.CT_SvDateCreate;
+                    result.Value = (!item.CT_SvDateCreate.HasValue) ? DBNull.Value : (object)item.CT_SvDateCreate;
                     break;
                 case "CT_SvFormeJuri":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_SvFormeJuri == null) ? DBNull.Value : item.CT_SvFormeJuri;
+                    result.Value = (item.CT_SvFormeJuri == null) ? DBNull.Value : (object)item.CT_SvFormeJuri;
                     break;
                 case "CT_SvEffectif":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_SvEffectif == null) ? DBNull.Value : item.CT_SvEffectif;
+                    result.Value = (item.CT_SvEffectif == null) ? DBNull.Value : (object)item.CT_SvEffectif;
                     break;
                 case "CT_SvCA":
                     result.SqlDbType = SqlDbType.Decimal;
-                    result.Value = (!item.CT_SvCA.HasValue) ? DBNull.Value : item.CT_SvCA;
+                    result.Value = (!item.CT_SvCA.HasValue) ? DBNull.Value : (object)item.CT_SvCA;
                     break;
                 case "CT_SvResultat":
                     result.SqlDbType = SqlDbType.Decimal;
-                    result.Value = (!item.CT_SvResultat.HasValue) ? DBNull.Value : item.CT_SvResultat;
+                    result.Value = (!item.CT_SvResultat.HasValue) ? DBNull.Value : (object)item.CT_SvResultat;
                     break;
                 case "CT_SvIncident":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_SvIncident.HasValue) ? DBNull.Value : item.CT_SvIncident;
+                    result.Value = (!item.CT_SvIncident.HasValue) ? DBNull.Value : (object)item.CT_SvIncident;
                     break;
                 case "CT_SvDateIncid":
                     result.SqlDbType = SqlDbType.DateTime;
-                    result.Value = (!item.CT_SvDateIncid.HasValue) ? DBNull.Value : item.CT_SvDateIncid;
+                    result.Value = (!item.CT_SvDateIncid.HasValue) ? DBNull.Value : (object)item.CT_SvDateIncid;
                     break;
                 case "CT_SvPrivil":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_SvPrivil.HasValue) ? DBNull.Value : item.CT_SvPrivil;
+                    result.Value = (!item.CT_SvPrivil.HasValue) ? DBNull.Value : (object)item.CT_SvPrivil;
                     break;
                 case "CT_SvRegul":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_SvRegul == null) ? DBNull.Value : item.CT_SvRegul;
+                    result.Value = (item.CT_SvRegul == null) ? DBNull.Value : (object)item.CT_SvRegul;
                     break;
                 case "CT_SvCotation":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_SvCotation == null) ? DBNull.Value : item.CT_SvCotation;
+                    result.Value = (item.CT_SvCotation == null) ? DBNull.Value : (object)item.CT_SvCotation;
                     break;
                 case "CT_SvDateMaj":
                     result.SqlDbType = SqlDbType.DateTime;
-                    result.Value = (!item.CT_SvDateMaj.HasValue) ? DBNull.Value : item.CT_SvDateMaj;
+                    result.Value = (!item.CT_SvDateMaj.HasValue) ? DBNull.Value : (object)item.CT_SvDateMaj;
                     break;
                 case "CT_SvObjetMaj":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_SvObjetMaj == null) ? DBNull.Value : item.CT_SvObjetMaj;
+                    result.Value = (item.CT_SvObjetMaj == null) ? DBNull.Value : (object)item.CT_SvObjetMaj;
                     break;
                 case "CT_SvDateBilan":
                     result.SqlDbType = SqlDbType.DateTime;
-                    result.Value = (!item.CT_SvDateBilan.HasValue) ? DBNull.Value : item.CT_SvDateBilan;
+                    result.Value = (!item.CT_SvDateBilan.HasValue) ? DBNull.Value : (object)item.CT_SvDateBilan;
                     break;
                 case "CT_SvNbMoisBilan":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_SvNbMoisBilan.HasValue) ? DBNull.Value : item.CT_SvNbMoisBilan;
+                    result.Value = (!item.CT_SvNbMoisBilan.HasValue) ? DBNull.Value : (object)item.CT_SvNbMoisBilan;
                     break;
                 case "N_AnalytiqueIFRS":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.N_AnalytiqueIFRS.HasValue) ? DBNull.Value : item.N_AnalytiqueIFRS;
+                    result.Value = (!item.N_AnalytiqueIFRS.HasValue) ? DBNull.Value : (object)item.N_AnalytiqueIFRS;
                     break;
                 case "CA_NumIFRS":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CA_NumIFRS == null) ? DBNull.Value : item.CA_NumIFRS;
+                    result.Value = (item.CA_NumIFRS == null) ? DBNull.Value : (object)item.CA_NumIFRS;
                     break;
                 case "CT_PrioriteLivr":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_PrioriteLivr.HasValue) ? DBNull.Value : item.CT_PrioriteLivr;
+                    result.Value = (!item.CT_PrioriteLivr.HasValue) ? DBNull.Value : (object)item.CT_PrioriteLivr;
                     break;
                 case "CT_LivrPartielle":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_LivrPartielle.HasValue) ? DBNull.Value : item.CT_LivrPartielle;
+                    result.Value = (!item.CT_LivrPartielle.HasValue) ? DBNull.Value : (object)item.CT_LivrPartielle;
                     break;
                 case "MR_No":
                     result.SqlDbType = SqlDbType.Int;
-                    result.Value = (!item.MR_No.HasValue) ? DBNull.Value : item.MR_No;
+                    result.Value = (!item.MR_No.HasValue) ? DBNull.Value : (object)item.MR_No;
                     break;
                 case "CT_NotPenal":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_NotPenal.HasValue) ? DBNull.Value : item.CT_NotPenal;
+                    result.Value = (!item.CT_NotPenal.HasValue) ? DBNull.Value : (object)item.CT_NotPenal;
                     break;
                 case "EB_No":
                     result.SqlDbType = SqlDbType.Int;
-                    result.Value = (!item.EB_No.HasValue) ? DBNull.Value : item.EB_No;
+                    result.Value = (!item.EB_No.HasValue) ? DBNull.Value : (object)item.EB_No;
                     break;
                 case "CT_NumCentrale":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_NumCentrale == null) ? DBNull.Value : item.CT_NumCentrale;
+                    result.Value = (item.CT_NumCentrale == null) ? DBNull.Value : (object)item.CT_NumCentrale;
                     break;
                 case "CT_DateFermeDebut":
                     result.SqlDbType = SqlDbType.DateTime;
-                    result.Value = (!item.CT_DateFermeDebut.HasValue) ? DBNull.Value : item.CT_DateFermeDebut;
+                    result.Value = (!item.CT_DateFermeDebut.HasValue) ? DBNull.Value : (object)item.CT_DateFermeDebut;
                     break;
                 case "CT_DateFermeFin":
                     result.SqlDbType = SqlDbType.DateTime;
-                    result.Value = (!item.CT_DateFermeFin.HasValue) ? DBNull.Value : item.CT_DateFermeFin;
+                    result.Value = (!item.CT_DateFermeFin.HasValue) ? DBNull.Value : (object)item.CT_DateFermeFin;
                     break;
                 case "CT_FactureElec":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_FactureElec.HasValue) ? DBNull.Value : item.CT_FactureElec;
+                    result.Value = (!item.CT_FactureElec.HasValue) ? DBNull.Value : (object)item.CT_FactureElec;
                     break;
                 case "CT_TypeNIF":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_TypeNIF.HasValue) ? DBNull.Value : item.CT_TypeNIF;
+                    result.Value = (!item.CT_TypeNIF.HasValue) ? DBNull.Value : (object)item.CT_TypeNIF;
                     break;
                 case "CT_RepresentInt":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_RepresentInt == null) ? DBNull.Value : item.CT_RepresentInt;
+                    result.Value = (item.CT_RepresentInt == null) ? DBNull.Value : (object)item.CT_RepresentInt;
                     break;
                 case "CT_RepresentNIF":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_RepresentNIF == null) ? DBNull.Value : item.CT_RepresentNIF;
+                    result.Value = (item.CT_RepresentNIF == null) ? DBNull.Value : (object)item.CT_RepresentNIF;
                     break;
                 case "CT_EdiCodeType":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_EdiCodeType.HasValue) ? DBNull.Value : item.CT_EdiCodeType;
+                    result.Value = (!item.CT_EdiCodeType.HasValue) ? DBNull.Value : (object)item.CT_EdiCodeType;
                     break;
                 case "CT_EdiCode":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_EdiCode == null) ? DBNull.Value : item.CT_EdiCode;
+                    result.Value = (item.CT_EdiCode == null) ? DBNull.Value : (object)item.CT_EdiCode;
                     break;
                 case "CT_EdiCodeSage":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_EdiCodeSage == null) ? DBNull.Value : item.CT_EdiCodeSage;
+                    result.Value = (item.CT_EdiCodeSage == null) ? DBNull.Value : (object)item.CT_EdiCodeSage;
                     break;
                 case "CT_ProfilSoc":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_ProfilSoc.HasValue) ? DBNull.Value : item.CT_ProfilSoc;
+                    result.Value = (!item.CT_ProfilSoc.HasValue) ? DBNull.Value : (object)item.CT_ProfilSoc;
                     break;
                 case "CT_StatutContrat":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_StatutContrat.HasValue) ? DBNull.Value : item.CT_StatutContrat;
+                    result.Value = (!item.CT_StatutContrat.HasValue) ? DBNull.Value : (object)item.CT_StatutContrat;
                     break;
                 case "CT_DateMAJ":
                     result.SqlDbType = SqlDbType.DateTime;
-                    result.Value = (!item.CT_DateMAJ.HasValue) ? DBNull.Value : item.CT_DateMAJ;
+                    result.Value = (!item.CT_DateMAJ.HasValue) ? DBNull.Value : (object)item.CT_DateMAJ;
                     break;
                 case "CT_EchangeRappro":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_EchangeRappro.HasValue) ? DBNull.Value : item.CT_EchangeRappro;
+                    result.Value = (!item.CT_EchangeRappro.HasValue) ? DBNull.Value : (object)item.CT_EchangeRappro;
                     break;
                 case "CT_EchangeCR":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_EchangeCR.HasValue) ? DBNull.Value : item.CT_EchangeCR;
+                    result.Value = (!item.CT_EchangeCR.HasValue) ? DBNull.Value : (object)item.CT_EchangeCR;
                     break;
                 case "PI_NoEchange":
                     result.SqlDbType = SqlDbType.Int;
-                    result.Value = (!item.PI_NoEchange.HasValue) ? DBNull.Value : item.PI_NoEchange;
+                    result.Value = (!item.PI_NoEchange.HasValue) ? DBNull.Value : (object)item.PI_NoEchange;
                     break;
                 case "CT_BonAPayer":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_BonAPayer.HasValue) ? DBNull.Value : item.CT_BonAPayer;
+                    result.Value = (!item.CT_BonAPayer.HasValue) ? DBNull.Value : (object)item.CT_BonAPayer;
                     break;
                 case "CT_DelaiTransport":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_DelaiTransport.HasValue) ? DBNull.Value : item.CT_DelaiTransport;
+                    result.Value = (!item.CT_DelaiTransport.HasValue) ? DBNull.Value : (object)item.CT_DelaiTransport;
                     break;
                 case "CT_DelaiAppro":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_DelaiAppro.HasValue) ? DBNull.Value : item.CT_DelaiAppro;
+                    result.Value = (!item.CT_DelaiAppro.HasValue) ? DBNull.Value : (object)item.CT_DelaiAppro;
                     break;
                 case "CT_LangueISO2":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_LangueISO2 == null) ? DBNull.Value : item.CT_LangueISO2;
+                    result.Value = (item.CT_LangueISO2 == null) ? DBNull.Value : (object)item.CT_LangueISO2;
                     break;
                 case "CT_AnnulationCR":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_AnnulationCR.HasValue) ? DBNull.Value : item.CT_AnnulationCR;
+                    result.Value = (!item.CT_AnnulationCR.HasValue) ? DBNull.Value : (object)item.CT_AnnulationCR;
                     break;
                 case "CT_CessionCreance":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_CessionCreance.HasValue) ? DBNull.Value : item.CT_CessionCreance;
+                    result.Value = (!item.CT_CessionCreance.HasValue) ? DBNull.Value : (object)item.CT_CessionCreance;
                     break;
                 case "cbCreateur":
                     // cbCreateur is the only string sent as Char rather than VarChar, which makes
                     // it a fixed-length parameter. A shorter value is padded by the server to the
                     // column length.
                     result.SqlDbType = SqlDbType.Char;
-                    result.Value = (item.cbCreateur == null) ? DBNull.Value : item.cbCreateur;
+                    result.Value = (item.cbCreateur == null) ? DBNull.Value : (object)item.cbCreateur;
                     break;
                 case "cbModification":
                     result.SqlDbType = SqlDbType.DateTime;
-                    result.Value = (!item.cbModification.HasValue) ? DBNull.Value : item.cbModification;
+                    result.Value = (!item.cbModification.HasValue) ? DBNull.Value : (object)item.cbModification;
                     break;
                 case "CT_Facebook":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_Facebook == null) ? DBNull.Value : item.CT_Facebook;
+                    result.Value = (item.CT_Facebook == null) ? DBNull.Value : (object)item.CT_Facebook;
                     break;
                 case "CT_LinkedIn":
                     result.SqlDbType = SqlDbType.VarChar;
-                    result.Value = (item.CT_LinkedIn == null) ? DBNull.Value : item.CT_LinkedIn;
+                    result.Value = (item.CT_LinkedIn == null) ? DBNull.Value : (object)item.CT_LinkedIn;
                     break;
                 case "CT_ExclureTrait":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_ExclureTrait.HasValue) ? DBNull.Value : item.CT_ExclureTrait;
+                    result.Value = (!item.CT_ExclureTrait.HasValue) ? DBNull.Value : (object)item.CT_ExclureTrait;
                     break;
                 case "CT_GDPR":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_GDPR.HasValue) ? DBNull.Value : item.CT_GDPR;
+                    result.Value = (!item.CT_GDPR.HasValue) ? DBNull.Value : (object)item.CT_GDPR;
                     break;
                 case "CT_Prospect":
                     result.SqlDbType = SqlDbType.SmallInt;
-                    result.Value = (!item.CT_Prospect.HasValue) ? DBNull.Value : item.CT_Prospect;
+                    result.Value = (!item.CT_Prospect.HasValue) ? DBNull.Value : (object)item.CT_Prospect;
                     break;
                 case "cbCreation":
                     result.SqlDbType = SqlDbType.DateTime;
-                    result.Value = (!item.cbCreation.HasValue) ? DBNull.Value : item.cbCreation;
+                    result.Value = (!item.cbCreation.HasValue) ? DBNull.Value : (object)item.cbCreation;
                     break;
                 case "cbCreationUser":
                     // UniqueIdentifier takes the boxed Guid directly, and an empty Guid? is sent
                     // as NULL like the other nullable fields.
                     result.SqlDbType = SqlDbType.UniqueIdentifier;
-                    result.Value = (!item.cbCreationUser.HasValue) ? DBNull.Value : item.cbCreationUser;
+                    result.Value = (!item.cbCreationUser.HasValue) ? DBNull.Value : (object)item.cbCreationUser;
                     break;
                 // Returning null, not throwing, is the signal for a field this table does not map.
                 // Any new column needs a case here and a line in GetObjectFromDataRow, or it is

@@ -377,15 +377,15 @@ namespace SageFramework2.Dal._100C_V5
             this.CT_Prenom = default(string);
             // Numeric fields reset to a held zero rather than null, so HasValue is true after a
             // reset.
-            this.N_Service = 0;
+            this.N_Service = ((System.Nullable<short>)(short)(0));
             this.CT_Fonction = default(string);
             this.CT_Telephone = default(string);
             this.CT_TelPortable = default(string);
             this.CT_Telecopie = default(string);
             this.CT_EMail = default(string);
-            this.CT_Civilite = 0;
-            this.N_Contact = 0;
-            this.CT_No = 0;
+            this.CT_Civilite = ((System.Nullable<short>)(short)(0));
+            this.N_Contact = ((System.Nullable<short>)(short)(0));
+            this.CT_No = ((System.Nullable<int>)(0));
             this.cbCreateur = default(string);
             // SqlDateTime.MinValue converts to a DateTime, giving a date SQL Server can store
             // instead of DateTime.MinValue, which lies outside its datetime range.

@@ -212,14 +212,14 @@ namespace SageFramework2.Dal._100C_V5
         /// </summary>
         public override void Initialize()
         {
-            this.DE_No = 0;
+            this.DE_No = ((int)(0));
             // DP_No resets to a held 0, not null, so code testing HasValue will see a value after
             // a reset.
-            this.DP_No = 0;
+            this.DP_No = ((System.Nullable<int>)(0));
             this.DP_Code = default(string);
             this.DP_Intitule = default(string);
-            this.DP_Zone = 0;
-            this.DP_Type = 0;
+            this.DP_Zone = ((System.Nullable<short>)(short)(0));
+            this.DP_Type = ((System.Nullable<short>)(short)(0));
             this.cbCreateur = default(string);
             // Both dates reset to SqlDateTime.MinValue, the earliest date the SQL Server datetime
             // type accepts.

@@ -1749,8 +1749,8 @@ namespace SageFramework2.Dal._100C_V5
         {
             // Numeric codes reset to zero rather than null, so after Initialize these read as 0
             // and a later set to null counts as a change.
-            DO_Domaine = 0;
-            DO_Type = 0;
+            DO_Domaine = (short)0;
+            DO_Type = (short)0;
             // Text columns reset to null, not "". A later set to "" is therefore reported as a
             // change.
             DO_Piece = null;
@@ -1762,75 +1762,75 @@ namespace SageFramework2.Dal._100C_V5
             DO_Tiers = null;
             // The int identifiers reset to 0 the same way the short codes do.
             CO_No = 0;
-            DO_Period = 0;
-            DO_Devise = 0;
+            DO_Period = (short)0;
+            DO_Devise = (short)0;
             // Amounts and rates reset to 0m. Because decimal equality ignores scale, a later set
             // of 0.00m raises no notification.
             DO_Cours = 0m;
             DE_No = 0;
             LI_No = 0;
             CT_NumPayeur = null;
-            DO_Expedit = 0;
-            DO_NbFacture = 0;
-            DO_BLFact = 0;
+            DO_Expedit = (short)0;
+            DO_NbFacture = (short)0;
+            DO_BLFact = (short)0;
             DO_TxEscompte = 0m;
-            DO_Reliquat = 0;
-            DO_Imprim = 0;
+            DO_Reliquat = (short)0;
+            DO_Imprim = (short)0;
             CA_Num = null;
             DO_Coord01 = null;
             DO_Coord02 = null;
             DO_Coord03 = null;
             DO_Coord04 = null;
-            DO_Souche = 0;
+            DO_Souche = (short)0;
             DO_DateLivr = SqlDateTime.MinValue;
-            DO_Condition = 0;
-            DO_Tarif = 0;
-            DO_Colisage = 0;
-            DO_TypeColis = 0;
-            DO_Transaction = 0;
-            DO_Langue = 0;
+            DO_Condition = (short)0;
+            DO_Tarif = (short)0;
+            DO_Colisage = (short)0;
+            DO_TypeColis = (short)0;
+            DO_Transaction = (short)0;
+            DO_Langue = (short)0;
             DO_Ecart = 0m;
-            DO_Regime = 0;
-            N_CatCompta = 0;
-            DO_Ventile = 0;
+            DO_Regime = (short)0;
+            N_CatCompta = (short)0;
+            DO_Ventile = (short)0;
             AB_No = 0;
             DO_DebutAbo = SqlDateTime.MinValue;
             DO_FinAbo = SqlDateTime.MinValue;
             DO_DebutPeriod = SqlDateTime.MinValue;
             DO_FinPeriod = SqlDateTime.MinValue;
             CG_Num = null;
-            DO_Statut = 0;
+            DO_Statut = (short)0;
             DO_Heure = null;
             CA_No = 0;
             CO_NoCaissier = 0;
-            DO_Transfere = 0;
-            DO_Cloture = 0;
+            DO_Transfere = (short)0;
+            DO_Cloture = (short)0;
             DO_NoWeb = null;
-            DO_Attente = 0;
-            DO_Provenance = 0;
+            DO_Attente = (short)0;
+            DO_Provenance = (short)0;
             CA_NumIFRS = null;
             MR_No = 0;
-            DO_TypeFrais = 0;
+            DO_TypeFrais = (short)0;
             DO_ValFrais = 0m;
-            DO_TypeLigneFrais = 0;
-            DO_TypeFranco = 0;
+            DO_TypeLigneFrais = (short)0;
+            DO_TypeFranco = (short)0;
             DO_ValFranco = 0m;
-            DO_TypeLigneFranco = 0;
+            DO_TypeLigneFranco = (short)0;
             DO_Taxe1 = 0m;
-            DO_TypeTaux1 = 0;
-            DO_TypeTaxe1 = 0;
+            DO_TypeTaux1 = (short)0;
+            DO_TypeTaxe1 = (short)0;
             DO_Taxe2 = 0m;
-            DO_TypeTaux2 = 0;
-            DO_TypeTaxe2 = 0;
+            DO_TypeTaux2 = (short)0;
+            DO_TypeTaxe2 = (short)0;
             DO_Taxe3 = 0m;
-            DO_TypeTaux3 = 0;
-            DO_TypeTaxe3 = 0;
-            DO_MajCpta = 0;
+            DO_TypeTaux3 = (short)0;
+            DO_TypeTaxe3 = (short)0;
+            DO_MajCpta = (short)0;
             DO_Motif = null;
             CT_NumCentrale = null;
             DO_Contact = null;
-            DO_FactureElec = 0;
-            DO_TypeTransac = 0;
+            DO_FactureElec = (short)0;
+            DO_TypeTransac = (short)0;
             DO_DateLivrRealisee = SqlDateTime.MinValue;
             DO_DateExpedition = SqlDateTime.MinValue;
             DO_FactureFrs = null;
@@ -1838,23 +1838,23 @@ namespace SageFramework2.Dal._100C_V5
             // Unlike the numeric columns, the Guid columns reset to null, so HasValue is false for
             // them after Initialize.
             DO_GUID = null;
-            DO_EStatut = 0;
-            DO_DemandeRegul = 0;
+            DO_EStatut = (short)0;
+            DO_DemandeRegul = (short)0;
             ET_No = 0;
-            DO_Valide = 0;
-            DO_Coffre = 0;
+            DO_Valide = (short)0;
+            DO_Coffre = (short)0;
             DO_CodeTaxe1 = null;
             DO_CodeTaxe2 = null;
             DO_CodeTaxe3 = null;
             DO_TotalHT = 0m;
-            DO_StatutBAP = 0;
+            DO_StatutBAP = (short)0;
             cbCreateur = null;
             // The audit dates reset to the same minimum as the document dates. The audit user Guid
             // below resets to null.
             cbModification = SqlDateTime.MinValue;
-            DO_Escompte = 0;
-            DO_DocType = 0;
-            DO_TypeCalcul = 0;
+            DO_Escompte = (short)0;
+            DO_DocType = (short)0;
+            DO_TypeCalcul = (short)0;
             DO_FactureFile = null;
             cbCreation = SqlDateTime.MinValue;
             cbCreationUser = null;
@@ -1864,8 +1864,8 @@ namespace SageFramework2.Dal._100C_V5
             DO_MontantRegle = 0m;
             DO_RefPaiement = null;
             DO_AdressePaiement = null;
-            DO_PaiementLigne = 0;
-            DO_MotifDevis = 0;
+            DO_PaiementLigne = (short)0;
+            DO_MotifDevis = (short)0;
         }
     }
 }

@@ -226,14 +226,14 @@ namespace SageFramework2.Dal._100C_V5
         /// </summary>
         public override void Initialize()
         {
-            this.EC_No = 0;
-            this.N_Analytique = 0;
+            this.EC_No = ((int)(0));
+            this.N_Analytique = ((short)(0));
             // The line number, amount and quantity reset to a present zero rather than null, so
             // after a reset their HasValue is true.
-            this.EA_Ligne = 0;
+            this.EA_Ligne = ((short)(0));
             this.CA_Num = System.String.Empty;
-            this.EA_Montant = decimal.Zero;
-            this.EA_Quantite = decimal.Zero;
+            this.EA_Montant = ((decimal)(decimal.Zero));
+            this.EA_Quantite = ((decimal)(decimal.Zero));
             // The creator resets to null while CA_Num resets to an empty string, so the two string
             // columns get different defaults after a reset.
             this.cbCreateur = null;

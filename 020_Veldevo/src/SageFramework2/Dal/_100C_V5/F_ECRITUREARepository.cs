@@ -69,7 +69,7 @@ namespace SageFramework2.Dal._100C_V5
 					result.SqlDbType = SqlDbType.SmallInt;
 					// A missing value is sent as DBNull.Value, because a null Value on a
 					// SqlParameter is not sent as SQL NULL.
-					result.Value = !(item.EA_Ligne.HasValue) ? DBNull.Value : item.EA_Ligne;
+					result.Value = !(item.EA_Ligne.HasValue) ? DBNull.Value : (object)item.EA_Ligne;
 					break;
 				case @"CA_Num":
 					result.SqlDbType = SqlDbType.VarChar;
@@ -77,11 +77,11 @@ namespace SageFramework2.Dal._100C_V5
 					break;
 				case @"EA_Montant":
 					result.SqlDbType = SqlDbType.Decimal;
-					result.Value = !(item.EA_Montant.HasValue) ? DBNull.Value : item.EA_Montant;
+					result.Value = !(item.EA_Montant.HasValue) ? DBNull.Value : (object)item.EA_Montant;
 					break;
 				case @"EA_Quantite":
 					result.SqlDbType = SqlDbType.Decimal;
-					result.Value = !(item.EA_Quantite.HasValue) ? DBNull.Value : item.EA_Quantite;
+					result.Value = !(item.EA_Quantite.HasValue) ? DBNull.Value : (object)item.EA_Quantite;
 					break;
 				case @"cbCreateur":
 					result.SqlDbType = SqlDbType.Char;

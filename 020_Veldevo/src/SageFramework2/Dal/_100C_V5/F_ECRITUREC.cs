@@ -1426,7 +1426,7 @@ using System;
 			// null. The default DateTime would fall outside the range a SQL datetime column
 			// accepts.
 			this.JM_Date = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
-			this.EC_Jour = 0;
+			this.EC_Jour = ((short)(0));
 			// The nullable dates are reset to SqlDateTime.MinValue, not to null. A value read back
 			// after Initialize is therefore never null unless something assigns null later.
 			this.EC_Date = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
@@ -1439,50 +1439,50 @@ using System;
 			this.CG_NumCont = null;
 			this.CT_Num = null;
 			this.EC_Intitule = null;
-			this.N_Reglement = 0;
+			this.N_Reglement = ((short)(0));
 			this.EC_Echeance = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
-			this.EC_Parite = 0;
-			this.EC_Quantite = 0;
-			this.N_Devise = 0;
-			this.EC_Sens = 0;
-			this.EC_Montant = 0;
-			this.EC_Lettre = 0;
+			this.EC_Parite = ((decimal)(0));
+			this.EC_Quantite = ((decimal)(0));
+			this.N_Devise = ((short)(0));
+			this.EC_Sens = ((short)(0));
+			this.EC_Montant = ((decimal)(0));
+			this.EC_Lettre = ((short)(0));
 			this.EC_Lettrage = null;
-			this.EC_Point = 0;
+			this.EC_Point = ((short)(0));
 			this.EC_Pointage = null;
-			this.EC_Impression = 0;
-			this.EC_Cloture = 0;
-			this.EC_CType = 0;
-			this.EC_Rappel = 0;
+			this.EC_Impression = ((short)(0));
+			this.EC_Cloture = ((short)(0));
+			this.EC_CType = ((short)(0));
+			this.EC_Rappel = ((short)(0));
 			this.CT_NumCont = null;
-			this.EC_LettreQ = 0;
+			this.EC_LettreQ = ((short)(0));
 			this.EC_LettrageQ = null;
-			this.EC_ANType = 0;
-			this.EC_RType = 0;
-			this.EC_Devise = 0;
-			this.EC_Remise = 0;
-			this.EC_ExportExpert = 0;
+			this.EC_ANType = ((short)(0));
+			this.EC_RType = ((short)(0));
+			this.EC_Devise = ((decimal)(0));
+			this.EC_Remise = ((short)(0));
+			this.EC_ExportExpert = ((short)(0));
 			this.TA_Code = null;
-			this.EC_Norme = 0;
-			this.TA_Provenance = 0;
-			this.EC_PenalType = 0;
+			this.EC_Norme = ((short)(0));
+			this.TA_Provenance = ((short)(0));
+			this.EC_PenalType = ((short)(0));
 			this.EC_DatePenal = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			this.EC_DateRelance = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			this.EC_DateRappro = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			this.EC_Reference = null;
 			// Zero means open in the 0..3 code listed on the field ec_statusregle.
-			this.EC_StatusRegle = 0;
-			this.EC_MontantRegle = 0;
+			this.EC_StatusRegle = ((short)(0));
+			this.EC_MontantRegle = ((decimal)(0));
 			this.EC_DateRegle = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			this.EC_RIB = 0;
 			this.EC_DateOp = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			this.EC_NoCloture = 0;
-			this.EC_ExportRappro = 0;
+			this.EC_ExportRappro = ((short)(0));
 			// The GUID links are the only nullable fields that are actually left null by the
 			// reset.
 			this.EC_FactureGUID = default(Nullable<System.Guid>);
 			this.EC_DateCloture = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
-			this.EC_StatFinexKap = 0;
+			this.EC_StatFinexKap = ((short)(0));
 			this.cbCreateur = null;
 			this.cbModification = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			this.EC_FactureFile = default(Nullable<System.Guid>);
@@ -1494,7 +1494,7 @@ using System;
 			// Last assignment of the reset. The order of the assignments only affects the order of
 			// the notifications.
 			this.cbHashOrder = 0;
-			this.cbHashVersion = 0;
+			this.cbHashVersion = ((short)(0));
 		}
 	}
 }

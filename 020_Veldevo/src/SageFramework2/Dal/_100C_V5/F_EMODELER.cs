@@ -297,16 +297,16 @@ namespace SageFramework2.Dal._100C_V5
 		{
 			F_EMODELER entity = this;
 			entity.MR_No = 0;
-			entity.N_Reglement = new Nullable<short>(0);
-			entity.ER_Condition = new Nullable<short>(0);
-			entity.ER_NbJour = new Nullable<short>(0);
-			entity.ER_JourTb01 = new Nullable<short>(0);
-			entity.ER_JourTb02 = new Nullable<short>(0);
-			entity.ER_JourTb03 = new Nullable<short>(0);
-			entity.ER_JourTb04 = new Nullable<short>(0);
-			entity.ER_JourTb05 = new Nullable<short>(0);
-			entity.ER_JourTb06 = new Nullable<short>(0);
-			entity.ER_TRepart = new Nullable<short>(0);
+			entity.N_Reglement = new Nullable<short>((short)0);
+			entity.ER_Condition = new Nullable<short>((short)0);
+			entity.ER_NbJour = new Nullable<short>((short)0);
+			entity.ER_JourTb01 = new Nullable<short>((short)0);
+			entity.ER_JourTb02 = new Nullable<short>((short)0);
+			entity.ER_JourTb03 = new Nullable<short>((short)0);
+			entity.ER_JourTb04 = new Nullable<short>((short)0);
+			entity.ER_JourTb05 = new Nullable<short>((short)0);
+			entity.ER_JourTb06 = new Nullable<short>((short)0);
+			entity.ER_TRepart = new Nullable<short>((short)0);
 			entity.ER_VRepart = new Nullable<decimal>(decimal.Zero);
 			entity.cbCreateur = null;
 			// The dates use SqlDateTime.MinValue, not DateTime.MinValue, which is an earlier date

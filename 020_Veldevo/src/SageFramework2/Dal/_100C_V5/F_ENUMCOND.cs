@@ -150,7 +150,7 @@ namespace SageFramework2.Dal._100C_V5
 		public override void Initialize()
 		{
 			F_ENUMCOND entity = this;
-			entity.EC_Champ = new Nullable<short>(0);
+			entity.EC_Champ = new Nullable<short>((short)0);
 			entity.EC_Enumere = null;
 			entity.EC_Quantite = new Nullable<decimal>(decimal.Zero);
 			entity.EC_EdiCode = null;

@@ -118,7 +118,7 @@ namespace SageFramework2.Dal._100C_V5
 		public override void Initialize()
 		{
 			F_ENUMSTAT entity = this;
-			entity.N_Statistique = new Nullable<short>(0);
+			entity.N_Statistique = new Nullable<short>((short)0);
 			entity.ES_Intitule = null;
 			entity.cbCreateur = null;
 			entity.cbModification = new Nullable<System.DateTime>(Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue);

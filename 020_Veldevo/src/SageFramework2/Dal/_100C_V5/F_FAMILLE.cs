@@ -1048,19 +1048,19 @@ namespace SageFramework2.Dal._100C_V5
             this.FA_CodeFamille = string.Empty; 
             // FA_Type and the other short flags reset to 0 rather than null. Code that treats null
             // as "not set" will see them as set after Initialize.
-            this.FA_Type = 0; 
+            this.FA_Type = ((Int16)0); 
             // The label starts as null, unlike the code above. A later assignment of an empty
             // string counts as a change, because string inequality treats null and "" as
             // different.
             this.FA_Intitule = null; 
             // Resetting the sales unit and the coefficient together to 0 gives a unit coefficient
             // of zero. Any caller that divides by FA_Coef must check for this default first.
-            this.FA_UniteVen = 0; 
+            this.FA_UniteVen = ((Int16)0); 
             // The decimal fields reset to 0. Decimal equality ignores scale, so assigning 0.00m
             // afterwards compares equal to 0 and raises no notice outside initialisation.
-            this.FA_Coef = 0; 
-            this.FA_SuiviStock = 0; 
-            this.FA_Garantie = 0; 
+            this.FA_Coef = (decimal)0; 
+            this.FA_SuiviStock = ((Int16)0); 
+            this.FA_Garantie = ((Int16)0); 
             this.FA_Central = null; 
             this.FA_Stat01 = null; 
             this.FA_Stat02 = null; 
@@ -1069,39 +1069,39 @@ namespace SageFramework2.Dal._100C_V5
             this.FA_Stat05 = null; 
             this.FA_CodeFiscal = null; 
             this.FA_Pays = null; 
-            this.FA_UnitePoids = 0; 
-            this.FA_Escompte = 0; 
-            this.FA_Delai = 0; 
-            this.FA_HorsStat = 0; 
-            this.FA_VteDebit = 0; 
-            this.FA_NotImp = 0; 
+            this.FA_UnitePoids = ((Int16)0); 
+            this.FA_Escompte = ((Int16)0); 
+            this.FA_Delai = ((Int16)0); 
+            this.FA_HorsStat = ((Int16)0); 
+            this.FA_VteDebit = ((Int16)0); 
+            this.FA_NotImp = ((Int16)0); 
             // The fee family names reset to null, while their discount values and types reset to
             // 0. An unused fee slot therefore has a null name but zero numbers.
             this.FA_Frais01FR_Denomination = null; 
-            this.FA_Frais01FR_Rem01REM_Valeur = 0; 
-            this.FA_Frais01FR_Rem01REM_Type = 0; 
-            this.FA_Frais01FR_Rem02REM_Valeur = 0; 
-            this.FA_Frais01FR_Rem02REM_Type = 0; 
-            this.FA_Frais01FR_Rem03REM_Valeur = 0; 
-            this.FA_Frais01FR_Rem03REM_Type = 0; 
+            this.FA_Frais01FR_Rem01REM_Valeur = (decimal)0; 
+            this.FA_Frais01FR_Rem01REM_Type = ((Int16)0); 
+            this.FA_Frais01FR_Rem02REM_Valeur = (decimal)0; 
+            this.FA_Frais01FR_Rem02REM_Type = ((Int16)0); 
+            this.FA_Frais01FR_Rem03REM_Valeur = (decimal)0; 
+            this.FA_Frais01FR_Rem03REM_Type = ((Int16)0); 
             this.FA_Frais02FR_Denomination = null; 
-            this.FA_Frais02FR_Rem01REM_Valeur = 0; 
-            this.FA_Frais02FR_Rem01REM_Type = 0; 
-            this.FA_Frais02FR_Rem02REM_Valeur = 0; 
-            this.FA_Frais02FR_Rem02REM_Type = 0; 
-            this.FA_Frais02FR_Rem03REM_Valeur = 0; 
-            this.FA_Frais02FR_Rem03REM_Type = 0; 
+            this.FA_Frais02FR_Rem01REM_Valeur = (decimal)0; 
+            this.FA_Frais02FR_Rem01REM_Type = ((Int16)0); 
+            this.FA_Frais02FR_Rem02REM_Valeur = (decimal)0; 
+            this.FA_Frais02FR_Rem02REM_Type = ((Int16)0); 
+            this.FA_Frais02FR_Rem03REM_Valeur = (decimal)0; 
+            this.FA_Frais02FR_Rem03REM_Type = ((Int16)0); 
             this.FA_Frais03FR_Denomination = null; 
-            this.FA_Frais03FR_Rem01REM_Valeur = 0; 
-            this.FA_Frais03FR_Rem01REM_Type = 0; 
-            this.FA_Frais03FR_Rem02REM_Valeur = 0; 
-            this.FA_Frais03FR_Rem02REM_Type = 0; 
-            this.FA_Frais03FR_Rem03REM_Valeur = 0; 
-            this.FA_Frais03FR_Rem03REM_Type = 0; 
-            this.FA_Contremarque = 0; 
-            this.FA_FactPoids = 0; 
-            this.FA_FactForfait = 0; 
-            this.FA_Publie = 0; 
+            this.FA_Frais03FR_Rem01REM_Valeur = (decimal)0; 
+            this.FA_Frais03FR_Rem01REM_Type = ((Int16)0); 
+            this.FA_Frais03FR_Rem02REM_Valeur = (decimal)0; 
+            this.FA_Frais03FR_Rem02REM_Type = ((Int16)0); 
+            this.FA_Frais03FR_Rem03REM_Valeur = (decimal)0; 
+            this.FA_Frais03FR_Rem03REM_Type = ((Int16)0); 
+            this.FA_Contremarque = ((Int16)0); 
+            this.FA_FactPoids = ((Int16)0); 
+            this.FA_FactForfait = ((Int16)0); 
+            this.FA_Publie = ((Int16)0); 
             // The reference and barcode roots reset to null, unlike the family code. Code building
             // references from these roots must allow for null.
             this.FA_RacineRef = null; 
@@ -1112,11 +1112,11 @@ namespace SageFramework2.Dal._100C_V5
             this.CL_No2 = 0; 
             this.CL_No3 = 0; 
             this.CL_No4 = 0; 
-            this.FA_Nature = 0; 
-            this.FA_NbColis = 0; 
-            this.FA_SousTraitance = 0; 
-            this.FA_Fictif = 0; 
-            this.FA_Criticite = 0; 
+            this.FA_Nature = ((Int16)0); 
+            this.FA_NbColis = ((Int16)0); 
+            this.FA_SousTraitance = ((Int16)0); 
+            this.FA_Fictif = ((Int16)0); 
+            this.FA_Criticite = ((Int16)0); 
             // The creator name is cleared to null at the same point that the audit dates receive
             // their minimum value. The record then shows dates but no creator until they are set.
             this.cbCreateur = null; 

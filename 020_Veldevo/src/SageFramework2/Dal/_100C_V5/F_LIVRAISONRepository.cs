@@ -39,16 +39,16 @@ namespace SageFramework2.Dal._100C_V5
 				LI_CodeRegion = dataRow["LI_CodeRegion"] != DBNull.Value ? (string)dataRow["LI_CodeRegion"] : null,
 				LI_Pays = dataRow["LI_Pays"] != DBNull.Value ? (string)dataRow["LI_Pays"] : null,
 				LI_Contact = dataRow["LI_Contact"] != DBNull.Value ? (string)dataRow["LI_Contact"] : null,
-				N_Expedition = dataRow["N_Expedition"] != DBNull.Value ? (Int16)dataRow["N_Expedition"] : null,
-				N_Condition = dataRow["N_Condition"] != DBNull.Value ? (Int16)dataRow["N_Condition"] : null,
-				LI_Principal = dataRow["LI_Principal"] != DBNull.Value ? (Int16)dataRow["LI_Principal"] : null,
+				N_Expedition = dataRow["N_Expedition"] != DBNull.Value ? (Int16)dataRow["N_Expedition"] : (Int16?)null,
+				N_Condition = dataRow["N_Condition"] != DBNull.Value ? (Int16)dataRow["N_Condition"] : (Int16?)null,
+				LI_Principal = dataRow["LI_Principal"] != DBNull.Value ? (Int16)dataRow["LI_Principal"] : (Int16?)null,
 				LI_Telephone = dataRow["LI_Telephone"] != DBNull.Value ? (string)dataRow["LI_Telephone"] : null,
 				LI_Telecopie = dataRow["LI_Telecopie"] != DBNull.Value ? (string)dataRow["LI_Telecopie"] : null,
 				LI_EMail = dataRow["LI_EMail"] != DBNull.Value ? (string)dataRow["LI_EMail"] : null,
 				cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-				cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null,
-				cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : null,
-				cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : null
+				cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : (DateTime?)null,
+				cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : (DateTime?)null,
+				cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null
 			};
 			newItem.IsInitializing = false;
 			return newItem;
@@ -86,93 +86,93 @@ namespace SageFramework2.Dal._100C_V5
 					param.SqlDbType = SqlDbType.VarChar;
 					// Text columns turn a null reference into DBNull.Value so the column is
 					// written as SQL NULL; an empty string is still sent as an empty string.
-					param.Value = item.LI_Intitule != null ? item.LI_Intitule : DBNull.Value;
+					param.Value = item.LI_Intitule != null ? item.LI_Intitule : (object)DBNull.Value;
 				break;
 
 				case "LI_Adresse":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.LI_Adresse != null ? item.LI_Adresse : DBNull.Value;
+					param.Value = item.LI_Adresse != null ? item.LI_Adresse : (object)DBNull.Value;
 				break;
 
 				case "LI_Complement":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.LI_Complement != null ? item.LI_Complement : DBNull.Value;
+					param.Value = item.LI_Complement != null ? item.LI_Complement : (object)DBNull.Value;
 				break;
 
 				case "LI_CodePostal":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.LI_CodePostal != null ? item.LI_CodePostal : DBNull.Value;
+					param.Value = item.LI_CodePostal != null ? item.LI_CodePostal : (object)DBNull.Value;
 				break;
 
 				case "LI_Ville":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.LI_Ville != null ? item.LI_Ville : DBNull.Value;
+					param.Value = item.LI_Ville != null ? item.LI_Ville : (object)DBNull.Value;
 				break;
 
 				case "LI_CodeRegion":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.LI_CodeRegion != null ? item.LI_CodeRegion : DBNull.Value;
+					param.Value = item.LI_CodeRegion != null ? item.LI_CodeRegion : (object)DBNull.Value;
 				break;
 
 				case "LI_Pays":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.LI_Pays != null ? item.LI_Pays : DBNull.Value;
+					param.Value = item.LI_Pays != null ? item.LI_Pays : (object)DBNull.Value;
 				break;
 
 				case "LI_Contact":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.LI_Contact != null ? item.LI_Contact : DBNull.Value;
+					param.Value = item.LI_Contact != null ? item.LI_Contact : (object)DBNull.Value;
 				break;
 
 				case "N_Expedition":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.N_Expedition.HasValue ? item.N_Expedition : DBNull.Value;
+					param.Value = item.N_Expedition.HasValue ? item.N_Expedition : (object)DBNull.Value;
 				break;
 
 				case "N_Condition":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.N_Condition.HasValue ? item.N_Condition : DBNull.Value;
+					param.Value = item.N_Condition.HasValue ? item.N_Condition : (object)DBNull.Value;
 				break;
 
 				case "LI_Principal":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.LI_Principal.HasValue ? item.LI_Principal : DBNull.Value;
+					param.Value = item.LI_Principal.HasValue ? item.LI_Principal : (object)DBNull.Value;
 				break;
 
 				case "LI_Telephone":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.LI_Telephone != null ? item.LI_Telephone : DBNull.Value;
+					param.Value = item.LI_Telephone != null ? item.LI_Telephone : (object)DBNull.Value;
 				break;
 
 				case "LI_Telecopie":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.LI_Telecopie != null ? item.LI_Telecopie : DBNull.Value;
+					param.Value = item.LI_Telecopie != null ? item.LI_Telecopie : (object)DBNull.Value;
 				break;
 
 				case "LI_EMail":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.LI_EMail != null ? item.LI_EMail : DBNull.Value;
+					param.Value = item.LI_EMail != null ? item.LI_EMail : (object)DBNull.Value;
 				break;
 
 				case "cbCreateur":
 					// cbCreateur uses Char while the other text columns use VarChar.
 					param.SqlDbType = SqlDbType.Char;
-					param.Value = item.cbCreateur != null ? item.cbCreateur : DBNull.Value;
+					param.Value = item.cbCreateur != null ? item.cbCreateur : (object)DBNull.Value;
 				break;
 
 				case "cbModification":
 					param.SqlDbType = SqlDbType.DateTime;
-					param.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+					param.Value = item.cbModification.HasValue ? item.cbModification : (object)DBNull.Value;
 				break;
 
 				case "cbCreation":
 					param.SqlDbType = SqlDbType.DateTime;
-					param.Value = item.cbCreation.HasValue ? item.cbCreation : DBNull.Value;
+					param.Value = item.cbCreation.HasValue ? item.cbCreation : (object)DBNull.Value;
 				break;
 
 				case "cbCreationUser":
 					param.SqlDbType = SqlDbType.UniqueIdentifier;
-					param.Value = item.cbCreationUser.HasValue ? item.cbCreationUser : DBNull.Value;
+					param.Value = item.cbCreationUser.HasValue ? item.cbCreationUser : (object)DBNull.Value;
 				break;
 
 				default:

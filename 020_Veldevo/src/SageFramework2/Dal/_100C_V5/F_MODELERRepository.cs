@@ -36,7 +36,7 @@ namespace SageFramework2.Dal._100C_V5
             MR_No = (int)dataRow["MR_No"],
             MR_Intitule = dataRow["MR_Intitule"] != DBNull.Value ? (string)dataRow["MR_Intitule"] : null,
             cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-            cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]
+            cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"]
          };
 
          // IsInitializing stays true while the initializer assigns the columns and is cleared only
@@ -59,19 +59,19 @@ namespace SageFramework2.Dal._100C_V5
             case "MR_No":
                {
                   param.SqlDbType = SqlDbType.Int;
-                  param.Value = item.MR_No;
+                  param.Value = (object)item.MR_No;
                   break;
                }
             case "MR_Intitule":
                {
                   param.SqlDbType = SqlDbType.VarChar;
-                  param.Value = item.MR_Intitule == null ? DBNull.Value : item.MR_Intitule;
+                  param.Value = item.MR_Intitule == null ? (object)DBNull.Value : (object)item.MR_Intitule;
                   break;
                }
             case "cbCreateur":
                {
                   param.SqlDbType = SqlDbType.Char;
-                  param.Value = item.cbCreateur == null ? DBNull.Value : item.cbCreateur;
+                  param.Value = item.cbCreateur == null ? (object)DBNull.Value : (object)item.cbCreateur;
                   break;
                }
             case "cbModification":
@@ -80,7 +80,7 @@ namespace SageFramework2.Dal._100C_V5
                   // Unlike the other two tables, this table's cbModification is sent as
                   // SmallDateTime, which holds less range and precision than DateTime, so the type
                   // must match this column.
-                  param.Value = !item.cbModification.HasValue ? DBNull.Value : item.cbModification;
+                  param.Value = !item.cbModification.HasValue ? (object)DBNull.Value : (object)item.cbModification;
                   break;
                }
 

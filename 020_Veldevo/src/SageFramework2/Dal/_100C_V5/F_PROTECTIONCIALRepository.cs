@@ -91,115 +91,115 @@ namespace SageFramework2.Dal._100C_V5
                     // The (object) cast gives both branches of the conditional a common type;
                     // without it, DBNull and string or a nullable value would not compile
                     // together.
-                    sqlParameter.Value = (item.PROT_Description == null) ? DBNull.Value : item.PROT_Description;
+                    sqlParameter.Value = (item.PROT_Description == null) ? (object)DBNull.Value : item.PROT_Description;
                     break;
                 case "PROT_Right":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
                     // A non-null nullable boxes to its underlying value, so the parameter receives
                     // a plain short, int, DateTime or Guid.
-                    sqlParameter.Value = (item.PROT_Right == null) ? DBNull.Value : item.PROT_Right;
+                    sqlParameter.Value = (item.PROT_Right == null) ? (object)DBNull.Value : item.PROT_Right;
                     break;
                 case "PROT_No":
                     sqlParameter.SqlDbType = SqlDbType.Int;
-                    sqlParameter.Value = (item.PROT_No == null) ? DBNull.Value : item.PROT_No;
+                    sqlParameter.Value = (item.PROT_No == null) ? (object)DBNull.Value : item.PROT_No;
                     break;
                 case "PROT_EMail":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = (item.PROT_EMail == null) ? DBNull.Value : item.PROT_EMail;
+                    sqlParameter.Value = (item.PROT_EMail == null) ? (object)DBNull.Value : item.PROT_EMail;
                     break;
                 case "PROT_UserProfil":
                     sqlParameter.SqlDbType = SqlDbType.Int;
-                    sqlParameter.Value = (item.PROT_UserProfil == null) ? DBNull.Value : item.PROT_UserProfil;
+                    sqlParameter.Value = (item.PROT_UserProfil == null) ? (object)DBNull.Value : item.PROT_UserProfil;
                     break;
                 case "PROT_Administrator":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.PROT_Administrator == null) ? DBNull.Value : item.PROT_Administrator;
+                    sqlParameter.Value = (item.PROT_Administrator == null) ? (object)DBNull.Value : item.PROT_Administrator;
                     break;
                 case "PROT_DatePwd":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = (item.PROT_DatePwd == null) ? DBNull.Value : item.PROT_DatePwd;
+                    sqlParameter.Value = (item.PROT_DatePwd == null) ? (object)DBNull.Value : item.PROT_DatePwd;
                     break;
                 case "PROT_LastLoginDate":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = (item.PROT_LastLoginDate == null) ? DBNull.Value : item.PROT_LastLoginDate;
+                    sqlParameter.Value = (item.PROT_LastLoginDate == null) ? (object)DBNull.Value : item.PROT_LastLoginDate;
                     break;
                 case "PROT_LastLoginTime":
                     // Char is fixed length; the server pads shorter values with spaces, so a value
                     // read back may differ from the one written.
                     sqlParameter.SqlDbType = SqlDbType.Char;
-                    sqlParameter.Value = (item.PROT_LastLoginTime == null) ? DBNull.Value : item.PROT_LastLoginTime;
+                    sqlParameter.Value = (item.PROT_LastLoginTime == null) ? (object)DBNull.Value : item.PROT_LastLoginTime;
                     break;
                 case "PROT_PwdStatus":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.PROT_PwdStatus == null) ? DBNull.Value : item.PROT_PwdStatus;
+                    sqlParameter.Value = (item.PROT_PwdStatus == null) ? (object)DBNull.Value : item.PROT_PwdStatus;
                     break;
                 case "PROT_Disabled":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.PROT_Disabled == null) ? DBNull.Value : item.PROT_Disabled;
+                    sqlParameter.Value = (item.PROT_Disabled == null) ? (object)DBNull.Value : item.PROT_Disabled;
                     break;
                 case "PROT_ApplicationRight":
                     sqlParameter.SqlDbType = SqlDbType.Int;
-                    sqlParameter.Value = (item.PROT_ApplicationRight == null) ? DBNull.Value : item.PROT_ApplicationRight;
+                    sqlParameter.Value = (item.PROT_ApplicationRight == null) ? (object)DBNull.Value : item.PROT_ApplicationRight;
                     break;
                 case "PROT_AllowExternalAccess":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.PROT_AllowExternalAccess == null) ? DBNull.Value : item.PROT_AllowExternalAccess;
+                    sqlParameter.Value = (item.PROT_AllowExternalAccess == null) ? (object)DBNull.Value : item.PROT_AllowExternalAccess;
                     break;
                 case "cbCreateur":
                     sqlParameter.SqlDbType = SqlDbType.Char;
-                    sqlParameter.Value = (item.cbCreateur == null) ? DBNull.Value : item.cbCreateur;
+                    sqlParameter.Value = (item.cbCreateur == null) ? (object)DBNull.Value : item.cbCreateur;
                     break;
                 case "cbModification":
                     // SqlDbType.DateTime covers 1753-01-01 and later; an earlier DateTime, such as
                     // DateTime.MinValue, fails when the command runs.
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = (item.cbModification == null) ? DBNull.Value : item.cbModification;
+                    sqlParameter.Value = (item.cbModification == null) ? (object)DBNull.Value : item.cbModification;
                     break;
                 case "PROT_Guid":
                     sqlParameter.SqlDbType = SqlDbType.UniqueIdentifier;
-                    sqlParameter.Value = (item.PROT_Guid == null) ? DBNull.Value : item.PROT_Guid;
+                    sqlParameter.Value = (item.PROT_Guid == null) ? (object)DBNull.Value : item.PROT_Guid;
                     break;
                 case "PROT_Hash":
                     // No Size is set on the Binary parameters, so the length is inferred from the
                     // array that is passed.
                     sqlParameter.SqlDbType = SqlDbType.Binary;
-                    sqlParameter.Value = (item.PROT_Hash == null) ? DBNull.Value : item.PROT_Hash;
+                    sqlParameter.Value = (item.PROT_Hash == null) ? (object)DBNull.Value : item.PROT_Hash;
                     break;
                 case "cbCreation":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = (item.cbCreation == null) ? DBNull.Value : item.cbCreation;
+                    sqlParameter.Value = (item.cbCreation == null) ? (object)DBNull.Value : item.cbCreation;
                     break;
                 case "cbCreationUser":
                     sqlParameter.SqlDbType = SqlDbType.UniqueIdentifier;
-                    sqlParameter.Value = (item.cbCreationUser == null) ? DBNull.Value : item.cbCreationUser;
+                    sqlParameter.Value = (item.cbCreationUser == null) ? (object)DBNull.Value : item.cbCreationUser;
                     break;
                 case "PROT_ProviderType":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = (item.PROT_ProviderType == null) ? DBNull.Value : item.PROT_ProviderType;
+                    sqlParameter.Value = (item.PROT_ProviderType == null) ? (object)DBNull.Value : item.PROT_ProviderType;
                     break;
                 case "PROT_ProviderID_AAD":
                     sqlParameter.SqlDbType = SqlDbType.UniqueIdentifier;
-                    sqlParameter.Value = (item.PROT_ProviderID_AAD == null) ? DBNull.Value : item.PROT_ProviderID_AAD;
+                    sqlParameter.Value = (item.PROT_ProviderID_AAD == null) ? (object)DBNull.Value : item.PROT_ProviderID_AAD;
                     break;
                 case "PROT_ProviderID_AD":
                     sqlParameter.SqlDbType = SqlDbType.Binary;
-                    sqlParameter.Value = (item.PROT_ProviderID_AD == null) ? DBNull.Value : item.PROT_ProviderID_AD;
+                    sqlParameter.Value = (item.PROT_ProviderID_AD == null) ? (object)DBNull.Value : item.PROT_ProviderID_AD;
                     break;
                 case "PROT_ServiceOffice365Actif":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.PROT_ServiceOffice365Actif == null) ? DBNull.Value : item.PROT_ServiceOffice365Actif;
+                    sqlParameter.Value = (item.PROT_ServiceOffice365Actif == null) ? (object)DBNull.Value : item.PROT_ServiceOffice365Actif;
                     break;
                 case "PROT_ServiceOffice365UserId":
                     sqlParameter.SqlDbType = SqlDbType.UniqueIdentifier;
-                    sqlParameter.Value = (item.PROT_ServiceOffice365UserId == null) ? DBNull.Value : item.PROT_ServiceOffice365UserId;
+                    sqlParameter.Value = (item.PROT_ServiceOffice365UserId == null) ? (object)DBNull.Value : item.PROT_ServiceOffice365UserId;
                     break;
                 case "PROT_ServiceSageIDActif":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.PROT_ServiceSageIDActif == null) ? DBNull.Value : item.PROT_ServiceSageIDActif;
+                    sqlParameter.Value = (item.PROT_ServiceSageIDActif == null) ? (object)DBNull.Value : item.PROT_ServiceSageIDActif;
                     break;
                 case "PROT_ServiceSageIDUserId":
                     sqlParameter.SqlDbType = SqlDbType.UniqueIdentifier;
-                    sqlParameter.Value = (item.PROT_ServiceSageIDUserId == null) ? DBNull.Value : item.PROT_ServiceSageIDUserId;
+                    sqlParameter.Value = (item.PROT_ServiceSageIDUserId == null) ? (object)DBNull.Value : item.PROT_ServiceSageIDUserId;
                     break;
                 default:
                     return null;

@@ -240,565 +240,565 @@ namespace SageFramework2.Dal._100C_V5
                     // Nullable<short>. The parameter therefore carries a plain Int16. The (object)
                     // cast is what lets both branches of the conditional share one type with
                     // DBNull.
-                    sqlParam.Value = item.D_Valide.HasValue ? item.D_Valide : DBNull.Value;
+                    sqlParam.Value = item.D_Valide.HasValue ? (object)item.D_Valide : DBNull.Value;
                     break;
                 case "D_Coche01":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche01.HasValue ? item.D_Coche01 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche01.HasValue ? (object)item.D_Coche01 : DBNull.Value;
                     break;
                 case "D_Coche02":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche02.HasValue ? item.D_Coche02 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche02.HasValue ? (object)item.D_Coche02 : DBNull.Value;
                     break;
                 case "D_Coche03":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche03.HasValue ? item.D_Coche03 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche03.HasValue ? (object)item.D_Coche03 : DBNull.Value;
                     break;
                 case "D_Coche04":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche04.HasValue ? item.D_Coche04 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche04.HasValue ? (object)item.D_Coche04 : DBNull.Value;
                     break;
                 case "D_Coche05":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche05.HasValue ? item.D_Coche05 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche05.HasValue ? (object)item.D_Coche05 : DBNull.Value;
                     break;
                 case "D_Coche06":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche06.HasValue ? item.D_Coche06 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche06.HasValue ? (object)item.D_Coche06 : DBNull.Value;
                     break;
                 case "D_Coche07":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche07.HasValue ? item.D_Coche07 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche07.HasValue ? (object)item.D_Coche07 : DBNull.Value;
                     break;
                 case "D_Coche08":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche08.HasValue ? item.D_Coche08 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche08.HasValue ? (object)item.D_Coche08 : DBNull.Value;
                     break;
                 case "D_Coche09":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche09.HasValue ? item.D_Coche09 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche09.HasValue ? (object)item.D_Coche09 : DBNull.Value;
                     break;
                 case "D_Coche10":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche10.HasValue ? item.D_Coche10 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche10.HasValue ? (object)item.D_Coche10 : DBNull.Value;
                     break;
                 case "D_Coche11":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche11.HasValue ? item.D_Coche11 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche11.HasValue ? (object)item.D_Coche11 : DBNull.Value;
                     break;
                 case "D_Coche12":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche12.HasValue ? item.D_Coche12 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche12.HasValue ? (object)item.D_Coche12 : DBNull.Value;
                     break;
                 case "D_Coche13":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche13.HasValue ? item.D_Coche13 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche13.HasValue ? (object)item.D_Coche13 : DBNull.Value;
                     break;
                 case "D_Coche14":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche14.HasValue ? item.D_Coche14 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche14.HasValue ? (object)item.D_Coche14 : DBNull.Value;
                     break;
                 case "D_Coche15":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche15.HasValue ? item.D_Coche15 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche15.HasValue ? (object)item.D_Coche15 : DBNull.Value;
                     break;
                 case "D_Coche16":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche16.HasValue ? item.D_Coche16 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche16.HasValue ? (object)item.D_Coche16 : DBNull.Value;
                     break;
                 case "D_Coche17":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche17.HasValue ? item.D_Coche17 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche17.HasValue ? (object)item.D_Coche17 : DBNull.Value;
                     break;
                 case "D_Coche18":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche18.HasValue ? item.D_Coche18 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche18.HasValue ? (object)item.D_Coche18 : DBNull.Value;
                     break;
                 case "D_Coche19":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche19.HasValue ? item.D_Coche19 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche19.HasValue ? (object)item.D_Coche19 : DBNull.Value;
                     break;
                 case "D_Coche20":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche20.HasValue ? item.D_Coche20 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche20.HasValue ? (object)item.D_Coche20 : DBNull.Value;
                     break;
                 case "D_Coche21":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche21.HasValue ? item.D_Coche21 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche21.HasValue ? (object)item.D_Coche21 : DBNull.Value;
                     break;
                 case "D_Coche22":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche22.HasValue ? item.D_Coche22 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche22.HasValue ? (object)item.D_Coche22 : DBNull.Value;
                     break;
                 case "D_Coche23":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche23.HasValue ? item.D_Coche23 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche23.HasValue ? (object)item.D_Coche23 : DBNull.Value;
                     break;
                 case "D_Coche24":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche24.HasValue ? item.D_Coche24 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche24.HasValue ? (object)item.D_Coche24 : DBNull.Value;
                     break;
                 case "D_Coche25":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche25.HasValue ? item.D_Coche25 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche25.HasValue ? (object)item.D_Coche25 : DBNull.Value;
                     break;
                 case "D_Coche26":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche26.HasValue ? item.D_Coche26 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche26.HasValue ? (object)item.D_Coche26 : DBNull.Value;
                     break;
                 case "D_Coche27":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche27.HasValue ? item.D_Coche27 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche27.HasValue ? (object)item.D_Coche27 : DBNull.Value;
                     break;
                 case "D_Coche28":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche28.HasValue ? item.D_Coche28 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche28.HasValue ? (object)item.D_Coche28 : DBNull.Value;
                     break;
                 case "D_Coche29":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche29.HasValue ? item.D_Coche29 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche29.HasValue ? (object)item.D_Coche29 : DBNull.Value;
                     break;
                 case "D_Coche30":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche30.HasValue ? item.D_Coche30 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche30.HasValue ? (object)item.D_Coche30 : DBNull.Value;
                     break;
                 case "D_Coche31":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche31.HasValue ? item.D_Coche31 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche31.HasValue ? (object)item.D_Coche31 : DBNull.Value;
                     break;
                 case "D_Coche32":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche32.HasValue ? item.D_Coche32 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche32.HasValue ? (object)item.D_Coche32 : DBNull.Value;
                     break;
                 case "D_Coche33":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche33.HasValue ? item.D_Coche33 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche33.HasValue ? (object)item.D_Coche33 : DBNull.Value;
                     break;
                 case "D_Coche34":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche34.HasValue ? item.D_Coche34 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche34.HasValue ? (object)item.D_Coche34 : DBNull.Value;
                     break;
                 case "D_Coche35":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche35.HasValue ? item.D_Coche35 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche35.HasValue ? (object)item.D_Coche35 : DBNull.Value;
                     break;
                 case "D_Coche36":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche36.HasValue ? item.D_Coche36 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche36.HasValue ? (object)item.D_Coche36 : DBNull.Value;
                     break;
                 case "D_Coche37":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche37.HasValue ? item.D_Coche37 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche37.HasValue ? (object)item.D_Coche37 : DBNull.Value;
                     break;
                 case "D_Coche38":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche38.HasValue ? item.D_Coche38 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche38.HasValue ? (object)item.D_Coche38 : DBNull.Value;
                     break;
                 case "D_Coche39":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche39.HasValue ? item.D_Coche39 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche39.HasValue ? (object)item.D_Coche39 : DBNull.Value;
                     break;
                 case "D_Coche40":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche40.HasValue ? item.D_Coche40 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche40.HasValue ? (object)item.D_Coche40 : DBNull.Value;
                     break;
                 case "D_Coche41":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche41.HasValue ? item.D_Coche41 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche41.HasValue ? (object)item.D_Coche41 : DBNull.Value;
                     break;
                 case "D_Coche42":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche42.HasValue ? item.D_Coche42 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche42.HasValue ? (object)item.D_Coche42 : DBNull.Value;
                     break;
                 case "D_Coche43":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche43.HasValue ? item.D_Coche43 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche43.HasValue ? (object)item.D_Coche43 : DBNull.Value;
                     break;
                 case "D_Coche44":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche44.HasValue ? item.D_Coche44 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche44.HasValue ? (object)item.D_Coche44 : DBNull.Value;
                     break;
                 case "D_Coche45":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche45.HasValue ? item.D_Coche45 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche45.HasValue ? (object)item.D_Coche45 : DBNull.Value;
                     break;
                 case "D_Coche46":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche46.HasValue ? item.D_Coche46 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche46.HasValue ? (object)item.D_Coche46 : DBNull.Value;
                     break;
                 case "D_Coche47":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche47.HasValue ? item.D_Coche47 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche47.HasValue ? (object)item.D_Coche47 : DBNull.Value;
                     break;
                 case "D_Coche48":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche48.HasValue ? item.D_Coche48 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche48.HasValue ? (object)item.D_Coche48 : DBNull.Value;
                     break;
                 case "D_Coche49":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche49.HasValue ? item.D_Coche49 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche49.HasValue ? (object)item.D_Coche49 : DBNull.Value;
                     break;
                 case "D_Coche50":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche50.HasValue ? item.D_Coche50 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche50.HasValue ? (object)item.D_Coche50 : DBNull.Value;
                     break;
                 case "D_Coche51":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche51.HasValue ? item.D_Coche51 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche51.HasValue ? (object)item.D_Coche51 : DBNull.Value;
                     break;
                 case "D_Coche52":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche52.HasValue ? item.D_Coche52 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche52.HasValue ? (object)item.D_Coche52 : DBNull.Value;
                     break;
                 case "D_Coche53":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche53.HasValue ? item.D_Coche53 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche53.HasValue ? (object)item.D_Coche53 : DBNull.Value;
                     break;
                 case "D_Coche54":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche54.HasValue ? item.D_Coche54 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche54.HasValue ? (object)item.D_Coche54 : DBNull.Value;
                     break;
                 case "D_Coche55":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche55.HasValue ? item.D_Coche55 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche55.HasValue ? (object)item.D_Coche55 : DBNull.Value;
                     break;
                 case "D_Coche56":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche56.HasValue ? item.D_Coche56 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche56.HasValue ? (object)item.D_Coche56 : DBNull.Value;
                     break;
                 case "D_Coche57":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche57.HasValue ? item.D_Coche57 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche57.HasValue ? (object)item.D_Coche57 : DBNull.Value;
                     break;
                 case "D_Coche58":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche58.HasValue ? item.D_Coche58 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche58.HasValue ? (object)item.D_Coche58 : DBNull.Value;
                     break;
                 case "D_Coche59":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche59.HasValue ? item.D_Coche59 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche59.HasValue ? (object)item.D_Coche59 : DBNull.Value;
                     break;
                 case "D_Coche60":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche60.HasValue ? item.D_Coche60 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche60.HasValue ? (object)item.D_Coche60 : DBNull.Value;
                     break;
                 case "D_Coche61":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche61.HasValue ? item.D_Coche61 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche61.HasValue ? (object)item.D_Coche61 : DBNull.Value;
                     break;
                 case "D_Coche62":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche62.HasValue ? item.D_Coche62 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche62.HasValue ? (object)item.D_Coche62 : DBNull.Value;
                     break;
                 case "D_Coche63":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche63.HasValue ? item.D_Coche63 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche63.HasValue ? (object)item.D_Coche63 : DBNull.Value;
                     break;
                 case "D_Coche64":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche64.HasValue ? item.D_Coche64 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche64.HasValue ? (object)item.D_Coche64 : DBNull.Value;
                     break;
                 case "D_Coche65":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche65.HasValue ? item.D_Coche65 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche65.HasValue ? (object)item.D_Coche65 : DBNull.Value;
                     break;
                 case "D_Coche66":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche66.HasValue ? item.D_Coche66 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche66.HasValue ? (object)item.D_Coche66 : DBNull.Value;
                     break;
                 case "D_Coche67":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche67.HasValue ? item.D_Coche67 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche67.HasValue ? (object)item.D_Coche67 : DBNull.Value;
                     break;
                 case "D_Coche68":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche68.HasValue ? item.D_Coche68 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche68.HasValue ? (object)item.D_Coche68 : DBNull.Value;
                     break;
                 case "D_Coche69":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche69.HasValue ? item.D_Coche69 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche69.HasValue ? (object)item.D_Coche69 : DBNull.Value;
                     break;
                 case "D_Coche70":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche70.HasValue ? item.D_Coche70 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche70.HasValue ? (object)item.D_Coche70 : DBNull.Value;
                     break;
                 case "D_Coche71":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche71.HasValue ? item.D_Coche71 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche71.HasValue ? (object)item.D_Coche71 : DBNull.Value;
                     break;
                 case "D_Coche72":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche72.HasValue ? item.D_Coche72 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche72.HasValue ? (object)item.D_Coche72 : DBNull.Value;
                     break;
                 case "D_Coche73":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche73.HasValue ? item.D_Coche73 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche73.HasValue ? (object)item.D_Coche73 : DBNull.Value;
                     break;
                 case "D_Coche74":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche74.HasValue ? item.D_Coche74 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche74.HasValue ? (object)item.D_Coche74 : DBNull.Value;
                     break;
                 case "D_Coche75":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche75.HasValue ? item.D_Coche75 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche75.HasValue ? (object)item.D_Coche75 : DBNull.Value;
                     break;
                 case "D_Coche76":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche76.HasValue ? item.D_Coche76 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche76.HasValue ? (object)item.D_Coche76 : DBNull.Value;
                     break;
                 case "D_Coche77":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche77.HasValue ? item.D_Coche77 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche77.HasValue ? (object)item.D_Coche77 : DBNull.Value;
                     break;
                 case "D_Coche78":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche78.HasValue ? item.D_Coche78 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche78.HasValue ? (object)item.D_Coche78 : DBNull.Value;
                     break;
                 case "D_Coche79":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche79.HasValue ? item.D_Coche79 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche79.HasValue ? (object)item.D_Coche79 : DBNull.Value;
                     break;
                 case "D_Coche80":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche80.HasValue ? item.D_Coche80 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche80.HasValue ? (object)item.D_Coche80 : DBNull.Value;
                     break;
                 case "D_Coche81":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche81.HasValue ? item.D_Coche81 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche81.HasValue ? (object)item.D_Coche81 : DBNull.Value;
                     break;
                 case "D_Coche82":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche82.HasValue ? item.D_Coche82 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche82.HasValue ? (object)item.D_Coche82 : DBNull.Value;
                     break;
                 case "D_Coche83":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche83.HasValue ? item.D_Coche83 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche83.HasValue ? (object)item.D_Coche83 : DBNull.Value;
                     break;
                 case "D_Coche84":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche84.HasValue ? item.D_Coche84 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche84.HasValue ? (object)item.D_Coche84 : DBNull.Value;
                     break;
                 case "D_Coche85":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche85.HasValue ? item.D_Coche85 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche85.HasValue ? (object)item.D_Coche85 : DBNull.Value;
                     break;
                 case "D_Coche86":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche86.HasValue ? item.D_Coche86 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche86.HasValue ? (object)item.D_Coche86 : DBNull.Value;
                     break;
                 case "D_Coche87":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche87.HasValue ? item.D_Coche87 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche87.HasValue ? (object)item.D_Coche87 : DBNull.Value;
                     break;
                 case "D_Coche88":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche88.HasValue ? item.D_Coche88 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche88.HasValue ? (object)item.D_Coche88 : DBNull.Value;
                     break;
                 case "D_Coche89":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche89.HasValue ? item.D_Coche89 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche89.HasValue ? (object)item.D_Coche89 : DBNull.Value;
                     break;
                 case "D_Coche90":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche90.HasValue ? item.D_Coche90 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche90.HasValue ? (object)item.D_Coche90 : DBNull.Value;
                     break;
                 case "D_Coche91":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche91.HasValue ? item.D_Coche91 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche91.HasValue ? (object)item.D_Coche91 : DBNull.Value;
                     break;
                 case "D_Coche92":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche92.HasValue ? item.D_Coche92 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche92.HasValue ? (object)item.D_Coche92 : DBNull.Value;
                     break;
                 case "D_Coche93":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche93.HasValue ? item.D_Coche93 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche93.HasValue ? (object)item.D_Coche93 : DBNull.Value;
                     break;
                 case "D_Coche94":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche94.HasValue ? item.D_Coche94 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche94.HasValue ? (object)item.D_Coche94 : DBNull.Value;
                     break;
                 case "D_Coche95":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche95.HasValue ? item.D_Coche95 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche95.HasValue ? (object)item.D_Coche95 : DBNull.Value;
                     break;
                 case "D_Coche96":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche96.HasValue ? item.D_Coche96 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche96.HasValue ? (object)item.D_Coche96 : DBNull.Value;
                     break;
                 case "D_Coche97":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche97.HasValue ? item.D_Coche97 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche97.HasValue ? (object)item.D_Coche97 : DBNull.Value;
                     break;
                 case "D_Coche98":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche98.HasValue ? item.D_Coche98 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche98.HasValue ? (object)item.D_Coche98 : DBNull.Value;
                     break;
                 // The cases do not have to be in numeric order. Each case label is distinct and
                 // matched exactly, so D_Coche100 appearing before D_Coche99 changes nothing. Two
                 // identical labels would not compile.
                 case "D_Coche100":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche100.HasValue ? item.D_Coche100 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche100.HasValue ? (object)item.D_Coche100 : DBNull.Value;
                     break;
                 case "D_Coche99":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche99.HasValue ? item.D_Coche99 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche99.HasValue ? (object)item.D_Coche99 : DBNull.Value;
                     break;
                 case "D_Coche101":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche101.HasValue ? item.D_Coche101 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche101.HasValue ? (object)item.D_Coche101 : DBNull.Value;
                     break;
                 case "D_Coche102":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche102.HasValue ? item.D_Coche102 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche102.HasValue ? (object)item.D_Coche102 : DBNull.Value;
                     break;
                 case "D_Coche103":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche103.HasValue ? item.D_Coche103 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche103.HasValue ? (object)item.D_Coche103 : DBNull.Value;
                     break;
                 case "D_Coche104":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche104.HasValue ? item.D_Coche104 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche104.HasValue ? (object)item.D_Coche104 : DBNull.Value;
                     break;
                 case "D_Coche105":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche105.HasValue ? item.D_Coche105 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche105.HasValue ? (object)item.D_Coche105 : DBNull.Value;
                     break;
                 case "D_Coche106":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche106.HasValue ? item.D_Coche106 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche106.HasValue ? (object)item.D_Coche106 : DBNull.Value;
                     break;
                 case "D_Coche107":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche107.HasValue ? item.D_Coche107 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche107.HasValue ? (object)item.D_Coche107 : DBNull.Value;
                     break;
                 case "D_Coche108":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche108.HasValue ? item.D_Coche108 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche108.HasValue ? (object)item.D_Coche108 : DBNull.Value;
                     break;
                 case "D_Coche109":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche109.HasValue ? item.D_Coche109 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche109.HasValue ? (object)item.D_Coche109 : DBNull.Value;
                     break;
                 case "D_Coche110":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche110.HasValue ? item.D_Coche110 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche110.HasValue ? (object)item.D_Coche110 : DBNull.Value;
                     break;
                 case "D_Coche111":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche111.HasValue ? item.D_Coche111 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche111.HasValue ? (object)item.D_Coche111 : DBNull.Value;
                     break;
                 case "D_Coche112":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche112.HasValue ? item.D_Coche112 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche112.HasValue ? (object)item.D_Coche112 : DBNull.Value;
                     break;
                 case "D_Coche113":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche113.HasValue ? item.D_Coche113 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche113.HasValue ? (object)item.D_Coche113 : DBNull.Value;
                     break;
                 case "D_Coche114":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche114.HasValue ? item.D_Coche114 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche114.HasValue ? (object)item.D_Coche114 : DBNull.Value;
                     break;
                 case "D_Coche115":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche115.HasValue ? item.D_Coche115 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche115.HasValue ? (object)item.D_Coche115 : DBNull.Value;
                     break;
                 case "D_Coche116":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche116.HasValue ? item.D_Coche116 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche116.HasValue ? (object)item.D_Coche116 : DBNull.Value;
                     break;
                 case "D_Coche117":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche117.HasValue ? item.D_Coche117 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche117.HasValue ? (object)item.D_Coche117 : DBNull.Value;
                     break;
                 case "D_Coche118":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche118.HasValue ? item.D_Coche118 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche118.HasValue ? (object)item.D_Coche118 : DBNull.Value;
                     break;
                 case "D_Coche119":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche119.HasValue ? item.D_Coche119 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche119.HasValue ? (object)item.D_Coche119 : DBNull.Value;
                     break;
                 case "D_Coche120":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche120.HasValue ? item.D_Coche120 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche120.HasValue ? (object)item.D_Coche120 : DBNull.Value;
                     break;
                 case "D_Coche121":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche121.HasValue ? item.D_Coche121 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche121.HasValue ? (object)item.D_Coche121 : DBNull.Value;
                     break;
                 case "D_Coche122":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche122.HasValue ? item.D_Coche122 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche122.HasValue ? (object)item.D_Coche122 : DBNull.Value;
                     break;
                 case "D_Coche123":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche123.HasValue ? item.D_Coche123 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche123.HasValue ? (object)item.D_Coche123 : DBNull.Value;
                     break;
                 case "D_Coche124":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche124.HasValue ? item.D_Coche124 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche124.HasValue ? (object)item.D_Coche124 : DBNull.Value;
                     break;
                 case "D_Coche125":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche125.HasValue ? item.D_Coche125 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche125.HasValue ? (object)item.D_Coche125 : DBNull.Value;
                     break;
                 case "D_Coche126":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche126.HasValue ? item.D_Coche126 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche126.HasValue ? (object)item.D_Coche126 : DBNull.Value;
                     break;
                 case "D_Coche127":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche127.HasValue ? item.D_Coche127 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche127.HasValue ? (object)item.D_Coche127 : DBNull.Value;
                     break;
                 case "D_Coche128":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche128.HasValue ? item.D_Coche128 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche128.HasValue ? (object)item.D_Coche128 : DBNull.Value;
                     break;
                 case "D_Coche129":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche129.HasValue ? item.D_Coche129 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche129.HasValue ? (object)item.D_Coche129 : DBNull.Value;
                     break;
                 case "D_Coche130":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche130.HasValue ? item.D_Coche130 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche130.HasValue ? (object)item.D_Coche130 : DBNull.Value;
                     break;
                 case "D_Coche131":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche131.HasValue ? item.D_Coche131 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche131.HasValue ? (object)item.D_Coche131 : DBNull.Value;
                     break;
                 case "D_Coche132":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Coche132.HasValue ? item.D_Coche132 : DBNull.Value;
+                    sqlParam.Value = item.D_Coche132.HasValue ? (object)item.D_Coche132 : DBNull.Value;
                     break;
                 // These columns follow the same SmallInt and DBNull rule as the numbered ones.
                 // Their names must match the ones read in GetObjectFromDataRow so that a record
                 // can round-trip.
                 case "D_Saisie":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Saisie.HasValue ? item.D_Saisie : DBNull.Value;
+                    sqlParam.Value = item.D_Saisie.HasValue ? (object)item.D_Saisie : DBNull.Value;
                     break;
                 case "D_Confirme":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Confirme.HasValue ? item.D_Confirme : DBNull.Value;
+                    sqlParam.Value = item.D_Confirme.HasValue ? (object)item.D_Confirme : DBNull.Value;
                     break;
                 case "D_Defaut":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Defaut.HasValue ? item.D_Defaut : DBNull.Value;
+                    sqlParam.Value = item.D_Defaut.HasValue ? (object)item.D_Defaut : DBNull.Value;
                     break;
                 case "D_Nombre01":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Nombre01.HasValue ? item.D_Nombre01 : DBNull.Value;
+                    sqlParam.Value = item.D_Nombre01.HasValue ? (object)item.D_Nombre01 : DBNull.Value;
                     break;
                 case "D_Nombre02":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Nombre02.HasValue ? item.D_Nombre02 : DBNull.Value;
+                    sqlParam.Value = item.D_Nombre02.HasValue ? (object)item.D_Nombre02 : DBNull.Value;
                     break;
                 case "D_Nombre03":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Nombre03.HasValue ? item.D_Nombre03 : DBNull.Value;
+                    sqlParam.Value = item.D_Nombre03.HasValue ? (object)item.D_Nombre03 : DBNull.Value;
                     break;
                 // The label cases use VarChar and set no Size. SqlClient then takes the length
                 // from the value, so a 12-character label is sent with a size of 12.
@@ -807,29 +807,29 @@ namespace SageFramework2.Dal._100C_V5
                     // Only null becomes DBNull. An empty string is sent as an empty VarChar, which
                     // matches how these columns are read back, so blank and missing labels stay
                     // distinct after a round trip.
-                    sqlParam.Value = item.D_LibelleSaisie is null ? DBNull.Value : item.D_LibelleSaisie;
+                    sqlParam.Value = item.D_LibelleSaisie is null ? DBNull.Value : (object)item.D_LibelleSaisie;
                     break;
                 case "D_LibelleConfirme":
                     sqlParam.SqlDbType = SqlDbType.VarChar;
-                    sqlParam.Value = item.D_LibelleConfirme is null ? DBNull.Value : item.D_LibelleConfirme;
+                    sqlParam.Value = item.D_LibelleConfirme is null ? DBNull.Value : (object)item.D_LibelleConfirme;
                     break;
                 case "D_LibelleValide":
                     sqlParam.SqlDbType = SqlDbType.VarChar;
-                    sqlParam.Value = item.D_LibelleValide is null ? DBNull.Value : item.D_LibelleValide;
+                    sqlParam.Value = item.D_LibelleValide is null ? DBNull.Value : (object)item.D_LibelleValide;
                     break;
                 // This column is written with the same SmallInt rule as the others. It gets no
                 // special treatment on write, just as it gets none on read.
                 case "cbIndice":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.cbIndice.HasValue ? item.cbIndice : DBNull.Value;
+                    sqlParam.Value = item.cbIndice.HasValue ? (object)item.cbIndice : DBNull.Value;
                     break;
                 case "D_Perdu":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Perdu.HasValue ? item.D_Perdu : DBNull.Value;
+                    sqlParam.Value = item.D_Perdu.HasValue ? (object)item.D_Perdu : DBNull.Value;
                     break;
                 case "D_Archive":
                     sqlParam.SqlDbType = SqlDbType.SmallInt;
-                    sqlParam.Value = item.D_Archive.HasValue ? item.D_Archive : DBNull.Value;
+                    sqlParam.Value = item.D_Archive.HasValue ? (object)item.D_Archive : DBNull.Value;
                     break;
                 // An unknown fieldName reaches this branch. Null is returned instead of an
                 // exception, and the parameter built above is dropped.

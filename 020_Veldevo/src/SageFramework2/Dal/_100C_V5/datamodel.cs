@@ -59,12 +59,12 @@ namespace SageFramework2.Dal._100C_V5
             this.LS_Qte = decimal.Zero;
             this.LS_QteRestant = decimal.Zero;
             this.LS_QteRes = decimal.Zero;
-            this.LS_LotEpuise = 0;
+            this.LS_LotEpuise = (short)0;
             // DL_NoIn and DL_NoOut are nullable but reset to 0 through default(int), not to null.
             this.DE_No = default(int);
             this.DL_NoIn = default(int);
             this.DL_NoOut = default(int);
-            this.LS_MvtStock = 0;
+            this.LS_MvtStock = (short)0;
             this.LS_Complement = null;
             this.cbCreateur = null;
             this.cbModification = SqlDateTime.MinValue;
@@ -579,17 +579,17 @@ namespace SageFramework2.Dal._100C_V5
             this.NO_Qte = decimal.Zero;
             this.AG_No1 = default(int);
             this.AG_No2 = default(int);
-            this.NO_Type = 0;
+            this.NO_Type = (short)0;
             this.NO_Repartition = decimal.Zero;
             this.NO_Operation = null;
             this.NO_Commentaire = null;
             // Unlike F_LOTSERIE, DE_No here is int?, so default(int) stores 0 wrapped as a value,
             // not null.
             this.DE_No = default(int);
-            this.NO_Ordre = 0;
+            this.NO_Ordre = (short)0;
             this.AG_No1Comp = default(int);
             this.AG_No2Comp = default(int);
-            this.NO_SousTraitance = 0;
+            this.NO_SousTraitance = (short)0;
             this.cbCreateur = null;
             this.cbModification = SqlDateTime.MinValue;
             this.cbCreation = SqlDateTime.MinValue;
@@ -970,7 +970,7 @@ namespace SageFramework2.Dal._100C_V5
             this.PA_Assurance = decimal.Zero;
             this.PA_Transport = decimal.Zero;
             this.PA_CodeISO2 = null;
-            this.PA_SEPA = 0;
+            this.PA_SEPA = (short)0;
             this.PA_No = default(int);
             this.cbCreateur = null;
             this.cbModification = SqlDateTime.MinValue;

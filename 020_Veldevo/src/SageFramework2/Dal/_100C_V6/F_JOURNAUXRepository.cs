@@ -82,76 +82,76 @@ namespace SageFramework2.Dal._100C_V6
 					result.SqlDbType = SqlDbType.VarChar;
 					// A null property is sent as DBNull.Value so the column is written as SQL
 					// NULL.
-					result.Value = (item.JO_Intitule == null ? DBNull.Value : item.JO_Intitule);
+					result.Value = (item.JO_Intitule == null ? DBNull.Value : (object)item.JO_Intitule);
 					break;
 				case "CG_Num":
 					result.SqlDbType = SqlDbType.VarChar;
-					result.Value = (item.CG_Num == null ? DBNull.Value : item.CG_Num);
+					result.Value = (item.CG_Num == null ? DBNull.Value : (object)item.CG_Num);
 					break;
 				case "JO_Type":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.JO_Type == null ? DBNull.Value : item.JO_Type);
+					result.Value = (item.JO_Type == null ? DBNull.Value : (object)item.JO_Type);
 					break;
 				case "JO_NumPiece":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.JO_NumPiece == null ? DBNull.Value : item.JO_NumPiece);
+					result.Value = (item.JO_NumPiece == null ? DBNull.Value : (object)item.JO_NumPiece);
 					break;
 				case "JO_Contrepartie":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.JO_Contrepartie == null ? DBNull.Value : item.JO_Contrepartie);
+					result.Value = (item.JO_Contrepartie == null ? DBNull.Value : (object)item.JO_Contrepartie);
 					break;
 				case "JO_SaisAnal":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.JO_SaisAnal == null ? DBNull.Value : item.JO_SaisAnal);
+					result.Value = (item.JO_SaisAnal == null ? DBNull.Value : (object)item.JO_SaisAnal);
 					break;
 				case "JO_NotCalcTot":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.JO_NotCalcTot == null ? DBNull.Value : item.JO_NotCalcTot);
+					result.Value = (item.JO_NotCalcTot == null ? DBNull.Value : (object)item.JO_NotCalcTot);
 					break;
 				case "JO_Rappro":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.JO_Rappro == null ? DBNull.Value : item.JO_Rappro);
+					result.Value = (item.JO_Rappro == null ? DBNull.Value : (object)item.JO_Rappro);
 					break;
 				case "JO_Sommeil":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.JO_Sommeil == null ? DBNull.Value : item.JO_Sommeil);
+					result.Value = (item.JO_Sommeil == null ? DBNull.Value : (object)item.JO_Sommeil);
 					break;
 				case "JO_IFRS":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.JO_IFRS == null ? DBNull.Value : item.JO_IFRS);
+					result.Value = (item.JO_IFRS == null ? DBNull.Value : (object)item.JO_IFRS);
 					break;
 				case "JO_Reglement":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.JO_Reglement == null ? DBNull.Value : item.JO_Reglement);
+					result.Value = (item.JO_Reglement == null ? DBNull.Value : (object)item.JO_Reglement);
 					break;
 				case "JO_SuiviTreso":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.JO_SuiviTreso == null ? DBNull.Value : item.JO_SuiviTreso);
+					result.Value = (item.JO_SuiviTreso == null ? DBNull.Value : (object)item.JO_SuiviTreso);
 					break;
 				case "cbCreateur":
 					// cbCreateur is typed Char while the other text columns are VarChar.
 					result.SqlDbType = SqlDbType.Char;
-					result.Value = (item.cbCreateur == null ? DBNull.Value : item.cbCreateur);
+					result.Value = (item.cbCreateur == null ? DBNull.Value : (object)item.cbCreateur);
 					break;
 				case "cbModification":
 					result.SqlDbType = SqlDbType.DateTime;
-					result.Value = (item.cbModification == null ? DBNull.Value : item.cbModification);
+					result.Value = (item.cbModification == null ? DBNull.Value : (object)item.cbModification);
 					break;
 				case "JO_LettrageSaisie":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.JO_LettrageSaisie == null ? DBNull.Value : item.JO_LettrageSaisie);
+					result.Value = (item.JO_LettrageSaisie == null ? DBNull.Value : (object)item.JO_LettrageSaisie);
 					break;
 				case "cbCreation":
 					result.SqlDbType = SqlDbType.DateTime;
-					result.Value = (item.cbCreation == null ? DBNull.Value : item.cbCreation);
+					result.Value = (item.cbCreation == null ? DBNull.Value : (object)item.cbCreation);
 					break;
 				case "cbCreationUser":
 					result.SqlDbType = SqlDbType.UniqueIdentifier;
-					result.Value = (item.cbCreationUser == null ? DBNull.Value : item.cbCreationUser);
+					result.Value = (item.cbCreationUser == null ? DBNull.Value : (object)item.cbCreationUser);
 					break;
 				case "JO_Protec":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.JO_Protec == null ? DBNull.Value : item.JO_Protec);
+					result.Value = (item.JO_Protec == null ? DBNull.Value : (object)item.JO_Protec);
 					break;
 				// Any field name not listed yields null instead of a parameter, so a new column
 				// must be added both here and in GetObjectFromDataRow.

@@ -88,85 +88,85 @@ namespace SageFramework2.Dal._100C_V6
 				case "LI_Intitule":
 					result.SqlDbType = SqlDbType.VarChar;
 					// A null property becomes DBNull.Value so the column is written as SQL NULL.
-					result.Value = (item.LI_Intitule == null ? DBNull.Value : item.LI_Intitule);
+					result.Value = (item.LI_Intitule == null ? DBNull.Value : (object)item.LI_Intitule);
 					break;
 				case "LI_Adresse":
 					result.SqlDbType = SqlDbType.VarChar;
-					result.Value = (item.LI_Adresse == null ? DBNull.Value : item.LI_Adresse);
+					result.Value = (item.LI_Adresse == null ? DBNull.Value : (object)item.LI_Adresse);
 					break;
 				case "LI_Complement":
 					result.SqlDbType = SqlDbType.VarChar;
-					result.Value = (item.LI_Complement == null ? DBNull.Value : item.LI_Complement);
+					result.Value = (item.LI_Complement == null ? DBNull.Value : (object)item.LI_Complement);
 					break;
 				case "LI_CodePostal":
 					result.SqlDbType = SqlDbType.VarChar;
-					result.Value = (item.LI_CodePostal == null ? DBNull.Value : item.LI_CodePostal);
+					result.Value = (item.LI_CodePostal == null ? DBNull.Value : (object)item.LI_CodePostal);
 					break;
 				case "LI_Ville":
 					result.SqlDbType = SqlDbType.VarChar;
-					result.Value = (item.LI_Ville == null ? DBNull.Value : item.LI_Ville);
+					result.Value = (item.LI_Ville == null ? DBNull.Value : (object)item.LI_Ville);
 					break;
 				case "LI_CodeRegion":
 					result.SqlDbType = SqlDbType.VarChar;
-					result.Value = (item.LI_CodeRegion == null ? DBNull.Value : item.LI_CodeRegion);
+					result.Value = (item.LI_CodeRegion == null ? DBNull.Value : (object)item.LI_CodeRegion);
 					break;
 				case "LI_Pays":
 					result.SqlDbType = SqlDbType.VarChar;
-					result.Value = (item.LI_Pays == null ? DBNull.Value : item.LI_Pays);
+					result.Value = (item.LI_Pays == null ? DBNull.Value : (object)item.LI_Pays);
 					break;
 				case "LI_Contact":
 					result.SqlDbType = SqlDbType.VarChar;
-					result.Value = (item.LI_Contact == null ? DBNull.Value : item.LI_Contact);
+					result.Value = (item.LI_Contact == null ? DBNull.Value : (object)item.LI_Contact);
 					break;
 				case "N_Expedition":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.N_Expedition == null ? DBNull.Value : item.N_Expedition);
+					result.Value = (item.N_Expedition == null ? DBNull.Value : (object)item.N_Expedition);
 					break;
 				case "N_Condition":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.N_Condition == null ? DBNull.Value : item.N_Condition);
+					result.Value = (item.N_Condition == null ? DBNull.Value : (object)item.N_Condition);
 					break;
 				case "LI_Principal":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.LI_Principal == null ? DBNull.Value : item.LI_Principal);
+					result.Value = (item.LI_Principal == null ? DBNull.Value : (object)item.LI_Principal);
 					break;
 				case "LI_Telephone":
 					result.SqlDbType = SqlDbType.VarChar;
-					result.Value = (item.LI_Telephone == null ? DBNull.Value : item.LI_Telephone);
+					result.Value = (item.LI_Telephone == null ? DBNull.Value : (object)item.LI_Telephone);
 					break;
 				case "LI_Telecopie":
 					result.SqlDbType = SqlDbType.VarChar;
-					result.Value = (item.LI_Telecopie == null ? DBNull.Value : item.LI_Telecopie);
+					result.Value = (item.LI_Telecopie == null ? DBNull.Value : (object)item.LI_Telecopie);
 					break;
 				case "LI_EMail":
 					result.SqlDbType = SqlDbType.VarChar;
-					result.Value = (item.LI_EMail == null ? DBNull.Value : item.LI_EMail);
+					result.Value = (item.LI_EMail == null ? DBNull.Value : (object)item.LI_EMail);
 					break;
 				case "cbCreateur":
 					// cbCreateur is typed Char, unlike the other string columns, which are
 					// VarChar.
 					result.SqlDbType = SqlDbType.Char;
-					result.Value = (item.cbCreateur == null ? DBNull.Value : item.cbCreateur);
+					result.Value = (item.cbCreateur == null ? DBNull.Value : (object)item.cbCreateur);
 					break;
 				case "cbModification":
 					result.SqlDbType = SqlDbType.DateTime;
-					result.Value = (item.cbModification == null ? DBNull.Value : item.cbModification);
+					result.Value = (item.cbModification == null ? DBNull.Value : (object)item.cbModification);
 					break;
 				case "cbCreation":
 					result.SqlDbType = SqlDbType.DateTime;
-					result.Value = (item.cbCreation == null ? DBNull.Value : item.cbCreation);
+					result.Value = (item.cbCreation == null ? DBNull.Value : (object)item.cbCreation);
 					break;
 				case "cbCreationUser":
 					result.SqlDbType = SqlDbType.UniqueIdentifier;
-					result.Value = (item.cbCreationUser == null ? DBNull.Value : item.cbCreationUser);
+					result.Value = (item.cbCreationUser == null ? DBNull.Value : (object)item.cbCreationUser);
 					break;
 				case "LI_Commentaire":
 					result.SqlDbType = SqlDbType.VarChar;
-					result.Value = (item.LI_Commentaire == null ? DBNull.Value : item.LI_Commentaire);
+					result.Value = (item.LI_Commentaire == null ? DBNull.Value : (object)item.LI_Commentaire);
 					break;
 				case "LI_DelaiTransport":
 					result.SqlDbType = SqlDbType.SmallInt;
-					result.Value = (item.LI_DelaiTransport == null ? DBNull.Value : item.LI_DelaiTransport);
+					result.Value = (item.LI_DelaiTransport == null ? DBNull.Value : (object)item.LI_DelaiTransport);
 					break;
 				// An unknown field name returns null, so each column needs a case here as well as
 				// in GetObjectFromDataRow.

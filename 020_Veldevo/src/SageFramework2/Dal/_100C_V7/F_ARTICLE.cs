@@ -1346,32 +1346,32 @@ namespace SageFramework2.Dal._100C_V7
             this.AR_Raccourci = null;
             // Flag and code fields start at 0, not null. Switching one back to null later counts
             // as a change.
-            this.AR_Garantie = 0;
-            this.AR_UnitePoids = 0;
+            this.AR_Garantie = (short)0;
+            this.AR_UnitePoids = (short)0;
             // Weights, prices, coefficients and quantities start at decimal.Zero with scale 0. A
             // later 0.00 is equal by value and raises no event, so the stored scale stays 0.
             this.AR_PoidsNet = decimal.Zero;
             this.AR_PoidsBrut = decimal.Zero;
-            this.AR_UniteVen = 0;
+            this.AR_UniteVen = (short)0;
             this.AR_PrixAch = decimal.Zero;
             this.AR_Coef = decimal.Zero;
             this.AR_PrixVen = decimal.Zero;
-            this.AR_PrixTTC = 0;
-            this.AR_Gamme1 = 0;
-            this.AR_Gamme2 = 0;
-            this.AR_SuiviStock = 0;
-            this.AR_Nomencl = 0;
+            this.AR_PrixTTC = (short)0;
+            this.AR_Gamme1 = (short)0;
+            this.AR_Gamme2 = (short)0;
+            this.AR_SuiviStock = (short)0;
+            this.AR_Nomencl = (short)0;
             this.AR_Stat01 = null;
             this.AR_Stat02 = null;
             this.AR_Stat03 = null;
             this.AR_Stat04 = null;
             this.AR_Stat05 = null;
-            this.AR_Escompte = 0;
-            this.AR_Delai = 0;
-            this.AR_HorsStat = 0;
-            this.AR_VteDebit = 0;
-            this.AR_NotImp = 0;
-            this.AR_Sommeil = 0;
+            this.AR_Escompte = (short)0;
+            this.AR_Delai = (short)0;
+            this.AR_HorsStat = (short)0;
+            this.AR_VteDebit = (short)0;
+            this.AR_NotImp = (short)0;
+            this.AR_Sommeil = (short)0;
             this.AR_Langue1 = null;
             this.AR_Langue2 = null;
             this.AR_EdiCode = null;
@@ -1380,33 +1380,33 @@ namespace SageFramework2.Dal._100C_V7
             this.AR_Pays = null;
             this.AR_Frais01FR_Denomination = null;
             this.AR_Frais01FR_Rem01REM_Valeur = decimal.Zero;
-            this.AR_Frais01FR_Rem01REM_Type = 0;
+            this.AR_Frais01FR_Rem01REM_Type = (short)0;
             this.AR_Frais01FR_Rem02REM_Valeur = decimal.Zero;
-            this.AR_Frais01FR_Rem02REM_Type = 0;
+            this.AR_Frais01FR_Rem02REM_Type = (short)0;
             this.AR_Frais01FR_Rem03REM_Valeur = decimal.Zero;
-            this.AR_Frais01FR_Rem03REM_Type = 0;
+            this.AR_Frais01FR_Rem03REM_Type = (short)0;
             this.AR_Frais02FR_Denomination = null;
             this.AR_Frais02FR_Rem01REM_Valeur = decimal.Zero;
-            this.AR_Frais02FR_Rem01REM_Type = 0;
+            this.AR_Frais02FR_Rem01REM_Type = (short)0;
             this.AR_Frais02FR_Rem02REM_Valeur = decimal.Zero;
-            this.AR_Frais02FR_Rem02REM_Type = 0;
+            this.AR_Frais02FR_Rem02REM_Type = (short)0;
             this.AR_Frais02FR_Rem03REM_Valeur = decimal.Zero;
-            this.AR_Frais02FR_Rem03REM_Type = 0;
+            this.AR_Frais02FR_Rem03REM_Type = (short)0;
             this.AR_Frais03FR_Denomination = null;
             this.AR_Frais03FR_Rem01REM_Valeur = decimal.Zero;
-            this.AR_Frais03FR_Rem01REM_Type = 0;
+            this.AR_Frais03FR_Rem01REM_Type = (short)0;
             this.AR_Frais03FR_Rem02REM_Valeur = decimal.Zero;
-            this.AR_Frais03FR_Rem02REM_Type = 0;
+            this.AR_Frais03FR_Rem02REM_Type = (short)0;
             this.AR_Frais03FR_Rem03REM_Valeur = decimal.Zero;
-            this.AR_Frais03FR_Rem03REM_Type = 0;
-            this.AR_Condition = 0;
+            this.AR_Frais03FR_Rem03REM_Type = (short)0;
+            this.AR_Condition = (short)0;
             this.AR_PUNet = decimal.Zero;
-            this.AR_Contremarque = 0;
-            this.AR_FactPoids = 0;
-            this.AR_FactForfait = 0;
-            this.AR_SaisieVar = 0;
-            this.AR_Transfere = 0;
-            this.AR_Publie = 0;
+            this.AR_Contremarque = (short)0;
+            this.AR_FactPoids = (short)0;
+            this.AR_FactForfait = (short)0;
+            this.AR_SaisieVar = (short)0;
+            this.AR_Transfere = (short)0;
+            this.AR_Publie = (short)0;
             // Date fields are set to SqlDateTime.MinValue rather than null, so a fresh record
             // reads as having a date. Code detecting "no date" must compare against that minimum,
             // not test HasValue.
@@ -1422,23 +1422,23 @@ namespace SageFramework2.Dal._100C_V7
             // CO_No and the CL_No fields use int 0 as their reset value, so 0 and null mean
             // different things to the change check.
             this.CO_No = 0;
-            this.AR_Prevision = 0;
+            this.AR_Prevision = (short)0;
             this.CL_No1 = 0;
             this.CL_No2 = 0;
             this.CL_No3 = 0;
             this.CL_No4 = 0;
-            this.AR_Type = 0;
+            this.AR_Type = (short)0;
             this.RP_CodeDefaut = null;
-            this.AR_Nature = 0;
-            this.AR_DelaiFabrication = 0;
-            this.AR_NbColis = 0;
-            this.AR_DelaiPeremption = 0;
-            this.AR_DelaiSecurite = 0;
-            this.AR_Fictif = 0;
-            this.AR_SousTraitance = 0;
-            this.AR_TypeLancement = 0;
-            this.AR_Cycle = 0;
-            this.AR_Criticite = 0;
+            this.AR_Nature = (short)0;
+            this.AR_DelaiFabrication = (short)0;
+            this.AR_NbColis = (short)0;
+            this.AR_DelaiPeremption = (short)0;
+            this.AR_DelaiSecurite = (short)0;
+            this.AR_Fictif = (short)0;
+            this.AR_SousTraitance = (short)0;
+            this.AR_TypeLancement = (short)0;
+            this.AR_Cycle = (short)0;
+            this.AR_Criticite = (short)0;
             this.cbCreateur = null;
             // Both audit stamps start at the same minimum date, not at the current time. The
             // record gets no real creation or modification time from this method.
@@ -1446,8 +1446,8 @@ namespace SageFramework2.Dal._100C_V7
             this.cbCreation = SqlDateTime.MinValue;
             // default(Guid?) is null, not Guid.Empty, so HasValue is false after reset.
             this.cbCreationUser = default(System.Guid?);
-            this.AR_InterdireCommande = 0;
-            this.AR_Exclure = 0;
+            this.AR_InterdireCommande = (short)0;
+            this.AR_Exclure = (short)0;
         }
     }
 }

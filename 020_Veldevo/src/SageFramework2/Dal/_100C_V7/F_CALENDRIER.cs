@@ -83,7 +83,7 @@ namespace SageFramework2.Dal._100C_V7
         		// Both sides are widened to int? before comparing. The result is the same as
         		// comparing the short values directly: null equals null, and null differs from any
         		// number, including 0. Every short? setter below uses this same rule.
-        		if (this.cal_firstweekday != value || this.IsInitializing)
+        		if ((int?)this.cal_firstweekday != (int?)value || this.IsInitializing)
         		{
         			this.cal_firstweekday = value;
         			OnPropertyChanged("CAL_FirstWeekDay");			
@@ -104,7 +104,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_firstweek != value || this.IsInitializing)
+        		if ((int?)this.cal_firstweek != (int?)value || this.IsInitializing)
         		{
         			this.cal_firstweek = value;
         			OnPropertyChanged("CAL_FirstWeek");			
@@ -130,7 +130,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_ouvre01 != value || this.IsInitializing)
+        		if ((int?)this.cal_ouvre01 != (int?)value || this.IsInitializing)
         		{
         			this.cal_ouvre01 = value;
         			OnPropertyChanged("CAL_Ouvre01");			
@@ -152,7 +152,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_ouvre02 != value || this.IsInitializing)
+        		if ((int?)this.cal_ouvre02 != (int?)value || this.IsInitializing)
         		{
         			this.cal_ouvre02 = value;
         			OnPropertyChanged("CAL_Ouvre02");			
@@ -174,7 +174,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_ouvre03 != value || this.IsInitializing)
+        		if ((int?)this.cal_ouvre03 != (int?)value || this.IsInitializing)
         		{
         			this.cal_ouvre03 = value;
         			OnPropertyChanged("CAL_Ouvre03");			
@@ -196,7 +196,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_ouvre04 != value || this.IsInitializing)
+        		if ((int?)this.cal_ouvre04 != (int?)value || this.IsInitializing)
         		{
         			this.cal_ouvre04 = value;
         			OnPropertyChanged("CAL_Ouvre04");			
@@ -218,7 +218,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_ouvre05 != value || this.IsInitializing)
+        		if ((int?)this.cal_ouvre05 != (int?)value || this.IsInitializing)
         		{
         			this.cal_ouvre05 = value;
         			OnPropertyChanged("CAL_Ouvre05");			
@@ -240,7 +240,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_ouvre06 != value || this.IsInitializing)
+        		if ((int?)this.cal_ouvre06 != (int?)value || this.IsInitializing)
         		{
         			this.cal_ouvre06 = value;
         			OnPropertyChanged("CAL_Ouvre06");			
@@ -262,7 +262,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_ouvre07 != value || this.IsInitializing)
+        		if ((int?)this.cal_ouvre07 != (int?)value || this.IsInitializing)
         		{
         			this.cal_ouvre07 = value;
         			OnPropertyChanged("CAL_Ouvre07");			
@@ -975,7 +975,7 @@ namespace SageFramework2.Dal._100C_V7
         	{
         		// Like the Ouvre fields, this stores whatever short value it is given, with no
         		// range check.
-        		if (this.cal_orderday01 != value || this.IsInitializing)
+        		if ((int?)this.cal_orderday01 != (int?)value || this.IsInitializing)
         		{
         			this.cal_orderday01 = value;
         			OnPropertyChanged("CAL_OrderDay01");			
@@ -995,7 +995,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_orderday02 != value || this.IsInitializing)
+        		if ((int?)this.cal_orderday02 != (int?)value || this.IsInitializing)
         		{
         			this.cal_orderday02 = value;
         			OnPropertyChanged("CAL_OrderDay02");			
@@ -1015,7 +1015,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_orderday03 != value || this.IsInitializing)
+        		if ((int?)this.cal_orderday03 != (int?)value || this.IsInitializing)
         		{
         			this.cal_orderday03 = value;
         			OnPropertyChanged("CAL_OrderDay03");			
@@ -1035,7 +1035,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_orderday04 != value || this.IsInitializing)
+        		if ((int?)this.cal_orderday04 != (int?)value || this.IsInitializing)
         		{
         			this.cal_orderday04 = value;
         			OnPropertyChanged("CAL_OrderDay04");			
@@ -1055,7 +1055,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_orderday05 != value || this.IsInitializing)
+        		if ((int?)this.cal_orderday05 != (int?)value || this.IsInitializing)
         		{
         			this.cal_orderday05 = value;
         			OnPropertyChanged("CAL_OrderDay05");			
@@ -1075,7 +1075,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_orderday06 != value || this.IsInitializing)
+        		if ((int?)this.cal_orderday06 != (int?)value || this.IsInitializing)
         		{
         			this.cal_orderday06 = value;
         			OnPropertyChanged("CAL_OrderDay06");			
@@ -1095,7 +1095,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_orderday07 != value || this.IsInitializing)
+        		if ((int?)this.cal_orderday07 != (int?)value || this.IsInitializing)
         		{
         			this.cal_orderday07 = value;
         			OnPropertyChanged("CAL_OrderDay07");			
@@ -1115,7 +1115,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_deliveryday01 != value || this.IsInitializing)
+        		if ((int?)this.cal_deliveryday01 != (int?)value || this.IsInitializing)
         		{
         			this.cal_deliveryday01 = value;
         			OnPropertyChanged("CAL_DeliveryDay01");			
@@ -1135,7 +1135,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_deliveryday02 != value || this.IsInitializing)
+        		if ((int?)this.cal_deliveryday02 != (int?)value || this.IsInitializing)
         		{
         			this.cal_deliveryday02 = value;
         			OnPropertyChanged("CAL_DeliveryDay02");			
@@ -1155,7 +1155,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_deliveryday03 != value || this.IsInitializing)
+        		if ((int?)this.cal_deliveryday03 != (int?)value || this.IsInitializing)
         		{
         			this.cal_deliveryday03 = value;
         			OnPropertyChanged("CAL_DeliveryDay03");			
@@ -1175,7 +1175,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_deliveryday04 != value || this.IsInitializing)
+        		if ((int?)this.cal_deliveryday04 != (int?)value || this.IsInitializing)
         		{
         			this.cal_deliveryday04 = value;
         			OnPropertyChanged("CAL_DeliveryDay04");			
@@ -1195,7 +1195,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_deliveryday05 != value || this.IsInitializing)
+        		if ((int?)this.cal_deliveryday05 != (int?)value || this.IsInitializing)
         		{
         			this.cal_deliveryday05 = value;
         			OnPropertyChanged("CAL_DeliveryDay05");			
@@ -1215,7 +1215,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_deliveryday06 != value || this.IsInitializing)
+        		if ((int?)this.cal_deliveryday06 != (int?)value || this.IsInitializing)
         		{
         			this.cal_deliveryday06 = value;
         			OnPropertyChanged("CAL_DeliveryDay06");			
@@ -1235,7 +1235,7 @@ namespace SageFramework2.Dal._100C_V7
         	}
         	set
         	{
-        		if (this.cal_deliveryday07 != value || this.IsInitializing)
+        		if ((int?)this.cal_deliveryday07 != (int?)value || this.IsInitializing)
         		{
         			this.cal_deliveryday07 = value;
         			OnPropertyChanged("CAL_DeliveryDay07");			

@@ -46,46 +46,46 @@ namespace SageFramework2.Dal._100C_V7
       // leaving the property null. A DBNull value becomes null, and any other value is cast
       // directly, so the column type must match exactly: a smallint column holds a boxed short,
       // and reading it as int? would throw InvalidCastException.
-      o.CO_No = dataRow["CO_No"] == DBNull.Value ? null : (int?)dataRow["CO_No"];
-      o.CO_Nom = dataRow["CO_Nom"] == DBNull.Value ? null : (string)dataRow["CO_Nom"];
-      o.CO_Prenom = dataRow["CO_Prenom"] == DBNull.Value ? null : (string)dataRow["CO_Prenom"];
-      o.CO_Fonction = dataRow["CO_Fonction"] == DBNull.Value ? null : (string)dataRow["CO_Fonction"];
-      o.CO_Adresse = dataRow["CO_Adresse"] == DBNull.Value ? null : (string)dataRow["CO_Adresse"];
-      o.CO_Complement = dataRow["CO_Complement"] == DBNull.Value ? null : (string)dataRow["CO_Complement"];
-      o.CO_CodePostal = dataRow["CO_CodePostal"] == DBNull.Value ? null : (string)dataRow["CO_CodePostal"];
-      o.CO_Ville = dataRow["CO_Ville"] == DBNull.Value ? null : (string)dataRow["CO_Ville"];
-      o.CO_CodeRegion = dataRow["CO_CodeRegion"] == DBNull.Value ? null : (string)dataRow["CO_CodeRegion"];
-      o.CO_Pays = dataRow["CO_Pays"] == DBNull.Value ? null : (string)dataRow["CO_Pays"];
-      o.CO_Service = dataRow["CO_Service"] == DBNull.Value ? null : (string)dataRow["CO_Service"];
+      o.CO_No = dataRow["CO_No"] == DBNull.Value ? (int?)null : (int?)dataRow["CO_No"];
+      o.CO_Nom = dataRow["CO_Nom"] == DBNull.Value ? (string)null : (string)dataRow["CO_Nom"];
+      o.CO_Prenom = dataRow["CO_Prenom"] == DBNull.Value ? (string)null : (string)dataRow["CO_Prenom"];
+      o.CO_Fonction = dataRow["CO_Fonction"] == DBNull.Value ? (string)null : (string)dataRow["CO_Fonction"];
+      o.CO_Adresse = dataRow["CO_Adresse"] == DBNull.Value ? (string)null : (string)dataRow["CO_Adresse"];
+      o.CO_Complement = dataRow["CO_Complement"] == DBNull.Value ? (string)null : (string)dataRow["CO_Complement"];
+      o.CO_CodePostal = dataRow["CO_CodePostal"] == DBNull.Value ? (string)null : (string)dataRow["CO_CodePostal"];
+      o.CO_Ville = dataRow["CO_Ville"] == DBNull.Value ? (string)null : (string)dataRow["CO_Ville"];
+      o.CO_CodeRegion = dataRow["CO_CodeRegion"] == DBNull.Value ? (string)null : (string)dataRow["CO_CodeRegion"];
+      o.CO_Pays = dataRow["CO_Pays"] == DBNull.Value ? (string)null : (string)dataRow["CO_Pays"];
+      o.CO_Service = dataRow["CO_Service"] == DBNull.Value ? (string)null : (string)dataRow["CO_Service"];
       // The role flags (seller, cashier, buyer and the others below) are read as short?, matching
       // the SmallInt type used when they are written back in GetSqlParameter.
-      o.CO_Vendeur = dataRow["CO_Vendeur"] == DBNull.Value ? null : (short?)dataRow["CO_Vendeur"];
-      o.CO_Caissier = dataRow["CO_Caissier"] == DBNull.Value ? null : (short?)dataRow["CO_Caissier"];
-      o.CO_Acheteur = dataRow["CO_Acheteur"] == DBNull.Value ? null : (short?)dataRow["CO_Acheteur"];
-      o.CO_Telephone = dataRow["CO_Telephone"] == DBNull.Value ? null : (string)dataRow["CO_Telephone"];
-      o.CO_Telecopie = dataRow["CO_Telecopie"] == DBNull.Value ? null : (string)dataRow["CO_Telecopie"];
-      o.CO_EMail = dataRow["CO_EMail"] == DBNull.Value ? null : (string)dataRow["CO_EMail"];
-      o.CO_Receptionnaire = dataRow["CO_Receptionnaire"] == DBNull.Value ? null : (short?)dataRow["CO_Receptionnaire"];
-      o.PROT_No = dataRow["PROT_No"] == DBNull.Value ? null : (int?)dataRow["PROT_No"];
-      o.CO_TelPortable = dataRow["CO_TelPortable"] == DBNull.Value ? null : (string)dataRow["CO_TelPortable"];
-      o.CO_ChargeRecouvr = dataRow["CO_ChargeRecouvr"] == DBNull.Value ? null : (short?)dataRow["CO_ChargeRecouvr"];
-      o.CO_Matricule = dataRow["CO_Matricule"] == DBNull.Value ? null : (string)dataRow["CO_Matricule"];
-      o.CO_Financier = dataRow["CO_Financier"] == DBNull.Value ? null : (short?)dataRow["CO_Financier"];
-      o.CO_Transmission = dataRow["CO_Transmission"] == DBNull.Value ? null : (short?)dataRow["CO_Transmission"];
-      o.cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"];
+      o.CO_Vendeur = dataRow["CO_Vendeur"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Vendeur"];
+      o.CO_Caissier = dataRow["CO_Caissier"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Caissier"];
+      o.CO_Acheteur = dataRow["CO_Acheteur"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Acheteur"];
+      o.CO_Telephone = dataRow["CO_Telephone"] == DBNull.Value ? (string)null : (string)dataRow["CO_Telephone"];
+      o.CO_Telecopie = dataRow["CO_Telecopie"] == DBNull.Value ? (string)null : (string)dataRow["CO_Telecopie"];
+      o.CO_EMail = dataRow["CO_EMail"] == DBNull.Value ? (string)null : (string)dataRow["CO_EMail"];
+      o.CO_Receptionnaire = dataRow["CO_Receptionnaire"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Receptionnaire"];
+      o.PROT_No = dataRow["PROT_No"] == DBNull.Value ? (int?)null : (int?)dataRow["PROT_No"];
+      o.CO_TelPortable = dataRow["CO_TelPortable"] == DBNull.Value ? (string)null : (string)dataRow["CO_TelPortable"];
+      o.CO_ChargeRecouvr = dataRow["CO_ChargeRecouvr"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_ChargeRecouvr"];
+      o.CO_Matricule = dataRow["CO_Matricule"] == DBNull.Value ? (string)null : (string)dataRow["CO_Matricule"];
+      o.CO_Financier = dataRow["CO_Financier"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Financier"];
+      o.CO_Transmission = dataRow["CO_Transmission"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Transmission"];
+      o.cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? (string)null : (string)dataRow["cbCreateur"];
       // The two audit dates are read as DateTime? and are written back as SqlDbType.DateTime, so
       // the same column type is used in both directions.
-      o.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
-      o.CO_Facebook = dataRow["CO_Facebook"] == DBNull.Value ? null : (string)dataRow["CO_Facebook"];
-      o.CO_LinkedIn = dataRow["CO_LinkedIn"] == DBNull.Value ? null : (string)dataRow["CO_LinkedIn"];
-      o.CO_Skype = dataRow["CO_Skype"] == DBNull.Value ? null : (string)dataRow["CO_Skype"];
-      o.cbCreation = dataRow["cbCreation"] == DBNull.Value ? null : (DateTime?)dataRow["cbCreation"];
+      o.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
+      o.CO_Facebook = dataRow["CO_Facebook"] == DBNull.Value ? (string)null : (string)dataRow["CO_Facebook"];
+      o.CO_LinkedIn = dataRow["CO_LinkedIn"] == DBNull.Value ? (string)null : (string)dataRow["CO_LinkedIn"];
+      o.CO_Skype = dataRow["CO_Skype"] == DBNull.Value ? (string)null : (string)dataRow["CO_Skype"];
+      o.cbCreation = dataRow["cbCreation"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbCreation"];
       // cbCreationUser is a uniqueidentifier column; it is read as Guid? and written back as
       // UniqueIdentifier.
-      o.cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? null : (Guid?)dataRow["cbCreationUser"];
-      o.CO_Sommeil = dataRow["CO_Sommeil"] == DBNull.Value ? null : (short?)dataRow["CO_Sommeil"];
-      o.CO_ChefVentes = dataRow["CO_ChefVentes"] == DBNull.Value ? null : (short?)dataRow["CO_ChefVentes"];
-      o.CO_NoChefVentes = dataRow["CO_NoChefVentes"] == DBNull.Value ? null : (int?)dataRow["CO_NoChefVentes"];
+      o.cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid?)null : (Guid?)dataRow["cbCreationUser"];
+      o.CO_Sommeil = dataRow["CO_Sommeil"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Sommeil"];
+      o.CO_ChefVentes = dataRow["CO_ChefVentes"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_ChefVentes"];
+      o.CO_NoChefVentes = dataRow["CO_NoChefVentes"] == DBNull.Value ? (int?)null : (int?)dataRow["CO_NoChefVentes"];
       // Cleared only after the last column is set, so later property changes are treated as edits.
       o.IsInitializing = false;
       return o;

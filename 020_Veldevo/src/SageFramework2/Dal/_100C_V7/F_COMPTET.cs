@@ -184,7 +184,7 @@ namespace SageFramework2.Dal._100C_V7
 				// The Int16? values are widened to int? before comparing. Lifted comparison makes
 				// null equal to null, and null unequal to 0, so setting 0 on a null field raises a
 				// notice while setting null on a null field does not.
-				if (ct_type != value || IsInitializing)
+				if ((int?)ct_type != (int?)value || IsInitializing)
 				{
 					ct_type = value;
 					OnPropertyChanged("CT_Type");
@@ -328,7 +328,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.bt_num; }
 			set
 			{
-				if (bt_num != value || IsInitializing)
+				if ((int?)bt_num != (int?)value || IsInitializing)
 				{
 					bt_num = value;
 					OnPropertyChanged("BT_Num");
@@ -340,7 +340,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.n_devise; }
 			set
 			{
-				if (n_devise != value || IsInitializing)
+				if ((int?)n_devise != (int?)value || IsInitializing)
 				{
 					n_devise = value;
 					OnPropertyChanged("N_Devise");
@@ -559,7 +559,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.n_risque; }
 			set
 			{
-				if (n_risque != value || IsInitializing)
+				if ((int?)n_risque != (int?)value || IsInitializing)
 				{
 					n_risque = value;
 					OnPropertyChanged("N_Risque");
@@ -573,7 +573,7 @@ namespace SageFramework2.Dal._100C_V7
 			{
 				// co_no is already int?, so the casts leave the comparison unchanged. Null against
 				// 0 still counts as a change.
-				if (co_no != value || IsInitializing)
+				if ((int?)co_no != (int?)value || IsInitializing)
 				{
 					co_no = value;
 					OnPropertyChanged("CO_No");
@@ -585,7 +585,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.n_cattarif; }
 			set
 			{
-				if (n_cattarif != value || IsInitializing)
+				if ((int?)n_cattarif != (int?)value || IsInitializing)
 				{
 					n_cattarif = value;
 					OnPropertyChanged("N_CatTarif");
@@ -645,7 +645,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.n_catcompta; }
 			set
 			{
-				if (n_catcompta != value || IsInitializing)
+				if ((int?)n_catcompta != (int?)value || IsInitializing)
 				{
 					n_catcompta = value;
 					OnPropertyChanged("N_CatCompta");
@@ -657,7 +657,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.n_period; }
 			set
 			{
-				if (n_period != value || IsInitializing)
+				if ((int?)n_period != (int?)value || IsInitializing)
 				{
 					n_period = value;
 					OnPropertyChanged("N_Period");
@@ -669,7 +669,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_facture; }
 			set
 			{
-				if (ct_facture != value || IsInitializing)
+				if ((int?)ct_facture != (int?)value || IsInitializing)
 				{
 					ct_facture = value;
 					OnPropertyChanged("CT_Facture");
@@ -681,7 +681,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_blfact; }
 			set
 			{
-				if (ct_blfact != value || IsInitializing)
+				if ((int?)ct_blfact != (int?)value || IsInitializing)
 				{
 					ct_blfact = value;
 					OnPropertyChanged("CT_BLFact");
@@ -693,7 +693,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_langue; }
 			set
 			{
-				if (ct_langue != value || IsInitializing)
+				if ((int?)ct_langue != (int?)value || IsInitializing)
 				{
 					ct_langue = value;
 					OnPropertyChanged("CT_Langue");
@@ -705,7 +705,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.n_expedition; }
 			set
 			{
-				if (n_expedition != value || IsInitializing)
+				if ((int?)n_expedition != (int?)value || IsInitializing)
 				{
 					n_expedition = value;
 					OnPropertyChanged("N_Expedition");
@@ -717,7 +717,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.n_condition; }
 			set
 			{
-				if (n_condition != value || IsInitializing)
+				if ((int?)n_condition != (int?)value || IsInitializing)
 				{
 					n_condition = value;
 					OnPropertyChanged("N_Condition");
@@ -729,7 +729,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_saut; }
 			set
 			{
-				if (ct_saut != value || IsInitializing)
+				if ((int?)ct_saut != (int?)value || IsInitializing)
 				{
 					ct_saut = value;
 					OnPropertyChanged("CT_Saut");
@@ -741,7 +741,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_lettrage; }
 			set
 			{
-				if (ct_lettrage != value || IsInitializing)
+				if ((int?)ct_lettrage != (int?)value || IsInitializing)
 				{
 					ct_lettrage = value;
 					OnPropertyChanged("CT_Lettrage");
@@ -753,7 +753,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_validech; }
 			set
 			{
-				if (ct_validech != value || IsInitializing)
+				if ((int?)ct_validech != (int?)value || IsInitializing)
 				{
 					ct_validech = value;
 					OnPropertyChanged("CT_ValidEch");
@@ -765,7 +765,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_sommeil; }
 			set
 			{
-				if (ct_sommeil != value || IsInitializing)
+				if ((int?)ct_sommeil != (int?)value || IsInitializing)
 				{
 					ct_sommeil = value;
 					OnPropertyChanged("CT_Sommeil");
@@ -777,7 +777,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.de_no; }
 			set
 			{
-				if (de_no != value || IsInitializing)
+				if ((int?)de_no != (int?)value || IsInitializing)
 				{
 					de_no = value;
 					OnPropertyChanged("DE_No");
@@ -789,7 +789,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_controlenc; }
 			set
 			{
-				if (ct_controlenc != value || IsInitializing)
+				if ((int?)ct_controlenc != (int?)value || IsInitializing)
 				{
 					ct_controlenc = value;
 					OnPropertyChanged("CT_ControlEnc");
@@ -801,7 +801,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_notrappel; }
 			set
 			{
-				if (ct_notrappel != value || IsInitializing)
+				if ((int?)ct_notrappel != (int?)value || IsInitializing)
 				{
 					ct_notrappel = value;
 					OnPropertyChanged("CT_NotRappel");
@@ -813,7 +813,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.n_analytique; }
 			set
 			{
-				if (n_analytique != value || IsInitializing)
+				if ((int?)n_analytique != (int?)value || IsInitializing)
 				{
 					n_analytique = value;
 					OnPropertyChanged("N_Analytique");
@@ -897,7 +897,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_surveillance; }
 			set
 			{
-				if (ct_surveillance != value || IsInitializing)
+				if ((int?)ct_surveillance != (int?)value || IsInitializing)
 				{
 					ct_surveillance = value;
 					OnPropertyChanged("CT_Surveillance");
@@ -972,7 +972,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_svincident; }
 			set
 			{
-				if (ct_svincident != value || IsInitializing)
+				if ((int?)ct_svincident != (int?)value || IsInitializing)
 				{
 					ct_svincident = value;
 					OnPropertyChanged("CT_SvIncident");
@@ -996,7 +996,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_svprivil; }
 			set
 			{
-				if (ct_svprivil != value || IsInitializing)
+				if ((int?)ct_svprivil != (int?)value || IsInitializing)
 				{
 					ct_svprivil = value;
 					OnPropertyChanged("CT_SvPrivil");
@@ -1068,7 +1068,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_svnbmoisbilan; }
 			set
 			{
-				if (ct_svnbmoisbilan != value || IsInitializing)
+				if ((int?)ct_svnbmoisbilan != (int?)value || IsInitializing)
 				{
 					ct_svnbmoisbilan = value;
 					OnPropertyChanged("CT_SvNbMoisBilan");
@@ -1080,7 +1080,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.n_analytiqueifrs; }
 			set
 			{
-				if (n_analytiqueifrs != value || IsInitializing)
+				if ((int?)n_analytiqueifrs != (int?)value || IsInitializing)
 				{
 					n_analytiqueifrs = value;
 					OnPropertyChanged("N_AnalytiqueIFRS");
@@ -1104,7 +1104,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_prioritelivr; }
 			set
 			{
-				if (ct_prioritelivr != value || IsInitializing)
+				if ((int?)ct_prioritelivr != (int?)value || IsInitializing)
 				{
 					ct_prioritelivr = value;
 					OnPropertyChanged("CT_PrioriteLivr");
@@ -1116,7 +1116,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_livrpartielle; }
 			set
 			{
-				if (ct_livrpartielle != value || IsInitializing)
+				if ((int?)ct_livrpartielle != (int?)value || IsInitializing)
 				{
 					ct_livrpartielle = value;
 					OnPropertyChanged("CT_LivrPartielle");
@@ -1128,7 +1128,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.mr_no; }
 			set
 			{
-				if (mr_no != value || IsInitializing)
+				if ((int?)mr_no != (int?)value || IsInitializing)
 				{
 					mr_no = value;
 					OnPropertyChanged("MR_No");
@@ -1140,7 +1140,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_notpenal; }
 			set
 			{
-				if (ct_notpenal != value || IsInitializing)
+				if ((int?)ct_notpenal != (int?)value || IsInitializing)
 				{
 					ct_notpenal = value;
 					OnPropertyChanged("CT_NotPenal");
@@ -1152,7 +1152,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.eb_no; }
 			set
 			{
-				if (eb_no != value || IsInitializing)
+				if ((int?)eb_no != (int?)value || IsInitializing)
 				{
 					eb_no = value;
 					OnPropertyChanged("EB_No");
@@ -1200,7 +1200,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_factureelec; }
 			set
 			{
-				if (ct_factureelec != value || IsInitializing)
+				if ((int?)ct_factureelec != (int?)value || IsInitializing)
 				{
 					ct_factureelec = value;
 					OnPropertyChanged("CT_FactureElec");
@@ -1212,7 +1212,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_typenif; }
 			set
 			{
-				if (ct_typenif != value || IsInitializing)
+				if ((int?)ct_typenif != (int?)value || IsInitializing)
 				{
 					ct_typenif = value;
 					OnPropertyChanged("CT_TypeNIF");
@@ -1248,7 +1248,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_edicodetype; }
 			set
 			{
-				if (ct_edicodetype != value || IsInitializing)
+				if ((int?)ct_edicodetype != (int?)value || IsInitializing)
 				{
 					ct_edicodetype = value;
 					OnPropertyChanged("CT_EdiCodeType");
@@ -1284,7 +1284,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_profilsoc; }
 			set
 			{
-				if (ct_profilsoc != value || IsInitializing)
+				if ((int?)ct_profilsoc != (int?)value || IsInitializing)
 				{
 					ct_profilsoc = value;
 					OnPropertyChanged("CT_ProfilSoc");
@@ -1296,7 +1296,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_statutcontrat; }
 			set
 			{
-				if (ct_statutcontrat != value || IsInitializing)
+				if ((int?)ct_statutcontrat != (int?)value || IsInitializing)
 				{
 					ct_statutcontrat = value;
 					OnPropertyChanged("CT_StatutContrat");
@@ -1320,7 +1320,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_echangerappro; }
 			set
 			{
-				if (ct_echangerappro != value || IsInitializing)
+				if ((int?)ct_echangerappro != (int?)value || IsInitializing)
 				{
 					ct_echangerappro = value;
 					OnPropertyChanged("CT_EchangeRappro");
@@ -1332,7 +1332,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_echangecr; }
 			set
 			{
-				if (ct_echangecr != value || IsInitializing)
+				if ((int?)ct_echangecr != (int?)value || IsInitializing)
 				{
 					ct_echangecr = value;
 					OnPropertyChanged("CT_EchangeCR");
@@ -1344,7 +1344,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.pi_noechange; }
 			set
 			{
-				if (pi_noechange != value || IsInitializing)
+				if ((int?)pi_noechange != (int?)value || IsInitializing)
 				{
 					pi_noechange = value;
 					OnPropertyChanged("PI_NoEchange");
@@ -1356,7 +1356,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_bonapayer; }
 			set
 			{
-				if (ct_bonapayer != value || IsInitializing)
+				if ((int?)ct_bonapayer != (int?)value || IsInitializing)
 				{
 					ct_bonapayer = value;
 					OnPropertyChanged("CT_BonAPayer");
@@ -1368,7 +1368,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_delaitransport; }
 			set
 			{
-				if (ct_delaitransport != value || IsInitializing)
+				if ((int?)ct_delaitransport != (int?)value || IsInitializing)
 				{
 					ct_delaitransport = value;
 					OnPropertyChanged("CT_DelaiTransport");
@@ -1380,7 +1380,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_delaiappro; }
 			set
 			{
-				if (ct_delaiappro != value || IsInitializing)
+				if ((int?)ct_delaiappro != (int?)value || IsInitializing)
 				{
 					ct_delaiappro = value;
 					OnPropertyChanged("CT_DelaiAppro");
@@ -1404,7 +1404,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_annulationcr; }
 			set
 			{
-				if (ct_annulationcr != value || IsInitializing)
+				if ((int?)ct_annulationcr != (int?)value || IsInitializing)
 				{
 					ct_annulationcr = value;
 					OnPropertyChanged("CT_AnnulationCR");
@@ -1466,7 +1466,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_excluretrait; }
 			set
 			{
-				if (ct_excluretrait != value || IsInitializing)
+				if ((int?)ct_excluretrait != (int?)value || IsInitializing)
 				{
 					ct_excluretrait = value;
 					OnPropertyChanged("CT_ExclureTrait");
@@ -1478,7 +1478,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_gdpr; }
 			set
 			{
-				if (ct_gdpr != value || IsInitializing)
+				if ((int?)ct_gdpr != (int?)value || IsInitializing)
 				{
 					ct_gdpr = value;
 					OnPropertyChanged("CT_GDPR");
@@ -1490,7 +1490,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_prospect; }
 			set
 			{
-				if (ct_prospect != value || IsInitializing)
+				if ((int?)ct_prospect != (int?)value || IsInitializing)
 				{
 					ct_prospect = value;
 					OnPropertyChanged("CT_Prospect");
@@ -1531,7 +1531,7 @@ namespace SageFramework2.Dal._100C_V7
 				// Each of the seven order-day and seven delivery-day columns is compared and
 				// notified on its own. Setting all seven raises up to seven separate notices, not
 				// one.
-				if (ct_orderday01 != value || IsInitializing)
+				if ((int?)ct_orderday01 != (int?)value || IsInitializing)
 				{
 					ct_orderday01 = value;
 					OnPropertyChanged("CT_OrderDay01");
@@ -1543,7 +1543,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_orderday02; }
 			set
 			{
-				if (ct_orderday02 != value || IsInitializing)
+				if ((int?)ct_orderday02 != (int?)value || IsInitializing)
 				{
 					ct_orderday02 = value;
 					OnPropertyChanged("CT_OrderDay02");
@@ -1555,7 +1555,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_orderday03; }
 			set
 			{
-				if (ct_orderday03 != value || IsInitializing)
+				if ((int?)ct_orderday03 != (int?)value || IsInitializing)
 				{
 					ct_orderday03 = value;
 					OnPropertyChanged("CT_OrderDay03");
@@ -1567,7 +1567,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_orderday04; }
 			set
 			{
-				if (ct_orderday04 != value || IsInitializing)
+				if ((int?)ct_orderday04 != (int?)value || IsInitializing)
 				{
 					ct_orderday04 = value;
 					OnPropertyChanged("CT_OrderDay04");
@@ -1579,7 +1579,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_orderday05; }
 			set
 			{
-				if (ct_orderday05 != value || IsInitializing)
+				if ((int?)ct_orderday05 != (int?)value || IsInitializing)
 				{
 					ct_orderday05 = value;
 					OnPropertyChanged("CT_OrderDay05");
@@ -1591,7 +1591,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_orderday06; }
 			set
 			{
-				if (ct_orderday06 != value || IsInitializing)
+				if ((int?)ct_orderday06 != (int?)value || IsInitializing)
 				{
 					ct_orderday06 = value;
 					OnPropertyChanged("CT_OrderDay06");
@@ -1603,7 +1603,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_orderday07; }
 			set
 			{
-				if (ct_orderday07 != value || IsInitializing)
+				if ((int?)ct_orderday07 != (int?)value || IsInitializing)
 				{
 					ct_orderday07 = value;
 					OnPropertyChanged("CT_OrderDay07");
@@ -1615,7 +1615,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_deliveryday01; }
 			set
 			{
-				if (ct_deliveryday01 != value || IsInitializing)
+				if ((int?)ct_deliveryday01 != (int?)value || IsInitializing)
 				{
 					ct_deliveryday01 = value;
 					OnPropertyChanged("CT_DeliveryDay01");
@@ -1627,7 +1627,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_deliveryday02; }
 			set
 			{
-				if (ct_deliveryday02 != value || IsInitializing)
+				if ((int?)ct_deliveryday02 != (int?)value || IsInitializing)
 				{
 					ct_deliveryday02 = value;
 					OnPropertyChanged("CT_DeliveryDay02");
@@ -1639,7 +1639,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_deliveryday03; }
 			set
 			{
-				if (ct_deliveryday03 != value || IsInitializing)
+				if ((int?)ct_deliveryday03 != (int?)value || IsInitializing)
 				{
 					ct_deliveryday03 = value;
 					OnPropertyChanged("CT_DeliveryDay03");
@@ -1651,7 +1651,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_deliveryday04; }
 			set
 			{
-				if (ct_deliveryday04 != value || IsInitializing)
+				if ((int?)ct_deliveryday04 != (int?)value || IsInitializing)
 				{
 					ct_deliveryday04 = value;
 					OnPropertyChanged("CT_DeliveryDay04");
@@ -1663,7 +1663,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_deliveryday05; }
 			set
 			{
-				if (ct_deliveryday05 != value || IsInitializing)
+				if ((int?)ct_deliveryday05 != (int?)value || IsInitializing)
 				{
 					ct_deliveryday05 = value;
 					OnPropertyChanged("CT_DeliveryDay05");
@@ -1675,7 +1675,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_deliveryday06; }
 			set
 			{
-				if (ct_deliveryday06 != value || IsInitializing)
+				if ((int?)ct_deliveryday06 != (int?)value || IsInitializing)
 				{
 					ct_deliveryday06 = value;
 					OnPropertyChanged("CT_DeliveryDay06");
@@ -1687,7 +1687,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.ct_deliveryday07; }
 			set
 			{
-				if (ct_deliveryday07 != value || IsInitializing)
+				if ((int?)ct_deliveryday07 != (int?)value || IsInitializing)
 				{
 					ct_deliveryday07 = value;
 					OnPropertyChanged("CT_DeliveryDay07");
@@ -1699,7 +1699,7 @@ namespace SageFramework2.Dal._100C_V7
 			get { return this.cal_no; }
 			set
 			{
-				if (cal_no != value || IsInitializing)
+				if ((int?)cal_no != (int?)value || IsInitializing)
 				{
 					cal_no = value;
 					OnPropertyChanged("CAL_No");
@@ -1725,7 +1725,7 @@ namespace SageFramework2.Dal._100C_V7
 			this.CT_Intitule = default(string);
 			// Int16 flag and code columns are reset to 0. From a null starting state this raises a
 			// notice for each one.
-			this.CT_Type = 0;
+			this.CT_Type = (Int16?)0;
 			this.CG_NumPrinc = default(string);
 			this.CT_Qualite = default(string);
 			this.CT_Classement = default(string);
@@ -1737,8 +1737,8 @@ namespace SageFramework2.Dal._100C_V7
 			this.CT_CodeRegion = default(string);
 			this.CT_Pays = default(string);
 			this.CT_Raccourci = default(string);
-			this.BT_Num = 0;
-			this.N_Devise = 0;
+			this.BT_Num = (Int16?)0;
+			this.N_Devise = (Int16?)0;
 			this.CT_Ape = default(string);
 			this.CT_Identifiant = default(string);
 			this.CT_Siret = default(string);
@@ -1758,37 +1758,37 @@ namespace SageFramework2.Dal._100C_V7
 			this.CT_Encours = 0m;
 			this.CT_Assurance = 0m;
 			this.CT_NumPayeur = default(string);
-			this.N_Risque = 0;
+			this.N_Risque = (Int16?)0;
 			// The int? columns are reset to 0, not null. A value of 0 here is indistinguishable
 			// from an explicit 0 set by a caller.
 			this.CO_No = 0;
-			this.N_CatTarif = 0;
+			this.N_CatTarif = (Int16?)0;
 			this.CT_Taux01 = 0m;
 			this.CT_Taux02 = 0m;
 			this.CT_Taux03 = 0m;
 			this.CT_Taux04 = 0m;
-			this.N_CatCompta = 0;
-			this.N_Period = 0;
-			this.CT_Facture = 0;
-			this.CT_BLFact = 0;
-			this.CT_Langue = 0;
-			this.N_Expedition = 0;
-			this.N_Condition = 0;
-			this.CT_Saut = 0;
-			this.CT_Lettrage = 0;
-			this.CT_ValidEch = 0;
-			this.CT_Sommeil = 0;
+			this.N_CatCompta = (Int16?)0;
+			this.N_Period = (Int16?)0;
+			this.CT_Facture = (Int16?)0;
+			this.CT_BLFact = (Int16?)0;
+			this.CT_Langue = (Int16?)0;
+			this.N_Expedition = (Int16?)0;
+			this.N_Condition = (Int16?)0;
+			this.CT_Saut = (Int16?)0;
+			this.CT_Lettrage = (Int16?)0;
+			this.CT_ValidEch = (Int16?)0;
+			this.CT_Sommeil = (Int16?)0;
 			this.DE_No = 0;
-			this.CT_ControlEnc = 0;
-			this.CT_NotRappel = 0;
-			this.N_Analytique = 0;
+			this.CT_ControlEnc = (Int16?)0;
+			this.CT_NotRappel = (Int16?)0;
+			this.N_Analytique = (Int16?)0;
 			this.CA_Num = default(string);
 			this.CT_Telephone = default(string);
 			this.CT_Telecopie = default(string);
 			this.CT_EMail = default(string);
 			this.CT_Site = default(string);
 			this.CT_Coface = default(string);
-			this.CT_Surveillance = 0;
+			this.CT_Surveillance = (Int16?)0;
 			// This and the other date defaults use SqlDateTime.MinValue instead of null. A record
 			// reset here therefore carries a non-null date, and checks for "no date" must compare
 			// against this value rather than test for null.
@@ -1797,67 +1797,67 @@ namespace SageFramework2.Dal._100C_V7
 			this.CT_SvEffectif = default(string);
 			this.CT_SvCA = 0m;
 			this.CT_SvResultat = 0m;
-			this.CT_SvIncident = 0;
+			this.CT_SvIncident = (Int16?)0;
 			this.CT_SvDateIncid = SqlDateTime.MinValue;
-			this.CT_SvPrivil = 0;
+			this.CT_SvPrivil = (Int16?)0;
 			this.CT_SvRegul = default(string);
 			this.CT_SvCotation = default(string);
 			this.CT_SvDateMaj = SqlDateTime.MinValue;
 			this.CT_SvObjetMaj = default(string);
 			this.CT_SvDateBilan = SqlDateTime.MinValue;
-			this.CT_SvNbMoisBilan = 0;
-			this.N_AnalytiqueIFRS = 0;
+			this.CT_SvNbMoisBilan = (Int16?)0;
+			this.N_AnalytiqueIFRS = (Int16?)0;
 			this.CA_NumIFRS = default(string);
-			this.CT_PrioriteLivr = 0;
-			this.CT_LivrPartielle = 0;
+			this.CT_PrioriteLivr = (Int16?)0;
+			this.CT_LivrPartielle = (Int16?)0;
 			this.MR_No = 0;
-			this.CT_NotPenal = 0;
+			this.CT_NotPenal = (Int16?)0;
 			this.EB_No = 0;
 			this.CT_NumCentrale = default(string);
 			this.CT_DateFermeDebut = SqlDateTime.MinValue;
 			this.CT_DateFermeFin = SqlDateTime.MinValue;
-			this.CT_FactureElec = 0;
-			this.CT_TypeNIF = 0;
+			this.CT_FactureElec = (Int16?)0;
+			this.CT_TypeNIF = (Int16?)0;
 			this.CT_RepresentInt = default(string);
 			this.CT_RepresentNIF = default(string);
-			this.CT_EdiCodeType = 0;
+			this.CT_EdiCodeType = (Int16?)0;
 			this.CT_EdiCode = default(string);
 			this.CT_EdiCodeSage = default(string);
-			this.CT_ProfilSoc = 0;
-			this.CT_StatutContrat = 0;
+			this.CT_ProfilSoc = (Int16?)0;
+			this.CT_StatutContrat = (Int16?)0;
 			this.CT_DateMAJ = SqlDateTime.MinValue;
-			this.CT_EchangeRappro = 0;
-			this.CT_EchangeCR = 0;
+			this.CT_EchangeRappro = (Int16?)0;
+			this.CT_EchangeCR = (Int16?)0;
 			this.PI_NoEchange = 0;
-			this.CT_BonAPayer = 0;
-			this.CT_DelaiTransport = 0;
-			this.CT_DelaiAppro = 0;
+			this.CT_BonAPayer = (Int16?)0;
+			this.CT_DelaiTransport = (Int16?)0;
+			this.CT_DelaiAppro = (Int16?)0;
 			this.CT_LangueISO2 = default(string);
-			this.CT_AnnulationCR = 0;
+			this.CT_AnnulationCR = (Int16?)0;
 			this.cbCreateur = default(string);
 			this.cbModification = SqlDateTime.MinValue;
 			this.CT_Facebook = default(string);
 			this.CT_LinkedIn = default(string);
-			this.CT_ExclureTrait = 0;
-			this.CT_GDPR = 0;
-			this.CT_Prospect = 0;
+			this.CT_ExclureTrait = (Int16?)0;
+			this.CT_GDPR = (Int16?)0;
+			this.CT_Prospect = (Int16?)0;
 			this.cbCreation = SqlDateTime.MinValue;
 			// This is left null, unlike the numeric columns that are reset to 0.
 			this.cbCreationUser = default(Guid?);
-			this.CT_OrderDay01 = 0;
-			this.CT_OrderDay02 = 0;
-			this.CT_OrderDay03 = 0;
-			this.CT_OrderDay04 = 0;
-			this.CT_OrderDay05 = 0;
-			this.CT_OrderDay06 = 0;
-			this.CT_OrderDay07 = 0;
-			this.CT_DeliveryDay01 = 0;
-			this.CT_DeliveryDay02 = 0;
-			this.CT_DeliveryDay03 = 0;
-			this.CT_DeliveryDay04 = 0;
-			this.CT_DeliveryDay05 = 0;
-			this.CT_DeliveryDay06 = 0;
-			this.CT_DeliveryDay07 = 0;
+			this.CT_OrderDay01 = (Int16?)0;
+			this.CT_OrderDay02 = (Int16?)0;
+			this.CT_OrderDay03 = (Int16?)0;
+			this.CT_OrderDay04 = (Int16?)0;
+			this.CT_OrderDay05 = (Int16?)0;
+			this.CT_OrderDay06 = (Int16?)0;
+			this.CT_OrderDay07 = (Int16?)0;
+			this.CT_DeliveryDay01 = (Int16?)0;
+			this.CT_DeliveryDay02 = (Int16?)0;
+			this.CT_DeliveryDay03 = (Int16?)0;
+			this.CT_DeliveryDay04 = (Int16?)0;
+			this.CT_DeliveryDay05 = (Int16?)0;
+			this.CT_DeliveryDay06 = (Int16?)0;
+			this.CT_DeliveryDay07 = (Int16?)0;
 			this.CAL_No = 0;
 		}
 	}

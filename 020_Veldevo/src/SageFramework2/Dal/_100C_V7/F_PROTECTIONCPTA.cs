@@ -89,7 +89,7 @@ namespace SageFramework2.Dal._100C_V7
             {
                 // Both sides are widened to Int32? before comparing. Null equals null, and null
                 // never equals 0, so setting 0 over null (or null over 0) counts as a change.
-                if (this.prot_right != value || this.IsInitializing)
+                if ((Int32?)this.prot_right != (Int32?)value || this.IsInitializing)
                 {
                     this.prot_right = value;
                     this.OnPropertyChanged("PROT_Right");
@@ -149,7 +149,7 @@ namespace SageFramework2.Dal._100C_V7
             }
             set
             {
-                if (this.prot_administrator != value || this.IsInitializing)
+                if ((Int32?)this.prot_administrator != (Int32?)value || this.IsInitializing)
                 {
                     this.prot_administrator = value;
                     this.OnPropertyChanged("PROT_Administrator");
@@ -209,7 +209,7 @@ namespace SageFramework2.Dal._100C_V7
             }
             set
             {
-                if (this.prot_pwdstatus != value || this.IsInitializing)
+                if ((Int32?)this.prot_pwdstatus != (Int32?)value || this.IsInitializing)
                 {
                     this.prot_pwdstatus = value;
                     this.OnPropertyChanged("PROT_PwdStatus");
@@ -224,7 +224,7 @@ namespace SageFramework2.Dal._100C_V7
             }
             set
             {
-                if (this.prot_disabled != value || this.IsInitializing)
+                if ((Int32?)this.prot_disabled != (Int32?)value || this.IsInitializing)
                 {
                     this.prot_disabled = value;
                     this.OnPropertyChanged("PROT_Disabled");
@@ -254,7 +254,7 @@ namespace SageFramework2.Dal._100C_V7
             }
             set
             {
-                if (this.prot_allowexternalaccess != value || this.IsInitializing)
+                if ((Int32?)this.prot_allowexternalaccess != (Int32?)value || this.IsInitializing)
                 {
                     this.prot_allowexternalaccess = value;
                     this.OnPropertyChanged("PROT_AllowExternalAccess");
@@ -413,7 +413,7 @@ namespace SageFramework2.Dal._100C_V7
             }
             set
             {
-                if (this.prot_serviceoffice365actif != value || this.IsInitializing)
+                if ((Int32?)this.prot_serviceoffice365actif != (Int32?)value || this.IsInitializing)
                 {
                     this.prot_serviceoffice365actif = value;
                     this.OnPropertyChanged("PROT_ServiceOffice365Actif");
@@ -447,7 +447,7 @@ namespace SageFramework2.Dal._100C_V7
             }
             set
             {
-                if (this.prot_servicesageidactif != value || this.IsInitializing)
+                if ((Int32?)this.prot_servicesageidactif != (Int32?)value || this.IsInitializing)
                 {
                     this.prot_servicesageidactif = value;
                     this.OnPropertyChanged("PROT_ServiceSageIDActif");

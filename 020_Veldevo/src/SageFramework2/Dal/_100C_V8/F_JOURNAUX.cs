@@ -309,25 +309,25 @@ namespace SageFramework2.Dal._100C_V8
 			this.CG_Num = null;
 			// All the short settings start at zero, not null, so a fresh record carries explicit
 			// values for them.
-			this.JO_Type = 0;
-			this.JO_NumPiece = 0;
-			this.JO_Contrepartie = 0;
-			this.JO_SaisAnal = 0;
-			this.JO_NotCalcTot = 0;
-			this.JO_Rappro = 0;
-			this.JO_Sommeil = 0;
-			this.JO_IFRS = 0;
-			this.JO_Reglement = 0;
-			this.JO_SuiviTreso = 0;
+			this.JO_Type = (short)0;
+			this.JO_NumPiece = (short)0;
+			this.JO_Contrepartie = (short)0;
+			this.JO_SaisAnal = (short)0;
+			this.JO_NotCalcTot = (short)0;
+			this.JO_Rappro = (short)0;
+			this.JO_Sommeil = (short)0;
+			this.JO_IFRS = (short)0;
+			this.JO_Reglement = (short)0;
+			this.JO_SuiviTreso = (short)0;
 			this.cbCreateur = null;
 			// Dates start at SqlDateTime.MinValue, the earliest date SQL Server datetime accepts,
 			// not DateTime.MinValue, which lies outside that range.
 			this.cbModification = SqlDateTime.MinValue;
-			this.JO_LettrageSaisie = 0;
+			this.JO_LettrageSaisie = (short)0;
 			this.cbCreation = SqlDateTime.MinValue;
 			// The creating user stays null until one is assigned.
 			this.cbCreationUser = null;
-			this.JO_Protec = 0;
+			this.JO_Protec = (short)0;
 			this.JO_PersoLibelle = null;
 		}
 	}

@@ -78,83 +78,83 @@ namespace SageFramework2.Dal._100C_V8
 					break;
 				case "JO_Intitule":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = ((item.JO_Intitule == null) ? DBNull.Value : item.JO_Intitule);
+					parameter.Value = ((item.JO_Intitule == null) ? ((object)DBNull.Value) : ((object)item.JO_Intitule));
 					break;
 				case "CG_Num":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = ((item.CG_Num == null) ? DBNull.Value : item.CG_Num);
+					parameter.Value = ((item.CG_Num == null) ? ((object)DBNull.Value) : ((object)item.CG_Num));
 					break;
 				case "JO_Type":
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					// A missing short becomes DBNull.Value; the unwrapped short is boxed otherwise
 					// so the SmallInt parameter gets a plain value.
-					parameter.Value = ((!item.JO_Type.HasValue) ? DBNull.Value : item.JO_Type.Value);
+					parameter.Value = ((!item.JO_Type.HasValue) ? ((object)DBNull.Value) : ((object)item.JO_Type.Value));
 					break;
 				case "JO_NumPiece":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.JO_NumPiece.HasValue) ? DBNull.Value : item.JO_NumPiece.Value);
+					parameter.Value = ((!item.JO_NumPiece.HasValue) ? ((object)DBNull.Value) : ((object)item.JO_NumPiece.Value));
 					break;
 				case "JO_Contrepartie":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.JO_Contrepartie.HasValue) ? DBNull.Value : item.JO_Contrepartie.Value);
+					parameter.Value = ((!item.JO_Contrepartie.HasValue) ? ((object)DBNull.Value) : ((object)item.JO_Contrepartie.Value));
 					break;
 				case "JO_SaisAnal":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.JO_SaisAnal.HasValue) ? DBNull.Value : item.JO_SaisAnal.Value);
+					parameter.Value = ((!item.JO_SaisAnal.HasValue) ? ((object)DBNull.Value) : ((object)item.JO_SaisAnal.Value));
 					break;
 				case "JO_NotCalcTot":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.JO_NotCalcTot.HasValue) ? DBNull.Value : item.JO_NotCalcTot.Value);
+					parameter.Value = ((!item.JO_NotCalcTot.HasValue) ? ((object)DBNull.Value) : ((object)item.JO_NotCalcTot.Value));
 					break;
 				case "JO_Rappro":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.JO_Rappro.HasValue) ? DBNull.Value : item.JO_Rappro.Value);
+					parameter.Value = ((!item.JO_Rappro.HasValue) ? ((object)DBNull.Value) : ((object)item.JO_Rappro.Value));
 					break;
 				case "JO_Sommeil":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.JO_Sommeil.HasValue) ? DBNull.Value : item.JO_Sommeil.Value);
+					parameter.Value = ((!item.JO_Sommeil.HasValue) ? ((object)DBNull.Value) : ((object)item.JO_Sommeil.Value));
 					break;
 				case "JO_IFRS":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.JO_IFRS.HasValue) ? DBNull.Value : item.JO_IFRS.Value);
+					parameter.Value = ((!item.JO_IFRS.HasValue) ? ((object)DBNull.Value) : ((object)item.JO_IFRS.Value));
 					break;
 				case "JO_Reglement":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.JO_Reglement.HasValue) ? DBNull.Value : item.JO_Reglement.Value);
+					parameter.Value = ((!item.JO_Reglement.HasValue) ? ((object)DBNull.Value) : ((object)item.JO_Reglement.Value));
 					break;
 				case "JO_SuiviTreso":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.JO_SuiviTreso.HasValue) ? DBNull.Value : item.JO_SuiviTreso.Value);
+					parameter.Value = ((!item.JO_SuiviTreso.HasValue) ? ((object)DBNull.Value) : ((object)item.JO_SuiviTreso.Value));
 					break;
 				case "cbCreateur":
 					// cbCreateur is typed Char rather than VarChar, unlike the other text fields;
 					// change both switch statements together if the column type changes.
 					parameter.SqlDbType = SqlDbType.Char;
-					parameter.Value = ((item.cbCreateur == null) ? DBNull.Value : item.cbCreateur);
+					parameter.Value = ((item.cbCreateur == null) ? ((object)DBNull.Value) : ((object)item.cbCreateur));
 					break;
 				case "cbModification":
 					parameter.SqlDbType = SqlDbType.DateTime;
-					parameter.Value = ((!item.cbModification.HasValue) ? DBNull.Value : item.cbModification.Value);
+					parameter.Value = ((!item.cbModification.HasValue) ? ((object)DBNull.Value) : ((object)item.cbModification.Value));
 					break;
 				case "JO_LettrageSaisie":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.JO_LettrageSaisie.HasValue) ? DBNull.Value : item.JO_LettrageSaisie.Value);
+					parameter.Value = ((!item.JO_LettrageSaisie.HasValue) ? ((object)DBNull.Value) : ((object)item.JO_LettrageSaisie.Value));
 					break;
 				case "cbCreation":
 					parameter.SqlDbType = SqlDbType.DateTime;
-					parameter.Value = ((!item.cbCreation.HasValue) ? DBNull.Value : item.cbCreation.Value);
+					parameter.Value = ((!item.cbCreation.HasValue) ? ((object)DBNull.Value) : ((object)item.cbCreation.Value));
 					break;
 				case "cbCreationUser":
 					parameter.SqlDbType = SqlDbType.UniqueIdentifier;
-					parameter.Value = ((!item.cbCreationUser.HasValue) ? DBNull.Value : item.cbCreationUser.Value);
+					parameter.Value = ((!item.cbCreationUser.HasValue) ? ((object)DBNull.Value) : ((object)item.cbCreationUser.Value));
 					break;
 				case "JO_Protec":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.JO_Protec.HasValue) ? DBNull.Value : item.JO_Protec.Value);
+					parameter.Value = ((!item.JO_Protec.HasValue) ? ((object)DBNull.Value) : ((object)item.JO_Protec.Value));
 					break;
 				case "JO_PersoLibelle":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = ((item.JO_PersoLibelle == null) ? DBNull.Value : item.JO_PersoLibelle);
+					parameter.Value = ((item.JO_PersoLibelle == null) ? ((object)DBNull.Value) : ((object)item.JO_PersoLibelle));
 					break;
 				default:
 					return null;

@@ -363,9 +363,9 @@ namespace SageFramework2.Dal._100C_V8
 			this.LI_Contact = null;
 			// Shipping, condition, main address, transport delay and billing address flags all
 			// start at zero rather than null.
-			this.N_Expedition = 0;
-			this.N_Condition = 0;
-			this.LI_Principal = 0;
+			this.N_Expedition = (short)0;
+			this.N_Condition = (short)0;
+			this.LI_Principal = (short)0;
 			this.LI_Telephone = null;
 			this.LI_Telecopie = null;
 			this.LI_EMail = null;
@@ -376,8 +376,8 @@ namespace SageFramework2.Dal._100C_V8
 			this.cbCreation = SqlDateTime.MinValue;
 			this.cbCreationUser = null;
 			this.LI_Commentaire = null;
-			this.LI_DelaiTransport = 0;
-			this.LI_AdresseFact = 0;
+			this.LI_DelaiTransport = (short)0;
+			this.LI_AdresseFact = (short)0;
 		}
 	}
 	#endregion

@@ -87,91 +87,91 @@ namespace SageFramework2.Dal._100C_V8
 					break;
 				case "LI_Intitule":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = ((item.LI_Intitule == null) ? DBNull.Value : item.LI_Intitule);
+					parameter.Value = ((item.LI_Intitule == null) ? ((object)DBNull.Value) : ((object)item.LI_Intitule));
 					break;
 				case "LI_Adresse":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = ((item.LI_Adresse == null) ? DBNull.Value : item.LI_Adresse);
+					parameter.Value = ((item.LI_Adresse == null) ? ((object)DBNull.Value) : ((object)item.LI_Adresse));
 					break;
 				case "LI_Complement":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = ((item.LI_Complement == null) ? DBNull.Value : item.LI_Complement);
+					parameter.Value = ((item.LI_Complement == null) ? ((object)DBNull.Value) : ((object)item.LI_Complement));
 					break;
 				case "LI_CodePostal":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = ((item.LI_CodePostal == null) ? DBNull.Value : item.LI_CodePostal);
+					parameter.Value = ((item.LI_CodePostal == null) ? ((object)DBNull.Value) : ((object)item.LI_CodePostal));
 					break;
 				case "LI_Ville":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = ((item.LI_Ville == null) ? DBNull.Value : item.LI_Ville);
+					parameter.Value = ((item.LI_Ville == null) ? ((object)DBNull.Value) : ((object)item.LI_Ville));
 					break;
 				case "LI_CodeRegion":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = ((item.LI_CodeRegion == null) ? DBNull.Value : item.LI_CodeRegion);
+					parameter.Value = ((item.LI_CodeRegion == null) ? ((object)DBNull.Value) : ((object)item.LI_CodeRegion));
 					break;
 				case "LI_Pays":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = ((item.LI_Pays == null) ? DBNull.Value : item.LI_Pays);
+					parameter.Value = ((item.LI_Pays == null) ? ((object)DBNull.Value) : ((object)item.LI_Pays));
 					break;
 				case "LI_Contact":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = ((item.LI_Contact == null) ? DBNull.Value : item.LI_Contact);
+					parameter.Value = ((item.LI_Contact == null) ? ((object)DBNull.Value) : ((object)item.LI_Contact));
 					break;
 				case "N_Expedition":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.N_Expedition.HasValue) ? DBNull.Value : item.N_Expedition.Value);
+					parameter.Value = ((!item.N_Expedition.HasValue) ? ((object)DBNull.Value) : ((object)item.N_Expedition.Value));
 					break;
 				case "N_Condition":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.N_Condition.HasValue) ? DBNull.Value : item.N_Condition.Value);
+					parameter.Value = ((!item.N_Condition.HasValue) ? ((object)DBNull.Value) : ((object)item.N_Condition.Value));
 					break;
 				case "LI_Principal":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.LI_Principal.HasValue) ? DBNull.Value : item.LI_Principal.Value);
+					parameter.Value = ((!item.LI_Principal.HasValue) ? ((object)DBNull.Value) : ((object)item.LI_Principal.Value));
 					break;
 				case "LI_Telephone":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = ((item.LI_Telephone == null) ? DBNull.Value : item.LI_Telephone);
+					parameter.Value = ((item.LI_Telephone == null) ? ((object)DBNull.Value) : ((object)item.LI_Telephone));
 					break;
 				case "LI_Telecopie":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = ((item.LI_Telecopie == null) ? DBNull.Value : item.LI_Telecopie);
+					parameter.Value = ((item.LI_Telecopie == null) ? ((object)DBNull.Value) : ((object)item.LI_Telecopie));
 					break;
 				case "LI_EMail":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = ((item.LI_EMail == null) ? DBNull.Value : item.LI_EMail);
+					parameter.Value = ((item.LI_EMail == null) ? ((object)DBNull.Value) : ((object)item.LI_EMail));
 					break;
 				case "cbCreateur":
 					// cbCreateur uses Char, so the provider may pad the value to the column
 					// length; the remaining text fields use VarChar.
 					parameter.SqlDbType = SqlDbType.Char;
-					parameter.Value = ((item.cbCreateur == null) ? DBNull.Value : item.cbCreateur);
+					parameter.Value = ((item.cbCreateur == null) ? ((object)DBNull.Value) : ((object)item.cbCreateur));
 					break;
 				case "cbModification":
 					parameter.SqlDbType = SqlDbType.DateTime;
-					parameter.Value = ((!item.cbModification.HasValue) ? DBNull.Value : item.cbModification.Value);
+					parameter.Value = ((!item.cbModification.HasValue) ? ((object)DBNull.Value) : ((object)item.cbModification.Value));
 					break;
 				case "cbCreation":
 					parameter.SqlDbType = SqlDbType.DateTime;
-					parameter.Value = ((!item.cbCreation.HasValue) ? DBNull.Value : item.cbCreation.Value);
+					parameter.Value = ((!item.cbCreation.HasValue) ? ((object)DBNull.Value) : ((object)item.cbCreation.Value));
 					break;
 				case "cbCreationUser":
 					// A Guid? without a value is sent as DBNull.Value; a value is boxed as a Guid
 					// for the UniqueIdentifier type.
 					parameter.SqlDbType = SqlDbType.UniqueIdentifier;
-					parameter.Value = ((!item.cbCreationUser.HasValue) ? DBNull.Value : item.cbCreationUser.Value);
+					parameter.Value = ((!item.cbCreationUser.HasValue) ? ((object)DBNull.Value) : ((object)item.cbCreationUser.Value));
 					break;
 				case "LI_Commentaire":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = ((item.LI_Commentaire == null) ? DBNull.Value : item.LI_Commentaire);
+					parameter.Value = ((item.LI_Commentaire == null) ? ((object)DBNull.Value) : ((object)item.LI_Commentaire));
 					break;
 				case "LI_DelaiTransport":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.LI_DelaiTransport.HasValue) ? DBNull.Value : item.LI_DelaiTransport.Value);
+					parameter.Value = ((!item.LI_DelaiTransport.HasValue) ? ((object)DBNull.Value) : ((object)item.LI_DelaiTransport.Value));
 					break;
 				case "LI_AdresseFact":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = ((!item.LI_AdresseFact.HasValue) ? DBNull.Value : item.LI_AdresseFact.Value);
+					parameter.Value = ((!item.LI_AdresseFact.HasValue) ? ((object)DBNull.Value) : ((object)item.LI_AdresseFact.Value));
 					break;
 				default:
 					return null;

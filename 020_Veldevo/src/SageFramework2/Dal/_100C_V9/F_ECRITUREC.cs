@@ -36,7 +36,7 @@ namespace SageFramework2.Dal._100C_V9
 			get { return ec_nolink; }
 			// Lifted comparison: null equals null, and null differs from 0. Setting null over 0,
 			// or 0 over null, raises a notification.
-			set { if(this.ec_nolink!=value || IsInitializing){ec_nolink=value;OnPropertyChanged("EC_NoLink");}}
+			set { if((Nullable<int>)this.ec_nolink!=value || IsInitializing){ec_nolink=value;OnPropertyChanged("EC_NoLink");}}
 		}
 		[DataMember] public System.DateTime JM_Date 
 		{
@@ -48,7 +48,7 @@ namespace SageFramework2.Dal._100C_V9
 			get { return ec_jour; }
 			// The short? field is widened to int? only to compare. Widening keeps every value and
 			// keeps null, so the result is the same as comparing short? directly.
-			set { if(this.ec_jour!=value || IsInitializing){ec_jour=value;OnPropertyChanged("EC_Jour");}}
+			set { if((Nullable<int>)this.ec_jour!=value || IsInitializing){ec_jour=value;OnPropertyChanged("EC_Jour");}}
 		}
 		[DataMember] public System.Nullable<System.DateTime> EC_Date 
 		{
@@ -56,7 +56,7 @@ namespace SageFramework2.Dal._100C_V9
 			// Nullable DateTime compares by value, ignoring Kind only through DateTime's own
 			// equality, which looks at ticks alone. Two dates with equal ticks but different Kind
 			// count as unchanged.
-			set { if(this.ec_date!=value || IsInitializing){ec_date=value;OnPropertyChanged("EC_Date");}}
+			set { if((Nullable<System.DateTime>)this.ec_date!=value || IsInitializing){ec_date=value;OnPropertyChanged("EC_Date");}}
 		}
 		[DataMember] public System.String EC_Piece 
 		{
@@ -96,44 +96,44 @@ namespace SageFramework2.Dal._100C_V9
 		[DataMember] public System.Nullable<short> N_Reglement 
 		{
 			get { return n_reglement; }
-			set { if(this.n_reglement!=value || IsInitializing){n_reglement=value;OnPropertyChanged("N_Reglement");}}
+			set { if((Nullable<int>)this.n_reglement!=value || IsInitializing){n_reglement=value;OnPropertyChanged("N_Reglement");}}
 		}
 		[DataMember] public System.Nullable<System.DateTime> EC_Echeance 
 		{
 			get { return ec_echeance; }
-			set { if(this.ec_echeance!=value || IsInitializing){ec_echeance=value;OnPropertyChanged("EC_Echeance");}}
+			set { if((Nullable<System.DateTime>)this.ec_echeance!=value || IsInitializing){ec_echeance=value;OnPropertyChanged("EC_Echeance");}}
 		}
 		[DataMember] public System.Nullable<decimal> EC_Parite 
 		{
 			get { return ec_parite; }
 			// Decimal equality ignores scale: 1.0m equals 1.00m. Changing only the scale raises no
 			// notification and keeps the old representation.
-			set { if(this.ec_parite!=value || IsInitializing){ec_parite=value;OnPropertyChanged("EC_Parite");}}
+			set { if((Nullable<decimal>)this.ec_parite!=value || IsInitializing){ec_parite=value;OnPropertyChanged("EC_Parite");}}
 		}
 		[DataMember] public System.Nullable<decimal> EC_Quantite 
 		{
 			get { return ec_quantite; }
-			set { if(this.ec_quantite!=value || IsInitializing){ec_quantite=value;OnPropertyChanged("EC_Quantite");}}
+			set { if((Nullable<decimal>)this.ec_quantite!=value || IsInitializing){ec_quantite=value;OnPropertyChanged("EC_Quantite");}}
 		}
 		[DataMember] public System.Nullable<short> N_Devise 
 		{
 			get { return n_devise; }
-			set { if(this.n_devise!=value || IsInitializing){n_devise=value;OnPropertyChanged("N_Devise");}}
+			set { if((Nullable<int>)this.n_devise!=value || IsInitializing){n_devise=value;OnPropertyChanged("N_Devise");}}
 		}
 		[DataMember] public System.Nullable<short> EC_Sens 
 		{
 			get { return ec_sens; }
-			set { if(this.ec_sens!=value || IsInitializing){ec_sens=value;OnPropertyChanged("EC_Sens");}}
+			set { if((Nullable<int>)this.ec_sens!=value || IsInitializing){ec_sens=value;OnPropertyChanged("EC_Sens");}}
 		}
 		[DataMember] public System.Nullable<decimal> EC_Montant 
 		{
 			get { return ec_montant; }
-			set { if(this.ec_montant!=value || IsInitializing){ec_montant=value;OnPropertyChanged("EC_Montant");}}
+			set { if((Nullable<decimal>)this.ec_montant!=value || IsInitializing){ec_montant=value;OnPropertyChanged("EC_Montant");}}
 		}
 		[DataMember] public System.Nullable<short> EC_Lettre 
 		{
 			get { return ec_lettre; }
-			set { if(this.ec_lettre!=value || IsInitializing){ec_lettre=value;OnPropertyChanged("EC_Lettre");}}
+			set { if((Nullable<int>)this.ec_lettre!=value || IsInitializing){ec_lettre=value;OnPropertyChanged("EC_Lettre");}}
 		}
 		[DataMember] public System.String EC_Lettrage 
 		{
@@ -143,7 +143,7 @@ namespace SageFramework2.Dal._100C_V9
 		[DataMember] public System.Nullable<short> EC_Point 
 		{
 			get { return ec_point; }
-			set { if(this.ec_point!=value || IsInitializing){ec_point=value;OnPropertyChanged("EC_Point");}}
+			set { if((Nullable<int>)this.ec_point!=value || IsInitializing){ec_point=value;OnPropertyChanged("EC_Point");}}
 		}
 		[DataMember] public System.String EC_Pointage 
 		{
@@ -153,22 +153,22 @@ namespace SageFramework2.Dal._100C_V9
 		[DataMember] public System.Nullable<short> EC_Impression 
 		{
 			get { return ec_impression; }
-			set { if(this.ec_impression!=value || IsInitializing){ec_impression=value;OnPropertyChanged("EC_Impression");}}
+			set { if((Nullable<int>)this.ec_impression!=value || IsInitializing){ec_impression=value;OnPropertyChanged("EC_Impression");}}
 		}
 		[DataMember] public System.Nullable<short> EC_Cloture 
 		{
 			get { return ec_cloture; }
-			set { if(this.ec_cloture!=value || IsInitializing){ec_cloture=value;OnPropertyChanged("EC_Cloture");}}
+			set { if((Nullable<int>)this.ec_cloture!=value || IsInitializing){ec_cloture=value;OnPropertyChanged("EC_Cloture");}}
 		}
 		[DataMember] public System.Nullable<short> EC_CType 
 		{
 			get { return ec_ctype; }
-			set { if(this.ec_ctype!=value || IsInitializing){ec_ctype=value;OnPropertyChanged("EC_CType");}}
+			set { if((Nullable<int>)this.ec_ctype!=value || IsInitializing){ec_ctype=value;OnPropertyChanged("EC_CType");}}
 		}
 		[DataMember] public System.Nullable<short> EC_Rappel 
 		{
 			get { return ec_rappel; }
-			set { if(this.ec_rappel!=value || IsInitializing){ec_rappel=value;OnPropertyChanged("EC_Rappel");}}
+			set { if((Nullable<int>)this.ec_rappel!=value || IsInitializing){ec_rappel=value;OnPropertyChanged("EC_Rappel");}}
 		}
 		[DataMember] public System.String CT_NumCont 
 		{
@@ -178,7 +178,7 @@ namespace SageFramework2.Dal._100C_V9
 		[DataMember] public System.Nullable<short> EC_LettreQ 
 		{
 			get { return ec_lettreq; }
-			set { if(this.ec_lettreq!=value || IsInitializing){ec_lettreq=value;OnPropertyChanged("EC_LettreQ");}}
+			set { if((Nullable<int>)this.ec_lettreq!=value || IsInitializing){ec_lettreq=value;OnPropertyChanged("EC_LettreQ");}}
 		}
 		[DataMember] public System.String EC_LettrageQ 
 		{
@@ -188,27 +188,27 @@ namespace SageFramework2.Dal._100C_V9
 		[DataMember] public System.Nullable<short> EC_ANType 
 		{
 			get { return ec_antype; }
-			set { if(this.ec_antype!=value || IsInitializing){ec_antype=value;OnPropertyChanged("EC_ANType");}}
+			set { if((Nullable<int>)this.ec_antype!=value || IsInitializing){ec_antype=value;OnPropertyChanged("EC_ANType");}}
 		}
 		[DataMember] public System.Nullable<short> EC_RType 
 		{
 			get { return ec_rtype; }
-			set { if(this.ec_rtype!=value || IsInitializing){ec_rtype=value;OnPropertyChanged("EC_RType");}}
+			set { if((Nullable<int>)this.ec_rtype!=value || IsInitializing){ec_rtype=value;OnPropertyChanged("EC_RType");}}
 		}
 		[DataMember] public System.Nullable<decimal> EC_Devise 
 		{
 			get { return ec_devise; }
-			set { if(this.ec_devise!=value || IsInitializing){ec_devise=value;OnPropertyChanged("EC_Devise");}}
+			set { if((Nullable<decimal>)this.ec_devise!=value || IsInitializing){ec_devise=value;OnPropertyChanged("EC_Devise");}}
 		}
 		[DataMember] public System.Nullable<short> EC_Remise 
 		{
 			get { return ec_remise; }
-			set { if(this.ec_remise!=value || IsInitializing){ec_remise=value;OnPropertyChanged("EC_Remise");}}
+			set { if((Nullable<int>)this.ec_remise!=value || IsInitializing){ec_remise=value;OnPropertyChanged("EC_Remise");}}
 		}
 		[DataMember] public System.Nullable<short> EC_ExportExpert 
 		{
 			get { return ec_exportexpert; }
-			set { if(this.ec_exportexpert!=value || IsInitializing){ec_exportexpert=value;OnPropertyChanged("EC_ExportExpert");}}
+			set { if((Nullable<int>)this.ec_exportexpert!=value || IsInitializing){ec_exportexpert=value;OnPropertyChanged("EC_ExportExpert");}}
 		}
 		[DataMember] public System.String TA_Code 
 		{
@@ -218,32 +218,32 @@ namespace SageFramework2.Dal._100C_V9
 		[DataMember] public System.Nullable<short> EC_Norme 
 		{
 			get { return ec_norme; }
-			set { if(this.ec_norme!=value || IsInitializing){ec_norme=value;OnPropertyChanged("EC_Norme");}}
+			set { if((Nullable<int>)this.ec_norme!=value || IsInitializing){ec_norme=value;OnPropertyChanged("EC_Norme");}}
 		}
 		[DataMember] public System.Nullable<short> TA_Provenance 
 		{
 			get { return ta_provenance; }
-			set { if(this.ta_provenance!=value || IsInitializing){ta_provenance=value;OnPropertyChanged("TA_Provenance");}}
+			set { if((Nullable<int>)this.ta_provenance!=value || IsInitializing){ta_provenance=value;OnPropertyChanged("TA_Provenance");}}
 		}
 		[DataMember] public System.Nullable<short> EC_PenalType 
 		{
 			get { return ec_penaltype; }
-			set { if(this.ec_penaltype!=value || IsInitializing){ec_penaltype=value;OnPropertyChanged("EC_PenalType");}}
+			set { if((Nullable<int>)this.ec_penaltype!=value || IsInitializing){ec_penaltype=value;OnPropertyChanged("EC_PenalType");}}
 		}
 		[DataMember] public System.Nullable<System.DateTime> EC_DatePenal 
 		{
 			get { return ec_datepenal; }
-			set { if(this.ec_datepenal!=value || IsInitializing){ec_datepenal=value;OnPropertyChanged("EC_DatePenal");}}
+			set { if((Nullable<System.DateTime>)this.ec_datepenal!=value || IsInitializing){ec_datepenal=value;OnPropertyChanged("EC_DatePenal");}}
 		}
 		[DataMember] public System.Nullable<System.DateTime> EC_DateRelance 
 		{
 			get { return ec_daterelance; }
-			set { if(this.ec_daterelance!=value || IsInitializing){ec_daterelance=value;OnPropertyChanged("EC_DateRelance");}}
+			set { if((Nullable<System.DateTime>)this.ec_daterelance!=value || IsInitializing){ec_daterelance=value;OnPropertyChanged("EC_DateRelance");}}
 		}
 		[DataMember] public System.Nullable<System.DateTime> EC_DateRappro 
 		{
 			get { return ec_daterappro; }
-			set { if(this.ec_daterappro!=value || IsInitializing){ec_daterappro=value;OnPropertyChanged("EC_DateRappro");}}
+			set { if((Nullable<System.DateTime>)this.ec_daterappro!=value || IsInitializing){ec_daterappro=value;OnPropertyChanged("EC_DateRappro");}}
 		}
 		[DataMember] public System.String EC_Reference 
 		{
@@ -253,59 +253,59 @@ namespace SageFramework2.Dal._100C_V9
 		[DataMember] public System.Nullable<short> EC_StatusRegle 
 		{
 			get { return ec_statusregle; }
-			set { if(this.ec_statusregle!=value || IsInitializing){ec_statusregle=value;OnPropertyChanged("EC_StatusRegle");}}
+			set { if((Nullable<int>)this.ec_statusregle!=value || IsInitializing){ec_statusregle=value;OnPropertyChanged("EC_StatusRegle");}}
 		}
 		[DataMember] public System.Nullable<decimal> EC_MontantRegle 
 		{
 			get { return ec_montantregle; }
-			set { if(this.ec_montantregle!=value || IsInitializing){ec_montantregle=value;OnPropertyChanged("EC_MontantRegle");}}
+			set { if((Nullable<decimal>)this.ec_montantregle!=value || IsInitializing){ec_montantregle=value;OnPropertyChanged("EC_MontantRegle");}}
 		}
 		[DataMember] public System.Nullable<System.DateTime> EC_DateRegle 
 		{
 			get { return ec_dateregle; }
-			set { if(this.ec_dateregle!=value || IsInitializing){ec_dateregle=value;OnPropertyChanged("EC_DateRegle");}}
+			set { if((Nullable<System.DateTime>)this.ec_dateregle!=value || IsInitializing){ec_dateregle=value;OnPropertyChanged("EC_DateRegle");}}
 		}
 		[DataMember] public System.Nullable<int> EC_RIB 
 		{
 			get { return ec_rib; }
-			set { if(this.ec_rib!=value || IsInitializing){ec_rib=value;OnPropertyChanged("EC_RIB");}}
+			set { if((Nullable<int>)this.ec_rib!=value || IsInitializing){ec_rib=value;OnPropertyChanged("EC_RIB");}}
 		}
 		[DataMember] public System.Nullable<System.DateTime> EC_DateOp 
 		{
 			get { return ec_dateop; }
-			set { if(this.ec_dateop!=value || IsInitializing){ec_dateop=value;OnPropertyChanged("EC_DateOp");}}
+			set { if((Nullable<System.DateTime>)this.ec_dateop!=value || IsInitializing){ec_dateop=value;OnPropertyChanged("EC_DateOp");}}
 		}
 		[DataMember] public System.Nullable<int> EC_NoCloture 
 		{
 			get { return ec_nocloture; }
-			set { if(this.ec_nocloture!=value || IsInitializing){ec_nocloture=value;OnPropertyChanged("EC_NoCloture");}}
+			set { if((Nullable<int>)this.ec_nocloture!=value || IsInitializing){ec_nocloture=value;OnPropertyChanged("EC_NoCloture");}}
 		}
 		[DataMember] public System.Nullable<short> EC_ExportRappro 
 		{
 			get { return ec_exportrappro; }
-			set { if(this.ec_exportrappro!=value || IsInitializing){ec_exportrappro=value;OnPropertyChanged("EC_ExportRappro");}}
+			set { if((Nullable<int>)this.ec_exportrappro!=value || IsInitializing){ec_exportrappro=value;OnPropertyChanged("EC_ExportRappro");}}
 		}
 		[DataMember] public System.Nullable<Guid> EC_FactureGUID 
 		{
 			get { return ec_factureguid; }
-			set { if(this.ec_factureguid!=value || IsInitializing){ec_factureguid=value;OnPropertyChanged("EC_FactureGUID");}}
+			set { if((Nullable<Guid>)this.ec_factureguid!=value || IsInitializing){ec_factureguid=value;OnPropertyChanged("EC_FactureGUID");}}
 		}
 		[DataMember] public System.Nullable<System.DateTime> EC_DateCloture 
 		{
 			get { return ec_datecloture; }
-			set { if(this.ec_datecloture!=value || IsInitializing){ec_datecloture=value;OnPropertyChanged("EC_DateCloture");}}
+			set { if((Nullable<System.DateTime>)this.ec_datecloture!=value || IsInitializing){ec_datecloture=value;OnPropertyChanged("EC_DateCloture");}}
 		}
 		[DataMember] public System.Nullable<Guid> EC_FactureFile 
 		{
 			get { return ec_facturefile; }
-			set { if(this.ec_facturefile!=value || IsInitializing){ec_facturefile=value;OnPropertyChanged("EC_FactureFile");}}
+			set { if((Nullable<Guid>)this.ec_facturefile!=value || IsInitializing){ec_facturefile=value;OnPropertyChanged("EC_FactureFile");}}
 		}
 		[DataMember] public System.Nullable<System.DateTime> cbHashDate 
 		{
 			get { return cbhashdate; }
 			// cbHashDate is reset from SqlSmallDateTime.MinValue, not the SqlDateTime.MinValue
 			// used for the other dates. Keep the two apart if the reset values change.
-			set { if(this.cbhashdate!=value || IsInitializing){cbhashdate=value;OnPropertyChanged("cbHashDate");}}
+			set { if((Nullable<System.DateTime>)this.cbhashdate!=value || IsInitializing){cbhashdate=value;OnPropertyChanged("cbHashDate");}}
 		}
 		[DataMember] public System.String cbCreateur 
 		{
@@ -315,22 +315,22 @@ namespace SageFramework2.Dal._100C_V9
 		[DataMember] public System.Nullable<System.DateTime> cbModification 
 		{
 			get { return cbmodification; }
-			set { if(this.cbmodification!=value || IsInitializing){cbmodification=value;OnPropertyChanged("cbModification");}}
+			set { if((Nullable<System.DateTime>)this.cbmodification!=value || IsInitializing){cbmodification=value;OnPropertyChanged("cbModification");}}
 		}
 		[DataMember] public System.Nullable<System.DateTime> cbCreation 
 		{
 			get { return cbcreation; }
-			set { if(this.cbcreation!=value || IsInitializing){cbcreation=value;OnPropertyChanged("cbCreation");}}
+			set { if((Nullable<System.DateTime>)this.cbcreation!=value || IsInitializing){cbcreation=value;OnPropertyChanged("cbCreation");}}
 		}
 		[DataMember] public System.Nullable<Guid> cbCreationUser 
 		{
 			get { return cbcreationuser; }
-			set { if(this.cbcreationuser!=value || IsInitializing){cbcreationuser=value;OnPropertyChanged("cbCreationUser");}}
+			set { if((Nullable<Guid>)this.cbcreationuser!=value || IsInitializing){cbcreationuser=value;OnPropertyChanged("cbCreationUser");}}
 		}
 		[DataMember] public System.Nullable<Guid> EC_PaymentID 
 		{
 			get { return ec_paymentid; }
-			set { if(this.ec_paymentid!=value || IsInitializing){ec_paymentid=value;OnPropertyChanged("EC_PaymentID");}}
+			set { if((Nullable<Guid>)this.ec_paymentid!=value || IsInitializing){ec_paymentid=value;OnPropertyChanged("EC_PaymentID");}}
 		}
 		[DataMember] public System.String EC_PayNowUrl 
 		{
@@ -340,12 +340,12 @@ namespace SageFramework2.Dal._100C_V9
 		[DataMember] public System.Nullable<short> EC_ExtProvenance 
 		{
 			get { return ec_extprovenance; }
-			set { if(this.ec_extprovenance!=value || IsInitializing){ec_extprovenance=value;OnPropertyChanged("EC_ExtProvenance");}}
+			set { if((Nullable<int>)this.ec_extprovenance!=value || IsInitializing){ec_extprovenance=value;OnPropertyChanged("EC_ExtProvenance");}}
 		}
 		[DataMember] public System.Nullable<int> EC_ExtSequence 
 		{
 			get { return ec_extsequence; }
-			set { if(this.ec_extsequence!=value || IsInitializing){ec_extsequence=value;OnPropertyChanged("EC_ExtSequence");}}
+			set { if((Nullable<int>)this.ec_extsequence!=value || IsInitializing){ec_extsequence=value;OnPropertyChanged("EC_ExtSequence");}}
 		}
 		[DataMember] public System.String SAC_Id 
 		{
@@ -355,12 +355,12 @@ namespace SageFramework2.Dal._100C_V9
 		[DataMember] public System.Nullable<int> cbHashOrder 
 		{
 			get { return cbhashorder; }
-			set { if(this.cbhashorder!=value || IsInitializing){cbhashorder=value;OnPropertyChanged("cbHashOrder");}}
+			set { if((Nullable<int>)this.cbhashorder!=value || IsInitializing){cbhashorder=value;OnPropertyChanged("cbHashOrder");}}
 		}
 		[DataMember] public System.Nullable<short> cbHashVersion 
 		{
 			get { return cbhashversion; }
-			set { if(this.cbhashversion!=value || IsInitializing){cbhashversion=value;OnPropertyChanged("cbHashVersion");}}
+			set { if((Nullable<int>)this.cbhashversion!=value || IsInitializing){cbhashversion=value;OnPropertyChanged("cbHashVersion");}}
 		}
 		#region Fields
 		#region VARIABLES
@@ -451,7 +451,7 @@ namespace SageFramework2.Dal._100C_V9
 			// DateTime.MinValue, the CLR default, is used only where Initialize has not run. After
 			// a reset the date is the value below instead.
 			JM_Date = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
-			EC_Jour = 0;
+			EC_Jour = (short)0;
 			EC_Date = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			EC_Piece = null;
 			EC_RefPiece = null;
@@ -460,44 +460,44 @@ namespace SageFramework2.Dal._100C_V9
 			CG_NumCont = null;
 			CT_Num = null;
 			EC_Intitule = null;
-			N_Reglement = 0;
+			N_Reglement = (short)0;
 			EC_Echeance = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			EC_Parite = Decimal.Zero;
 			EC_Quantite = Decimal.Zero;
-			N_Devise = 0;
-			EC_Sens = 0;
+			N_Devise = (short)0;
+			EC_Sens = (short)0;
 			EC_Montant = Decimal.Zero;
-			EC_Lettre = 0;
+			EC_Lettre = (short)0;
 			EC_Lettrage = null;
-			EC_Point = 0;
+			EC_Point = (short)0;
 			EC_Pointage = null;
-			EC_Impression = 0;
-			EC_Cloture = 0;
-			EC_CType = 0;
-			EC_Rappel = 0;
+			EC_Impression = (short)0;
+			EC_Cloture = (short)0;
+			EC_CType = (short)0;
+			EC_Rappel = (short)0;
 			CT_NumCont = null;
-			EC_LettreQ = 0;
+			EC_LettreQ = (short)0;
 			EC_LettrageQ = null;
-			EC_ANType = 0;
-			EC_RType = 0;
+			EC_ANType = (short)0;
+			EC_RType = (short)0;
 			EC_Devise = Decimal.Zero;
-			EC_Remise = 0;
-			EC_ExportExpert = 0;
+			EC_Remise = (short)0;
+			EC_ExportExpert = (short)0;
 			TA_Code = null;
-			EC_Norme = 0;
-			TA_Provenance = 0;
-			EC_PenalType = 0;
+			EC_Norme = (short)0;
+			TA_Provenance = (short)0;
+			EC_PenalType = (short)0;
 			EC_DatePenal = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			EC_DateRelance = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			EC_DateRappro = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			EC_Reference = null;
-			EC_StatusRegle = 0;
+			EC_StatusRegle = (short)0;
 			EC_MontantRegle = Decimal.Zero;
 			EC_DateRegle = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			EC_RIB = 0;
 			EC_DateOp = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
 			EC_NoCloture = 0;
-			EC_ExportRappro = 0;
+			EC_ExportRappro = (short)0;
 			// Guid members reset to null, unlike the numeric members, which reset to 0.
 			EC_FactureGUID = null;
 			EC_DateCloture = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
@@ -514,11 +514,11 @@ namespace SageFramework2.Dal._100C_V9
 			cbHashDate = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
 			EC_PaymentID = null;
 			EC_PayNowUrl = null;
-			EC_ExtProvenance = 0;
+			EC_ExtProvenance = (short)0;
 			EC_ExtSequence = 0;
 			SAC_Id = null;
 			cbHashOrder = 0;
-			cbHashVersion = 0;
+			cbHashVersion = (short)0;
         }
 #region Constructeurs
         /// <summary>

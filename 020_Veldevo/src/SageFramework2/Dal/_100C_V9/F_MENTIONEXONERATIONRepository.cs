@@ -22,14 +22,14 @@ namespace SageFramework2.Dal._100C_V9
 			var newItem = new F_MENTIONEXONERATION
 			{
 					IsInitializing = true,
-					MEX_No						= dataRow["MEX_No"] == System.DBNull.Value ? null : (int?)dataRow["MEX_No"],
+					MEX_No						= dataRow["MEX_No"] == System.DBNull.Value ? (int?)null : (int?)dataRow["MEX_No"],
 					MEX_Intitule					= (string)dataRow["MEX_Intitule"],
 					MEX_CodeMotif					= (string)dataRow["MEX_CodeMotif"],
 					MEX_CodeCategorie					= (string)dataRow["MEX_CodeCategorie"],
-					cbCreateur					= dataRow["cbCreateur"] != System.DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-					cbModification					= dataRow["cbModification"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["cbModification"],
-					cbCreation					= dataRow["cbCreation"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["cbCreation"],
-					cbCreationUser					= dataRow["cbCreationUser"] == System.DBNull.Value ? null : (System.Guid?)dataRow["cbCreationUser"]
+					cbCreateur					= dataRow["cbCreateur"] != System.DBNull.Value ? (string)dataRow["cbCreateur"] : (string)null,
+					cbModification					= dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"],
+					cbCreation					= dataRow["cbCreation"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbCreation"],
+					cbCreationUser					= dataRow["cbCreationUser"] == System.DBNull.Value ? (System.Guid?)null : (System.Guid?)dataRow["cbCreationUser"]
 			};
 			newItem.IsInitializing = false;
 			return newItem;

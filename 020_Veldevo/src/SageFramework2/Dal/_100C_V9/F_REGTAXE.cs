@@ -1693,9 +1693,9 @@ namespace SageFramework2.Dal._100C_V9
         {
             // Going through the properties rather than the fields means each reset also passes
             // through the change-notification rule of the setters.
-            this.EC_No = 0;
-            this.RT_No = 0;
-            this.RT_Type = 0;
+            this.EC_No = ((System.Int32)(0));
+            this.RT_No = ((System.Nullable<System.Int32>)(0));
+            this.RT_Type = ((System.Nullable<System.Int16>)((System.Int16)0));
             // The date defaults use the SqlDateTime minimum, not DateTime.MinValue, so the default
             // stays inside the range a SQL datetime column accepts.
             this.RT_DateReg = ((System.Nullable<System.DateTime>)(SqlDateTime.MinValue));
@@ -1705,16 +1705,16 @@ namespace SageFramework2.Dal._100C_V9
             this.CT_Num = null;
             // All ten provenance slots start at 0, not null, so an unused line still holds a
             // value.
-            this.TA_Provenance01 = 0;
-            this.TA_Provenance02 = 0;
-            this.TA_Provenance03 = 0;
-            this.TA_Provenance04 = 0;
-            this.TA_Provenance05 = 0;
-            this.TA_Provenance06 = 0;
-            this.TA_Provenance07 = 0;
-            this.TA_Provenance08 = 0;
-            this.TA_Provenance09 = 0;
-            this.TA_Provenance10 = 0;
+            this.TA_Provenance01 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_Provenance02 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_Provenance03 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_Provenance04 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_Provenance05 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_Provenance06 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_Provenance07 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_Provenance08 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_Provenance09 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_Provenance10 = ((System.Nullable<System.Int16>)((System.Int16)0));
             // Account numbers start as null, so a tax line with no account is recognisable by a
             // null CG_Num.
             this.CG_Num01 = null;
@@ -1727,48 +1727,48 @@ namespace SageFramework2.Dal._100C_V9
             this.CG_Num08 = null;
             this.CG_Num09 = null;
             this.CG_Num10 = null;
-            this.TA_TTaux01 = 0;
-            this.TA_TTaux02 = 0;
-            this.TA_TTaux03 = 0;
-            this.TA_TTaux04 = 0;
-            this.TA_TTaux05 = 0;
-            this.TA_TTaux06 = 0;
-            this.TA_TTaux07 = 0;
-            this.TA_TTaux08 = 0;
-            this.TA_TTaux09 = 0;
-            this.TA_TTaux10 = 0;
+            this.TA_TTaux01 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_TTaux02 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_TTaux03 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_TTaux04 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_TTaux05 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_TTaux06 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_TTaux07 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_TTaux08 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_TTaux09 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.TA_TTaux10 = ((System.Nullable<System.Int16>)((System.Int16)0));
             // Rates, bases and amounts all start at 0. A line that was never filled in therefore
             // adds nothing to any sum over the ten slots.
-            this.TA_Taux01 = 0;
-            this.TA_Taux02 = 0;
-            this.TA_Taux03 = 0;
-            this.TA_Taux04 = 0;
-            this.TA_Taux05 = 0;
-            this.TA_Taux06 = 0;
-            this.TA_Taux07 = 0;
-            this.TA_Taux08 = 0;
-            this.TA_Taux09 = 0;
-            this.TA_Taux10 = 0;
-            this.RT_Base01 = 0;
-            this.RT_Base02 = 0;
-            this.RT_Base03 = 0;
-            this.RT_Base04 = 0;
-            this.RT_Base05 = 0;
-            this.RT_Base06 = 0;
-            this.RT_Base07 = 0;
-            this.RT_Base08 = 0;
-            this.RT_Base09 = 0;
-            this.RT_Base10 = 0;
-            this.RT_Montant01 = 0;
-            this.RT_Montant02 = 0;
-            this.RT_Montant03 = 0;
-            this.RT_Montant04 = 0;
-            this.RT_Montant05 = 0;
-            this.RT_Montant06 = 0;
-            this.RT_Montant07 = 0;
-            this.RT_Montant08 = 0;
-            this.RT_Montant09 = 0;
-            this.RT_Montant10 = 0;
+            this.TA_Taux01 = ((System.Nullable<System.Decimal>)(0));
+            this.TA_Taux02 = ((System.Nullable<System.Decimal>)(0));
+            this.TA_Taux03 = ((System.Nullable<System.Decimal>)(0));
+            this.TA_Taux04 = ((System.Nullable<System.Decimal>)(0));
+            this.TA_Taux05 = ((System.Nullable<System.Decimal>)(0));
+            this.TA_Taux06 = ((System.Nullable<System.Decimal>)(0));
+            this.TA_Taux07 = ((System.Nullable<System.Decimal>)(0));
+            this.TA_Taux08 = ((System.Nullable<System.Decimal>)(0));
+            this.TA_Taux09 = ((System.Nullable<System.Decimal>)(0));
+            this.TA_Taux10 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Base01 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Base02 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Base03 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Base04 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Base05 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Base06 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Base07 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Base08 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Base09 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Base10 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Montant01 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Montant02 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Montant03 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Montant04 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Montant05 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Montant06 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Montant07 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Montant08 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Montant09 = ((System.Nullable<System.Decimal>)(0));
+            this.RT_Montant10 = ((System.Nullable<System.Decimal>)(0));
             this.TA_Code01 = null;
             this.TA_Code02 = null;
             this.TA_Code03 = null;
@@ -1782,13 +1782,13 @@ namespace SageFramework2.Dal._100C_V9
             // JM_Date uses the same SqlDateTime minimum as the other dates.
             this.JM_Date = ((System.Nullable<System.DateTime>)(SqlDateTime.MinValue));
             this.RT_NbFactures = null;
-            this.RT_TypeTransac = 0;
+            this.RT_TypeTransac = ((System.Nullable<System.Int16>)((System.Int16)0));
             this.RT_NumeroDe = null;
             this.RT_NumeroA = null;
             this.RT_FactureRectif = null;
             this.RT_Motif = null;
             // cbMarq is reset to 0 along with the columns of this class.
-            this.cbMarq = 0;
+            this.cbMarq = ((System.Int32)(0));
             this.cbCreateur = null;
             // The audit dates also start at the SqlDateTime minimum, while cbCreateur and
             // cbCreationUser start as null.
@@ -1796,16 +1796,16 @@ namespace SageFramework2.Dal._100C_V9
             this.cbCreation = ((System.Nullable<System.DateTime>)(SqlDateTime.MinValue));
             this.cbCreationUser = null;
             // The line types start at 0, the same as the other numeric slots of each line.
-            this.RT_TypeLigne01 = 0;
-            this.RT_TypeLigne02 = 0;
-            this.RT_TypeLigne03 = 0;
-            this.RT_TypeLigne04 = 0;
-            this.RT_TypeLigne05 = 0;
-            this.RT_TypeLigne06 = 0;
-            this.RT_TypeLigne07 = 0;
-            this.RT_TypeLigne08 = 0;
-            this.RT_TypeLigne09 = 0;
-            this.RT_TypeLigne10 = 0;
+            this.RT_TypeLigne01 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.RT_TypeLigne02 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.RT_TypeLigne03 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.RT_TypeLigne04 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.RT_TypeLigne05 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.RT_TypeLigne06 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.RT_TypeLigne07 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.RT_TypeLigne08 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.RT_TypeLigne09 = ((System.Nullable<System.Int16>)((System.Int16)0));
+            this.RT_TypeLigne10 = ((System.Nullable<System.Int16>)((System.Int16)0));
         }
 
         #endregion

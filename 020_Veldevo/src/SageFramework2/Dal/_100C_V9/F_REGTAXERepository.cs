@@ -50,26 +50,26 @@ namespace SageFramework2.Dal._100C_V9
             // Nullable columns follow one pattern: DBNull becomes a null property, and any other
             // value is unboxed to the exact CLR type. The cast to Int32? on the null branch is
             // there only so both arms of the conditional share one type.
-            item.RT_No = (dataRow["RT_No"] == DBNull.Value) ? null : (Int32)dataRow["RT_No"];
-            item.RT_Type = (dataRow["RT_Type"] == DBNull.Value) ? null : (Int16)dataRow["RT_Type"];
-            item.RT_DateReg = (dataRow["RT_DateReg"] == DBNull.Value) ? null : (DateTime)dataRow["RT_DateReg"];
-            item.RT_DatePiece = (dataRow["RT_DatePiece"] == DBNull.Value) ? null : (DateTime)dataRow["RT_DatePiece"];
+            item.RT_No = (dataRow["RT_No"] == DBNull.Value) ? (Int32?)null : (Int32)dataRow["RT_No"];
+            item.RT_Type = (dataRow["RT_Type"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["RT_Type"];
+            item.RT_DateReg = (dataRow["RT_DateReg"] == DBNull.Value) ? (DateTime?)null : (DateTime)dataRow["RT_DateReg"];
+            item.RT_DatePiece = (dataRow["RT_DatePiece"] == DBNull.Value) ? (DateTime?)null : (DateTime)dataRow["RT_DatePiece"];
             // String columns test for DBNull first. Casting DBNull.Value to String would throw, so
             // the check has to come before the cast. Empty strings are kept as empty strings and
             // are not turned into null.
             item.CT_Num = (dataRow["CT_Num"] != DBNull.Value) ? (String)dataRow["CT_Num"] : null;
             // The ten TA_Provenance columns are smallint in the table and must box as Int16. A
             // value outside -32768..32767 cannot occur in them.
-            item.TA_Provenance01 = (dataRow["TA_Provenance01"] == DBNull.Value) ? null : (Int16)dataRow["TA_Provenance01"];
-            item.TA_Provenance02 = (dataRow["TA_Provenance02"] == DBNull.Value) ? null : (Int16)dataRow["TA_Provenance02"];
-            item.TA_Provenance03 = (dataRow["TA_Provenance03"] == DBNull.Value) ? null : (Int16)dataRow["TA_Provenance03"];
-            item.TA_Provenance04 = (dataRow["TA_Provenance04"] == DBNull.Value) ? null : (Int16)dataRow["TA_Provenance04"];
-            item.TA_Provenance05 = (dataRow["TA_Provenance05"] == DBNull.Value) ? null : (Int16)dataRow["TA_Provenance05"];
-            item.TA_Provenance06 = (dataRow["TA_Provenance06"] == DBNull.Value) ? null : (Int16)dataRow["TA_Provenance06"];
-            item.TA_Provenance07 = (dataRow["TA_Provenance07"] == DBNull.Value) ? null : (Int16)dataRow["TA_Provenance07"];
-            item.TA_Provenance08 = (dataRow["TA_Provenance08"] == DBNull.Value) ? null : (Int16)dataRow["TA_Provenance08"];
-            item.TA_Provenance09 = (dataRow["TA_Provenance09"] == DBNull.Value) ? null : (Int16)dataRow["TA_Provenance09"];
-            item.TA_Provenance10 = (dataRow["TA_Provenance10"] == DBNull.Value) ? null : (Int16)dataRow["TA_Provenance10"];
+            item.TA_Provenance01 = (dataRow["TA_Provenance01"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_Provenance01"];
+            item.TA_Provenance02 = (dataRow["TA_Provenance02"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_Provenance02"];
+            item.TA_Provenance03 = (dataRow["TA_Provenance03"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_Provenance03"];
+            item.TA_Provenance04 = (dataRow["TA_Provenance04"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_Provenance04"];
+            item.TA_Provenance05 = (dataRow["TA_Provenance05"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_Provenance05"];
+            item.TA_Provenance06 = (dataRow["TA_Provenance06"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_Provenance06"];
+            item.TA_Provenance07 = (dataRow["TA_Provenance07"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_Provenance07"];
+            item.TA_Provenance08 = (dataRow["TA_Provenance08"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_Provenance08"];
+            item.TA_Provenance09 = (dataRow["TA_Provenance09"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_Provenance09"];
+            item.TA_Provenance10 = (dataRow["TA_Provenance10"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_Provenance10"];
             // CG_Num01 to CG_Num10 are read as strings with no trimming, so any padding stored by
             // the database is kept as it is.
             item.CG_Num01 = (dataRow["CG_Num01"] != DBNull.Value) ? (String)dataRow["CG_Num01"] : null;
@@ -84,48 +84,48 @@ namespace SageFramework2.Dal._100C_V9
             item.CG_Num10 = (dataRow["CG_Num10"] != DBNull.Value) ? (String)dataRow["CG_Num10"] : null;
             // TA_TTaux01 to TA_TTaux10 unbox as Int16 and have to stay in step with the SmallInt
             // type used for them in GetSqlParameter.
-            item.TA_TTaux01 = (dataRow["TA_TTaux01"] == DBNull.Value) ? null : (Int16)dataRow["TA_TTaux01"];
-            item.TA_TTaux02 = (dataRow["TA_TTaux02"] == DBNull.Value) ? null : (Int16)dataRow["TA_TTaux02"];
-            item.TA_TTaux03 = (dataRow["TA_TTaux03"] == DBNull.Value) ? null : (Int16)dataRow["TA_TTaux03"];
-            item.TA_TTaux04 = (dataRow["TA_TTaux04"] == DBNull.Value) ? null : (Int16)dataRow["TA_TTaux04"];
-            item.TA_TTaux05 = (dataRow["TA_TTaux05"] == DBNull.Value) ? null : (Int16)dataRow["TA_TTaux05"];
-            item.TA_TTaux06 = (dataRow["TA_TTaux06"] == DBNull.Value) ? null : (Int16)dataRow["TA_TTaux06"];
-            item.TA_TTaux07 = (dataRow["TA_TTaux07"] == DBNull.Value) ? null : (Int16)dataRow["TA_TTaux07"];
-            item.TA_TTaux08 = (dataRow["TA_TTaux08"] == DBNull.Value) ? null : (Int16)dataRow["TA_TTaux08"];
-            item.TA_TTaux09 = (dataRow["TA_TTaux09"] == DBNull.Value) ? null : (Int16)dataRow["TA_TTaux09"];
-            item.TA_TTaux10 = (dataRow["TA_TTaux10"] == DBNull.Value) ? null : (Int16)dataRow["TA_TTaux10"];
+            item.TA_TTaux01 = (dataRow["TA_TTaux01"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_TTaux01"];
+            item.TA_TTaux02 = (dataRow["TA_TTaux02"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_TTaux02"];
+            item.TA_TTaux03 = (dataRow["TA_TTaux03"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_TTaux03"];
+            item.TA_TTaux04 = (dataRow["TA_TTaux04"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_TTaux04"];
+            item.TA_TTaux05 = (dataRow["TA_TTaux05"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_TTaux05"];
+            item.TA_TTaux06 = (dataRow["TA_TTaux06"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_TTaux06"];
+            item.TA_TTaux07 = (dataRow["TA_TTaux07"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_TTaux07"];
+            item.TA_TTaux08 = (dataRow["TA_TTaux08"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_TTaux08"];
+            item.TA_TTaux09 = (dataRow["TA_TTaux09"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_TTaux09"];
+            item.TA_TTaux10 = (dataRow["TA_TTaux10"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["TA_TTaux10"];
             // TA_Taux, RT_Base and RT_Montant columns unbox as Decimal. A column returned as
             // double or float would throw on the cast instead of converting.
-            item.TA_Taux01 = (dataRow["TA_Taux01"] == DBNull.Value) ? null : (Decimal)dataRow["TA_Taux01"];
-            item.TA_Taux02 = (dataRow["TA_Taux02"] == DBNull.Value) ? null : (Decimal)dataRow["TA_Taux02"];
-            item.TA_Taux03 = (dataRow["TA_Taux03"] == DBNull.Value) ? null : (Decimal)dataRow["TA_Taux03"];
-            item.TA_Taux04 = (dataRow["TA_Taux04"] == DBNull.Value) ? null : (Decimal)dataRow["TA_Taux04"];
-            item.TA_Taux05 = (dataRow["TA_Taux05"] == DBNull.Value) ? null : (Decimal)dataRow["TA_Taux05"];
-            item.TA_Taux06 = (dataRow["TA_Taux06"] == DBNull.Value) ? null : (Decimal)dataRow["TA_Taux06"];
-            item.TA_Taux07 = (dataRow["TA_Taux07"] == DBNull.Value) ? null : (Decimal)dataRow["TA_Taux07"];
-            item.TA_Taux08 = (dataRow["TA_Taux08"] == DBNull.Value) ? null : (Decimal)dataRow["TA_Taux08"];
-            item.TA_Taux09 = (dataRow["TA_Taux09"] == DBNull.Value) ? null : (Decimal)dataRow["TA_Taux09"];
-            item.TA_Taux10 = (dataRow["TA_Taux10"] == DBNull.Value) ? null : (Decimal)dataRow["TA_Taux10"];
-            item.RT_Base01 = (dataRow["RT_Base01"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Base01"];
-            item.RT_Base02 = (dataRow["RT_Base02"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Base02"];
-            item.RT_Base03 = (dataRow["RT_Base03"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Base03"];
-            item.RT_Base04 = (dataRow["RT_Base04"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Base04"];
-            item.RT_Base05 = (dataRow["RT_Base05"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Base05"];
-            item.RT_Base06 = (dataRow["RT_Base06"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Base06"];
-            item.RT_Base07 = (dataRow["RT_Base07"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Base07"];
-            item.RT_Base08 = (dataRow["RT_Base08"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Base08"];
-            item.RT_Base09 = (dataRow["RT_Base09"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Base09"];
-            item.RT_Base10 = (dataRow["RT_Base10"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Base10"];
-            item.RT_Montant01 = (dataRow["RT_Montant01"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Montant01"];
-            item.RT_Montant02 = (dataRow["RT_Montant02"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Montant02"];
-            item.RT_Montant03 = (dataRow["RT_Montant03"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Montant03"];
-            item.RT_Montant04 = (dataRow["RT_Montant04"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Montant04"];
-            item.RT_Montant05 = (dataRow["RT_Montant05"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Montant05"];
-            item.RT_Montant06 = (dataRow["RT_Montant06"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Montant06"];
-            item.RT_Montant07 = (dataRow["RT_Montant07"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Montant07"];
-            item.RT_Montant08 = (dataRow["RT_Montant08"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Montant08"];
-            item.RT_Montant09 = (dataRow["RT_Montant09"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Montant09"];
-            item.RT_Montant10 = (dataRow["RT_Montant10"] == DBNull.Value) ? null : (Decimal)dataRow["RT_Montant10"];
+            item.TA_Taux01 = (dataRow["TA_Taux01"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["TA_Taux01"];
+            item.TA_Taux02 = (dataRow["TA_Taux02"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["TA_Taux02"];
+            item.TA_Taux03 = (dataRow["TA_Taux03"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["TA_Taux03"];
+            item.TA_Taux04 = (dataRow["TA_Taux04"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["TA_Taux04"];
+            item.TA_Taux05 = (dataRow["TA_Taux05"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["TA_Taux05"];
+            item.TA_Taux06 = (dataRow["TA_Taux06"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["TA_Taux06"];
+            item.TA_Taux07 = (dataRow["TA_Taux07"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["TA_Taux07"];
+            item.TA_Taux08 = (dataRow["TA_Taux08"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["TA_Taux08"];
+            item.TA_Taux09 = (dataRow["TA_Taux09"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["TA_Taux09"];
+            item.TA_Taux10 = (dataRow["TA_Taux10"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["TA_Taux10"];
+            item.RT_Base01 = (dataRow["RT_Base01"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Base01"];
+            item.RT_Base02 = (dataRow["RT_Base02"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Base02"];
+            item.RT_Base03 = (dataRow["RT_Base03"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Base03"];
+            item.RT_Base04 = (dataRow["RT_Base04"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Base04"];
+            item.RT_Base05 = (dataRow["RT_Base05"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Base05"];
+            item.RT_Base06 = (dataRow["RT_Base06"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Base06"];
+            item.RT_Base07 = (dataRow["RT_Base07"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Base07"];
+            item.RT_Base08 = (dataRow["RT_Base08"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Base08"];
+            item.RT_Base09 = (dataRow["RT_Base09"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Base09"];
+            item.RT_Base10 = (dataRow["RT_Base10"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Base10"];
+            item.RT_Montant01 = (dataRow["RT_Montant01"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Montant01"];
+            item.RT_Montant02 = (dataRow["RT_Montant02"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Montant02"];
+            item.RT_Montant03 = (dataRow["RT_Montant03"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Montant03"];
+            item.RT_Montant04 = (dataRow["RT_Montant04"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Montant04"];
+            item.RT_Montant05 = (dataRow["RT_Montant05"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Montant05"];
+            item.RT_Montant06 = (dataRow["RT_Montant06"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Montant06"];
+            item.RT_Montant07 = (dataRow["RT_Montant07"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Montant07"];
+            item.RT_Montant08 = (dataRow["RT_Montant08"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Montant08"];
+            item.RT_Montant09 = (dataRow["RT_Montant09"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Montant09"];
+            item.RT_Montant10 = (dataRow["RT_Montant10"] == DBNull.Value) ? (Decimal?)null : (Decimal)dataRow["RT_Montant10"];
             item.TA_Code01 = (dataRow["TA_Code01"] != DBNull.Value) ? (String)dataRow["TA_Code01"] : null;
             item.TA_Code02 = (dataRow["TA_Code02"] != DBNull.Value) ? (String)dataRow["TA_Code02"] : null;
             item.TA_Code03 = (dataRow["TA_Code03"] != DBNull.Value) ? (String)dataRow["TA_Code03"] : null;
@@ -138,11 +138,11 @@ namespace SageFramework2.Dal._100C_V9
             item.TA_Code10 = (dataRow["TA_Code10"] != DBNull.Value) ? (String)dataRow["TA_Code10"] : null;
             // JM_Date is mapped like the other date columns: DBNull becomes null, and otherwise
             // the value is unboxed as DateTime.
-            item.JM_Date = (dataRow["JM_Date"] == DBNull.Value) ? null : (DateTime)dataRow["JM_Date"];
+            item.JM_Date = (dataRow["JM_Date"] == DBNull.Value) ? (DateTime?)null : (DateTime)dataRow["JM_Date"];
             // RT_NbFactures is stored and read as a string, not a number. It is written back
             // through the VarChar branch of GetSqlParameter.
             item.RT_NbFactures = (dataRow["RT_NbFactures"] != DBNull.Value) ? (String)dataRow["RT_NbFactures"] : null;
-            item.RT_TypeTransac = (dataRow["RT_TypeTransac"] == DBNull.Value) ? null : (Int16)dataRow["RT_TypeTransac"];
+            item.RT_TypeTransac = (dataRow["RT_TypeTransac"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["RT_TypeTransac"];
             item.RT_NumeroDe = (dataRow["RT_NumeroDe"] != DBNull.Value) ? (String)dataRow["RT_NumeroDe"] : null;
             item.RT_NumeroA = (dataRow["RT_NumeroA"] != DBNull.Value) ? (String)dataRow["RT_NumeroA"] : null;
             item.RT_FactureRectif = (dataRow["RT_FactureRectif"] != DBNull.Value) ? (String)dataRow["RT_FactureRectif"] : null;
@@ -151,21 +151,21 @@ namespace SageFramework2.Dal._100C_V9
             // row must always hold an Int32 in this column.
             item.cbMarq = (Int32)dataRow["cbMarq"];
             item.cbCreateur = (dataRow["cbCreateur"] != DBNull.Value) ? (String)dataRow["cbCreateur"] : null;
-            item.cbModification = (dataRow["cbModification"] == DBNull.Value) ? null : (DateTime)dataRow["cbModification"];
-            item.cbCreation = (dataRow["cbCreation"] == DBNull.Value) ? null : (DateTime)dataRow["cbCreation"];
+            item.cbModification = (dataRow["cbModification"] == DBNull.Value) ? (DateTime?)null : (DateTime)dataRow["cbModification"];
+            item.cbCreation = (dataRow["cbCreation"] == DBNull.Value) ? (DateTime?)null : (DateTime)dataRow["cbCreation"];
             // cbCreationUser must box as Guid, which matches the UniqueIdentifier type used when
             // it is written back.
-            item.cbCreationUser = (dataRow["cbCreationUser"] == DBNull.Value) ? null : (Guid)dataRow["cbCreationUser"];
-            item.RT_TypeLigne01 = (dataRow["RT_TypeLigne01"] == DBNull.Value) ? null : (Int16)dataRow["RT_TypeLigne01"];
-            item.RT_TypeLigne02 = (dataRow["RT_TypeLigne02"] == DBNull.Value) ? null : (Int16)dataRow["RT_TypeLigne02"];
-            item.RT_TypeLigne03 = (dataRow["RT_TypeLigne03"] == DBNull.Value) ? null : (Int16)dataRow["RT_TypeLigne03"];
-            item.RT_TypeLigne04 = (dataRow["RT_TypeLigne04"] == DBNull.Value) ? null : (Int16)dataRow["RT_TypeLigne04"];
-            item.RT_TypeLigne05 = (dataRow["RT_TypeLigne05"] == DBNull.Value) ? null : (Int16)dataRow["RT_TypeLigne05"];
-            item.RT_TypeLigne06 = (dataRow["RT_TypeLigne06"] == DBNull.Value) ? null : (Int16)dataRow["RT_TypeLigne06"];
-            item.RT_TypeLigne07 = (dataRow["RT_TypeLigne07"] == DBNull.Value) ? null : (Int16)dataRow["RT_TypeLigne07"];
-            item.RT_TypeLigne08 = (dataRow["RT_TypeLigne08"] == DBNull.Value) ? null : (Int16)dataRow["RT_TypeLigne08"];
-            item.RT_TypeLigne09 = (dataRow["RT_TypeLigne09"] == DBNull.Value) ? null : (Int16)dataRow["RT_TypeLigne09"];
-            item.RT_TypeLigne10 = (dataRow["RT_TypeLigne10"] == DBNull.Value) ? null : (Int16)dataRow["RT_TypeLigne10"];
+            item.cbCreationUser = (dataRow["cbCreationUser"] == DBNull.Value) ? (Guid?)null : (Guid)dataRow["cbCreationUser"];
+            item.RT_TypeLigne01 = (dataRow["RT_TypeLigne01"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["RT_TypeLigne01"];
+            item.RT_TypeLigne02 = (dataRow["RT_TypeLigne02"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["RT_TypeLigne02"];
+            item.RT_TypeLigne03 = (dataRow["RT_TypeLigne03"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["RT_TypeLigne03"];
+            item.RT_TypeLigne04 = (dataRow["RT_TypeLigne04"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["RT_TypeLigne04"];
+            item.RT_TypeLigne05 = (dataRow["RT_TypeLigne05"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["RT_TypeLigne05"];
+            item.RT_TypeLigne06 = (dataRow["RT_TypeLigne06"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["RT_TypeLigne06"];
+            item.RT_TypeLigne07 = (dataRow["RT_TypeLigne07"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["RT_TypeLigne07"];
+            item.RT_TypeLigne08 = (dataRow["RT_TypeLigne08"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["RT_TypeLigne08"];
+            item.RT_TypeLigne09 = (dataRow["RT_TypeLigne09"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["RT_TypeLigne09"];
+            item.RT_TypeLigne10 = (dataRow["RT_TypeLigne10"] == DBNull.Value) ? (Int16?)null : (Int16)dataRow["RT_TypeLigne10"];
 
             // Lowered only after every column is assigned. An item returned from here never has
             // the flag still raised.

@@ -78,17 +78,17 @@ namespace SageFramework2.Dal._100C_V9
             TA_Intitule = null;
             // Numeric nullable fields start at zero, not null. Code that reads HasValue after
             // Initialize will see a value.
-            TA_TTaux = 0;
+            TA_TTaux = ((short)(0));
             TA_Taux = (0);
-            TA_Type = 0;
+            TA_Type = ((short)(0));
             CG_Num = string.Empty;
             // TA_No and MEX_No are plain ints, so 0 is both their default and a real value.
             // Nothing here marks them unset.
             TA_No = 0;
             TA_Code = string.Empty;
-            TA_NP = 0;
-            TA_Sens = 0;
-            TA_Provenance = 0;
+            TA_NP = ((short)(0));
+            TA_Sens = ((short)(0));
+            TA_Provenance = ((short)(0));
             TA_Regroup = null;
             TA_Assujet = (0);
             TA_GrilleBase = null;

@@ -18,59 +18,59 @@ namespace SageFramework2.Dal._100C_V9
             this.PR_RefEsc = null;
             // Numeric settings start at 0, not null. A later assignment of null is treated as a
             // change, because for a nullable Int16, null != 0 is true.
-            this.PR_AlerteAg = 0;
-            this.PR_DelaiPreAlert = 0;
-            this.PR_Confirmation = 0;
-            this.PR_ChoixRemise = 0;
-            this.PR_UnitePoids = 0;
-            this.PR_Marge = 0;
-            this.PR_CodeEAN = 0;
-            this.PR_Prefixe20 = 0;
-            this.PR_UnitePrix = 0;
-            this.PR_Poids = 0;
-            this.PR_ModifImport = 0;
-            this.PR_StockNeg = 0;
-            this.PR_DelaiLivr = 0;
+            this.PR_AlerteAg = (Int16?)0;
+            this.PR_DelaiPreAlert = (Int16?)0;
+            this.PR_Confirmation = (Int16?)0;
+            this.PR_ChoixRemise = (Int16?)0;
+            this.PR_UnitePoids = (Int16?)0;
+            this.PR_Marge = (Int16?)0;
+            this.PR_CodeEAN = (Int16?)0;
+            this.PR_Prefixe20 = (Int16?)0;
+            this.PR_UnitePrix = (Int16?)0;
+            this.PR_Poids = (Int16?)0;
+            this.PR_ModifImport = (Int16?)0;
+            this.PR_StockNeg = (Int16?)0;
+            this.PR_DelaiLivr = (Int16?)0;
             this.PR_RefTaxeNP = null;
             this.CG_NumCli = null;
             this.CG_NumFrs = null;
             this.CT_Num = null;
-            this.PR_LignesAfficheur = 0;
-            this.PR_ColonnesAfficheur = 0;
-            this.PR_IdentifCaissier = 0;
-            this.PR_PrixTTC = 0;
+            this.PR_LignesAfficheur = (Int16?)0;
+            this.PR_ColonnesAfficheur = (Int16?)0;
+            this.PR_IdentifCaissier = (Int16?)0;
+            this.PR_PrixTTC = (Int16?)0;
             this.CG_NumVirement = null;
-            this.PR_Souche = 0;
-            this.PR_RegroupTicket = 0;
-            this.PR_RegroupRglt = 0;
+            this.PR_Souche = (Int16?)0;
+            this.PR_RegroupTicket = (Int16?)0;
+            this.PR_RegroupRglt = (Int16?)0;
             this.PR_EMail = null;
             // DE_No and CD_No are Int32? rather than Int16?, so they can hold values above 32767.
             // Setting either one to 0 here notifies the same way as the Int16 settings.
-            this.DE_No = 0;
-            this.PR_ArtNonLivre = 0;
-            this.PR_RecalculModele = 0;
-            this.PR_MajPAFrs = 0;
-            this.PR_CreeFrs = 0;
-            this.N_Reglement = 0;
-            this.PR_DateFact = 0;
-            this.PR_CliCaisse = 0;
+            this.DE_No = (Int32?)0;
+            this.PR_ArtNonLivre = (Int16?)0;
+            this.PR_RecalculModele = (Int16?)0;
+            this.PR_MajPAFrs = (Int16?)0;
+            this.PR_CreeFrs = (Int16?)0;
+            this.N_Reglement = (Int16?)0;
+            this.PR_DateFact = (Int16?)0;
+            this.PR_CliCaisse = (Int16?)0;
             this.CG_NumComptoirDebit = null;
             this.CG_NumComptoirCredit = null;
-            this.PR_FondCaisse = 0;
-            this.PR_Integration = 0;
-            this.PR_ComptaBonAchat = 0;
+            this.PR_FondCaisse = (Int16?)0;
+            this.PR_Integration = (Int16?)0;
+            this.PR_ComptaBonAchat = (Int16?)0;
             // This sets the amount ceiling to zero, not null. A decimal comparison ignores scale,
             // so assigning 0.00m afterwards raises no notice. Assigning null does raise one.
             this.PR_MontantMaxTicket = decimal.Zero;
-            this.CD_No = 0;
-            this.PR_FormatFacture = 0;
+            this.CD_No = (Int32?)0;
+            this.PR_FormatFacture = (Int16?)0;
             this.PR_Certificat = null;
-            this.PR_CreeArticle = 0;
-            this.PR_CreeTiers = 0;
-            this.PR_CreeAffaire = 0;
-            this.PR_EFacture = 0;
-            this.PR_ClotureMajCpta = 0;
-            this.PR_ExportStructCpta = 0;
+            this.PR_CreeArticle = (Int16?)0;
+            this.PR_CreeTiers = (Int16?)0;
+            this.PR_CreeAffaire = (Int16?)0;
+            this.PR_EFacture = (Int16?)0;
+            this.PR_ClotureMajCpta = (Int16?)0;
+            this.PR_ExportStructCpta = (Int16?)0;
             // cbMarq is the only value here written without the "this." prefix and with a plain
             // int literal. It takes no part in the change-notice pattern that the settings below
             // follow.
@@ -78,7 +78,7 @@ namespace SageFramework2.Dal._100C_V9
             // This setting is reset after cbMarq, not next to its neighbours. The order of these
             // assignments does not matter, because each property only compares against its own
             // field.
-            this.PR_AppliquerFormes = 0;
+            this.PR_AppliquerFormes = (Int16?)0;
         }
 
         /// <summary>

@@ -39,58 +39,58 @@ namespace SageFramework2.Dal._100C_V9
             var newItem = new P_PREFERENCES()
             {
                 IsInitializing = true,
-                PR_RefEsc = dataRow["PR_RefEsc"] != System.DBNull.Value ? (string)dataRow["PR_RefEsc"] : null,
-                PR_AlerteAg = dataRow["PR_AlerteAg"] != System.DBNull.Value ? (short?)dataRow["PR_AlerteAg"] : null,
-                PR_DelaiPreAlert = dataRow["PR_DelaiPreAlert"] != System.DBNull.Value ? (short?)dataRow["PR_DelaiPreAlert"] : null,
-                PR_Confirmation = dataRow["PR_Confirmation"] != System.DBNull.Value ? (short?)dataRow["PR_Confirmation"] : null,
-                PR_ChoixRemise = dataRow["PR_ChoixRemise"] != System.DBNull.Value ? (short?)dataRow["PR_ChoixRemise"] : null,
-                PR_UnitePoids = dataRow["PR_UnitePoids"] != System.DBNull.Value ? (short?)dataRow["PR_UnitePoids"] : null,
-                PR_Marge = dataRow["PR_Marge"] != System.DBNull.Value ? (short?)dataRow["PR_Marge"] : null,
-                PR_CodeEAN = dataRow["PR_CodeEAN"] != System.DBNull.Value ? (short?)dataRow["PR_CodeEAN"] : null,
-                PR_Prefixe20 = dataRow["PR_Prefixe20"] != System.DBNull.Value ? (short?)dataRow["PR_Prefixe20"] : null,
-                PR_UnitePrix = dataRow["PR_UnitePrix"] != System.DBNull.Value ? (short?)dataRow["PR_UnitePrix"] : null,
-                PR_Poids = dataRow["PR_Poids"] != System.DBNull.Value ? (short?)dataRow["PR_Poids"] : null,
-                PR_ModifImport = dataRow["PR_ModifImport"] != System.DBNull.Value ? (short?)dataRow["PR_ModifImport"] : null,
-                PR_StockNeg = dataRow["PR_StockNeg"] != System.DBNull.Value ? (short?)dataRow["PR_StockNeg"] : null,
-                PR_DelaiLivr = dataRow["PR_DelaiLivr"] != System.DBNull.Value ? (short?)dataRow["PR_DelaiLivr"] : null,
-                PR_RefTaxeNP = dataRow["PR_RefTaxeNP"] != System.DBNull.Value ? (string)dataRow["PR_RefTaxeNP"] : null,
-                CG_NumCli = dataRow["CG_NumCli"] != System.DBNull.Value ? (string)dataRow["CG_NumCli"] : null,
-                CG_NumFrs = dataRow["CG_NumFrs"] != System.DBNull.Value ? (string)dataRow["CG_NumFrs"] : null,
-                CT_Num = dataRow["CT_Num"] != System.DBNull.Value ? (string)dataRow["CT_Num"] : null,
-                PR_LignesAfficheur = dataRow["PR_LignesAfficheur"] != System.DBNull.Value ? (short?)dataRow["PR_LignesAfficheur"] : null,
-                PR_ColonnesAfficheur = dataRow["PR_ColonnesAfficheur"] != System.DBNull.Value ? (short?)dataRow["PR_ColonnesAfficheur"] : null,
-                PR_IdentifCaissier = dataRow["PR_IdentifCaissier"] != System.DBNull.Value ? (short?)dataRow["PR_IdentifCaissier"] : null,
-                PR_PrixTTC = dataRow["PR_PrixTTC"] != System.DBNull.Value ? (short?)dataRow["PR_PrixTTC"] : null,
-                CG_NumVirement = dataRow["CG_NumVirement"] != System.DBNull.Value ? (string)dataRow["CG_NumVirement"] : null,
-                PR_Souche = dataRow["PR_Souche"] != System.DBNull.Value ? (short?)dataRow["PR_Souche"] : null,
-                PR_RegroupTicket = dataRow["PR_RegroupTicket"] != System.DBNull.Value ? (short?)dataRow["PR_RegroupTicket"] : null,
-                PR_RegroupRglt = dataRow["PR_RegroupRglt"] != System.DBNull.Value ? (short?)dataRow["PR_RegroupRglt"] : null,
-                PR_EMail = dataRow["PR_EMail"] != System.DBNull.Value ? (string)dataRow["PR_EMail"] : null,
-                DE_No = dataRow["DE_No"] != System.DBNull.Value ? (int?)dataRow["DE_No"] : null,
-                PR_ArtNonLivre = dataRow["PR_ArtNonLivre"] != System.DBNull.Value ? (short?)dataRow["PR_ArtNonLivre"] : null,
-                PR_RecalculModele = dataRow["PR_RecalculModele"] != System.DBNull.Value ? (short?)dataRow["PR_RecalculModele"] : null,
-                PR_MajPAFrs = dataRow["PR_MajPAFrs"] != System.DBNull.Value ? (short?)dataRow["PR_MajPAFrs"] : null,
-                PR_CreeFrs = dataRow["PR_CreeFrs"] != System.DBNull.Value ? (short?)dataRow["PR_CreeFrs"] : null,
-                N_Reglement = dataRow["N_Reglement"] != System.DBNull.Value ? (short?)dataRow["N_Reglement"] : null,
-                PR_DateFact = dataRow["PR_DateFact"] != System.DBNull.Value ? (short?)dataRow["PR_DateFact"] : null,
-                PR_CliCaisse = dataRow["PR_CliCaisse"] != System.DBNull.Value ? (short?)dataRow["PR_CliCaisse"] : null,
-                CG_NumComptoirDebit = dataRow["CG_NumComptoirDebit"] != System.DBNull.Value ? (string)dataRow["CG_NumComptoirDebit"] : null,
-                CG_NumComptoirCredit = dataRow["CG_NumComptoirCredit"] != System.DBNull.Value ? (string)dataRow["CG_NumComptoirCredit"] : null,
-                PR_FondCaisse = dataRow["PR_FondCaisse"] != System.DBNull.Value ? (short?)dataRow["PR_FondCaisse"] : null,
-                PR_Integration = dataRow["PR_Integration"] != System.DBNull.Value ? (short?)dataRow["PR_Integration"] : null,
-                PR_ComptaBonAchat = dataRow["PR_ComptaBonAchat"] != System.DBNull.Value ? (short?)dataRow["PR_ComptaBonAchat"] : null,
-                PR_MontantMaxTicket = dataRow["PR_MontantMaxTicket"] != System.DBNull.Value ? (decimal?)dataRow["PR_MontantMaxTicket"] : null,
-                CD_No = dataRow["CD_No"] != System.DBNull.Value ? (int?)dataRow["CD_No"] : null,
-                PR_FormatFacture = dataRow["PR_FormatFacture"] != System.DBNull.Value ? (short?)dataRow["PR_FormatFacture"] : null,
-                PR_Certificat = dataRow["PR_Certificat"] != System.DBNull.Value ? (string)dataRow["PR_Certificat"] : null,
-                PR_CreeArticle = dataRow["PR_CreeArticle"] != System.DBNull.Value ? (short?)dataRow["PR_CreeArticle"] : null,
-                PR_CreeTiers = dataRow["PR_CreeTiers"] != System.DBNull.Value ? (short?)dataRow["PR_CreeTiers"] : null,
-                PR_CreeAffaire = dataRow["PR_CreeAffaire"] != System.DBNull.Value ? (short?)dataRow["PR_CreeAffaire"] : null,
-                PR_EFacture = dataRow["PR_EFacture"] != System.DBNull.Value ? (short?)dataRow["PR_EFacture"] : null,
-                PR_ClotureMajCpta = dataRow["PR_ClotureMajCpta"] != System.DBNull.Value ? (short?)dataRow["PR_ClotureMajCpta"] : null,
-                PR_ExportStructCpta = dataRow["PR_ExportStructCpta"] != System.DBNull.Value ? (short?)dataRow["PR_ExportStructCpta"] : null,
+                PR_RefEsc = dataRow["PR_RefEsc"] != System.DBNull.Value ? (string)dataRow["PR_RefEsc"] : (string)null,
+                PR_AlerteAg = dataRow["PR_AlerteAg"] != System.DBNull.Value ? (short?)dataRow["PR_AlerteAg"] : (short?)null,
+                PR_DelaiPreAlert = dataRow["PR_DelaiPreAlert"] != System.DBNull.Value ? (short?)dataRow["PR_DelaiPreAlert"] : (short?)null,
+                PR_Confirmation = dataRow["PR_Confirmation"] != System.DBNull.Value ? (short?)dataRow["PR_Confirmation"] : (short?)null,
+                PR_ChoixRemise = dataRow["PR_ChoixRemise"] != System.DBNull.Value ? (short?)dataRow["PR_ChoixRemise"] : (short?)null,
+                PR_UnitePoids = dataRow["PR_UnitePoids"] != System.DBNull.Value ? (short?)dataRow["PR_UnitePoids"] : (short?)null,
+                PR_Marge = dataRow["PR_Marge"] != System.DBNull.Value ? (short?)dataRow["PR_Marge"] : (short?)null,
+                PR_CodeEAN = dataRow["PR_CodeEAN"] != System.DBNull.Value ? (short?)dataRow["PR_CodeEAN"] : (short?)null,
+                PR_Prefixe20 = dataRow["PR_Prefixe20"] != System.DBNull.Value ? (short?)dataRow["PR_Prefixe20"] : (short?)null,
+                PR_UnitePrix = dataRow["PR_UnitePrix"] != System.DBNull.Value ? (short?)dataRow["PR_UnitePrix"] : (short?)null,
+                PR_Poids = dataRow["PR_Poids"] != System.DBNull.Value ? (short?)dataRow["PR_Poids"] : (short?)null,
+                PR_ModifImport = dataRow["PR_ModifImport"] != System.DBNull.Value ? (short?)dataRow["PR_ModifImport"] : (short?)null,
+                PR_StockNeg = dataRow["PR_StockNeg"] != System.DBNull.Value ? (short?)dataRow["PR_StockNeg"] : (short?)null,
+                PR_DelaiLivr = dataRow["PR_DelaiLivr"] != System.DBNull.Value ? (short?)dataRow["PR_DelaiLivr"] : (short?)null,
+                PR_RefTaxeNP = dataRow["PR_RefTaxeNP"] != System.DBNull.Value ? (string)dataRow["PR_RefTaxeNP"] : (string)null,
+                CG_NumCli = dataRow["CG_NumCli"] != System.DBNull.Value ? (string)dataRow["CG_NumCli"] : (string)null,
+                CG_NumFrs = dataRow["CG_NumFrs"] != System.DBNull.Value ? (string)dataRow["CG_NumFrs"] : (string)null,
+                CT_Num = dataRow["CT_Num"] != System.DBNull.Value ? (string)dataRow["CT_Num"] : (string)null,
+                PR_LignesAfficheur = dataRow["PR_LignesAfficheur"] != System.DBNull.Value ? (short?)dataRow["PR_LignesAfficheur"] : (short?)null,
+                PR_ColonnesAfficheur = dataRow["PR_ColonnesAfficheur"] != System.DBNull.Value ? (short?)dataRow["PR_ColonnesAfficheur"] : (short?)null,
+                PR_IdentifCaissier = dataRow["PR_IdentifCaissier"] != System.DBNull.Value ? (short?)dataRow["PR_IdentifCaissier"] : (short?)null,
+                PR_PrixTTC = dataRow["PR_PrixTTC"] != System.DBNull.Value ? (short?)dataRow["PR_PrixTTC"] : (short?)null,
+                CG_NumVirement = dataRow["CG_NumVirement"] != System.DBNull.Value ? (string)dataRow["CG_NumVirement"] : (string)null,
+                PR_Souche = dataRow["PR_Souche"] != System.DBNull.Value ? (short?)dataRow["PR_Souche"] : (short?)null,
+                PR_RegroupTicket = dataRow["PR_RegroupTicket"] != System.DBNull.Value ? (short?)dataRow["PR_RegroupTicket"] : (short?)null,
+                PR_RegroupRglt = dataRow["PR_RegroupRglt"] != System.DBNull.Value ? (short?)dataRow["PR_RegroupRglt"] : (short?)null,
+                PR_EMail = dataRow["PR_EMail"] != System.DBNull.Value ? (string)dataRow["PR_EMail"] : (string)null,
+                DE_No = dataRow["DE_No"] != System.DBNull.Value ? (int?)dataRow["DE_No"] : (int?)null,
+                PR_ArtNonLivre = dataRow["PR_ArtNonLivre"] != System.DBNull.Value ? (short?)dataRow["PR_ArtNonLivre"] : (short?)null,
+                PR_RecalculModele = dataRow["PR_RecalculModele"] != System.DBNull.Value ? (short?)dataRow["PR_RecalculModele"] : (short?)null,
+                PR_MajPAFrs = dataRow["PR_MajPAFrs"] != System.DBNull.Value ? (short?)dataRow["PR_MajPAFrs"] : (short?)null,
+                PR_CreeFrs = dataRow["PR_CreeFrs"] != System.DBNull.Value ? (short?)dataRow["PR_CreeFrs"] : (short?)null,
+                N_Reglement = dataRow["N_Reglement"] != System.DBNull.Value ? (short?)dataRow["N_Reglement"] : (short?)null,
+                PR_DateFact = dataRow["PR_DateFact"] != System.DBNull.Value ? (short?)dataRow["PR_DateFact"] : (short?)null,
+                PR_CliCaisse = dataRow["PR_CliCaisse"] != System.DBNull.Value ? (short?)dataRow["PR_CliCaisse"] : (short?)null,
+                CG_NumComptoirDebit = dataRow["CG_NumComptoirDebit"] != System.DBNull.Value ? (string)dataRow["CG_NumComptoirDebit"] : (string)null,
+                CG_NumComptoirCredit = dataRow["CG_NumComptoirCredit"] != System.DBNull.Value ? (string)dataRow["CG_NumComptoirCredit"] : (string)null,
+                PR_FondCaisse = dataRow["PR_FondCaisse"] != System.DBNull.Value ? (short?)dataRow["PR_FondCaisse"] : (short?)null,
+                PR_Integration = dataRow["PR_Integration"] != System.DBNull.Value ? (short?)dataRow["PR_Integration"] : (short?)null,
+                PR_ComptaBonAchat = dataRow["PR_ComptaBonAchat"] != System.DBNull.Value ? (short?)dataRow["PR_ComptaBonAchat"] : (short?)null,
+                PR_MontantMaxTicket = dataRow["PR_MontantMaxTicket"] != System.DBNull.Value ? (decimal?)dataRow["PR_MontantMaxTicket"] : (decimal?)null,
+                CD_No = dataRow["CD_No"] != System.DBNull.Value ? (int?)dataRow["CD_No"] : (int?)null,
+                PR_FormatFacture = dataRow["PR_FormatFacture"] != System.DBNull.Value ? (short?)dataRow["PR_FormatFacture"] : (short?)null,
+                PR_Certificat = dataRow["PR_Certificat"] != System.DBNull.Value ? (string)dataRow["PR_Certificat"] : (string)null,
+                PR_CreeArticle = dataRow["PR_CreeArticle"] != System.DBNull.Value ? (short?)dataRow["PR_CreeArticle"] : (short?)null,
+                PR_CreeTiers = dataRow["PR_CreeTiers"] != System.DBNull.Value ? (short?)dataRow["PR_CreeTiers"] : (short?)null,
+                PR_CreeAffaire = dataRow["PR_CreeAffaire"] != System.DBNull.Value ? (short?)dataRow["PR_CreeAffaire"] : (short?)null,
+                PR_EFacture = dataRow["PR_EFacture"] != System.DBNull.Value ? (short?)dataRow["PR_EFacture"] : (short?)null,
+                PR_ClotureMajCpta = dataRow["PR_ClotureMajCpta"] != System.DBNull.Value ? (short?)dataRow["PR_ClotureMajCpta"] : (short?)null,
+                PR_ExportStructCpta = dataRow["PR_ExportStructCpta"] != System.DBNull.Value ? (short?)dataRow["PR_ExportStructCpta"] : (short?)null,
                 cbMarq = (int)dataRow["cbMarq"],
-                PR_AppliquerFormes = dataRow["PR_AppliquerFormes"] != System.DBNull.Value ? (short?)dataRow["PR_AppliquerFormes"] : null
+                PR_AppliquerFormes = dataRow["PR_AppliquerFormes"] != System.DBNull.Value ? (short?)dataRow["PR_AppliquerFormes"] : (short?)null
             };
             newItem.IsInitializing = false;
             return newItem;
@@ -122,206 +122,206 @@ namespace SageFramework2.Dal._100C_V9
                     // VarChar is a non-Unicode type. Text columns here are sent in the server's
                     // code page, so characters outside it can be replaced when saved.
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = (item.PR_RefEsc != null) ? item.PR_RefEsc : System.DBNull.Value;
+                    param.Value = (item.PR_RefEsc != null) ? (object)item.PR_RefEsc : System.DBNull.Value;
                     break;
 
                 case "PR_AlerteAg":
                     param.SqlDbType = SqlDbType.SmallInt;
                     // The nullable is boxed to object, and since it has a value this boxes the
                     // underlying short, which matches SmallInt.
-                    param.Value = (item.PR_AlerteAg.HasValue) ? item.PR_AlerteAg : System.DBNull.Value;
+                    param.Value = (item.PR_AlerteAg.HasValue) ? (object)item.PR_AlerteAg : System.DBNull.Value;
                     break;
 
                 case "PR_DelaiPreAlert":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_DelaiPreAlert.HasValue) ? item.PR_DelaiPreAlert : System.DBNull.Value;
+                    param.Value = (item.PR_DelaiPreAlert.HasValue) ? (object)item.PR_DelaiPreAlert : System.DBNull.Value;
                     break;
 
                 case "PR_Confirmation":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_Confirmation.HasValue) ? item.PR_Confirmation : System.DBNull.Value;
+                    param.Value = (item.PR_Confirmation.HasValue) ? (object)item.PR_Confirmation : System.DBNull.Value;
                     break;
 
                 case "PR_ChoixRemise":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_ChoixRemise.HasValue) ? item.PR_ChoixRemise : System.DBNull.Value;
+                    param.Value = (item.PR_ChoixRemise.HasValue) ? (object)item.PR_ChoixRemise : System.DBNull.Value;
                     break;
 
                 case "PR_UnitePoids":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_UnitePoids.HasValue) ? item.PR_UnitePoids : System.DBNull.Value;
+                    param.Value = (item.PR_UnitePoids.HasValue) ? (object)item.PR_UnitePoids : System.DBNull.Value;
                     break;
 
                 case "PR_Marge":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_Marge.HasValue) ? item.PR_Marge : System.DBNull.Value;
+                    param.Value = (item.PR_Marge.HasValue) ? (object)item.PR_Marge : System.DBNull.Value;
                     break;
 
                 case "PR_CodeEAN":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_CodeEAN.HasValue) ? item.PR_CodeEAN : System.DBNull.Value;
+                    param.Value = (item.PR_CodeEAN.HasValue) ? (object)item.PR_CodeEAN : System.DBNull.Value;
                     break;
 
                 case "PR_Prefixe20":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_Prefixe20.HasValue) ? item.PR_Prefixe20 : System.DBNull.Value;
+                    param.Value = (item.PR_Prefixe20.HasValue) ? (object)item.PR_Prefixe20 : System.DBNull.Value;
                     break;
 
                 case "PR_UnitePrix":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_UnitePrix.HasValue) ? item.PR_UnitePrix : System.DBNull.Value;
+                    param.Value = (item.PR_UnitePrix.HasValue) ? (object)item.PR_UnitePrix : System.DBNull.Value;
                     break;
 
                 case "PR_Poids":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_Poids.HasValue) ? item.PR_Poids : System.DBNull.Value;
+                    param.Value = (item.PR_Poids.HasValue) ? (object)item.PR_Poids : System.DBNull.Value;
                     break;
 
                 case "PR_ModifImport":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_ModifImport.HasValue) ? item.PR_ModifImport : System.DBNull.Value;
+                    param.Value = (item.PR_ModifImport.HasValue) ? (object)item.PR_ModifImport : System.DBNull.Value;
                     break;
 
                 case "PR_StockNeg":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_StockNeg.HasValue) ? item.PR_StockNeg : System.DBNull.Value;
+                    param.Value = (item.PR_StockNeg.HasValue) ? (object)item.PR_StockNeg : System.DBNull.Value;
                     break;
 
                 case "PR_DelaiLivr":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_DelaiLivr.HasValue) ? item.PR_DelaiLivr : System.DBNull.Value;
+                    param.Value = (item.PR_DelaiLivr.HasValue) ? (object)item.PR_DelaiLivr : System.DBNull.Value;
                     break;
 
                 case "PR_RefTaxeNP":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = (item.PR_RefTaxeNP != null) ? item.PR_RefTaxeNP : System.DBNull.Value;
+                    param.Value = (item.PR_RefTaxeNP != null) ? (object)item.PR_RefTaxeNP : System.DBNull.Value;
                     break;
 
                 case "CG_NumCli":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = (item.CG_NumCli != null) ? item.CG_NumCli : System.DBNull.Value;
+                    param.Value = (item.CG_NumCli != null) ? (object)item.CG_NumCli : System.DBNull.Value;
                     break;
 
                 case "CG_NumFrs":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = (item.CG_NumFrs != null) ? item.CG_NumFrs : System.DBNull.Value;
+                    param.Value = (item.CG_NumFrs != null) ? (object)item.CG_NumFrs : System.DBNull.Value;
                     break;
 
                 case "CT_Num":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = (item.CT_Num != null) ? item.CT_Num : System.DBNull.Value;
+                    param.Value = (item.CT_Num != null) ? (object)item.CT_Num : System.DBNull.Value;
                     break;
 
                 case "PR_LignesAfficheur":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_LignesAfficheur.HasValue) ? item.PR_LignesAfficheur : System.DBNull.Value;
+                    param.Value = (item.PR_LignesAfficheur.HasValue) ? (object)item.PR_LignesAfficheur : System.DBNull.Value;
                     break;
 
                 case "PR_ColonnesAfficheur":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_ColonnesAfficheur.HasValue) ? item.PR_ColonnesAfficheur : System.DBNull.Value;
+                    param.Value = (item.PR_ColonnesAfficheur.HasValue) ? (object)item.PR_ColonnesAfficheur : System.DBNull.Value;
                     break;
 
                 case "PR_IdentifCaissier":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_IdentifCaissier.HasValue) ? item.PR_IdentifCaissier : System.DBNull.Value;
+                    param.Value = (item.PR_IdentifCaissier.HasValue) ? (object)item.PR_IdentifCaissier : System.DBNull.Value;
                     break;
 
                 case "PR_PrixTTC":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_PrixTTC.HasValue) ? item.PR_PrixTTC : System.DBNull.Value;
+                    param.Value = (item.PR_PrixTTC.HasValue) ? (object)item.PR_PrixTTC : System.DBNull.Value;
                     break;
 
                 case "CG_NumVirement":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = (item.CG_NumVirement != null) ? item.CG_NumVirement : System.DBNull.Value;
+                    param.Value = (item.CG_NumVirement != null) ? (object)item.CG_NumVirement : System.DBNull.Value;
                     break;
 
                 case "PR_Souche":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_Souche.HasValue) ? item.PR_Souche : System.DBNull.Value;
+                    param.Value = (item.PR_Souche.HasValue) ? (object)item.PR_Souche : System.DBNull.Value;
                     break;
 
                 case "PR_RegroupTicket":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_RegroupTicket.HasValue) ? item.PR_RegroupTicket : System.DBNull.Value;
+                    param.Value = (item.PR_RegroupTicket.HasValue) ? (object)item.PR_RegroupTicket : System.DBNull.Value;
                     break;
 
                 case "PR_RegroupRglt":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_RegroupRglt.HasValue) ? item.PR_RegroupRglt : System.DBNull.Value;
+                    param.Value = (item.PR_RegroupRglt.HasValue) ? (object)item.PR_RegroupRglt : System.DBNull.Value;
                     break;
 
                 case "PR_EMail":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = (item.PR_EMail != null) ? item.PR_EMail : System.DBNull.Value;
+                    param.Value = (item.PR_EMail != null) ? (object)item.PR_EMail : System.DBNull.Value;
                     break;
 
                 case "DE_No":
                     // DE_No and CD_No are the only int columns besides cbMarq, and must stay Int
                     // here to match the Int32 unboxing done when reading.
                     param.SqlDbType = SqlDbType.Int;
-                    param.Value = (item.DE_No.HasValue) ? item.DE_No : System.DBNull.Value;
+                    param.Value = (item.DE_No.HasValue) ? (object)item.DE_No : System.DBNull.Value;
                     break;
 
                 case "PR_ArtNonLivre":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_ArtNonLivre.HasValue) ? item.PR_ArtNonLivre : System.DBNull.Value;
+                    param.Value = (item.PR_ArtNonLivre.HasValue) ? (object)item.PR_ArtNonLivre : System.DBNull.Value;
                     break;
 
                 case "PR_RecalculModele":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_RecalculModele.HasValue) ? item.PR_RecalculModele : System.DBNull.Value;
+                    param.Value = (item.PR_RecalculModele.HasValue) ? (object)item.PR_RecalculModele : System.DBNull.Value;
                     break;
 
                 case "PR_MajPAFrs":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_MajPAFrs.HasValue) ? item.PR_MajPAFrs : System.DBNull.Value;
+                    param.Value = (item.PR_MajPAFrs.HasValue) ? (object)item.PR_MajPAFrs : System.DBNull.Value;
                     break;
 
                 case "PR_CreeFrs":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_CreeFrs.HasValue) ? item.PR_CreeFrs : System.DBNull.Value;
+                    param.Value = (item.PR_CreeFrs.HasValue) ? (object)item.PR_CreeFrs : System.DBNull.Value;
                     break;
 
                 case "N_Reglement":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.N_Reglement.HasValue) ? item.N_Reglement : System.DBNull.Value;
+                    param.Value = (item.N_Reglement.HasValue) ? (object)item.N_Reglement : System.DBNull.Value;
                     break;
 
                 case "PR_DateFact":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_DateFact.HasValue) ? item.PR_DateFact : System.DBNull.Value;
+                    param.Value = (item.PR_DateFact.HasValue) ? (object)item.PR_DateFact : System.DBNull.Value;
                     break;
 
                 case "PR_CliCaisse":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_CliCaisse.HasValue) ? item.PR_CliCaisse : System.DBNull.Value;
+                    param.Value = (item.PR_CliCaisse.HasValue) ? (object)item.PR_CliCaisse : System.DBNull.Value;
                     break;
 
                 case "CG_NumComptoirDebit":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = (item.CG_NumComptoirDebit != null) ? item.CG_NumComptoirDebit : System.DBNull.Value;
+                    param.Value = (item.CG_NumComptoirDebit != null) ? (object)item.CG_NumComptoirDebit : System.DBNull.Value;
                     break;
 
                 case "CG_NumComptoirCredit":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = (item.CG_NumComptoirCredit != null) ? item.CG_NumComptoirCredit : System.DBNull.Value;
+                    param.Value = (item.CG_NumComptoirCredit != null) ? (object)item.CG_NumComptoirCredit : System.DBNull.Value;
                     break;
 
                 case "PR_FondCaisse":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_FondCaisse.HasValue) ? item.PR_FondCaisse : System.DBNull.Value;
+                    param.Value = (item.PR_FondCaisse.HasValue) ? (object)item.PR_FondCaisse : System.DBNull.Value;
                     break;
 
                 case "PR_Integration":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_Integration.HasValue) ? item.PR_Integration : System.DBNull.Value;
+                    param.Value = (item.PR_Integration.HasValue) ? (object)item.PR_Integration : System.DBNull.Value;
                     break;
 
                 case "PR_ComptaBonAchat":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_ComptaBonAchat.HasValue) ? item.PR_ComptaBonAchat : System.DBNull.Value;
+                    param.Value = (item.PR_ComptaBonAchat.HasValue) ? (object)item.PR_ComptaBonAchat : System.DBNull.Value;
                     break;
 
                 case "PR_MontantMaxTicket":
@@ -329,52 +329,52 @@ namespace SageFramework2.Dal._100C_V9
                     // from the value itself at send time. A value with more digits than the column
                     // allows is then rounded or rejected by the server, not by this code.
                     param.SqlDbType = SqlDbType.Decimal;
-                    param.Value = (item.PR_MontantMaxTicket.HasValue) ? item.PR_MontantMaxTicket : System.DBNull.Value;
+                    param.Value = (item.PR_MontantMaxTicket.HasValue) ? (object)item.PR_MontantMaxTicket : System.DBNull.Value;
                     break;
 
                 case "CD_No":
                     param.SqlDbType = SqlDbType.Int;
-                    param.Value = (item.CD_No.HasValue) ? item.CD_No : System.DBNull.Value;
+                    param.Value = (item.CD_No.HasValue) ? (object)item.CD_No : System.DBNull.Value;
                     break;
 
                 case "PR_FormatFacture":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_FormatFacture.HasValue) ? item.PR_FormatFacture : System.DBNull.Value;
+                    param.Value = (item.PR_FormatFacture.HasValue) ? (object)item.PR_FormatFacture : System.DBNull.Value;
                     break;
 
                 case "PR_Certificat":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = (item.PR_Certificat != null) ? item.PR_Certificat : System.DBNull.Value;
+                    param.Value = (item.PR_Certificat != null) ? (object)item.PR_Certificat : System.DBNull.Value;
                     break;
 
                 case "PR_CreeArticle":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_CreeArticle.HasValue) ? item.PR_CreeArticle : System.DBNull.Value;
+                    param.Value = (item.PR_CreeArticle.HasValue) ? (object)item.PR_CreeArticle : System.DBNull.Value;
                     break;
 
                 case "PR_CreeTiers":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_CreeTiers.HasValue) ? item.PR_CreeTiers : System.DBNull.Value;
+                    param.Value = (item.PR_CreeTiers.HasValue) ? (object)item.PR_CreeTiers : System.DBNull.Value;
                     break;
 
                 case "PR_CreeAffaire":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_CreeAffaire.HasValue) ? item.PR_CreeAffaire : System.DBNull.Value;
+                    param.Value = (item.PR_CreeAffaire.HasValue) ? (object)item.PR_CreeAffaire : System.DBNull.Value;
                     break;
 
                 case "PR_EFacture":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_EFacture.HasValue) ? item.PR_EFacture : System.DBNull.Value;
+                    param.Value = (item.PR_EFacture.HasValue) ? (object)item.PR_EFacture : System.DBNull.Value;
                     break;
 
                 case "PR_ClotureMajCpta":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_ClotureMajCpta.HasValue) ? item.PR_ClotureMajCpta : System.DBNull.Value;
+                    param.Value = (item.PR_ClotureMajCpta.HasValue) ? (object)item.PR_ClotureMajCpta : System.DBNull.Value;
                     break;
 
                 case "PR_ExportStructCpta":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_ExportStructCpta.HasValue) ? item.PR_ExportStructCpta : System.DBNull.Value;
+                    param.Value = (item.PR_ExportStructCpta.HasValue) ? (object)item.PR_ExportStructCpta : System.DBNull.Value;
                     break;
 
                 // cbMarq has no DBNull branch: its property is read as a plain int, so a value is
@@ -386,7 +386,7 @@ namespace SageFramework2.Dal._100C_V9
 
                 case "PR_AppliquerFormes":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = (item.PR_AppliquerFormes.HasValue) ? item.PR_AppliquerFormes : System.DBNull.Value;
+                    param.Value = (item.PR_AppliquerFormes.HasValue) ? (object)item.PR_AppliquerFormes : System.DBNull.Value;
                     break;
 
                 // Returning null marks a field this repository does not map. The return comes

@@ -476,7 +476,7 @@ WHERE
             
             // The weight is converted into the article weight unit before the amount computation,
             // because lines billed by weight are priced on it.
-            var montantsCalcules = MontantHelper.GetMontantsCalcules(prixUnitaireLignes, ligne.Quantite, poidsNet.GetValueOrDefault(), arrondis, ligne.LigneTTC == TypePrix.TTC, ligne.Domaine, GetTaxeDatas(ligne), remiseDataCol, ligne.FacturationPoids, 1, null, ligne.PrixUnitaireDevise, ligne.PrixUnitaireDeviseCalculeAutomatiquement);
+            var montantsCalcules = MontantHelper.GetMontantsCalcules(prixUnitaireLignes, ligne.Quantite, poidsNet.GetValueOrDefault(), arrondis, ligne.LigneTTC == TypePrix.TTC, ((LigneDocument)ligne).Domaine, GetTaxeDatas(ligne), remiseDataCol, ligne.FacturationPoids, 1, null, ligne.PrixUnitaireDevise, ligne.PrixUnitaireDeviseCalculeAutomatiquement);
             
             return montantsCalcules;
         }

@@ -448,7 +448,7 @@ namespace SageFramework2.BL._100C_V5.Helpers
             // Dates at or below 1900-01-01 count as unset; the realised delivery date wins over
             // the planned one, and with neither the date stays null. The same date is used as the
             // start and end of the period.
-            documentPeppol.DateLivraison = document.DateLivraisonRealisee > minDateValue ? document.DateLivraisonRealisee : (document.DateLivraison > minDateValue ? document.DateLivraison : null);
+            documentPeppol.DateLivraison = document.DateLivraisonRealisee > minDateValue ? document.DateLivraisonRealisee : (document.DateLivraison > minDateValue ? document.DateLivraison : (DateTime?)null);
             documentPeppol.DateDebut = documentPeppol.DateLivraison;
             documentPeppol.DateFin = documentPeppol.DateLivraison;
         }

@@ -720,7 +720,7 @@ WHERE
                     // When the net amount is zero the ratio cannot be used, so the rate is the
                     // average of the rates that are not zero. Example: rates 20, 0 and 5.5 give
                     // (20 + 5.5) / 2 = 12.75. If all three rates are zero the result is 0.
-                    decimalValue = ((nombreTauxNonNuls == 0) ? decimal.Zero : ((ligneArticle.Taux1 + ligneArticle.Taux2 + ligneArticle.Taux3) / nombreTauxNonNuls));
+                    decimalValue = ((nombreTauxNonNuls == 0) ? decimal.Zero : ((ligneArticle.Taux1 + ligneArticle.Taux2 + ligneArticle.Taux3) / (decimal)nombreTauxNonNuls));
                 }
                 else
                 {
@@ -857,7 +857,7 @@ WHERE
                 PrixUnitaireHT = montantsArticle.PrixUnitaire,
                 CodeIsoDevisePrixUnitaire = _codeDeviseIso,
                 QuantiteConditionnement = ligneArticle.QuantiteConditionnement,
-                CodeEDIUnite = ligneArticle.FacturationPoids && !IsLibellePoidsNetSaisi() ? GetCodeEDIUniteVente(_unitePoidsDossier) : GetCodeEDIUniteVente(article.IdUniteVente)
+                CodeEDIUnite = ligneArticle.FacturationPoids && !IsLibellePoidsNetSaisi() ? GetCodeEDIUniteVente(_unitePoidsDossier) : GetCodeEDIUniteVente((int)article.IdUniteVente)
             };
         }
 
