@@ -196,7 +196,7 @@ namespace Veldevo.SageFramework.Bll.Common
             // reports, so this method never yields null on its own. The explicit cast is redundant
             // for the compiler but harmless to type inference.
             Func<IHelperHolder, IDatabaseStructureHelper> instanciation
-                = h => new SageFramework2.BL.I7_70.DatabaseStructureHelper(h);
+                = h => (IDatabaseStructureHelper)new SageFramework2.BL.I7_70.DatabaseStructureHelper(h);
 
             // Create is called with the holder and the construction lambda. In every holder-based
             // method that follows, the version is read from h inside the lambda, not from

@@ -139,7 +139,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                 // A currency price is turned into the base price by dividing by rate^exp. exp is 1
                 // for a one-unit quote and -1 otherwise. Example: PrixDevise 20 at rate 1.25 with
                 // a one-unit quote gives Prix 16.00 with 2 price decimals.
-                tarifDevise.Prix = Convert.ToDecimal(Math.Round((double)tarifDevise.PrixDevise / Math.Pow((double)coefCours, exp), Arrondis.NombreDecimalesPrix));
+                tarifDevise.Prix = Convert.ToDecimal(Math.Round((double)tarifDevise.PrixDevise / Math.Pow((double)coefCours, exp), (int)Arrondis.NombreDecimalesPrix));
             }
             else
             {
@@ -157,7 +157,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                     // prices agree. Example: Prix 10.00 at rate 1.2345 gives 12.345, rounded to
                     // 12.3; Prix is then recomputed as 9.96.
                     tarifDevise.PrixDevise = Convert.ToDecimal(Math.Round((double)tarifDevise.Prix * Math.Pow((double)coefCours, exp), Arrondis.NombreDecimalesPrix - 1));
-                    tarifDevise.Prix = Convert.ToDecimal(Math.Round((double)tarifDevise.PrixDevise / Math.Pow((double)coefCours, exp), Arrondis.NombreDecimalesPrix));
+                    tarifDevise.Prix = Convert.ToDecimal(Math.Round((double)tarifDevise.PrixDevise / Math.Pow((double)coefCours, exp), (int)Arrondis.NombreDecimalesPrix));
                 }
             }
         }
@@ -173,7 +173,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                 {
                     if (f_ArtGamme.TG_Prix.GetValueOrDefault() != decimal.Zero)
                     {
-                        return Math.Round(f_ArtGamme.TG_Prix.GetValueOrDefault(), Arrondis.NombreDecimalesPrix);
+                        return Math.Round(f_ArtGamme.TG_Prix.GetValueOrDefault(), (int)Arrondis.NombreDecimalesPrix);
                     }
                 }
 
@@ -187,14 +187,14 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
         {
             if (tarifDevise.EstArticleEnDevise)
             {
-                return Math.Round(f_ArtClient.AC_PrixDev.GetValueOrDefault(), Arrondis.NombreDecimalesPrix);
+                return Math.Round(f_ArtClient.AC_PrixDev.GetValueOrDefault(), (int)Arrondis.NombreDecimalesPrix);
             }
 
             // A sale price of 0 means "use a coefficient": the purchase price times AC_Coef.
             // Example: 8.00 × 1.5 gives 12.00.
             return f_ArtClient.AC_PrixVen.GetValueOrDefault() == decimal.Zero
-                ? Math.Round(f_ArtClient.AC_Coef.GetValueOrDefault() * article.PrixAchat, Arrondis.NombreDecimalesPrix)
-                : Math.Round(f_ArtClient.AC_PrixVen.GetValueOrDefault(), Arrondis.NombreDecimalesPrix);
+                ? Math.Round(f_ArtClient.AC_Coef.GetValueOrDefault() * article.PrixAchat, (int)Arrondis.NombreDecimalesPrix)
+                : Math.Round(f_ArtClient.AC_PrixVen.GetValueOrDefault(), (int)Arrondis.NombreDecimalesPrix);
         }
 
         private decimal GetPrixFromF_TarifCondition(IF_ArtClient f_ArtClient, TarifDevise tarifDevise, Article article, PrixUnitaireLigneArticleParams parameters)
@@ -218,7 +218,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                         // Packaging tariffs are priced per package. Dividing by the package
                         // quantity gives the unit price. Example: 24.00 for a pack of 12 gives
                         // 2.00. A quantity of 0 or less falls back to the customer tariff.
-                        return Math.Round((f_TarifCondition.TC_Prix.GetValueOrDefault()) / quantiteCond, Arrondis.NombreDecimalesPrix);
+                        return Math.Round((f_TarifCondition.TC_Prix.GetValueOrDefault()) / quantiteCond, (int)Arrondis.NombreDecimalesPrix);
                     }
                 }       
             }
@@ -242,11 +242,11 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
             if (tarifDevise.EstArticleEnDevise)
             {
                 tarifDevise.PrixDevise = Math.Round(f_TarifQte.TQ_PrixNet.GetValueOrDefault(), Arrondis.NombreDecimalesPrix - 1);
-                tarifDevise.Prix = Math.Round(tarifDevise.PrixDevise / Convert.ToDecimal(Math.Pow((double)coefCours, exp)), Arrondis.NombreDecimalesPrix);
+                tarifDevise.Prix = Math.Round(tarifDevise.PrixDevise / Convert.ToDecimal(Math.Pow((double)coefCours, exp)), (int) Arrondis.NombreDecimalesPrix);
             }
             else
             {
-                tarifDevise.Prix = Math.Round(f_TarifQte.TQ_PrixNet.GetValueOrDefault(), Arrondis.NombreDecimalesPrix);
+                tarifDevise.Prix = Math.Round(f_TarifQte.TQ_PrixNet.GetValueOrDefault(), (int)Arrondis.NombreDecimalesPrix);
                 if (tarifDevise.EstDocumentEnDevise)
                 {
                     tarifDevise.PrixDevise = Math.Round(tarifDevise.Prix * Convert.ToDecimal(Math.Pow((double)coefCours, exp)), Arrondis.NombreDecimalesPrix - 1);
@@ -274,7 +274,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                 }
                 else
                 {
-                    tarifDevise.Prix = Math.Round(prix, Arrondis.NombreDecimalesPrix);
+                    tarifDevise.Prix = Math.Round(prix, (int)Arrondis.NombreDecimalesPrix);
                 }
             }
         }
@@ -283,7 +283,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
         {
             // This divides by the rate whatever the quotation mode, unlike the exp-based
             // conversions used elsewhere in the sales path.
-            return Math.Round(tarifDevise.PrixDevise / coefCours, Arrondis.NombreDecimalesPrix);
+            return Math.Round(tarifDevise.PrixDevise / coefCours, (int)Arrondis.NombreDecimalesPrix);
         }
         
         private void DeterminerPrixIfCalculPVPR(Article article, PrixUnitaireLigneArticleParams parameters, TarifDevise tarifDevise, decimal coefCours, decimal coef)
@@ -465,11 +465,11 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                     
                     if (parameters.Devise.Cotation == CotationDevise.Certain)
                     {
-                        tarifDevise.PrixDevise = decimal.Round(tarifDevise.Prix * coefDevise, devise.NbDecimales);
+                        tarifDevise.PrixDevise = decimal.Round(tarifDevise.Prix * coefDevise, (int)devise.NbDecimales);
                     }
                     else
                     {
-                        tarifDevise.PrixDevise = decimal.Round(tarifDevise.Prix / coefDevise, devise.NbDecimales);
+                        tarifDevise.PrixDevise = decimal.Round(tarifDevise.Prix / coefDevise, (int)devise.NbDecimales);
                     }
                 }
             }
@@ -531,7 +531,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
             {
                 EstPrixTTC = article.EstEnPrixTTTC,
                 EstDocumentEnDevise = false,
-                PrixDevise = Math.Round(decimal.Zero, Arrondis.NombreDecimalesPrix)
+                PrixDevise = Math.Round(decimal.Zero, (int)Arrondis.NombreDecimalesPrix)
             };
 
             // Articles that are not tracked in stock cannot be priced on a stock exit.
@@ -542,13 +542,13 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
 
             if (article.TypeSuiviStock == TypeSuiviStock.Serialise || article.TypeSuiviStock == TypeSuiviStock.ParLot)
             {
-                tarifDevise.Prix = Math.Round(DeterminationPrixArticleLotSerie(parameters, article), Arrondis.NombreDecimalesPrix);
+                tarifDevise.Prix = Math.Round(DeterminationPrixArticleLotSerie(parameters, article), (int)Arrondis.NombreDecimalesPrix);
             }
             else if (article.TypeSuiviStock == TypeSuiviStock.CMUP)
             {
                 // The article's net unit price is used when it is set. Otherwise the stock-based
                 // average cost is used, with coef 1 so no markup is applied.
-                tarifDevise.Prix = Math.Round((article.PrixUnitaireNet == decimal.Zero ? DeterminePrixArticleSuiviCMUP(parameters, article) : article.PrixUnitaireNet), Arrondis.NombreDecimalesPrix);
+                tarifDevise.Prix = Math.Round((article.PrixUnitaireNet == decimal.Zero ? DeterminePrixArticleSuiviCMUP(parameters, article) : article.PrixUnitaireNet), (int)Arrondis.NombreDecimalesPrix);
             }
             
             return new PrixUnitaireLigneArticle()
@@ -714,12 +714,12 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
             if ((f_ArtFourniss?.AF_Devise).GetValueOrDefault() == 0)
             {
                 var val = f_TarifQte.TQ_PrixNet.GetValueOrDefault();
-                tarifDevise.Prix = Math.Round(val, Arrondis.NombreDecimalesPrix);
+                tarifDevise.Prix = Math.Round(val, (int)Arrondis.NombreDecimalesPrix);
 
                 if (devise != null)
                 {
                     var prixDevise = (tarifDevise.Cotation == CotationDevise.Certain) ? val * coefDevise : val / coefDevise;
-                    tarifDevise.PrixDevise = Math.Round(prixDevise, devise.NbDecimales);
+                    tarifDevise.PrixDevise = Math.Round(prixDevise, (int)devise.NbDecimales);
                 }
             }
             else
@@ -728,13 +728,13 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                 // devise must be non-null on this branch. The currency check in
                 // CheckDeviseArtFournissAndDocument forces a non-zero document currency, but it
                 // does not force parameters.Devise to be set.
-                tarifDevise.PrixDevise = Math.Round(val, devise.NbDecimales);
+                tarifDevise.PrixDevise = Math.Round(val, (int)devise.NbDecimales);
 
                 // The supplier's quantity tariff is in the supplier's currency, so it is converted
                 // back to the base price. A one-unit quote divides by the rate and any other mode
                 // multiplies.
                 var prix = (tarifDevise.Cotation == CotationDevise.Certain) ? val / coefDevise : val * coefDevise;
-                tarifDevise.Prix = Math.Round(prix, Arrondis.NombreDecimalesPrix);
+                tarifDevise.Prix = Math.Round(prix, (int)Arrondis.NombreDecimalesPrix);
             }
         }
 
@@ -759,9 +759,9 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                 if (tarifDevise.EstDocumentEnDevise)
                 {
                     if (tarifDevise.Cotation == CotationDevise.Certain)
-                        tarifDevise.PrixDevise = Math.Round(prixUnitaireHT * coefDevise, Arrondis.NombreDecimalesPrix);
+                        tarifDevise.PrixDevise = Math.Round(prixUnitaireHT * coefDevise, (int)Arrondis.NombreDecimalesPrix);
                     else
-                        tarifDevise.PrixDevise = Math.Round(prixUnitaireHT / coefDevise, Arrondis.NombreDecimalesPrix);
+                        tarifDevise.PrixDevise = Math.Round(prixUnitaireHT / coefDevise, (int)Arrondis.NombreDecimalesPrix);
                 }
                 else
                 {
@@ -777,9 +777,9 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                 // Here the test is for the uncertain mode rather than for a one-unit quote, so the
                 // two branches run in the reverse order to the base-currency branch above.
                 if (tarifDevise.Cotation == CotationDevise.Incertain)
-                    tarifDevise.Prix = Math.Round(prixUnitaireHT * coefDevise, Arrondis.NombreDecimalesPrix);
+                    tarifDevise.Prix = Math.Round(prixUnitaireHT * coefDevise, (int)Arrondis.NombreDecimalesPrix);
                 else
-                    tarifDevise.Prix = Math.Round(prixUnitaireHT / coefDevise, Arrondis.NombreDecimalesPrix);
+                    tarifDevise.Prix = Math.Round(prixUnitaireHT / coefDevise, (int)Arrondis.NombreDecimalesPrix);
             }
         }
 
@@ -797,20 +797,20 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                     var prix = f_ArtGamme?.TG_Prix ?? decimal.Zero;
                     if (f_ArtFourniss.AF_Devise.GetValueOrDefault() != 0)
                     {
-                        tarifDevise.PrixDevise = Math.Round(prix, devise.NbDecimales);
+                        tarifDevise.PrixDevise = Math.Round(prix, (int)devise.NbDecimales);
 
                         var r = (devise.Cotation == CotationDevise.Certain) ? prix / coefDevise : prix * coefDevise;
-                        tarifDevise.Prix = Math.Round(r, Arrondis.NombreDecimalesPrix);
+                        tarifDevise.Prix = Math.Round(r, (int)Arrondis.NombreDecimalesPrix);
                     }
                     else
                     {
-                        tarifDevise.Prix = Math.Round(prix, Arrondis.NombreDecimalesPrix);
+                        tarifDevise.Prix = Math.Round(prix, (int)Arrondis.NombreDecimalesPrix);
 
                         // The mode test is inverted compared with line 716: a one-unit quote
                         // multiplies here. This branch reads devise without a null check, even for
                         // documents that are not in a currency.
                         var prixDevise = (devise.Cotation != CotationDevise.Certain) ? prix / coefDevise : prix * coefDevise;
-                        tarifDevise.PrixDevise = Math.Round(prixDevise, devise.NbDecimales);
+                        tarifDevise.PrixDevise = Math.Round(prixDevise, (int)devise.NbDecimales);
                     }
                 }
                 else

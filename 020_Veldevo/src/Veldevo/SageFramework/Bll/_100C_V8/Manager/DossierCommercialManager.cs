@@ -38,7 +38,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager
             // as Id.
             P_DEVISE pDEVISE = this.GetNewP_DEVISERepository().GetByWhere("cbIndice = @cbIndice", new List<SqlParameter>()
       {
-        new SqlParameter("@cbIndice", deviseDossier.Id)
+        new SqlParameter("@cbIndice", (object) deviseDossier.Id)
       }, null, 0, 0, null).FirstOrDefault<P_DEVISE>();
             arrondis.NombreDecimalesMontant = DecimalFormatParser.Parse(pDEVISE.D_Format);
             return arrondis;

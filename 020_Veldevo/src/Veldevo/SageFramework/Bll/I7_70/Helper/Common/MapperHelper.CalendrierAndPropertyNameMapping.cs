@@ -124,7 +124,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
                 var ubody = (UnaryExpression)exp.Body;
                 body = ubody.Operand as MemberExpression;
             }
-            return body.Member.Name;
+            return ((MemberExpression)body).Member.Name;
         }
 
         #endregion METHODS

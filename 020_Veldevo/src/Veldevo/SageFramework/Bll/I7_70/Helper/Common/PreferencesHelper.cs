@@ -38,7 +38,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
             {
                 UnitePoids = (UnitePoids)pPreferences.PR_UnitePoids.Value,
                 GestionStockNegatifAutorisee = pPreferences.PR_StockNeg.GetValueOrDefault() == 1,
-                ChoixRemise = pPreferences.PR_ChoixRemise.GetValueOrDefault()
+                ChoixRemise = (int)pPreferences.PR_ChoixRemise.GetValueOrDefault()
             };
         }
 

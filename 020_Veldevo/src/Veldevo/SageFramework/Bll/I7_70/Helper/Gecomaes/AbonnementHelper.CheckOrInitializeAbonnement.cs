@@ -238,19 +238,19 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 switch (abonnement.AbonnementTypeTiers)
                 {
                     case AbonnementTypeTiers.Client:
-                        if (Manager.Gecomaes.SoucheManager.GetSoucheVenteByIndice(abonnement.IdSouche) == null)
+                        if (Manager.Gecomaes.SoucheManager.GetSoucheVenteByIndice((int)abonnement.IdSouche) == null)
                         {
                             throw new ArgumentException(string.Format("La souche de vente {0} n'existe pas !", abonnement.IdSouche));
                         }
                         break;
                     case AbonnementTypeTiers.Fournisseur:
-                        if (Manager.Gecomaes.SoucheManager.GetSoucheAchatByIndice(abonnement.IdSouche) == null)
+                        if (Manager.Gecomaes.SoucheManager.GetSoucheAchatByIndice((int)abonnement.IdSouche) == null)
                         {
                             throw new ArgumentException(string.Format("La souche d'achat {0} n'existe pas !", abonnement.IdSouche));
                         }
                         break;
                     case AbonnementTypeTiers.Interne:
-                        if (Manager.Gecomaes.SoucheManager.GetSoucheInterneByIndice(abonnement.IdSouche) == null)
+                        if (Manager.Gecomaes.SoucheManager.GetSoucheInterneByIndice((int)abonnement.IdSouche) == null)
                         {
                             throw new ArgumentException(string.Format("La souche interne {0} n'existe pas !", abonnement.IdSouche));
                         }

@@ -86,7 +86,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             if (oldAbonnement.AB_Depot != newDepot) oldAbonnement.AB_Depot = newDepot;
             // A negative duration is ignored. The cast to short truncates values above 32767.
             if (oldAbonnement.AB_Duree != abonnement.Duree && abonnement.Duree >= 0)
-                oldAbonnement.AB_Duree = abonnement.Duree;
+                oldAbonnement.AB_Duree = (short) abonnement.Duree;
 
             if (oldAbonnement.AB_Echeance != newEcheance) oldAbonnement.AB_Echeance = newEcheance;
 

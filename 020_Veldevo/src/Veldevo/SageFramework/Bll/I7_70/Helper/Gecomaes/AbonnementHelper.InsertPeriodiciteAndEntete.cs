@@ -20,17 +20,17 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			var ret = new F_ABOREGLEMENT
 			{
 				AB_No = idAbonnement,
-				N_Reglement = reglement.IdReglement,
+				N_Reglement = (Int16)reglement.IdReglement,
 				RA_Condition = (Int16)reglement.TypeConditionReglement,
-				RA_JourTb01 = reglement.JourTombee1,
-				RA_JourTb02 = reglement.JourTombee2,
-				RA_JourTb03 = reglement.JourTombee3,
-				RA_JourTb04 = reglement.JourTombee4,
-				RA_JourTb05 = reglement.JourTombee5,
-				RA_JourTb06 = reglement.JourTombee6,
-				RA_NbJour = reglement.NbJour,
+				RA_JourTb01 = (Int16)reglement.JourTombee1,
+				RA_JourTb02 = (Int16)reglement.JourTombee2,
+				RA_JourTb03 = (Int16)reglement.JourTombee3,
+				RA_JourTb04 = (Int16)reglement.JourTombee4,
+				RA_JourTb05 = (Int16)reglement.JourTombee5,
+				RA_JourTb06 = (Int16)reglement.JourTombee6,
+				RA_NbJour = (Int16)reglement.NbJour,
 				RA_TRepart = (Int16)reglement.TypeRepartition,
-				RA_VRepart = reglement.ValeurRepartition,
+				RA_VRepart = (decimal)reglement.ValeurRepartition,
 				cbCreateur = "W100",
 			};
 			return ret;
@@ -400,7 +400,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			if (abonnementEntete.IdModeExpedition > 0)
 			{
-				var modeExpedition = this.Manager.Gecomaes.ModeExpeditionManager.GetByIndice(abonnementEntete.IdModeExpedition);
+				var modeExpedition = this.Manager.Gecomaes.ModeExpeditionManager.GetByIndice((short)abonnementEntete.IdModeExpedition);
 				if (modeExpedition == null)
 				{
 					throw new ArgumentException(string.Format("Le mode d'expédition {0} n'existe pas !", abonnementEntete.IdModeExpedition));

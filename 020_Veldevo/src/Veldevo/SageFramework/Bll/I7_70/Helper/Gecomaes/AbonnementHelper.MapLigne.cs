@@ -276,7 +276,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // Booleans are written back as 1 or 0, the same encoding the read side expects.
             fAboligne.AL_Valorise = (short)(aboLigneArticle.EstValorise ? 1 : 0);
             // A null reference is stored as an empty string.
-            fAboligne.AL_Ref = aboLigneArticle.Reference ?? String.Empty;
+            fAboligne.AL_Ref = ((AbonnementLigne)aboLigneArticle).Reference ?? String.Empty;
             // The packaging label is cut to 21 characters before storage.
             fAboligne.EU_Enumere = TextHelper.LimitText(aboLigneArticle.Conditionnement, 21);
             fAboligne.AL_TTC = (short)aboLigneArticle.LigneTTC;

@@ -41,8 +41,8 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             # region Unicité
 
             var criteriaNames = new DomainModel.Criteria[] {
-                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Nom), DomainModel.ComparisonOperator.Equals, collaborateur.Nom),
-                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Prenom), DomainModel.ComparisonOperator.Equals, collaborateur.Prenom ?? string.Empty)
+                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Nom), DomainModel.ComparisonOperator.Equals, (object)collaborateur.Nom),
+                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Prenom), DomainModel.ComparisonOperator.Equals, (object)(collaborateur.Prenom ?? string.Empty))
             };
 
             var criteria = new DomainModel.CriteriaLogical(DomainModel.LogicalOperator.And, criteriaNames);
@@ -85,9 +85,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
 
             var criteriaNames = new DomainModel.Criteria[] {
-                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Nom), DomainModel.ComparisonOperator.Equals, collaborateur.Nom),
-                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Prenom), DomainModel.ComparisonOperator.Equals, collaborateur.Prenom ?? string.Empty),
-                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Id), DomainModel.ComparisonOperator.NotEqualTo, collaborateur.Id)
+                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Nom), DomainModel.ComparisonOperator.Equals, (object)collaborateur.Nom),
+                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Prenom), DomainModel.ComparisonOperator.Equals, (object)(collaborateur.Prenom ?? string.Empty)),
+                new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Id), DomainModel.ComparisonOperator.NotEqualTo, (object)collaborateur.Id)
             };
 
             var criteria = new DomainModel.CriteriaLogical(DomainModel.LogicalOperator.And, criteriaNames);
@@ -115,14 +115,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 return;
             }
 
-            DomainModel.Criteria criteriaMatricule = new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Matricule), DomainModel.ComparisonOperator.Equals, collaborateur.Matricule);
+            DomainModel.Criteria criteriaMatricule = new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Matricule), DomainModel.ComparisonOperator.Equals, (object)collaborateur.Matricule);
 
             // Id 0 marks a new record, so there is no own row to exclude. For any other id, that
             // row is left out of the count.
             var criteria = collaborateur.Id == 0
                 ? criteriaMatricule
                 : new DomainModel.CriteriaLogical(DomainModel.LogicalOperator.And, new DomainModel.Criteria[] { criteriaMatricule,
-                              new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Id), DomainModel.ComparisonOperator.NotEqualTo, collaborateur.Id) });
+                              new DomainModel.CriteriaComparison(nameof(DomainModel.Collaborateur.Id), DomainModel.ComparisonOperator.NotEqualTo, (object)collaborateur.Id) });
 
             if (Manager.Gecomaes.CollaborateurManager.GetCount(criteria) > 0)
             {

@@ -28,7 +28,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
 
             string where = @"cbIndice = @cbIndice AND ISNULL(P_Conditionnement,'')<>''";
-            var sqlParameter = new SqlParameter("@cbIndice", idConditionnement);
+            var sqlParameter = new SqlParameter("@cbIndice", (short)idConditionnement);
             var conditionnement = GetNewP_CONDITIONNEMENTRepository().GetByWhere(where, new List<System.Data.SqlClient.SqlParameter> { sqlParameter }).FirstOrDefault();
             if (conditionnement == null)
             {
@@ -50,7 +50,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             return new Conditionnement
             {
-                Id = data.cbIndice ?? 0,
+                Id = data.cbIndice ?? (short)0,
                 Intitule = data.P_Conditionnement
             };
         }

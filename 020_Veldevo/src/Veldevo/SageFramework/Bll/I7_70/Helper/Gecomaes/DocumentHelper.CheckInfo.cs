@@ -594,7 +594,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             NumeroDocument = document.NumeroDocument, // Père.
                     DatePaiement = document.Date,
                     Equilibre = true,
-                    IdReglement = 1
+                    IdReglement = (short)1
                 };
                 // The list is modified in place, so the caller's list gains this line.
                 conditionsReglementDocument.Add( crdEquilibre );

@@ -28,7 +28,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             // A status that is unchanged after the call means the type's validation circuit does
             // not handle it, and the caller is told so.
-            if (fDocEnTete.DO_Statut != idStatut)
+            if ((int?)fDocEnTete.DO_Statut != idStatut)
             {
                 throw new ArgumentException($@"Le statut n'a pas été modifié ! Le circuit de validation des '{(TypeDocument)fDocEnTete.DO_Type!}' ne gère pas le statut '{(StatutDocument)idStatut}' !");
             }
@@ -160,26 +160,26 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
             else
             {
-                entity.DO_Provenance = 0;
+                entity.DO_Provenance = (short)0;
                 // The model is also rewritten to Normale, so the provenance switch below
                 // takes case 0 and later readers of the document see the same value as
                 // DO_Provenance.
                 document.Provenance = ProvenanceDocument.Normale;
             }
-            entity.DO_Cloture = 0;
-            entity.DO_Colisage = 1;
+            entity.DO_Cloture = (short)0;
+            entity.DO_Colisage = (short)1;
             // The leading zeros are literal text. For example, 14:05:09 gives "000140509".
             entity.DO_Heure = $@"{DateTime.Now:000HHmmss}";
             entity.DO_Ecart = 0.00M;
-            entity.DO_Imprim = 0;
+            entity.DO_Imprim = (short)0;
             entity.DO_Ref = string.Empty;
-            entity.DO_Reliquat = 0;
-            entity.DO_Souche = 0;
-            entity.DO_Transfere = 0;
-            entity.DO_TypeColis = 1;
-            entity.DO_Ventile = 0;
+            entity.DO_Reliquat = (short)0;
+            entity.DO_Souche = (short)0;
+            entity.DO_Transfere = (short)0;
+            entity.DO_TypeColis = (short)1;
+            entity.DO_Ventile = (short)0;
             entity.CO_NoCaissier = 0;
-            entity.DO_Attente = 0;
+            entity.DO_Attente = (short)0;
             entity.DO_NoWeb = string.Empty;
 
             // DO_Regime and DO_Transaction are always set as a pair. Types not listed keep
@@ -191,13 +191,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.FactureComptabiliseeVente:
-                    entity.DO_Regime = 21;
-                    entity.DO_Transaction = 11;
+                    entity.DO_Regime = (short)21;
+                    entity.DO_Transaction = (short)11;
                     break;
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
-                    entity.DO_Regime = 25;
-                    entity.DO_Transaction = 21;
+                    entity.DO_Regime = (short)25;
+                    entity.DO_Transaction = (short)21;
                     break;
                 case TypeDocument.FactureVente:
                     // A provenance other than 0, 1 or 2 leaves both fields unset.
@@ -205,15 +205,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     {
                         // VenteClassique
                         case 0:
-                            entity.DO_Regime = 21;
-                            entity.DO_Transaction = 11;
+                            entity.DO_Regime = (short)21;
+                            entity.DO_Transaction = (short)11;
                             break;
                         // Depuis bon de préparation
                         case 1:
                         // Depuis bon de livraison
                         case 2:
-                            entity.DO_Regime = 25;
-                            entity.DO_Transaction = 21;
+                            entity.DO_Regime = (short)25;
+                            entity.DO_Transaction = (short)21;
                             break;
                     }
                     break;
@@ -263,7 +263,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             if (document.IdModeExpedition > 0)
             {
-                entity.DO_Expedit = document.IdModeExpedition;
+                entity.DO_Expedit = (short?)document.IdModeExpedition;
             }
 
             // Runs after DO_Expedit so that the document's shipping mode is already set when it is
@@ -378,26 +378,26 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
             else
             {
-                entity.DO_Provenance = 0;
+                entity.DO_Provenance = (short)0;
             }
-            entity.DO_Cloture = 0;
+            entity.DO_Cloture = (short)0;
             entity.DO_Heure = $@"{DateTime.Now:000HHmmss}";
             #region Dummy for Sage
-            entity.DO_Colisage = 1;
+            entity.DO_Colisage = (short)1;
             entity.DO_Ecart = 0.00M;
-            entity.DO_Expedit = 1;
-            entity.DO_Imprim = 0;
-            entity.DO_Period = 1;
+            entity.DO_Expedit = (short)1;
+            entity.DO_Imprim = (short)0;
+            entity.DO_Period = (short)1;
             entity.DO_Ref = string.Empty;
-            entity.DO_Reliquat = 0;
-            entity.DO_Souche = 0;
-            entity.DO_Tarif = 1;
-            entity.DO_Transfere = 0;
-            entity.DO_TypeColis = 1;
-            entity.DO_Ventile = 0;
+            entity.DO_Reliquat = (short)0;
+            entity.DO_Souche = (short)0;
+            entity.DO_Tarif = (short)1;
+            entity.DO_Transfere = (short)0;
+            entity.DO_TypeColis = (short)1;
+            entity.DO_Ventile = (short)0;
             entity.LI_No = 0;
             entity.CO_NoCaissier = 0;
-            entity.DO_Attente = 0;
+            entity.DO_Attente = (short)0;
             entity.DO_NoWeb = string.Empty;
             #endregion
 
@@ -407,13 +407,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                    entity.DO_Regime = 11;
-                    entity.DO_Transaction = 11;
+                    entity.DO_Regime = (short)11;
+                    entity.DO_Transaction = (short)11;
                     break;
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
-                    entity.DO_Regime = 25;
-                    entity.DO_Transaction = 21;
+                    entity.DO_Regime = (short)25;
+                    entity.DO_Transaction = (short)21;
                     break;
                 case TypeDocument.FactureAchat:
                     // A provenance other than 0, 1 or 2 leaves DO_Regime and DO_Transaction unset.
@@ -421,15 +421,15 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                     {
                         // VenteClassique
                         case 0:
-                            entity.DO_Regime = 11;
-                            entity.DO_Transaction = 11;
+                            entity.DO_Regime = (short)11;
+                            entity.DO_Transaction = (short)11;
                             break;
                         // Depuis bon de préparation
                         case 1:
                         // Depuis bon de livraison
                         case 2:
-                            entity.DO_Regime = 25;
-                            entity.DO_Transaction = 21;
+                            entity.DO_Regime = (short)25;
+                            entity.DO_Transaction = (short)21;
                             break;
                     }
                     break;
@@ -463,7 +463,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             if (document.IdModeExpedition > 0)
             {
-                entity.DO_Expedit = document.IdModeExpedition;
+                entity.DO_Expedit = (short?)document.IdModeExpedition;
             }
 
             MapInfoExpedition(entity, document, useSageProcess);
@@ -542,10 +542,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             entity.DO_Domaine = (short)document.Domaine;
             entity.DO_Type = (short)document.TypeDocument;
-            entity.DO_Provenance = 0;
-            entity.DO_Cloture = 0;
-            entity.DO_Colisage = 1;
-            entity.DO_BLFact = 0;
+            entity.DO_Provenance = (short)0;
+            entity.DO_Cloture = (short)0;
+            entity.DO_Colisage = (short)1;
+            entity.DO_BLFact = (short)0;
             entity.DO_Heure = $@"{DateTime.Now:000HHmmss}";
 
             #region Dummy initialisation for Pastel
@@ -553,33 +553,33 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             entity.CG_Num = null;
             entity.CT_NumPayeur = null;
             entity.DE_No = 0;
-            entity.DO_BLFact = 0;
-            entity.DO_Condition = 0;
+            entity.DO_BLFact = (short)0;
+            entity.DO_Condition = (short)0;
             entity.DO_Cours = 0.00M;
-            entity.DO_Devise = 0;
+            entity.DO_Devise = (short)0;
             entity.DO_Ecart = 0.00M;
-            entity.DO_Expedit = 0;
-            entity.DO_Imprim = 0;
-            entity.DO_Langue = 0;
-            entity.DO_NbFacture = 0;
-            entity.DO_Period = 0;
+            entity.DO_Expedit = (short)0;
+            entity.DO_Imprim = (short)0;
+            entity.DO_Langue = (short)0;
+            entity.DO_NbFacture = (short)0;
+            entity.DO_Period = (short)0;
             entity.DO_Ref = string.Empty;
-            entity.DO_Reliquat = 0;
-            entity.DO_Souche = 0;
-            entity.DO_Statut = 0;
-            entity.DO_Tarif = 0;
-            entity.DO_Transfere = 0;
+            entity.DO_Reliquat = (short)0;
+            entity.DO_Souche = (short)0;
+            entity.DO_Statut = (short)0;
+            entity.DO_Tarif = (short)0;
+            entity.DO_Transfere = (short)0;
             entity.DO_TxEscompte = 0.00M;
-            entity.DO_TypeColis = 1;
-            entity.DO_Ventile = 0;
+            entity.DO_TypeColis = (short)1;
+            entity.DO_Ventile = (short)0;
             entity.LI_No = 0;
-            entity.N_CatCompta = 0;
+            entity.N_CatCompta = (short)0;
             entity.CO_No = 0;
             entity.CO_NoCaissier = 0;
-            entity.DO_Attente = 0;
+            entity.DO_Attente = (short)0;
             entity.DO_NoWeb = string.Empty;
-            entity.DO_Regime = 0;
-            entity.DO_Transaction = 0;
+            entity.DO_Regime = (short)0;
+            entity.DO_Transaction = (short)0;
             #endregion
 
             // For an opening inventory, NumeroTiers carries the depot number and IdDepot goes into
@@ -621,27 +621,27 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             entity.DO_Domaine = (short)document.Domaine;
             entity.DO_Type = (short)document.TypeDocument;
-            entity.DO_Provenance = 0;
-            entity.DO_Cloture = 0;
-            entity.DO_Colisage = 1;
+            entity.DO_Provenance = (short)0;
+            entity.DO_Cloture = (short)0;
+            entity.DO_Colisage = (short)1;
             entity.DO_Heure = $@"{DateTime.Now:000HHmmss}";
             entity.DO_Ecart = 0.00M;
-            entity.DO_Imprim = 0;
+            entity.DO_Imprim = (short)0;
             entity.DO_Ref = string.Empty;
-            entity.DO_Reliquat = 0;
-            entity.DO_Souche = 0;
-            entity.DO_Transfere = 0;
-            entity.DO_TypeColis = 1;
-            entity.DO_Ventile = 0;
+            entity.DO_Reliquat = (short)0;
+            entity.DO_Souche = (short)0;
+            entity.DO_Transfere = (short)0;
+            entity.DO_TypeColis = (short)1;
+            entity.DO_Ventile = (short)0;
             entity.CO_NoCaissier = 0;
-            entity.DO_Attente = 0;
+            entity.DO_Attente = (short)0;
             entity.DO_NoWeb = string.Empty;
             // Default accounting category 1. Any non-zero IdCategorieComptable below replaces it,
             // including negative ones.
-            entity.N_CatCompta = 1;
-            entity.DO_BLFact = 0;
-            entity.DO_Regime = 0;
-            entity.DO_Transaction = 0;
+            entity.N_CatCompta = (short)1;
+            entity.DO_BLFact = (short)0;
+            entity.DO_Regime = (short)0;
+            entity.DO_Transaction = (short)0;
 
             entity.DO_Date = document.Date.GetStartOfDay();
             entity.DO_Ref = document.Reference;
@@ -709,7 +709,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             if (document.IdModeExpedition > 0)
             {
-                entity.DO_Expedit = document.IdModeExpedition;
+                entity.DO_Expedit = (short?)document.IdModeExpedition;
             }
 
             if (document.IdConditionLivraison > 0)
@@ -765,7 +765,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             }
             else
             {
-                entity.DO_Colisage = 1;
+                entity.DO_Colisage = (short)1;
                 // Unlike the sales header, the centre is stored here even when it equals the
                 // customer number.
                 if (!string.IsNullOrWhiteSpace(document.NumeroCentraleAchat))

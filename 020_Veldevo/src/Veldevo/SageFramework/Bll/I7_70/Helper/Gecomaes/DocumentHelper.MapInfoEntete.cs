@@ -82,7 +82,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
                 document.N_CatCompta = tiers.N_CatCompta;
                 document.CO_No = tiers.CO_No;
-                document.DO_Devise = tiers.N_Devise;
+                document.DO_Devise = (short?)tiers.N_Devise;
                 document.DO_Cours = GetCoursDevise(tiers.N_Devise.GetValueOrDefault());
                 document.DO_BLFact = tiers.CT_BLFact;
                 document.DO_Expedit = tiers.N_Expedition;
@@ -106,7 +106,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 document.DO_TxEscompte = tiers.CT_Taux02;
                 document.N_CatCompta = tiers.N_CatCompta;
                 document.CO_No = tiers.CO_No;
-                document.DO_Devise = tiers.N_Devise;
+                document.DO_Devise = (short?)tiers.N_Devise;
                 document.DO_Cours = GetCoursDevise(tiers.N_Devise.GetValueOrDefault());
                 document.DO_Expedit = tiers.N_Expedition;
             }
@@ -118,7 +118,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 if (document.DE_No == 0) document.DE_No = tiers.DE_No == 0 ? GetIdDepotPrincipal() : tiers.DE_No;
                 document.DO_Condition = tiers.N_Condition;
                 document.CO_No = tiers.CO_No;
-                document.DO_Devise = tiers.N_Devise;
+                document.DO_Devise = (short?)tiers.N_Devise;
                 document.DO_Cours = GetCoursDevise(tiers.N_Devise.GetValueOrDefault());
                 document.DO_Expedit = tiers.N_Expedition;
                 document.DO_Period = tiers.N_Period;
@@ -162,7 +162,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 {
                     // With no organisation row for this index, the header is forced to status 2
                     // and returned at once, so the numbering series keeps its current value.
-                    entete.DO_Statut = 2;
+                    entete.DO_Statut = (short)2;
                     return;
                 }
             }
@@ -178,7 +178,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = 2;
+                    entete.DO_Statut = (short)2;
                     return;
                 }
             }
@@ -194,7 +194,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 }
                 else
                 {
-                    entete.DO_Statut = 2;
+                    entete.DO_Statut = (short)2;
                     return;
                 }
             }
@@ -205,22 +205,22 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             if (statut == 0)
             {
                 if (peutSaisir)
-                    entete.DO_Statut = 0;
+                    entete.DO_Statut = (short)0;
                 else if (peutImprimer)
-                    entete.DO_Statut = 1;
+                    entete.DO_Statut = (short)1;
                 else
-                    entete.DO_Statut = 2;
+                    entete.DO_Statut = (short)2;
             }
             else if (statut == 1)
             {
                 if (peutImprimer)
-                    entete.DO_Statut = 1;
+                    entete.DO_Statut = (short)1;
                 else
-                    entete.DO_Statut = 2;
+                    entete.DO_Statut = (short)2;
             }
             else
             {
-                entete.DO_Statut = 2;
+                entete.DO_Statut = (short)2;
             }
         }
 
@@ -375,7 +375,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 DO_Piece = document.NumeroDocument,
                 DO_Domaine = (short)document.Domaine,
                 DO_Type = (short)document.TypeDocument,
-                DR_TypeRegl = 2,
+                DR_TypeRegl = (short)2,
                 DR_Date = reglement.DatePaiement == DateTime.MinValue ? document.Date : reglement.DatePaiement,
                 DR_Libelle = TextHelper.LimitText(reglement.Libelle, 35),
                 N_Reglement = reglement.IdReglement,

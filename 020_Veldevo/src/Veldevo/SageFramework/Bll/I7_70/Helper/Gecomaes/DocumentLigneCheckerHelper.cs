@@ -1052,11 +1052,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             {
                                 if (devise.Cotation == CotationDevise.Certain)
                                 {
-                                    ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire * document.CoursDevise, devise.NbDecimales);
+                                    ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire * document.CoursDevise, (int)devise.NbDecimales);
                                 }
                                 else
                                 {
-                                    ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire / document.CoursDevise, devise.NbDecimales);
+                                    ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire / document.CoursDevise, (int)devise.NbDecimales);
                                 }
                             }
                         }
@@ -1068,11 +1068,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                             // from the currency price, rounded to the folder price decimals.
                             if (devise.Cotation == CotationDevise.Certain)
                             {
-                                ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise / document.CoursDevise, arrondis.NombreDecimalesPrix);
+                                ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise / document.CoursDevise, (int)arrondis.NombreDecimalesPrix);
                             }
                             else
                             {
-                                ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise * document.CoursDevise, arrondis.NombreDecimalesPrix);
+                                ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise * document.CoursDevise, (int)arrondis.NombreDecimalesPrix);
                             }
                         }
                     }
@@ -1480,7 +1480,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
         internal void CheckInfosInsertOrUpdate(LigneArticle ligneArticle, bool useSageProcess)
         {
-            CheckInfosInsertOrUpdate(ligneArticle);
+            CheckInfosInsertOrUpdate((LigneDocument)ligneArticle);
             // Order matters: the document-level checks run first so that
             // CheckOrInitializeInfosBase can rely on the document existing and matching the line's
             // type and domain; the stock check runs last because it needs the depot, location,

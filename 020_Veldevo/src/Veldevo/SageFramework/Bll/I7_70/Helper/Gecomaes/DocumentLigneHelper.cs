@@ -2762,9 +2762,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             Document document = cacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
             if (document.Domaine == DomaineDocument.DocumentInterne)
             {
-                fDocLigne.DL_Remise01REM_Type = 0;
-                fDocLigne.DL_Remise02REM_Type = 0;
-                fDocLigne.DL_Remise03REM_Type = 0;
+                fDocLigne.DL_Remise01REM_Type = (Int16)0;
+                fDocLigne.DL_Remise02REM_Type = (Int16)0;
+                fDocLigne.DL_Remise03REM_Type = (Int16)0;
                 fDocLigne.DL_Remise01REM_Valeur = 0;
                 fDocLigne.DL_Remise02REM_Valeur = 0;
                 fDocLigne.DL_Remise03REM_Valeur = 0;

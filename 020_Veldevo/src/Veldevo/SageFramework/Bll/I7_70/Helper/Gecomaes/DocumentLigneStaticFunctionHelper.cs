@@ -772,7 +772,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
 			// Result is grams per unit with the sign applied; e.g. Kilogramme on a credit note
 			// gives -1000.
-			return positif * ratio;
+			return (decimal)positif * ratio;
 		}
 
 		/// <summary>

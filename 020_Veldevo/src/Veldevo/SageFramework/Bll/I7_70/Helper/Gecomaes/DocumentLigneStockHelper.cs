@@ -276,7 +276,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				return;
 			}
 
-			fArtStock.AS_MontSto = decimal.Round(fArtStock.AS_MontSto.GetValueOrDefault(), CacheHelper.Arrondis.NombreDecimalesMontant);
+			fArtStock.AS_MontSto = decimal.Round(fArtStock.AS_MontSto.GetValueOrDefault(), (int)CacheHelper.Arrondis.NombreDecimalesMontant);
 			F_ARTSTOCKRepository repository = GetNewF_ARTSTOCKRepository();
 			if (fArtStock.cbMarq == 0)
 			{
@@ -295,7 +295,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			int coefficient = (int)(Math.Abs(quantite) / quantite);
 			// Stock value moved by the line at the line's unit cost, rounded to the amount
 			// precision, e.g. 3 × 12.345 at 2 decimals gives 37.04.
-			decimal montant = decimal.Round(quantite * cmup, CacheHelper.Arrondis.NombreDecimalesMontant);
+			decimal montant = decimal.Round(quantite * cmup, (int)CacheHelper.Arrondis.NombreDecimalesMontant);
 
 			switch (document.TypeDocument)
 			{
@@ -462,7 +462,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 				return;
 			}
 
-			fgamStock.GS_MontSto = decimal.Round(fgamStock.GS_MontSto.GetValueOrDefault(), CacheHelper.Arrondis.NombreDecimalesMontant);
+			fgamStock.GS_MontSto = decimal.Round(fgamStock.GS_MontSto.GetValueOrDefault(), (int)CacheHelper.Arrondis.NombreDecimalesMontant);
 			F_GAMSTOCKRepository repository = GetNewF_GAMSTOCKRepository();
 			if (fgamStock.cbMarq == 0)
 			{
@@ -479,7 +479,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			// Same sign and value rules as the item-level overload, applied to the variant stock
 			// fields.
 			int coefficient = (int)(Math.Abs(quantite) / quantite);
-			decimal montant = decimal.Round(quantite * cmup, CacheHelper.Arrondis.NombreDecimalesMontant);
+			decimal montant = decimal.Round(quantite * cmup, (int)CacheHelper.Arrondis.NombreDecimalesMontant);
 
 			switch (document.TypeDocument)
 			{
@@ -521,7 +521,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 							// net amount, rounded to price precision, and then signs it. For
 							// example, 100.00 / 3 at 2 decimals gives 33.33, then × 3 × 1 gives
 							// 99.99.
-							montant = decimal.Round(montantHT / quantite, CacheHelper.Arrondis.NombreDecimalesPrix) * quantite * coefficient;
+							montant = decimal.Round(montantHT / quantite, (int)CacheHelper.Arrondis.NombreDecimalesPrix) * quantite * coefficient;
 							fGamStock.GS_QteSto += quantite;
 							fGamStock.GS_MontSto += montant;
 							if (typeEmplacement == TypeEmplacement.Contrôle)
@@ -1171,7 +1171,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 			};
 			// The arguments 1, 1 request a single row, so only the most recent entry is read.
 			F_LOTSERIE fLotSerie = repository.GetByWhere(whereClause, parameters, new List<Order>() { order }, 1, 1).FirstOrDefault();
-			return (fLotSerie?.DL_NoIn).GetValueOrDefault();
+			return (int)(fLotSerie?.DL_NoIn).GetValueOrDefault();
 		}
 
 		private F_LOTSERIERepository GetNewF_LOTSERIERepository()

@@ -44,7 +44,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 CodeJournal = pSoucheVente.JO_Num,
                 CodeJournalSituation = pSoucheVente.JO_NumSituation,
                 EstValide = pSoucheVente.S_Valide == 1,
-                Id = pSoucheVente.cbIndice.Value,
+                Id = (int)pSoucheVente.cbIndice.Value,
                 Intitule = pSoucheVente.S_Intitule
             };
 
@@ -59,7 +59,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             SoucheInterne soucheInterne = new SoucheInterne
             {
                 EstValide = pSoucheInterne.S_Valide == 1,
-                Id = pSoucheInterne.cbIndice.Value,
+                Id = (int)pSoucheInterne.cbIndice.Value,
                 Intitule = pSoucheInterne.S_Intitule
             };
 

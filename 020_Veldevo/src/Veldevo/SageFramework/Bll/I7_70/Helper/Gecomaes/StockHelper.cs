@@ -37,7 +37,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 CodePostal = fDepot.DE_CodePostal ?? string.Empty,
                 Ville = fDepot.DE_Ville ?? string.Empty,
                 Contact = fDepot.DE_Contact ?? string.Empty,
-                EstPrincipal = fDepot.DE_Principal != null && fDepot.DE_Principal == 1,
+                EstPrincipal = fDepot.DE_Principal != null && (int?)fDepot.DE_Principal == (int?)1,
                 IdCategorieComptable = fDepot.DE_CatCompta.GetValueOrDefault(),
                 Region = fDepot.DE_Region ?? string.Empty,
                 Pays = fDepot.DE_Pays ?? string.Empty,
@@ -62,7 +62,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         {
             return new StockDepot
             {
-                EstPrincipal = fArtStock.AS_Principal != null && fArtStock.AS_Principal == 1,
+                EstPrincipal = fArtStock.AS_Principal != null && (int?)fArtStock.AS_Principal == 1,
                 IdDepot = fArtStock.DE_No,
                 IdEmplacementPrincipal = fArtStock.DP_NoPrincipal.GetValueOrDefault(),
                 IdGamme1 = 0,
@@ -174,7 +174,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 Complement = fLotSerie.LS_Complement,
                 DateFabrication = fLotSerie.LS_Fabrication ?? MinDateValue,
                 DatePeremption = fLotSerie.LS_Peremption ?? MinDateValue,
-                EstEpuise = fLotSerie.LS_LotEpuise != null && fLotSerie.LS_LotEpuise == 1,
+                EstEpuise = fLotSerie.LS_LotEpuise != null && (int?)fLotSerie.LS_LotEpuise == 1,
                 IdDepot = fLotSerie.DE_No,
                 NumLotSerie = fLotSerie.LS_NoSerie,
                 Quantite = fLotSerie.LS_Qte.GetValueOrDefault(),

@@ -413,7 +413,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 					// applies to the running price, so the order changes the result. Example:
 					// price 100, quantity 4, Remise1 = 10 %, Remise2 = 20 as Valeur gives 100 - 10
 					// = 90, then 90 - 20 / 4 = 85, rounded to Arrondis.NombreDecimalesPrix.
-					return Decimal.Round(prixCalcul, Arrondis.NombreDecimalesPrix);
+					return Decimal.Round(prixCalcul, (int)Arrondis.NombreDecimalesPrix);
 				case TypeTarificationQuantiteMontant.Montant:
 					prixCalcul = prixVente;
 					// In this branch TypeTarif is Montant, so volume is always 1 and a Valeur
@@ -441,7 +441,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 								break;
 						}
 					}
-					return Decimal.Round(prixCalcul, Arrondis.NombreDecimalesPrix);
+					return Decimal.Round(prixCalcul, (int)Arrondis.NombreDecimalesPrix);
 				default:
 					throw new ApplicationException(String.Format("La valeur {0} du type {1} n'est pas prise en charge pour le calcul de la remise à appliquer !", remise.TypeTarif, typeof(TypeTarificationQuantiteMontant).Name));
 			}

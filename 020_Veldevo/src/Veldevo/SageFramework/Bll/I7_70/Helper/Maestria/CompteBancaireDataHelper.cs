@@ -339,7 +339,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
         {
             // The rearranged form is BBAN, then the country letters as numbers, then "00" standing
             // in for the check digits.
-            var about_to_divide = string.Concat(bban.ToUpper().Select(c => char.IsLetter(c) ? (c - 55).ToString() : c.ToString())) + CountryCodeToNumber(countryCode) + "00";
+            var about_to_divide = string.Concat(bban.ToUpper().Select(c => char.IsLetter(c) ? ((int)c - 55).ToString() : c.ToString())) + CountryCodeToNumber(countryCode) + "00";
             var divisor = string.Empty;
 
             for (int i = 0; i < about_to_divide.Length; i++)
@@ -366,7 +366,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
             {
                 // Maps 'A' to 10 and 'Z' to 35 using ASCII - 55, so "FR" becomes "1527". It
                 // assumes uppercase letters.
-                country_code_converted += ((country_code[i] - 55)).ToString();
+                country_code_converted += (((int)(country_code[i]) - 55)).ToString();
             }
             return country_code_converted;
         }
@@ -397,7 +397,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
 
             foreach (var car in ibanToTest)
             {
-                sb.Append(char.IsLetter(car) ? car - 65 + 10 : car - 48);
+                sb.Append(char.IsLetter(car) ? ((int)car) - 65 + 10 : ((int)car) - 48);
             }
 
             var number = sb.ToString();

@@ -91,10 +91,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
             switch (compte.TypeCompte)
             {
                 case TypeCompte.Detail:
-                    fCompteG.CG_Type = 0;
+                    fCompteG.CG_Type = (short)0;
                     break;
                 case TypeCompte.Total:
-                    fCompteG.CG_Type = 1;
+                    fCompteG.CG_Type = (short)1;
                     break;
             }
 
@@ -116,7 +116,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
             // Analytic carry-forward is cleared when the account is not analytic, even if a nature
             // range turned it on.
             if (fCompteG.CG_ReportAnal == 1 && !compte.EstAnalytique)
-                fCompteG.CG_ReportAnal = 0;
+                fCompteG.CG_ReportAnal = (short)0;
 
             fCompteG.CG_Quantite = (short)(compte.SaisirEnQuantite ? 1 : 0);
 
@@ -171,26 +171,26 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Maestria
             F_COMPTEG f = new F_COMPTEG()
             {
                 CG_Num = string.Empty,
-                CG_Type = 0,
+                CG_Type = (short)0,
                 CG_Intitule = string.Empty,
                 CG_Classement = string.Empty,
-                N_Nature = 0,
-                CG_Report = 1,
+                N_Nature = (short)0,
+                CG_Report = (short)1,
                 CR_Num = null,
                 CG_Raccourci = string.Empty,
                 CG_Saut = 1,
-                CG_Regroup = 0,
-                CG_Analytique = 0,
-                CG_Echeance = 0,
-                CG_Quantite = 0,
-                CG_Lettrage = 0,
-                CG_Tiers = 0,
+                CG_Regroup = (short)0,
+                CG_Analytique = (short)0,
+                CG_Echeance = (short)0,
+                CG_Quantite = (short)0,
+                CG_Lettrage = (short)0,
+                CG_Tiers = (short)0,
                 CG_DateCreate = DateTime.Today,
-                CG_Devise = 0,
-                N_Devise = 0,
+                CG_Devise = (short)0,
+                N_Devise = (short)0,
                 TA_Code = null,
-                CG_Sommeil = 0,
-                CG_ReportAnal = 0,
+                CG_Sommeil = (short)0,
+                CG_ReportAnal = (short)0,
                 cbCreateur = "W100",
             };
 

@@ -224,11 +224,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             var helper = GetNewAbonnementHelper();
             // The cast selects the helper overload that takes a line collection rather than a
             // single entity.
-            helper.CheckInsert(lignes);
+            helper.CheckInsert((IEnumerable<AbonnementLigne>)lignes);
 
             ExecuteInTransaction(() =>
             {
-                helper.Insert(lignes, guidCreateur);
+                helper.Insert((IEnumerable<AbonnementLigne>)lignes, guidCreateur);
             });
         }
 

@@ -277,7 +277,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             }
             if (indiceGammeCollection == null)
             {
-                indiceGammeCollection = new List<short> { 0, 1 };
+                indiceGammeCollection = new List<short> { (short)0, (short)1 };
             }
             else if (indiceGammeCollection.Any(o => o < 0 || o > 1))
             {
@@ -841,12 +841,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 List<short> indicesGammes = new List<short>();
                 if (idGamme1Changed)
                 {
-                    indicesGammes.Add(0);
+                    indicesGammes.Add((short)0);
                     DeleteArtGamme(articleGamme.Reference, 0, genericRepository);
                 }
                 if (idGamme2Changed)
                 {
-                    indicesGammes.Add(1);
+                    indicesGammes.Add((short)1);
                     DeleteArtGamme(articleGamme.Reference, 1, genericRepository);
                 }
 

@@ -1123,7 +1123,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
                 // in the list returned by InsertLignes.
                 if (ligneDto != null)
                 {
-                    ligneArticle.Id = ligneDto.DL_No.GetValueOrDefault();
+                    ligneArticle.Id = (int)ligneDto.DL_No.GetValueOrDefault();
                 }
                 // Location and stock handling run on the re-read row, one call per mapped row,
                 // after that row exists in the table. Each call receives the movement index that
@@ -1168,7 +1168,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             ligneDto = repository.GetByCriteria(criteria).FirstOrDefault();
             if (ligneDto != null)
             {
-                ligneTexte.Id = ligneDto.DL_No.GetValueOrDefault();
+                ligneTexte.Id = (int)ligneDto.DL_No.GetValueOrDefault();
             }
         }
 
@@ -1189,7 +1189,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             ligneDto = repository.GetByCriteria(criteria).FirstOrDefault();
             if (ligneDto != null)
             {
-                ligneTotal.Id = ligneDto.DL_No.GetValueOrDefault();
+                ligneTotal.Id = (int)ligneDto.DL_No.GetValueOrDefault();
             }
         }
 

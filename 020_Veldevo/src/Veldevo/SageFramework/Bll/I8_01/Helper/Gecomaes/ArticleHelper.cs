@@ -104,7 +104,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 if (this._intituleStatistiques == null)
                 {
                     var intStatArtRepository = GetNewP_INTSTATARTRepository();
-                    Criteria criteria1 = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEqualTo, null);
+                    Criteria criteria1 = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEqualTo, (object)null);
                     Criteria criteria2 = new CriteriaComparison("P_IntStatArt", ComparisonOperator.NotEqualTo, string.Empty);
                     Criteria criteria3 = new CriteriaLogical(LogicalOperator.And, criteria1, criteria2);
                     var pIntStatArtList = intStatArtRepository.GetByCriteria(criteria3);
@@ -900,11 +900,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             article.CodeFamille = fArticle.FA_CodeFamille;
             article.Coefficient = fArticle.AR_Coef.GetValueOrDefault();
             article.Contremarque = fArticle.AR_Contremarque.HasValue && fArticle.AR_Contremarque == 1;
-            article.DelaiLivraison = fArticle.AR_Delai.GetValueOrDefault();
+            article.DelaiLivraison = (int)fArticle.AR_Delai.GetValueOrDefault();
             article.EstEnSommeil = fArticle.AR_Sommeil.HasValue && fArticle.AR_Sommeil == 1;
             article.FacturationForfait = fArticle.AR_FactForfait.HasValue && fArticle.AR_FactForfait == 1;
             article.FacturationPoids = fArticle.AR_FactPoids.HasValue && fArticle.AR_FactPoids == 1;
-            article.Garantie = fArticle.AR_Garantie.GetValueOrDefault();
+            article.Garantie = (int)fArticle.AR_Garantie.GetValueOrDefault();
             article.HorsStatistique = fArticle.AR_HorsStat.HasValue && fArticle.AR_HorsStat == 1;
             article.IdCatalogue1 = (short)fArticle.CL_No1.GetValueOrDefault();
             article.IdCatalogue2 = (short)fArticle.CL_No2.GetValueOrDefault();
@@ -1076,11 +1076,11 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             article.CodeFamille = fFamille.FA_CodeFamille;
             article.Coefficient = fFamille.FA_Coef.GetValueOrDefault();
             article.Contremarque = fFamille.FA_Contremarque.HasValue && fFamille.FA_Contremarque == 1;
-            article.DelaiLivraison = fFamille.FA_Delai.GetValueOrDefault();
+            article.DelaiLivraison = (int)fFamille.FA_Delai.GetValueOrDefault();
             article.EstEnSommeil = true;
             article.FacturationForfait = fFamille.FA_FactForfait.HasValue && fFamille.FA_FactForfait == 1;
             article.FacturationPoids = fFamille.FA_FactPoids.HasValue && fFamille.FA_FactPoids == 1;
-            article.Garantie = fFamille.FA_Garantie.GetValueOrDefault();
+            article.Garantie = (int)fFamille.FA_Garantie.GetValueOrDefault();
             article.HorsStatistique = fFamille.FA_HorsStat.HasValue && fFamille.FA_HorsStat == 1;
             article.IdCatalogue1 = (short)fFamille.CL_No1.GetValueOrDefault();
             article.IdCatalogue2 = (short)fFamille.CL_No2.GetValueOrDefault();
@@ -1105,7 +1105,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             article.Statistique5 = fFamille.FA_Stat05 ?? string.Empty;
             article.Transfere = false;
             article.TypeEscompte = (TypeEscompte)(int)fFamille.FA_Escompte.GetValueOrDefault();
-            article.TypeNomenclature = (int)default(TypeNomenclature);
+            article.TypeNomenclature = (TypeNomenclature)(int)default(TypeNomenclature);
             article.TypeSuiviStock = (TypeSuiviStock)(int)fFamille.FA_SuiviStock.GetValueOrDefault();
             article.UnitePoids = (UnitePoids)(int)fFamille.FA_UnitePoids.GetValueOrDefault();
             article.VenteAuDebit = fFamille.FA_VteDebit.HasValue && fFamille.FA_VteDebit == 1;

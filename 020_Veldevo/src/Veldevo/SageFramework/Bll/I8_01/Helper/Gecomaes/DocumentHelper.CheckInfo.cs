@@ -572,7 +572,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                     NumeroDocument = document.NumeroDocument,
                     DatePaiement = document.Date,
                     Equilibre = true,
-                    IdReglement = 1
+                    IdReglement = (short)1
                 };
 
                 conditionsReglementDocument.Add(conditionReglementDoc);

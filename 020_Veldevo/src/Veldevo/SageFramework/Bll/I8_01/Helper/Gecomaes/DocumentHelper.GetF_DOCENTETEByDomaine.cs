@@ -156,7 +156,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             F_DOCENTETE.DO_Type = (Int16)document.TypeDocument;
 
             // Pour l'instant tous les inserts via API commerciale sont 'locaux'
-            if (document.TypeDocument == TypeDocument.FactureVente)
+            if ((TypeDocument)document.TypeDocument == TypeDocument.FactureVente)
             {
                 // The caller's provenance is kept only for FactureVente. Every other sales header is
                 // stored with provenance 0.
@@ -192,31 +192,31 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // one pair and the other sales types share another. A FactureVente takes its pair
             // from provenance, and any provenance not listed leaves both fields as
             // GetNewF_DOCENTETE set them.
-            switch (document.TypeDocument)
+            switch ((TypeDocument)document.TypeDocument)
             {
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeCommandeVente:
                 case TypeDocument.PreparationDeLivraisonVente:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.FactureComptabiliseeVente:
-                    F_DOCENTETE.DO_Regime = 21;
+                    F_DOCENTETE.DO_Regime = (Int16)21;
                     F_DOCENTETE.DO_Transaction = 11;
                     break;
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
-                    F_DOCENTETE.DO_Regime = 25;
+                    F_DOCENTETE.DO_Regime = (Int16)25;
                     F_DOCENTETE.DO_Transaction = 21;
                     break;
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                            F_DOCENTETE.DO_Regime = 21;
+                            F_DOCENTETE.DO_Regime = (Int16)21;
                             F_DOCENTETE.DO_Transaction = 11;
                             break;
                         case ProvenanceDocument.FactureDeRetour:
                         case ProvenanceDocument.FactureAvoir:
-                            F_DOCENTETE.DO_Regime = 25;
+                            F_DOCENTETE.DO_Regime = (Int16)25;
                             F_DOCENTETE.DO_Transaction = 21;
                             break;
                     }
@@ -273,7 +273,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             if (document.IdModeExpedition > 0)
             {
-                F_DOCENTETE.DO_Expedit = document.IdModeExpedition;
+                F_DOCENTETE.DO_Expedit = (Int16)document.IdModeExpedition;
             }
 
             // This runs after DO_Expedit has been set, so it sees the requested shipping mode.
@@ -294,7 +294,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 F_DOCENTETE.DO_Souche = (Int16)(document.IdSouche - 1);
             }
 
-            if (document.TypeDocument == TypeDocument.FactureVente)
+            if ((TypeDocument)document.TypeDocument == TypeDocument.FactureVente)
             {
                 F_DOCENTETE.DO_DateLivrRealisee = this.Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraisonRealisee).GetStartOfDay();
             }
@@ -311,7 +311,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             if (document.IdConditionLivraison > 0)
             {
-                F_DOCENTETE.DO_Condition = document.IdConditionLivraison;
+                F_DOCENTETE.DO_Condition = (Int16?)document.IdConditionLivraison;
             }
 
             if (document.IdDepot > 0)
@@ -331,7 +331,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             if (document.IdDevise > 0)
             {
-                F_DOCENTETE.DO_Devise = document.IdDevise;
+                F_DOCENTETE.DO_Devise = (Int16)document.IdDevise;
                 // A currency rate is written only when a currency is chosen. A positive rate from
                 // the document wins, otherwise the current rate of that currency is looked up.
                 // With IdDevise 0, DO_Devise and DO_Cours are left untouched.
@@ -386,7 +386,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             F_DOCENTETE.DO_Type = (Int16)document.TypeDocument;
 
             // Pour l'instant tous les inserts via API commerciale sont 'locaux'
-            if (document.TypeDocument == TypeDocument.FactureAchat)
+            if ((TypeDocument)document.TypeDocument == TypeDocument.FactureAchat)
             {
                 F_DOCENTETE.DO_Provenance = (Int16)document.Provenance;
             }
@@ -421,30 +421,30 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             // Purchases use their own pair for ordinary documents. Returns and financial credit
             // notes share the pair used by sales credits.
-            switch (document.TypeDocument)
+            switch ((TypeDocument)document.TypeDocument)
             {
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeCommandeAchat:
                 case TypeDocument.PreparationDeCommandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
-                    F_DOCENTETE.DO_Regime = 11;
+                    F_DOCENTETE.DO_Regime = (Int16)11;
                     F_DOCENTETE.DO_Transaction = 11;
                     break;
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
-                    F_DOCENTETE.DO_Regime = 25;
+                    F_DOCENTETE.DO_Regime = (Int16)25;
                     F_DOCENTETE.DO_Transaction = 21;
                     break;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                            F_DOCENTETE.DO_Regime = 11;
+                            F_DOCENTETE.DO_Regime = (Int16)11;
                             F_DOCENTETE.DO_Transaction = 11;
                             break;
                         case ProvenanceDocument.FactureDeRetour:
                         case ProvenanceDocument.FactureAvoir:
-                            F_DOCENTETE.DO_Regime = 25;
+                            F_DOCENTETE.DO_Regime = (Int16)25;
                             F_DOCENTETE.DO_Transaction = 21;
                             break;
                     }
@@ -477,7 +477,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             if (document.IdModeExpedition > 0)
             {
-                F_DOCENTETE.DO_Expedit = document.IdModeExpedition;
+                F_DOCENTETE.DO_Expedit = (Int16)document.IdModeExpedition;
             }            
 
             MapInfoExpedition(F_DOCENTETE, document, useSageProcess);
@@ -506,7 +506,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             if (document.IdConditionLivraison > 0)
             {
-                F_DOCENTETE.DO_Condition = document.IdConditionLivraison;
+                F_DOCENTETE.DO_Condition = (Int16?)document.IdConditionLivraison;
             }
 
             if (document.IdDepot > 0)
@@ -521,7 +521,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             if (document.IdDevise > 0)
             {
-                F_DOCENTETE.DO_Devise = document.IdDevise;
+                F_DOCENTETE.DO_Devise = (Int16)document.IdDevise;
                 if (document.CoursDevise > 0)
                 {
                     F_DOCENTETE.DO_Cours = document.CoursDevise;
@@ -612,7 +612,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             F_DOCENTETE.DO_Regime = 0;
             F_DOCENTETE.DO_Transaction = 0;
 
-            if (document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
+            if ((TypeDocument)document.TypeDocument == TypeDocument.VirementDeDepotDepotStock)
             {
                 // For a transfer, the two inputs are swapped. NumeroTiers carries the depot
                 // number, stored in DE_No, and IdDepot is stored as text in DO_Tiers. A
@@ -625,9 +625,9 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 F_DOCENTETE.DO_Tiers = document.NumeroTiers;
             }
 
-            if (document.TypeDocument == TypeDocument.PreparationDeFabricationStock || 
-                document.TypeDocument == TypeDocument.OrdreDeFabricationStock || 
-                document.TypeDocument == TypeDocument.BonDeFabricationStock)
+            if ((TypeDocument)document.TypeDocument == TypeDocument.PreparationDeFabricationStock || 
+                (TypeDocument)document.TypeDocument == TypeDocument.OrdreDeFabricationStock || 
+                (TypeDocument)document.TypeDocument == TypeDocument.BonDeFabricationStock)
             {
                 // Only manufacturing preparations, orders and notes get a delivery date. Other stock documents keep the
                 // value from GetNewF_DOCENTETE.
@@ -771,7 +771,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
             if (document.IdDevise > 0)
             {
-                F_DOCENTETE.DO_Devise = document.IdDevise;
+                F_DOCENTETE.DO_Devise = (Int16)document.IdDevise;
                 if (document.CoursDevise > 0)
                 {
                     F_DOCENTETE.DO_Cours = document.CoursDevise;

@@ -1360,7 +1360,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                                 {
                                     TypeDocument = document.TypeDocument,
                                     NumeroTiers = document.NumeroTiers,
-                                    IdCategorieTarifaire = document.IdCategorieTarifaire,
+                                    IdCategorieTarifaire = (int)document.IdCategorieTarifaire,
                                     ReferenceArticle = ligneArticle.RefArticle,
                                     IntituleConditionnement = ligneArticle.Conditionnement,
                                     IdGamme1 = ligneArticle.IdGamme1,
@@ -1997,7 +1997,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
         /// </summary>
         internal void CheckInfosInsertOrUpdate(LigneArticle ligneArticle, bool useSageProcess)
         {
-            CheckInfosInsertOrUpdate(ligneArticle);
+            CheckInfosInsertOrUpdate((LigneDocument)ligneArticle);
 
             // Fills defaults and validates the article fields; every later step relies on
             // RefArticle having been upper-cased and found here.

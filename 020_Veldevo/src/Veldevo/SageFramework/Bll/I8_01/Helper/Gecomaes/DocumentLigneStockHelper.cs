@@ -318,7 +318,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             }
             // The stored value is rounded to the amount precision on every write. A null value is
             // written as 0.
-            fArtStock.AS_MontSto = decimal.Round(fArtStock.AS_MontSto.GetValueOrDefault(), CacheHelper.Arrondis.NombreDecimalesMontant);
+            fArtStock.AS_MontSto = decimal.Round(fArtStock.AS_MontSto.GetValueOrDefault(), (int)CacheHelper.Arrondis.NombreDecimalesMontant);
             F_ARTSTOCKRepository fArtStockRepository = GetNewF_ARTSTOCKRepository();
             // cbMarq 0 marks a row built in memory and never stored, so it gets inserted. Any
             // other value updates the existing row.
@@ -349,7 +349,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // The stock value uses the weighted average cost of the line, rounded to the amount
             // precision. For example quantite 3, cmup 12.3456 and 2 decimals give 37.0368, rounded
             // to 37.04.
-            decimal montant = decimal.Round(quantite * cmup, CacheHelper.Arrondis.NombreDecimalesMontant);
+            decimal montant = decimal.Round(quantite * cmup, (int)CacheHelper.Arrondis.NombreDecimalesMontant);
 
             switch (document.TypeDocument)
             {
@@ -536,7 +536,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             {
                 return;
             }
-            fgamStock.GS_MontSto = decimal.Round(fgamStock.GS_MontSto.GetValueOrDefault(), CacheHelper.Arrondis.NombreDecimalesMontant);
+            fgamStock.GS_MontSto = decimal.Round(fgamStock.GS_MontSto.GetValueOrDefault(), (int)CacheHelper.Arrondis.NombreDecimalesMontant);
             F_GAMSTOCKRepository fGamStockRepository = GetNewF_GAMSTOCKRepository();
             if (fgamStock.cbMarq == 0)
             {
@@ -562,7 +562,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // DivideByZeroException here, and sens is +1 or -1 from the sign of quantite.
             var sens = (int)(Math.Abs(quantite) / quantite);
 
-            decimal montant = decimal.Round(quantite * cmup, CacheHelper.Arrondis.NombreDecimalesMontant);
+            decimal montant = decimal.Round(quantite * cmup, (int)CacheHelper.Arrondis.NombreDecimalesMontant);
 
             switch (document.TypeDocument)
             {
@@ -612,7 +612,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                             // multiplied by quantite and sens. For example 100 / 3 = 33.3333 at 4
                             // decimals, times 3, gives 99.9999. A zero quantite would already have
                             // thrown at the sens computation.
-                            montant = (decimal.Round((montantHT / quantite), CacheHelper.Arrondis.NombreDecimalesPrix) * quantite) * sens;
+                            montant = (decimal.Round((montantHT / quantite), (int)CacheHelper.Arrondis.NombreDecimalesPrix) * quantite) * sens;
                             fGamStock.GS_QteSto += quantite;
                             fGamStock.GS_MontSto += montant;
                             if (typeEmplacement == TypeEmplacement.Contrôle)

@@ -184,7 +184,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria
             fEbanque.JO_Num = compteBancaire.CodeJournalBanque;
             fEbanque.JO_NumEncaiss = compteBancaire.CodeJournalEncaissement;
             fEbanque.JO_NumEscompte = compteBancaire.CodeJournalEscompte;
-            fEbanque.N_Devise = compteBancaire.Devise;
+            fEbanque.N_Devise = (short)compteBancaire.Devise;
             fEbanque.EB_BanqueDeFrance = (short)(compteBancaire.EstCompteBanqueFrance ? 1 : 0);
             fEbanque.EB_TresoPublic = (short)(compteBancaire.EstCompteDepotTresorPublic ? 1 : 0);
             fEbanque.EB_IntraGroupe = (short)(compteBancaire.EstIntraGroupe ? 1 : 0);
@@ -202,7 +202,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Maestria
             fEbanque.EB_TPCodique = string.Empty.LimitText(7);
             fEbanque.EB_TPIBAN = string.Empty.LimitText(35);
             fEbanque.EB_TPBIC = string.Empty.LimitText(11);
-            fEbanque.EB_TPRemise51 = 0;
+            fEbanque.EB_TPRemise51 = (short)0;
             fEbanque.EB_TPIdentifiant51 = string.Empty.LimitText(9);
             fEbanque.EB_BDFCodeRemettant = string.Empty.LimitText(5);
             return fEbanque;

@@ -642,7 +642,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
             // A sales unit that is unknown or null falls back to unit 1.
             if (fArticle.AR_UniteVen != null)
-                uniteVente = Manager.Gecomaes.ArticleManager.GetUniteVenteById(fArticle.AR_UniteVen.Value);
+                uniteVente = Manager.Gecomaes.ArticleManager.GetUniteVenteById((int)fArticle.AR_UniteVen.Value);
 
             if (uniteVente == null)
                 fArticle.AR_UniteVen = 1;

@@ -216,8 +216,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             Arrondis arrondiCommon = ArrondiHelper.Arrondis;
             // arrondi des quantités
-            abonnementLigneArticle.Quantite = Decimal.Round(abonnementLigneArticle.Quantite, arrondiCommon.NombreDecimalesQuantite);
-            abonnementLigneArticle.QuantiteConditionnement = Decimal.Round(abonnementLigneArticle.QuantiteConditionnement, arrondiCommon.NombreDecimalesQuantite);
+            abonnementLigneArticle.Quantite = Decimal.Round(abonnementLigneArticle.Quantite, (int)arrondiCommon.NombreDecimalesQuantite);
+            abonnementLigneArticle.QuantiteConditionnement = Decimal.Round(abonnementLigneArticle.QuantiteConditionnement, (int)arrondiCommon.NombreDecimalesQuantite);
 
             bool hasValue_QuantiteConditionnement = abonnementLigneArticle.QuantiteConditionnement != decimal.Zero;
             bool hasValue_Quantite = abonnementLigneArticle.Quantite != decimal.Zero;
@@ -248,7 +248,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     // Only QuantiteConditionnement was given: Quantite is QuantiteConditionnement
                     // times Conversion / DiviseurConversion, rounded to the quantity precision.
                     // Example: Conversion 12, DiviseurConversion 1, 3 packages give Quantite 36.
-                    abonnementLigneArticle.Quantite = Decimal.Round((abonnementLigneArticle.QuantiteConditionnement * conversionEquivalentAArticle), arrondiCommon.NombreDecimalesQuantite);
+                    abonnementLigneArticle.Quantite = Decimal.Round((abonnementLigneArticle.QuantiteConditionnement * conversionEquivalentAArticle), (int)arrondiCommon.NombreDecimalesQuantite);
                 }
 
                 if (!hasValue_QuantiteConditionnement && hasValue_Quantite)
@@ -256,7 +256,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     // Only Quantite was given: it is divided by the same ratio. With a ratio of
                     // 12, Quantite 30 gives 2.5 packages before rounding to the quantity
                     // precision.
-                    abonnementLigneArticle.QuantiteConditionnement = Decimal.Round((abonnementLigneArticle.Quantite / conversionEquivalentAArticle), arrondiCommon.NombreDecimalesQuantite);
+                    abonnementLigneArticle.QuantiteConditionnement = Decimal.Round((abonnementLigneArticle.Quantite / conversionEquivalentAArticle), (int)arrondiCommon.NombreDecimalesQuantite);
                 }
 
                 if (hasValue_QuantiteConditionnement && hasValue_Quantite)
@@ -264,7 +264,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     // Both quantities were given: the packaging quantity times the ratio, rounded,
                     // must equal Quantite exactly. With a ratio of 12, Quantite 36 and
                     // QuantiteConditionnement 3 pass, while Quantite 35 throws.
-                    if (Decimal.Round(abonnementLigneArticle.QuantiteConditionnement * conversionEquivalentAArticle, arrondiCommon.NombreDecimalesQuantite) != abonnementLigneArticle.Quantite)
+                    if (Decimal.Round(abonnementLigneArticle.QuantiteConditionnement * conversionEquivalentAArticle, (int)arrondiCommon.NombreDecimalesQuantite) != abonnementLigneArticle.Quantite)
                     {
                         throw new ArgumentException(string.Format("Il existe une incohérence entre les quantités ! [{0}: {1}, {2} : {3}, {4} : {5}, Conversion unité de vente : {6}]",
                             nameof(AbonnementLigneArticle.Quantite),
@@ -297,7 +297,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     // Only Quantite was given: it is divided by the quantity held in the packaging
                     // unit. Example: 24 units in packs of 6 give 4 packs. A packaging unit whose
                     // Quantite is zero makes this division throw.
-                    decimal qteConditionnement = decimal.Round(abonnementLigneArticle.Quantite / conditionnementArticle.Quantite, arrondiCommon.NombreDecimalesQuantite);
+                    decimal qteConditionnement = decimal.Round(abonnementLigneArticle.Quantite / conditionnementArticle.Quantite, (int)arrondiCommon.NombreDecimalesQuantite);
                     abonnementLigneArticle.QuantiteConditionnement = qteConditionnement;
                 }
 
@@ -305,7 +305,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 {
                     // Only QuantiteConditionnement was given: Quantite is the number of packs
                     // times the pack quantity, so 4 packs of 6 give 24.
-                    decimal quantite = decimal.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, arrondiCommon.NombreDecimalesQuantite);
+                    decimal quantite = decimal.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondiCommon.NombreDecimalesQuantite);
                     abonnementLigneArticle.Quantite = quantite;
                 }
 
@@ -314,7 +314,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     // Unlike the supplier case, Quantite itself is not rounded first, so a
                     // Quantite with more decimals than the quantity precision never matches and
                     // always throws.
-                    if (Decimal.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, arrondiCommon.NombreDecimalesQuantite) != abonnementLigneArticle.Quantite)
+                    if (Decimal.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondiCommon.NombreDecimalesQuantite) != abonnementLigneArticle.Quantite)
                     {
                         throw new ArgumentException(string.Format("Il y a une incohérence entre les quantités et le conditionnement [Quantité : {0}, Quantité conditionnement : {1}, Conditionnement : {2}, Quantité de conditionnement : {3}] !",
                             abonnementLigneArticle.Quantite, abonnementLigneArticle.QuantiteConditionnement, conditionnementArticle.Intitule, conditionnementArticle.Quantite));

@@ -266,13 +266,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             CheckOrInitializeCompteGeneral(abonnementEntete, abonnement, null);
             CheckOrInitializeDeviseEtCours(abonnementEntete, null);
             // The null is cast so the overload taking an AbonnementEntete is used.
-            CheckOrInitializeCollaborateur(abonnementEntete, null);
+            CheckOrInitializeCollaborateur(abonnementEntete, (AbonnementEntete)null);
             CheckOrInitializePeriodicite(abonnementEntete, abonnement, null);
-            CheckOrInitializeDepot(abonnementEntete, null);
+            CheckOrInitializeDepot(abonnementEntete, (AbonnementEntete)null);
             CheckOrInitializeAdresseLivraison(abonnementEntete, abonnement, null);
             CheckOrInitializeModeExpedition(abonnementEntete, null);
             CheckOrInitializeNbFactures(abonnementEntete, abonnement, null);
-            CheckOrInitializeSectionAnalytique(abonnementEntete, null);
+            CheckOrInitializeSectionAnalytique(abonnementEntete, (AbonnementEntete)null);
             CheckOrInitializeCategorieTarifaire(abonnementEntete, abonnement, null);
             CheckOrInitializeConditionLivraison(abonnementEntete, null);
             CheckOrInitializeColisage(abonnementEntete, null);

@@ -527,7 +527,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             }
 
-            fAboLigne.AL_PrixRU = Math.Round(valueAfterArrond, ArrondiHelper.Arrondis.NombreDecimalesPrix,
+            fAboLigne.AL_PrixRU = Math.Round(valueAfterArrond, (int)ArrondiHelper.Arrondis.NombreDecimalesPrix,
                 MidpointRounding.AwayFromZero);
         }
 

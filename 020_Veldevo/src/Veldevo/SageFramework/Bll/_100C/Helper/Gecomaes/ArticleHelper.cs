@@ -143,7 +143,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			}
 			// Only families of type 0 (detail) can hold articles. A null FA_Type also fails,
 			// because the comparison is made on int?.
-			if (fFamille.FA_Type != 0)
+			if ((int?)fFamille.FA_Type != 0)
 			{
 				throw new Exception($"Le type de la famille '{fFamille.FA_CodeFamille}' n'est pas de type Detail !");
 			}
@@ -152,8 +152,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			if (article is ArticleGamme articleGamme)
 			{
 				CheckGammes(articleGamme);
-				articleGamme.CoutStandard = 0m;
-				articleGamme.PrixUnitaireNet = 0m;
+				((Article)articleGamme).CoutStandard = 0m;
+				((Article)articleGamme).PrixUnitaireNet = 0m;
 			}
 			if (article is ArticleStandard articleStandard)
 			{
@@ -264,7 +264,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			}
 			// Packaging and sale by debit cannot both be set. Under the Sage process the flag is
 			// cleared and validation continues; otherwise the call throws.
-			if (article is ArticleStandard articleStandard && articleStandard.VenteAuDebit && articleStandard.IdConditionnement > 0)
+			if (article is ArticleStandard articleStandard && ((Article)articleStandard).VenteAuDebit && articleStandard.IdConditionnement > 0)
 			{
 				if (useSageProcess)
 				{
@@ -338,7 +338,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 				// On update, a standard article that has packaging silently loses VenteAuDebit
 				// instead of being rejected. This matches the Sage-process branch of
 				// CheckCompatibiliteVenteAuDebit.
-				if (article is ArticleStandard articleStandard && articleStandard.IdConditionnement > 0 && articleStandard.VenteAuDebit)
+				if (article is ArticleStandard articleStandard && articleStandard.IdConditionnement > 0 && ((Article)articleStandard).VenteAuDebit)
 				{
 					article.VenteAuDebit = false;
 				}
@@ -890,31 +890,31 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			article.FraisFixe1 = new FraisFixe
 			{
 				Intitule = fArticle.AR_Frais01FR_Denomination,
-				Type1 = (TypeFrais)(fArticle.AR_Frais01FR_Rem01REM_Type ?? 0),
+				Type1 = (TypeFrais)(fArticle.AR_Frais01FR_Rem01REM_Type ?? ((short)0)),
 				Valeur1 = (fArticle.AR_Frais01FR_Rem01REM_Valeur ?? 0m),
-				Type2 = (TypeFrais)(fArticle.AR_Frais01FR_Rem02REM_Type ?? 0),
+				Type2 = (TypeFrais)(fArticle.AR_Frais01FR_Rem02REM_Type ?? ((short)0)),
 				Valeur2 = (fArticle.AR_Frais01FR_Rem02REM_Valeur ?? 0m),
-				Type3 = (TypeFrais)(fArticle.AR_Frais01FR_Rem03REM_Type ?? 0),
+				Type3 = (TypeFrais)(fArticle.AR_Frais01FR_Rem03REM_Type ?? ((short)0)),
 				Valeur3 = (fArticle.AR_Frais01FR_Rem03REM_Valeur ?? 0m)
 			};
 			article.FraisFixe2 = new FraisFixe
 			{
 				Intitule = fArticle.AR_Frais02FR_Denomination,
-				Type1 = (TypeFrais)(fArticle.AR_Frais02FR_Rem01REM_Type ?? 0),
+				Type1 = (TypeFrais)(fArticle.AR_Frais02FR_Rem01REM_Type ?? ((short)0)),
 				Valeur1 = (fArticle.AR_Frais02FR_Rem01REM_Valeur ?? 0m),
-				Type2 = (TypeFrais)(fArticle.AR_Frais02FR_Rem02REM_Type ?? 0),
+				Type2 = (TypeFrais)(fArticle.AR_Frais02FR_Rem02REM_Type ?? ((short)0)),
 				Valeur2 = (fArticle.AR_Frais02FR_Rem02REM_Valeur ?? 0m),
-				Type3 = (TypeFrais)(fArticle.AR_Frais02FR_Rem03REM_Type ?? 0),
+				Type3 = (TypeFrais)(fArticle.AR_Frais02FR_Rem03REM_Type ?? ((short)0)),
 				Valeur3 = (fArticle.AR_Frais02FR_Rem03REM_Valeur ?? 0m)
 			};
 			article.FraisFixe3 = new FraisFixe
 			{
 				Intitule = fArticle.AR_Frais03FR_Denomination,
-				Type1 = (TypeFrais)(fArticle.AR_Frais03FR_Rem01REM_Type ?? 0),
+				Type1 = (TypeFrais)(fArticle.AR_Frais03FR_Rem01REM_Type ?? ((short)0)),
 				Valeur1 = (fArticle.AR_Frais03FR_Rem01REM_Valeur ?? 0m),
-				Type2 = (TypeFrais)(fArticle.AR_Frais03FR_Rem02REM_Type ?? 0),
+				Type2 = (TypeFrais)(fArticle.AR_Frais03FR_Rem02REM_Type ?? ((short)0)),
 				Valeur2 = (fArticle.AR_Frais03FR_Rem02REM_Valeur ?? 0m),
-				Type3 = (TypeFrais)(fArticle.AR_Frais03FR_Rem03REM_Type ?? 0),
+				Type3 = (TypeFrais)(fArticle.AR_Frais03FR_Rem03REM_Type ?? ((short)0)),
 				Valeur3 = (fArticle.AR_Frais03FR_Rem03REM_Valeur ?? 0m)
 			};
 		}
@@ -1048,11 +1048,11 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			}
 			if (articleGamme.IdGamme1 == 0 && articleGamme.IdGamme2 != 0)
 			{
-				throw new Exception($"L'article '{articleGamme.Reference}' ne peut pas avoir de gamme 2 sans avoir de gamme 1 !");
+				throw new Exception($"L'article '{((Article)articleGamme).Reference}' ne peut pas avoir de gamme 2 sans avoir de gamme 1 !");
 			}
-			if (articleGamme.TypeSuiviStock == TypeSuiviStock.Serialise || articleGamme.TypeSuiviStock == TypeSuiviStock.ParLot)
+			if (((Article)articleGamme).TypeSuiviStock == TypeSuiviStock.Serialise || ((Article)articleGamme).TypeSuiviStock == TypeSuiviStock.ParLot)
 			{
-				throw new Exception($"Le type de suivi de stock '{articleGamme.TypeSuiviStock}' de l'article '{articleGamme.Reference}' est incompatible avec un article à gamme !");
+				throw new Exception($"Le type de suivi de stock '{((Article)articleGamme).TypeSuiviStock}' de l'article '{((Article)articleGamme).Reference}' est incompatible avec un article à gamme !");
 			}
 			P_GAMMERepository gammeRepository = GetNewP_GAMMERepository();
 			for (short indexGamme = 0; indexGamme < 2; indexGamme = (short)(indexGamme + 1))
@@ -1250,7 +1250,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			return new ArticleStatistique
 			{
-				IdStatistique = pIntStatArt.cbIndice.GetValueOrDefault(),
+				IdStatistique = (int)pIntStatArt.cbIndice.GetValueOrDefault(),
 				Intitule = pIntStatArt.P_IntStatArt,
 				Valeur = fEnumStatArt.SA_Enumere
 			};
@@ -1288,7 +1288,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			StatistiqueArticle statistiqueArticle = new StatistiqueArticle();
 			// DBNull columns default to level 0 and empty strings. Each row produces one statistic
 			// holding exactly one value, which is linked to the statistic through its level.
-			statistiqueArticle.Niveau = (short)((dataRow[StatistiqueFieldNameIndex] != DBNull.Value) ? dataRow[StatistiqueFieldNameIndex] : (short)0);
+			statistiqueArticle.Niveau = (short)((dataRow[StatistiqueFieldNameIndex] != DBNull.Value) ? dataRow[StatistiqueFieldNameIndex] : ((object)(short)0));
 			statistiqueArticle.Intitule = (string)((dataRow[StatistiqueFieldNameIntitule] != DBNull.Value) ? dataRow[StatistiqueFieldNameIntitule] : string.Empty);
 			ValeurStatistiqueArticle valeur = new ValeurStatistiqueArticle();
 			statistiqueArticle.Valeurs.Add(valeur);
@@ -1313,19 +1313,19 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			};
 			short? principal = fArtFourniss.AF_Principal;
 			articleFournisseur.EstFournisseurPrincipal = (principal.HasValue && principal.GetValueOrDefault() == 1);
-			articleFournisseur.Gamme = fArtFourniss.EG_Champ ?? 0;
-			articleFournisseur.GarantieEnMois = fArtFourniss.AF_Garantie ?? 0;
+			articleFournisseur.Gamme = (int)(fArtFourniss.EG_Champ ?? ((short)0));
+			articleFournisseur.GarantieEnMois = (int)(fArtFourniss.AF_Garantie ?? ((short)0));
 			articleFournisseur.IdArticle = fArtFourniss.AR_Ref;
-			articleFournisseur.IdDevise = fArtFourniss.AF_Devise ?? 0;
+			articleFournisseur.IdDevise = (int)(fArtFourniss.AF_Devise ?? ((short)0));
 			articleFournisseur.IdFournisseur = fArtFourniss.CT_Num;
-			articleFournisseur.IdUnite = fArtFourniss.AF_Unite.GetValueOrDefault(1);
+			articleFournisseur.IdUnite = (int)fArtFourniss.AF_Unite.GetValueOrDefault(1);
 			articleFournisseur.PrixAchat = (fArtFourniss.AF_PrixAch ?? 0m);
 			articleFournisseur.PrixAchatDevise = (fArtFourniss.AF_PrixDev ?? 0m);
 			articleFournisseur.QuantiteMini = (fArtFourniss.AF_QteMini ?? 0m);
 			articleFournisseur.ReferenceFournisseur = fArtFourniss.AF_RefFourniss;
 			articleFournisseur.Remise = (fArtFourniss.AF_Remise ?? 0m);
-			articleFournisseur.TypeRemise = (TypeRemise)(fArtFourniss.AF_TypeRem ?? 0);
-			articleFournisseur.TypeTarification = (TypeTarificationFournisseur)(fArtFourniss.AF_QteMont ?? 0);
+			articleFournisseur.TypeRemise = (TypeRemise)(fArtFourniss.AF_TypeRem ?? ((short)0));
+			articleFournisseur.TypeTarification = (TypeTarificationFournisseur)(fArtFourniss.AF_QteMont ?? ((short)0));
 			articleFournisseur.Createur = fArtFourniss.cbCreateur;
 			articleFournisseur.DateModification = (fArtFourniss.cbModification ?? DefaultCbModificationDateValue);
 			articleFournisseur.DateCreation = MinDateValue;
@@ -1348,7 +1348,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			nomenclatureArticle.IdGamme1 = fNomenclat.AG_No1.GetValueOrDefault();
 			nomenclatureArticle.IdGamme2 = fNomenclat.AG_No2.GetValueOrDefault();
 			nomenclatureArticle.Operation = (fNomenclat.NO_Operation ?? string.Empty);
-			nomenclatureArticle.IndexOrdre = fNomenclat.NO_Ordre ?? 0;
+			nomenclatureArticle.IndexOrdre = (int)(fNomenclat.NO_Ordre ?? ((short)0));
 			nomenclatureArticle.Quantite = (fNomenclat.NO_Qte ?? 0m);
 			nomenclatureArticle.refArticleComposant = (fNomenclat.NO_RefDet ?? string.Empty);
 			nomenclatureArticle.RefArticleCompose = (fNomenclat.AR_Ref ?? string.Empty);
@@ -1844,7 +1844,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			if (articleStandard != null)
 			{
-				CheckConditionnement(articleStandard.IdConditionnement, articleStandard.TypeSuiviStock);
+				CheckConditionnement(articleStandard.IdConditionnement, ((Article)articleStandard).TypeSuiviStock);
 			}
 		}
 

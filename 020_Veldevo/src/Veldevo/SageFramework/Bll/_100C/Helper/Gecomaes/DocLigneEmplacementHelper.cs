@@ -61,8 +61,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             /* On cherche si un F_DOCLIGNEEMPL existe déja pour cette ligne */
             List<System.Data.SqlClient.SqlParameter> parameters = new List<System.Data.SqlClient.SqlParameter>()
             {
-                new System.Data.SqlClient.SqlParameter("@DlNo",fDocLigne.DL_No),
-                new System.Data.SqlClient.SqlParameter("@DpNo",idEmplacement)
+                new System.Data.SqlClient.SqlParameter("@DlNo",(object)fDocLigne.DL_No),
+                new System.Data.SqlClient.SqlParameter("@DpNo",(object)idEmplacement)
             };
 
             // The lookup is per line and per location, so the same line in another location gets

@@ -287,7 +287,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 DO_StatutBAP = (short)StatutValidationBonLivraison.NonLivre,
                 DO_DemandeRegul = (short)DemandeRegularisationDocument.DocumentSansDemandeDeRegularisation,
                 ET_No = 0,
-                DO_Valide = 0,
+                DO_Valide = (short)0,
                 DO_Coffre = 0,
                 DO_CodeTaxe1 = null,
                 DO_CodeTaxe2 = null,

@@ -122,8 +122,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 document.Provenance = ProvenanceDocument.Normale;
             }
 
-            _fDocEntete.DO_Cloture = 0;
-            _fDocEntete.DO_Colisage = 1;
+            _fDocEntete.DO_Cloture = (short)0;
+            _fDocEntete.DO_Colisage = (short)1;
             // Three zeros followed by HHmmss, so 14:05:09 is stored as "000140509".
             _fDocEntete.DO_Heure = "000" + DateTime.Now.ToString("HHmmss");
             {
@@ -148,13 +148,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     case TypeDocument.PreparationDeLivraisonVente:
                     case TypeDocument.BonDeLivraisonVente:
                     case TypeDocument.FactureComptabiliseeVente:
-                        _fDocEntete.DO_Regime = 21;
-                        _fDocEntete.DO_Transaction = 11;
+                        _fDocEntete.DO_Regime = (short)21;
+                        _fDocEntete.DO_Transaction = (short)11;
                         break;
                     case TypeDocument.BonDeRetourVente:
                     case TypeDocument.BonAvoirVente:
-                        _fDocEntete.DO_Regime = 25;
-                        _fDocEntete.DO_Transaction = 21;
+                        _fDocEntete.DO_Regime = (short)25;
+                        _fDocEntete.DO_Transaction = (short)21;
                         break;
                     case TypeDocument.FactureVente:
                         // The FactureDeRetour and FactureAvoir provenances share one set of codes; any other
@@ -162,16 +162,16 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                         switch(document.Provenance)
                         {
                             case ProvenanceDocument.Normale:
-                                _fDocEntete.DO_Regime = 21;
-                                _fDocEntete.DO_Transaction = 11;
+                                _fDocEntete.DO_Regime = (short)21;
+                                _fDocEntete.DO_Transaction = (short)11;
                                 break;
                             case ProvenanceDocument.FactureDeRetour:
-                                _fDocEntete.DO_Regime = 25;
-                                _fDocEntete.DO_Transaction = 21;
+                                _fDocEntete.DO_Regime = (short)25;
+                                _fDocEntete.DO_Transaction = (short)21;
                                 break;
                             case ProvenanceDocument.FactureAvoir:
-                                _fDocEntete.DO_Regime = 25;
-                                _fDocEntete.DO_Transaction = 21;
+                                _fDocEntete.DO_Regime = (short)25;
+                                _fDocEntete.DO_Transaction = (short)21;
                                 break;
                         }
                         break;
@@ -287,16 +287,16 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             _fDocEntete.DO_Cloture = 0;
             _fDocEntete.DO_Heure = "000" + DateTime.Now.ToString("HHmmss");
-            _fDocEntete.DO_Colisage = 1;
+            _fDocEntete.DO_Colisage = (short)1;
             {
                 _fDocEntete.DO_Ecart = 0;
-                _fDocEntete.DO_Expedit = 1;
+                _fDocEntete.DO_Expedit = (short)1;
                 _fDocEntete.DO_Imprim = 0;
                 _fDocEntete.DO_Period = 1;
                 _fDocEntete.DO_Ref = string.Empty;
                 _fDocEntete.DO_Reliquat = 0;
                 _fDocEntete.DO_Souche = 0;
-                _fDocEntete.DO_Tarif = 1;
+                _fDocEntete.DO_Tarif = (short)1;
                 _fDocEntete.DO_Transfere = 0;
                 _fDocEntete.DO_TypeColis = 1;
                 _fDocEntete.DO_Ventile = 0;
@@ -312,28 +312,28 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     case TypeDocument.BonDeCommandeAchat:
                     case TypeDocument.BonDeLivraisonAchat:
                     case TypeDocument.FactureComptabiliseeAchat:
-                        _fDocEntete.DO_Regime = 11;
-                        _fDocEntete.DO_Transaction = 11;
+                        _fDocEntete.DO_Regime = (short)11;
+                        _fDocEntete.DO_Transaction = (short)11;
                         break;
                     case TypeDocument.BonDeRetourAchat:
                     case TypeDocument.BonAvoirAchat:
-                        _fDocEntete.DO_Regime = 25;
-                        _fDocEntete.DO_Transaction = 21;
+                        _fDocEntete.DO_Regime = (short)25;
+                        _fDocEntete.DO_Transaction = (short)21;
                         break;
                     case TypeDocument.FactureAchat:
                         switch (document.Provenance)
                         {
                             case ProvenanceDocument.Normale:
-                                _fDocEntete.DO_Regime = 11;
-                                _fDocEntete.DO_Transaction = 11;
+                                _fDocEntete.DO_Regime = (short)11;
+                                _fDocEntete.DO_Transaction = (short)11;
                                 break;
                             case ProvenanceDocument.FactureDeRetour:
-                                _fDocEntete.DO_Regime = 25;
-                                _fDocEntete.DO_Transaction = 21;
+                                _fDocEntete.DO_Regime = (short)25;
+                                _fDocEntete.DO_Transaction = (short)21;
                                 break;
                             case ProvenanceDocument.FactureAvoir:
-                                _fDocEntete.DO_Regime = 25;
-                                _fDocEntete.DO_Transaction = 21;
+                                _fDocEntete.DO_Regime = (short)25;
+                                _fDocEntete.DO_Transaction = (short)21;
                                 break;
                         }
                         break;
@@ -409,8 +409,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             _fDocEntete.DO_Domaine = (short)document.Domaine;
             _fDocEntete.DO_Type = (short)document.TypeDocument;
             _fDocEntete.DO_Provenance = (short)ProvenanceDocument.Normale;
-            _fDocEntete.DO_Cloture = 0;
-            _fDocEntete.DO_Colisage = 1;
+            _fDocEntete.DO_Cloture = (short)0;
+            _fDocEntete.DO_Colisage = (short)1;
             _fDocEntete.DO_BLFact = 0;
             _fDocEntete.DO_Heure = "000" + DateTime.Now.ToString("HHmmss");
             {
@@ -426,16 +426,16 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 _fDocEntete.DO_Expedit = 0;
                 _fDocEntete.DO_Imprim = 0;
                 _fDocEntete.DO_Langue = 0;
-                _fDocEntete.DO_NbFacture = 0;
-                _fDocEntete.DO_Period = 0;
+                _fDocEntete.DO_NbFacture = (short)0;
+                _fDocEntete.DO_Period = (short)0;
                 _fDocEntete.DO_Ref = string.Empty;
                 _fDocEntete.DO_Reliquat = 0;
                 _fDocEntete.DO_Souche = 0;
                 _fDocEntete.DO_Statut = 0;
-                _fDocEntete.DO_Tarif = 0;
+                _fDocEntete.DO_Tarif = (short)0;
                 _fDocEntete.DO_Transfere = 0;
                 _fDocEntete.DO_TxEscompte = 0;
-                _fDocEntete.DO_TypeColis = 1;
+                _fDocEntete.DO_TypeColis = (short)1;
                 _fDocEntete.DO_Ventile = 0;
                 _fDocEntete.LI_No = 0;
                 _fDocEntete.N_CatCompta = 0;
@@ -480,8 +480,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             _fDocEntete.DO_Domaine = (short)document.Domaine;
             _fDocEntete.DO_Type = (short)document.TypeDocument;
             _fDocEntete.DO_Provenance = (short)ProvenanceDocument.Normale;
-            _fDocEntete.DO_Cloture = 0;
-            _fDocEntete.DO_Colisage = 1;
+            _fDocEntete.DO_Cloture = (short)0;
+            _fDocEntete.DO_Colisage = (short)1;
             _fDocEntete.DO_Heure = "000" + DateTime.Now.ToString("HHmmss");
             {
                 _fDocEntete.DO_Ecart = 0;
@@ -495,7 +495,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 _fDocEntete.CO_NoCaissier = 0;
                 _fDocEntete.DO_Attente = 0;
                 _fDocEntete.DO_NoWeb = string.Empty;
-                _fDocEntete.N_CatCompta = 1;
+                _fDocEntete.N_CatCompta = (short)1;
                 _fDocEntete.DO_BLFact = 0;
                 _fDocEntete.DO_Regime = 0;
                 _fDocEntete.DO_Transaction = 0;
@@ -569,23 +569,23 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // assigned above, including the payer and the address.
                 if (document.TypeDocument == TypeDocument.SaisieDuRealise)
                 {
-                    _fDocEntete.DO_NbFacture = 0;
+                    _fDocEntete.DO_NbFacture = (short)0;
                     _fDocEntete.CG_Num = null;
                     _fDocEntete.DO_Tiers = string.Empty;
                     _fDocEntete.CT_NumPayeur = null;
                     _fDocEntete.CO_No = 0;
                     _fDocEntete.LI_No = 0;
-                    _fDocEntete.DO_NbFacture = 0;
+                    _fDocEntete.DO_NbFacture = (short)0;
                     _fDocEntete.CA_Num = string.Empty;
-                    _fDocEntete.DO_Colisage = 1;
-                    _fDocEntete.DO_Condition = 0;
-                    _fDocEntete.DO_Expedit = 0;
-                    _fDocEntete.DO_Tarif = 0;
+                    _fDocEntete.DO_Colisage = (short)1;
+                    _fDocEntete.DO_Condition = (short)0;
+                    _fDocEntete.DO_Expedit = (short)0;
+                    _fDocEntete.DO_Tarif = (short)0;
                     _fDocEntete.CT_NumCentrale = null;
                 }
                 else
                 {
-                    _fDocEntete.DO_Colisage = 1;
+                    _fDocEntete.DO_Colisage = (short)1;
                     if (!string.IsNullOrWhiteSpace(document.NumeroCentraleAchat))
                         _fDocEntete.CT_NumCentrale = document.NumeroCentraleAchat;
                 }

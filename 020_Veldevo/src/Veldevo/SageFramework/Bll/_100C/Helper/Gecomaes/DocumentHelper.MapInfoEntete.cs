@@ -424,7 +424,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 List<SqlParameter> parametersF_ARTCOMPTA = new List<SqlParameter>()
                 {
                     new SqlParameter("@ARTICLE", article.Reference),
-                    new SqlParameter("@DOMAINE", entete.DO_Domaine.GetValueOrDefault()),
+                    new SqlParameter("@DOMAINE", (short)entete.DO_Domaine.GetValueOrDefault()),
                     new SqlParameter("@CATCOMPTA", entete.N_CatCompta.GetValueOrDefault(1))
                 };
 
@@ -440,7 +440,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     List<SqlParameter> parametersF_FAMCOMPTA = new List<SqlParameter>()
                     {
                         new SqlParameter("@FAMILLE", article.CodeFamille),
-                        new SqlParameter("@DOMAINE", entete.DO_Domaine.GetValueOrDefault()),
+                        new SqlParameter("@DOMAINE", (short)entete.DO_Domaine.GetValueOrDefault()),
                         new SqlParameter("@CATCOMPTA", entete.N_CatCompta.GetValueOrDefault(1))
                     };
 

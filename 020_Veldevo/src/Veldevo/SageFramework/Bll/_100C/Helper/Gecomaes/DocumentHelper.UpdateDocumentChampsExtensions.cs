@@ -45,11 +45,11 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                     // undefined field. Removal happens while iterating the dictionary, not the
                     // list, so the list can be changed safely.
                     listUpdateEnteteDoc.Documents.RemoveAll(doc => doc.NumeroDocument == keyNumDoc && doc.TypeDocument == keyTypeDoc);
-                    sb.AppendLine(string.Format("Document : '{0}' ({1}), type de propriété de document invalides : '{2}'", kvp.Key.NumeroDocument, kvp.Key.TypeDocument, string.Join<ChampsDocumentUpdate>(", ", kvp.Value.Select<ChampsDocumentUpdate, ChampsDocumentUpdate>(item => item))));
+                    sb.AppendLine(string.Format("Document : '{0}' ({1}), type de propriété de document invalides : '{2}'", (object)kvp.Key.NumeroDocument, (object)kvp.Key.TypeDocument, (object)string.Join<ChampsDocumentUpdate>(", ", kvp.Value.Select<ChampsDocumentUpdate, ChampsDocumentUpdate>((Func<ChampsDocumentUpdate, ChampsDocumentUpdate>)(item => item)))));
                 }
                 // All invalid documents go into one message, one line per document, instead of one
                 // error each.
-                erreurs.Add(string.Format("Des champs invalides ont été trouvés dans les documents suivants :\n{0}.", sb));
+                erreurs.Add(string.Format("Des champs invalides ont été trouvés dans les documents suivants :\n{0}.", (object)sb));
             }
         }
         /// <summary>
@@ -64,16 +64,16 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             foreach (UpdateEnteteDocument updateEnteteDocument in listUpdateEnteteDoc.Documents)
             {
                 
-                List<IGrouping<ChampsDocumentUpdate, UpdateEnteteData>> list = updateEnteteDocument.ProprietesDocument.GroupBy<UpdateEnteteData, ChampsDocumentUpdate>(p => p.Champ).ToList<IGrouping<ChampsDocumentUpdate, UpdateEnteteData>>().Where<IGrouping<ChampsDocumentUpdate, UpdateEnteteData>>(g => g.Select<UpdateEnteteData, string>(p => p.Value?.ToString()).Distinct<string>().Count<string>() > 1).ToList<IGrouping<ChampsDocumentUpdate, UpdateEnteteData>>();
+                List<IGrouping<ChampsDocumentUpdate, UpdateEnteteData>> list = updateEnteteDocument.ProprietesDocument.GroupBy<UpdateEnteteData, ChampsDocumentUpdate>((Func<UpdateEnteteData, ChampsDocumentUpdate>)(p => p.Champ)).ToList<IGrouping<ChampsDocumentUpdate, UpdateEnteteData>>().Where<IGrouping<ChampsDocumentUpdate, UpdateEnteteData>>((Func<IGrouping<ChampsDocumentUpdate, UpdateEnteteData>, bool>)(g => g.Select<UpdateEnteteData, string>((Func<UpdateEnteteData, string>)(p => p.Value?.ToString())).Distinct<string>().Count<string>() > 1)).ToList<IGrouping<ChampsDocumentUpdate, UpdateEnteteData>>();
                 if (list.Any<IGrouping<ChampsDocumentUpdate, UpdateEnteteData>>())
                 {
                     // Each field is shown as its numeric value followed by its name, for example
                     // "3 (Depot)" if Depot were 3.
-                    string str = string.Join(", ", list.Select<IGrouping<ChampsDocumentUpdate, UpdateEnteteData>, string>(g => string.Format("{0} ({1})", (int)g.Key, g.Key)));
+                    string str = string.Join(", ", list.Select<IGrouping<ChampsDocumentUpdate, UpdateEnteteData>, string>((Func<IGrouping<ChampsDocumentUpdate, UpdateEnteteData>, string>)(g => string.Format("{0} ({1})", (object)(int)g.Key, (object)g.Key))));
                     if (list.Count == 1)
-                        erreurs.Add(string.Format("La propriété '{0}' a été définie plusieurs fois sur le document '{1} ({2})'", str, updateEnteteDocument.NumeroDocument, updateEnteteDocument.TypeDocument));
+                        erreurs.Add(string.Format("La propriété '{0}' a été définie plusieurs fois sur le document '{1} ({2})'", (object)str, (object)updateEnteteDocument.NumeroDocument, (object)updateEnteteDocument.TypeDocument));
                     else
-                        erreurs.Add(string.Format("Les propriétés '{0}' ont été définies plusieurs fois sur le document '{1} ({2})'", str, updateEnteteDocument.NumeroDocument, updateEnteteDocument.TypeDocument));
+                        erreurs.Add(string.Format("Les propriétés '{0}' ont été définies plusieurs fois sur le document '{1} ({2})'", (object)str, (object)updateEnteteDocument.NumeroDocument, (object)updateEnteteDocument.TypeDocument));
                 }
                 // Keeps the first occurrence of each field, so when conflicting values were
                 // reported above, the first one sent is the one that stays. Insertion order of the
@@ -140,7 +140,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             // rather than silently accepted; adding a member to
                             // ChampsDocumentUpdate requires a case here.
                             default:
-                                throw new ArgumentException(string.Format("La mise à jour du champs de document '{0}' n'est pas implémentée !", updateEnteteData.Champ));
+                                throw new ArgumentException(string.Format("La mise à jour du champs de document '{0}' n'est pas implémentée !", (object)updateEnteteData.Champ));
                         }
                     }
                     catch (Exception ex)
@@ -151,13 +151,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 List<string> list2 = list1;
                 // Builds one block per document: number and type, then each problem on its own
                 // line prefixed with "- ".
-                if (list2.Any<string>())
+                if (((IEnumerable<string>)list2).Any<string>())
                     erreurs.Add(string.Format("{0} ({1}) :{2}{3}", new object[]
                     {
-            updateEnteteDocument.NumeroDocument,
-            updateEnteteDocument.TypeDocument,
-            Environment.NewLine,
-            string.Join(Environment.NewLine, list2.Select<string, string>(x => "- " + x))
+            (object) updateEnteteDocument.NumeroDocument,
+            (object) updateEnteteDocument.TypeDocument,
+            (object) Environment.NewLine,
+            (object) string.Join(Environment.NewLine, ((IEnumerable<string>)list2).Select<string, string>((Func<string, string>)(x => "- " + x)))
                     }));
             }
         }
@@ -169,18 +169,18 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         /// </summary>
         private void CheckDocumentsExistence(ListUpdateEnteteDoc listUpdateEnteteDoc, in List<string> erreurs)
         {
-            List<(string NumeroDocument, TypeDocument TypeDocument)> list1 = listUpdateEnteteDoc.Documents.Select<UpdateEnteteDocument, (string, TypeDocument)>(doc => (doc.NumeroDocument, doc.TypeDocument)).ToList<(string, TypeDocument)>();
-            List<CriteriaLogical> list2 = list1.Select<(string, TypeDocument), CriteriaLogical>(doc => new CriteriaLogical(LogicalOperator.And, new CriteriaComparison[] { new CriteriaComparison("DO_Type", ComparisonOperator.Equals, doc.Item2), new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, doc.Item1) })).ToList<CriteriaLogical>();
+            List<(string NumeroDocument, TypeDocument TypeDocument)> list1 = listUpdateEnteteDoc.Documents.Select<UpdateEnteteDocument, (string, TypeDocument)>((Func<UpdateEnteteDocument, (string, TypeDocument)>)(doc => (doc.NumeroDocument, doc.TypeDocument))).ToList<(string, TypeDocument)>();
+            List<CriteriaLogical> list2 = list1.Select<(string, TypeDocument), CriteriaLogical>((Func<(string, TypeDocument), CriteriaLogical>)(doc => new CriteriaLogical(LogicalOperator.And, new CriteriaComparison[] { new CriteriaComparison("DO_Type", ComparisonOperator.Equals, (object)doc.Item2), new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, (object)doc.Item1) }))).ToList<CriteriaLogical>();
             // A single pair is used directly instead of an OR with one term.
             CriteriaLogical criteria = list2.Count == 1 ? list2.First<CriteriaLogical>() : new CriteriaLogical(LogicalOperator.Or, list2.ToArray());
-            List<(string, TypeDocument)> list3 = GetList(criteria, null, 0, 0).Select<Document, (string, TypeDocument)>(doc => (doc.NumeroDocument, doc.TypeDocument)).ToList<(string, TypeDocument)>();
+            List<(string, TypeDocument)> list3 = GetList(criteria, null, 0, 0).Select<Document, (string, TypeDocument)>((Func<Document, (string, TypeDocument)>)(doc => (doc.NumeroDocument, doc.TypeDocument))).ToList<(string, TypeDocument)>();
             // Except compares tuples by value and also removes duplicates, so a document requested
             // twice is reported missing at most once.
-            System.Collections.Generic.List<(string NumeroDocument, TypeDocument TypeDocument)> list = list1.Except<(string, TypeDocument)>(list3).ToList<(string, TypeDocument)>();
-            if (list.Any<(string, TypeDocument)>())
+            System.Collections.Generic.List<(string NumeroDocument, TypeDocument TypeDocument)> list = list1.Except<(string, TypeDocument)>((IEnumerable<(string, TypeDocument)>)list3).ToList<(string, TypeDocument)>();
+            if (((IEnumerable<(string, TypeDocument)>)list).Any<(string, TypeDocument)>())
             {
-                System.Collections.Generic.List<string> list4 = list.Select<(string, TypeDocument), string>(x => string.Format("{0} ({1})", x.Item1, x.Item2)).ToList<string>();
-                string str = list.Count == 1 ? "Le document '" + string.Join(", ", list4) + "' n'existe pas !" : "Les documents suivants n'existent pas : '" + string.Join(", ", list4) + "' !";
+                System.Collections.Generic.List<string> list4 = list.Select<(string, TypeDocument), string>((Func<(string, TypeDocument), string>)(x => string.Format("{0} ({1})", (object)x.Item1, (object)x.Item2))).ToList<string>();
+                string str = list.Count == 1 ? "Le document '" + string.Join(", ", (IEnumerable<string>)list4) + "' n'existe pas !" : "Les documents suivants n'existent pas : '" + string.Join(", ", (IEnumerable<string>)list4) + "' !";
                 erreurs.Add(str);
             }
         }
@@ -193,7 +193,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
           ListUpdateEnteteDoc listUpdateEnteteDoc,
           List<F_DOCENTETE> documentsTrouves)
         {
-            Dictionary<(string, TypeDocument), UpdateEnteteDocument> dictionary = listUpdateEnteteDoc.Documents.ToDictionary<UpdateEnteteDocument, (string, TypeDocument), UpdateEnteteDocument>(x => (x.NumeroDocument, x.TypeDocument), x => x);
+            Dictionary<(string, TypeDocument), UpdateEnteteDocument> dictionary = listUpdateEnteteDoc.Documents.ToDictionary<UpdateEnteteDocument, (string, TypeDocument), UpdateEnteteDocument>((Func<UpdateEnteteDocument, (string, TypeDocument)>)(x => (x.NumeroDocument, x.TypeDocument)), (Func<UpdateEnteteDocument, UpdateEnteteDocument>)(x => x));
             foreach (F_DOCENTETE docentete in documentsTrouves)
             {
                 UpdateEnteteDocument updateEnteteDocument;
@@ -206,7 +206,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             }
         }
 
-        private List<(string NumeroDocument, TypeDocument TypeDocument)> GetNumAndTypeDocs(ListUpdateEnteteDoc listUpdateEnteteDoc) => listUpdateEnteteDoc.Documents.Select<UpdateEnteteDocument, (string, TypeDocument)>(x => (x.NumeroDocument, x.TypeDocument)).ToList<(string, TypeDocument)>();
+        private List<(string NumeroDocument, TypeDocument TypeDocument)> GetNumAndTypeDocs(ListUpdateEnteteDoc listUpdateEnteteDoc) => listUpdateEnteteDoc.Documents.Select<UpdateEnteteDocument, (string, TypeDocument)>((Func<UpdateEnteteDocument, (string, TypeDocument)>)(x => (x.NumeroDocument, x.TypeDocument))).ToList<(string, TypeDocument)>();
 
         /// <summary>
         /// Same OR-of-(type, number) filter as the existence check, but read through the repository
@@ -218,9 +218,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
           List<(string NumeroDocument, TypeDocument TypeDocument)> numeroDocs,
           in ListInfoLibre infosLibres)
         {
-            List<CriteriaLogical> list1 = numeroDocs.Select<(string, TypeDocument), CriteriaLogical>(doc => new CriteriaLogical(LogicalOperator.And, new CriteriaComparison[] { new CriteriaComparison("DO_Type", ComparisonOperator.Equals, doc.Item2), new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, doc.Item1) })).ToList<CriteriaLogical>();
+            List<CriteriaLogical> list1 = numeroDocs.Select<(string, TypeDocument), CriteriaLogical>((Func<(string, TypeDocument), CriteriaLogical>)(doc => new CriteriaLogical(LogicalOperator.And, new CriteriaComparison[] { new CriteriaComparison("DO_Type", ComparisonOperator.Equals, (object)doc.Item2), new CriteriaComparison("DO_Piece", ComparisonOperator.Equals, (object)doc.Item1) }))).ToList<CriteriaLogical>();
             CriteriaLogical criteria = list1.Count == 1 ? list1.First<CriteriaLogical>() : new CriteriaLogical(LogicalOperator.Or, list1.ToArray());
-            return repository.GetByCriteria(criteria, null, 0, 0, infosLibres).ToList<F_DOCENTETE>();
+            return repository.GetByCriteria(criteria, (List<Order>)null, 0, 0, infosLibres).ToList<F_DOCENTETE>();
         }
 
         /// <summary>
@@ -230,9 +230,9 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         /// </summary>
         private void CheckDocumentsInUseForUpdateChamps(System.Collections.Generic.List<(string NumeroDocument, TypeDocument TypeDocument)> numeroDocs)
         {
-            List<(string NumeroDocument, TypeDocument TypeDocument)> list = numeroDocs.Where<(string, TypeDocument)>(doc => Manager.CommonManager.UtilitiesManager.IsDocumentInUse(doc.Item2, doc.Item1)).ToList<(string, TypeDocument)>();
-            if (list.Any<(string, TypeDocument)>())
-                throw new Exception("Les documents suivants sont en cours d'utilisation :\n" + string.Join("\n", list.Select<(string, TypeDocument), string>(d => string.Format("- Numéro : {0}, Type : {1}", d.Item1, d.Item2))));
+            List<(string NumeroDocument, TypeDocument TypeDocument)> list = numeroDocs.Where<(string, TypeDocument)>((Func<(string, TypeDocument), bool>)(doc => Manager.CommonManager.UtilitiesManager.IsDocumentInUse(doc.Item2, doc.Item1))).ToList<(string, TypeDocument)>();
+            if (((IEnumerable<(string, TypeDocument)>)list).Any<(string, TypeDocument)>())
+                throw new Exception("Les documents suivants sont en cours d'utilisation :\n" + string.Join("\n", list.Select<(string, TypeDocument), string>((Func<(string, TypeDocument), string>)(d => string.Format("- Numéro : {0}, Type : {1}", (object)d.Item1, (object)d.Item2)))));
         }
     }
 }

@@ -1059,7 +1059,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                             {
                                 TypeDocument = document.TypeDocument,
                                 NumeroTiers = document.NumeroTiers,
-                                IdCategorieTarifaire = document.IdCategorieTarifaire,
+                                IdCategorieTarifaire = (int) document.IdCategorieTarifaire,
                                 ReferenceArticle = ligneArticle.RefArticle,
                                 IntituleConditionnement = ligneArticle.Conditionnement,
                                 IdGamme1 = ligneArticle.IdGamme1,
@@ -1549,7 +1549,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
         internal void CheckInfosInsertOrUpdate(LigneArticle ligneArticle, bool useSageProcess)
         {
-            CheckInfosInsertOrUpdate(ligneArticle);
+            CheckInfosInsertOrUpdate((LigneDocument)ligneArticle);
             // Order matters here: the LigneDocument overload has already confirmed that the
             // document exists and is handled by the framework, so CheckOrInitializeInfosBase can
             // read the document from the cache and use its Domaine and TypeDocument without a null

@@ -288,7 +288,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			}
 
 			fDocLigne.DL_TypePL = GetTypePL(document);
-			fDocLigne.DL_Valorise = 0;
+			fDocLigne.DL_Valorise = (short) 0;
 			fDocLigne.AC_RefClient = string.Empty;
 			MapDates(fDocLigne, document, ligneTexte, CacheHelper);
 
@@ -322,7 +322,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			short nbDecimalesPrix = prefDoc.NombreDecimalesPrix;
 			short nbDecimalesQuantite = prefDoc.NombreDecimalesQuantite;
 			fDocLigne.DL_TypePL = GetTypePL(document);
-			fDocLigne.DL_Valorise = 0;
+			fDocLigne.DL_Valorise = (short)0;
 			fDocLigne.AC_RefClient = string.Empty;
 			MapDates(fDocLigne, document, ligneTotal, CacheHelper);
 
@@ -332,7 +332,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			fDocLigne.DL_PUTTC = Math.Round(ligneTotal.MontantTTC, nbDecimalesPrix);
 			fDocLigne.DL_PoidsNet = ligneTotal.PoidsNet;
 			fDocLigne.DL_PoidsBrut = ligneTotal.PoidsBrut;
-			fDocLigne.DL_TRemExep = 2;
+			fDocLigne.DL_TRemExep = (short) 2;
 			fDocLigne.DL_Qte = Math.Round(ligneTotal.Quantite, nbDecimalesQuantite);
 			fDocLigne.EU_Qte = Math.Round(ligneTotal.Quantite, nbDecimalesQuantite);
 			MapQuantites(fDocLigne, document, ligneTotal.Quantite, nbDecimalesQuantite, CacheHelper);
@@ -898,7 +898,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			// The default shipping mode is the one configured on the document's third party.
 			Tiers tiers = GetTiersThrowExceptionIfNull(document.NumeroTiers);
 
-            AppliquerModeExpedition(document, tiers.IdModeExpedition, documentHelper);
+            AppliquerModeExpedition(document, (short)tiers.IdModeExpedition, documentHelper);
 		}
 
 		internal void AppliquerModeExpedition(
@@ -983,7 +983,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			string where = "DO_TYPE = @DoType AND DO_Piece = @DoPiece";
 			var sqlParameters = new List<SqlParameter>
 				                {
-									new SqlParameter("@DoType", typeDocument),
+									new SqlParameter("@DoType", (int)typeDocument),
 									new SqlParameter("DoPiece", numeroDocument)
 
 				                };
@@ -1023,7 +1023,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			// HT amount and the requested quantity.
 			decimal prixUnitaireAvecFrais = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, (fDocLigne.DL_MontantHT ?? 0), ligneArticle.Quantite);
 
-			switch (document.TypeDocument)
+			switch ((TypeDocument)document.TypeDocument)
 			{
 				case TypeDocument.DevisVente:
 				case TypeDocument.BonDeCommandeVente:
@@ -1368,7 +1368,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			// quantite) never divide by zero. The ligne's own quantity is left unchanged.
 			var quantite = ligneArticle.Quantite == 0 ? 1 : ligneArticle.Quantite;
 			var montantHT = fDocLigne.DL_MontantHT ?? 0;
-			switch (document.TypeDocument)
+			switch ((TypeDocument)document.TypeDocument)
 			{
 				case TypeDocument.DevisVente:
 				case TypeDocument.BonDeCommandeVente:
@@ -1545,7 +1545,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		private int GetNbDecimalArrondis(Document document)
 		{
 			Arrondis arrondis = CacheHelper.Arrondis;
-			switch (document.TypeDocument)
+			switch ((TypeDocument)document.TypeDocument)
 			{
 				case TypeDocument.BonAvoirAchat:
 					return arrondis.NombreDecimalesMontant;
@@ -1812,7 +1812,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 				fDocLigne.DL_PUBC = 0;
 				return;
 			}
-			switch (ligneArticle.TypeDocument)
+			switch ((TypeDocument)ligneArticle.TypeDocument)
 			{
 				case TypeDocument.MouvementEntreeStock:
 				case TypeDocument.MouvementDeSortieStock:
@@ -2116,7 +2116,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		/// </summary>
 		private decimal GetPrixUnitaire(string refArticle, int idGamme1, int idGamme2, Document document)
 		{
-			switch (document.Domaine)
+			switch ((DomaineDocument) document.Domaine)
 			{
 				case DomaineDocument.Vente:
 				case DomaineDocument.DocumentInterne:
@@ -2333,7 +2333,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 			// Every other domain values the line itself and has no composite reference.
 			if (fDocLigneArticle.DO_Domaine == (short)DomaineDocument.Vente || fDocLigneArticle.DO_Domaine == (short)DomaineDocument.DocumentInterne)
 			{
-				switch (article.TypeNomenclature)
+				switch ((TypeNomenclature)article.TypeNomenclature)
 				{
 					case TypeNomenclature.Aucune:
 					case TypeNomenclature.Fabrication:
@@ -2553,7 +2553,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		/// </summary>
 		private short GetTypePL(Document document)
 		{
-			switch (document.TypeDocument)
+			switch ((TypeDocument) document.TypeDocument)
 			{
 				case TypeDocument.FactureVente:
 				case TypeDocument.FactureAchat:
@@ -2578,7 +2578,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			var idUniteVente = article.IdUniteVente;
 
-			switch (document.Domaine)
+			switch ((DomaineDocument) document.Domaine)
 			{
 				case DomaineDocument.Achat:
 					{
@@ -2725,7 +2725,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
 		private void MapQuantiteBC(F_DOCLIGNE fDocLigne, Document document, decimal quantite, short arrondiQuantite)
 		{
-			switch (document.TypeDocument)
+			switch ((TypeDocument) document.TypeDocument)
 			{
 				case TypeDocument.DevisVente:
 				case TypeDocument.BonDeCommandeVente:
@@ -2750,7 +2750,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
 		private void MapQuantiteBL(F_DOCLIGNE fDocLigne, Document document, decimal quantite, short arrondiQuantite, ICacheHelper cacheHelper)
 		{
-			switch (document.TypeDocument)
+			switch ((TypeDocument) document.TypeDocument)
 			{
 				case TypeDocument.PreparationDeLivraisonVente:
 				case TypeDocument.BonDeLivraisonVente:
@@ -2785,7 +2785,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
 		private void MapQuantitePL(F_DOCLIGNE fDocLigne, Document document, decimal quantite, short arrondiQuantite)
 		{
-			switch (document.TypeDocument)
+			switch ((TypeDocument)document.TypeDocument)
 			{
 				case TypeDocument.BonDeCommandeVente:
 				case TypeDocument.PreparationDeLivraisonVente:
@@ -2814,7 +2814,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 				mapQuantiteDE = true;
 			}
 
-			switch (document.TypeDocument)
+			switch ((TypeDocument)document.TypeDocument)
 			{
 				case TypeDocument.DemandeAchat:
 				case TypeDocument.PreparationDeCommandeAchat:
@@ -2956,7 +2956,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
 		private void MapDateBC(F_DOCLIGNE fDocLigne, Document document)
 		{
-			switch (document.TypeDocument)
+			switch ((TypeDocument)document.TypeDocument)
 			{
 				case TypeDocument.BonDeCommandeVente:
 				case TypeDocument.PreparationDeLivraisonVente:
@@ -2976,7 +2976,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
 		private void MapDateBL(F_DOCLIGNE fDocLigne, Document document, ICacheHelper cacheHelper)
 		{
-			switch (document.TypeDocument)
+			switch ((TypeDocument)document.TypeDocument)
 			{
 				case TypeDocument.BonDeLivraisonVente:
 				case TypeDocument.BonDeRetourVente:
@@ -3009,7 +3009,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
 		private void MapDatePL(F_DOCLIGNE fDocLigne, Document document)
 		{
-			switch (document.TypeDocument)
+			switch ((TypeDocument)document.TypeDocument)
 			{
 				case TypeDocument.PreparationDeLivraisonVente:
 				case TypeDocument.BonDeLivraisonVente:
@@ -3029,7 +3029,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 				mapDateDe = true;
 			}
 
-			switch (document.TypeDocument)
+			switch ((TypeDocument)document.TypeDocument)
 			{
 				case TypeDocument.DemandeAchat:
 				case TypeDocument.PreparationDeCommandeAchat:
@@ -3173,14 +3173,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		{
 			// Shipping modes apply only to sales and purchase documents. Any other domain value
 			// outside the listed ones passes silently.
-			switch (document.Domaine)
+			switch ((DomaineDocument)document.Domaine)
 			{
 				case DomaineDocument.Vente:
 				case DomaineDocument.Achat:
 					return;
 				case DomaineDocument.Stock:
 				case DomaineDocument.DocumentInterne:
-					throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine "+ document.Domaine.ToString() +" !");
+					throw new ApplicationException("Il n'est pas possible de définir des modes d'expédition sur les documents du domaine "+ ((DomaineDocument)document.Domaine).ToString() +" !");
 			}
 		}
 
@@ -3189,7 +3189,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 		/// </summary>
 		private void ThrowExceptionIfDocumentComptabilise(Document document)
 		{
-			switch (document.TypeDocument)
+			switch ((TypeDocument)document.TypeDocument)
 			{
 				case TypeDocument.FactureComptabiliseeVente:
 				case TypeDocument.FactureComptabiliseeAchat:

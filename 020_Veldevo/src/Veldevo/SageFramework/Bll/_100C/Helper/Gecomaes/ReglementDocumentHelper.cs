@@ -209,7 +209,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             f_DOCREGL.DR_Date = reglement.Date.GetStartOfDay();
             // The label is limited to 35 characters, the width used for DR_Libelle.
             f_DOCREGL.DR_Libelle = TextHelper.LimitText(reglement.Libelle, 35);
-            f_DOCREGL.DR_TypeRegl = 2; // 0 : rÃ¨glement client / 1 : rÃ¨glement fournisseur / 2 : rÃ¨glement du document
+            f_DOCREGL.DR_TypeRegl = (short)2; // 0 : rÃ¨glement client / 1 : rÃ¨glement fournisseur / 2 : rÃ¨glement du document
             f_DOCREGL.N_Reglement = reglement.IdModeReglement;
 
             // A balancing line stores no value; its amount is whatever remains after the other
@@ -325,14 +325,14 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             f_DOCREGL.DO_Piece = null;
             f_DOCREGL.DO_Type = null;
             f_DOCREGL.DR_Date = MinDateValue;
-            f_DOCREGL.DR_Equil = 0;
+            f_DOCREGL.DR_Equil = (short)0;
             f_DOCREGL.DR_Libelle = String.Empty;
-            f_DOCREGL.DR_Montant = 0;
-            f_DOCREGL.DR_MontantDev = 0;
-            f_DOCREGL.DR_Pourcent = 0;
-            f_DOCREGL.DR_Regle = 0;
+            f_DOCREGL.DR_Montant = (decimal)0;
+            f_DOCREGL.DR_MontantDev = (decimal)0;
+            f_DOCREGL.DR_Pourcent = (decimal)0;
+            f_DOCREGL.DR_Regle = (short)0;
             f_DOCREGL.DR_TypeRegl = null;
-            f_DOCREGL.N_Reglement = 0;
+            f_DOCREGL.N_Reglement = (short)0;
 
             f_DOCREGL.cbCreateur = "W100";
 

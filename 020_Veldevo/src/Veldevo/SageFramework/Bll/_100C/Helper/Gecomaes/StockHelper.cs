@@ -39,7 +39,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
             var cityValue = fDepot.DE_Ville ?? string.Empty;
             var contactValue = fDepot.DE_Contact ?? string.Empty;
             // Only a stored 1 counts as principal; null, 0 or any other value gives false.
-            var isPrincipalValue = (fDepot.DE_Principal.HasValue ? fDepot.DE_Principal : default(int?)).GetValueOrDefault() == 1;
+            var isPrincipalValue = (fDepot.DE_Principal.HasValue ? (int?)fDepot.DE_Principal : default(int?)).GetValueOrDefault() == 1;
             var categorieValue = fDepot.DE_CatCompta.GetValueOrDefault();
             var regionValue = fDepot.DE_Region ?? string.Empty;
             var paysValue = fDepot.DE_Pays ?? string.Empty;
@@ -80,7 +80,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         {
             var item = new StockDepot
             {
-                EstPrincipal = (fArtStock.AS_Principal.HasValue ? fArtStock.AS_Principal : default(int?)).GetValueOrDefault() == 1,
+                EstPrincipal = (fArtStock.AS_Principal.HasValue ? (int?)fArtStock.AS_Principal : default(int?)).GetValueOrDefault() == 1,
                 IdDepot = fArtStock.DE_No,
                 IdEmplacementPrincipal = fArtStock.DP_NoPrincipal.GetValueOrDefault(),
                 IdGamme1 = 0,
@@ -190,7 +190,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 Complement = fLotSerie.LS_Complement,
                 DateFabrication = fLotSerie.LS_Fabrication ?? MinDateValue,
                 DatePeremption = fLotSerie.LS_Peremption ?? MinDateValue,
-                EstEpuise = (fLotSerie.LS_LotEpuise.HasValue ? fLotSerie.LS_LotEpuise : default(int?)).GetValueOrDefault() == 1,
+                EstEpuise = (fLotSerie.LS_LotEpuise.HasValue ? (int?)fLotSerie.LS_LotEpuise : default(int?)).GetValueOrDefault() == 1,
                 IdDepot = fLotSerie.DE_No,
                 NumLotSerie = fLotSerie.LS_NoSerie,
                 Quantite = fLotSerie.LS_Qte.GetValueOrDefault(),

@@ -196,13 +196,13 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Maestria
             F_COMPTEG fCompteG = new F_COMPTEG();
 
             fCompteG.CG_Num = string.Empty;
-            fCompteG.CG_Type = 0; // Type d'écriture comptable (compte général ou compte collectif) - Non nullable, 0 pour un compte général, 1 pour un compte collectif
+            fCompteG.CG_Type = (short)0; // Type d'écriture comptable (compte général ou compte collectif) - Non nullable, 0 pour un compte général, 1 pour un compte collectif
             fCompteG.CG_Intitule = string.Empty;
             fCompteG.CG_Classement = string.Empty;
-            fCompteG.N_Nature = 0;
+            fCompteG.N_Nature = (short)0;
             // New accounts start with report code 1 unless the nature lookup or the caller changes
             // it.
-            fCompteG.CG_Report = 1;
+            fCompteG.CG_Report = (short)1;
             fCompteG.CR_Num = null;
             fCompteG.CG_Raccourci = string.Empty;
             fCompteG.CG_Saut = 1;       // Pas dans la doc mais non-nullable (alors qu'il est nullable dans la table)

@@ -630,8 +630,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Maestria
                     var f = new F_JMOUV();
                     f.JO_Num = key.CodeJournal;
                     f.JM_Date = key.JmDate;
-                    f.JM_Cloture = 0;
-                    f.JM_Impression = 0;
+                    f.JM_Cloture = (short)0;
+                    f.JM_Impression = (short)0;
                     f.cbCreateur = "W100";                    
                     repF_JMOUV.Insert(f);
                 }
@@ -881,7 +881,7 @@ ORDER BY
                 EC_No = 0,
                 EC_NoLink = 0,
                 JM_Date = MinDateValue,
-                EC_Jour = 0,
+                EC_Jour = (short)0,
                 EC_Date = MinDateValue,
                 EC_Piece = string.Empty,
                 EC_RefPiece = string.Empty,
@@ -890,48 +890,48 @@ ORDER BY
                 CG_NumCont = null,
                 CT_Num = null,
                 EC_Intitule = string.Empty,
-                N_Reglement = 0,
+                N_Reglement = (short)0,
                 EC_Echeance = MinDateValue,
                 EC_Parite = 0.0M,
                 EC_Quantite = 0.0M,
-                N_Devise = 0,
-                EC_Sens = 0,
+                N_Devise = (short)0,
+                EC_Sens = (short)0,
                 EC_Montant = 0.0M,
                 JO_Num = string.Empty,
-                EC_Lettre = 0,
+                EC_Lettre = (short)0,
                 EC_Lettrage = string.Empty,
-                EC_Point = 0,
+                EC_Point = (short)0,
                 EC_Pointage = string.Empty,
-                EC_Impression = 0,
-                EC_Cloture = 0,
-                EC_CType = 0,
-                EC_Rappel = 0,
+                EC_Impression = (short)0,
+                EC_Cloture = (short)0,
+                EC_CType = (short)0,
+                EC_Rappel = (short)0,
                 CT_NumCont = null,
-                EC_LettreQ = 0,
+                EC_LettreQ = (short)0,
                 EC_LettrageQ = string.Empty,
-                EC_ANType = 0,
-                EC_RType = 0,
+                EC_ANType = (short)0,
+                EC_RType = (short)0,
                 EC_Devise = 0.0M,
-                EC_Remise = 0,
-                EC_ExportExpert = 0,
+                EC_Remise = (short)0,
+                EC_ExportExpert = (short)0,
                 TA_Code = null,
-                EC_Norme = 0,
-                TA_Provenance = 0,
-                EC_PenalType = 0,
+                EC_Norme = (short)0,
+                TA_Provenance = (short)0,
+                EC_PenalType = (short)0,
                 EC_DatePenal = MinDateValue,
                 EC_DateRelance = MinDateValue,
                 EC_DateRappro = MinDateValue,
                 EC_Reference = string.Empty,
-                EC_StatusRegle = 0,
+                EC_StatusRegle = (short)0,
                 EC_MontantRegle = 0.0M,
                 EC_DateRegle = MinDateValue,
                 EC_RIB = 0,
                 EC_DateOp = MinDateValue,
                 EC_NoCloture = 0,
-                EC_ExportRappro = 0,
+                EC_ExportRappro = (short)0,
                 EC_FactureGUID = null,
                 cbCreateur = "W100",
-                EC_StatFinexKap = 0
+                EC_StatFinexKap = (short)0
             };
 
             return result;
@@ -1517,7 +1517,7 @@ ORDER BY
             {
                 EC_No = 0,
                 N_Analytique = 0,
-                EA_Ligne = 0,
+                EA_Ligne = (short)0,
                 EA_Montant = 0.0M,
                 EA_Quantite = 0.0M,
                 CA_Num = string.Empty,

@@ -824,7 +824,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
 
                 //On récupère la ligne document insérer afin de mettre à jour l'Id dans LigneDocument
                 var sqlParams = new List<System.Data.SqlClient.SqlParameter>();
-                sqlParams.Add(new System.Data.SqlClient.SqlParameter("@cbMarq", f_LigneDoc.cbMarq));
+                sqlParams.Add(new System.Data.SqlClient.SqlParameter("@cbMarq", (object)f_LigneDoc.cbMarq));
                 // The row is read back by cbMarq so the line's Id is taken from the stored row's
                 // DL_No. If no row is found, ligneArticle.Id stays 0.
                 f_LigneDoc = f_DocLigneRepository.GetByWhere("cbMarq = @cbMarq", sqlParams).FirstOrDefault();

@@ -1386,7 +1386,7 @@ FROM
 
                         // This write keeps the category on the parameters. A later call that
                         // reuses the same object skips the customer lookup.
-                        parameters.IdCategorieTarifaire = tiers.IdCategorieTarifaire;
+                        parameters.IdCategorieTarifaire = (int)tiers.IdCategorieTarifaire;
                     }
 
                     return GetPrixUnitaireHelper().DetermineTarifDefautArticle(parameters, article);
@@ -1861,7 +1861,7 @@ LEFT JOIN " + Context.SchemaPrefix + @"P_CATTARIF pct WITH (NOLOCK) ON pct.cbind
 
         private void InsertOrUpdateTarifGeneral(TarifGeneral tarifGeneral, Guid? guidCreateur)
         {
-            Article article = new ExistenceChecker(Manager).GetArticleThrowExceptionIfNotExist(tarifGeneral.RefArticle);
+            Article article = ((IExistenceCheckerV1)new ExistenceChecker(Manager)).GetArticleThrowExceptionIfNotExist(tarifGeneral.RefArticle);
 
             if(tarifGeneral.IdGamme1 != 0)
             {

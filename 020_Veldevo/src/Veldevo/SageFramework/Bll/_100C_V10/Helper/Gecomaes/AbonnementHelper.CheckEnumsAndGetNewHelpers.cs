@@ -25,27 +25,27 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
     {
       // Each property check runs as a separate action, so EnumChecker can handle them one by one.
       // The three discount types are checked independently.
-      EnumChecker.ExecuteCheckIsValidValueActions(new List<Action>()
+      EnumChecker.ExecuteCheckIsValidValueActions((IEnumerable<Action>)new List<Action>()
       {
-        () => EnumChecker.CheckIsValidPropertyValue<TypePrix>(abonnementLigne.LigneTTC, "LigneTTC"),
-        () => EnumChecker.CheckIsValidPropertyValue<PeriodiciteLigne>(abonnementLigne.Periodicite, "Periodicite"),
-        () => EnumChecker.CheckIsValidPropertyValue<AbonnementProrataLigne>(abonnementLigne.Prorata, "Prorata"),
-        () => EnumChecker.CheckIsValidPropertyValue<ReconductionLigne>(abonnementLigne.Reconduction, "Reconduction"),
-        () => EnumChecker.CheckIsValidPropertyValue<RemiseTypeLigne>(abonnementLigne.RemiseType1, "RemiseType1"),
-        () => EnumChecker.CheckIsValidPropertyValue<RemiseTypeLigne>(abonnementLigne.RemiseType2, "RemiseType2"),
-        () => EnumChecker.CheckIsValidPropertyValue<RemiseTypeLigne>(abonnementLigne.RemiseType3, "RemiseType3")
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<TypePrix>(abonnementLigne.LigneTTC, "LigneTTC")),
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<PeriodiciteLigne>(abonnementLigne.Periodicite, "Periodicite")),
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<AbonnementProrataLigne>(abonnementLigne.Prorata, "Prorata")),
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<ReconductionLigne>(abonnementLigne.Reconduction, "Reconduction")),
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<RemiseTypeLigne>(abonnementLigne.RemiseType1, "RemiseType1")),
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<RemiseTypeLigne>(abonnementLigne.RemiseType2, "RemiseType2")),
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<RemiseTypeLigne>(abonnementLigne.RemiseType3, "RemiseType3"))
       });
     }
 
     private void CheckEnumsValueValidity(AbonnementEntete abonnementEntete)
     {
-      EnumChecker.ExecuteCheckIsValidValueActions(new List<Action>()
+      EnumChecker.ExecuteCheckIsValidValueActions((IEnumerable<Action>)new List<Action>()
       {
-        () =>
+        (Action) (() =>
         {
           EnumChecker.CheckIsValidPropertyValue<LangueSage>(abonnementEntete.Langue, "Langue");
           EnumChecker.CheckIsValidPropertyValue<AbonnementCalculEcheance>(abonnementEntete.BaseCalculEcheances, "BaseCalculEcheances");
-        }
+        })
       });
     }
 
@@ -57,7 +57,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
     {
       if (abonnement.AbonnementTypeTiers != AbonnementTypeTiers.Interne || aboEntete.BaseCalculEcheances == AbonnementCalculEcheance.DateDocument)
         return;
-      throw new ArgumentException(string.Format("La base de calcul des échéances doit être définie sur {0} sur les abonnements internes !", AbonnementCalculEcheance.DateDocument));
+      throw new ArgumentException(string.Format("La base de calcul des échéances doit être définie sur {0} sur les abonnements internes !", (object) AbonnementCalculEcheance.DateDocument));
     }
 
     private void ThrowExceptionIfPeriodiciteAbonnementLigneNotValideForSageVersion(AbonnementLigneArticle abonnementLigneArticle)
@@ -139,7 +139,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
       IEnumerable<RoutageReceptionFactureElectronique> receptionFactureElectroniqueDuTiers = this.Manager.CommonManager.RoutageReceptionFactureElectroniqueManager.GetRoutageReceptionFactureElectroniqueListeDuTiers(numTiers);
       if (receptionFactureElectroniqueDuTiers == null)
         return;
-      RoutageReceptionFactureElectronique receptionFactureElectronique = receptionFactureElectroniqueDuTiers.Where<RoutageReceptionFactureElectronique>(o => o != null).OrderBy<RoutageReceptionFactureElectronique, int>(o => o.IdentifiantUnique).FirstOrDefault<RoutageReceptionFactureElectronique>();
+      RoutageReceptionFactureElectronique receptionFactureElectronique = receptionFactureElectroniqueDuTiers.Where<RoutageReceptionFactureElectronique>((Func<RoutageReceptionFactureElectronique, bool>) (o => o != null)).OrderBy<RoutageReceptionFactureElectronique, int>((Func<RoutageReceptionFactureElectronique, int>) (o => o.IdentifiantUnique)).FirstOrDefault<RoutageReceptionFactureElectronique>();
       if (receptionFactureElectronique == null)
         return;
       // Index is what gets stored, not the IdentifiantUnique used for ordering. For example,
@@ -173,7 +173,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
     private IPrixUnitaireHelper GetNewPrixUnitaireHelper()
     {
-      return new PrixUnitaireHelper(this.Manager);
+      return (IPrixUnitaireHelper) new PrixUnitaireHelper(this.Manager);
     }
   }
 }

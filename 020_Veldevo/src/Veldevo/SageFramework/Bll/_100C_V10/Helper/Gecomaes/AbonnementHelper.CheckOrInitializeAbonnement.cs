@@ -364,9 +364,9 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             f_abonnement.AB_JourTbLivr06 = abonnement.JourTombeeLivraison6;
             // The day counts, periodicity and notice period are narrowed to short. Values outside
             // the short range do not survive this cast unchanged.
-            f_abonnement.AB_NbJoursGen = abonnement.NbJoursGeneration;
-            f_abonnement.AB_NbJoursLivr = abonnement.NbJoursLivraison;
-            f_abonnement.AB_Periodicite = abonnement.Periodicite;
+            f_abonnement.AB_NbJoursGen = (short)abonnement.NbJoursGeneration;
+            f_abonnement.AB_NbJoursLivr = (short)abonnement.NbJoursLivraison;
+            f_abonnement.AB_Periodicite = (short)abonnement.Periodicite;
             f_abonnement.AB_PieceGen = abonnement.TypePieceGeneree;
             f_abonnement.AB_Reconduction = (short)abonnement.TypeReconduction;
             f_abonnement.AB_Remise = (short)abonnement.SourceRemise;
@@ -383,11 +383,11 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             f_abonnement.AB_TypePeriod = (short)abonnement.TypePeriodicite;
             f_abonnement.AB_TypeTiers = (short)abonnement.AbonnementTypeTiers;
             f_abonnement.CT_Num = abonnement.NumeroTiers;
-            f_abonnement.AB_Delai = abonnement.DelaiPreavis;
+            f_abonnement.AB_Delai = (short)abonnement.DelaiPreavis;
             f_abonnement.AB_Modele = abonnement.Modele;
             f_abonnement.AB_Resiliation = abonnement.DateResiliation;
             f_abonnement.AB_Motif = abonnement.IdModifResiliation;
-            f_abonnement.AB_Delai = abonnement.DelaiPreavis;
+            f_abonnement.AB_Delai = (short)abonnement.DelaiPreavis;
             f_abonnement.AB_FinAbo = abonnement.DateFinAbonnement;
 
             return f_abonnement;

@@ -443,8 +443,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             Arrondis arrondis = ArrondiHelper.Arrondis;
             // Both quantities are rounded to the configured quantity decimals before any
             // comparison, so a caller value with extra decimals can still match the computed one.
-            abonnementLigneArticle.Quantite = Math.Round(abonnementLigneArticle.Quantite, arrondis.NombreDecimalesQuantite);
-            abonnementLigneArticle.QuantiteConditionnement = Math.Round(abonnementLigneArticle.QuantiteConditionnement, arrondis.NombreDecimalesQuantite);
+            abonnementLigneArticle.Quantite = Math.Round(abonnementLigneArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
+            abonnementLigneArticle.QuantiteConditionnement = Math.Round(abonnementLigneArticle.QuantiteConditionnement, (int)arrondis.NombreDecimalesQuantite);
 
             // Despite the names, these flags are true when the value was supplied (non-zero).
             // Exactly one supplied value derives the other; both supplied are checked against each
@@ -475,20 +475,20 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             }
             else if (isQuantiteConditionnementToInitialize && !isQuantiteToInitialize)
             {
-                abonnementLigneArticle.Quantite = Math.Round(abonnementLigneArticle.QuantiteConditionnement * convDivConvConv, arrondis.NombreDecimalesQuantite);
+                abonnementLigneArticle.Quantite = Math.Round(abonnementLigneArticle.QuantiteConditionnement * convDivConvConv, (int)arrondis.NombreDecimalesQuantite);
             }
             else if (!isQuantiteConditionnementToInitialize && isQuantiteToInitialize)
             {
                 // Reverse direction divides by the ratio. Example: quantity 10 with ratio 3 gives
                 // 3.33 packages at 2 decimals, which converts back to 9.99 rather than 10.
-                abonnementLigneArticle.QuantiteConditionnement = Math.Round(abonnementLigneArticle.Quantite / convDivConvConv, arrondis.NombreDecimalesQuantite);
+                abonnementLigneArticle.QuantiteConditionnement = Math.Round(abonnementLigneArticle.Quantite / convDivConvConv, (int)arrondis.NombreDecimalesQuantite);
             }
             else if (isQuantiteConditionnementToInitialize && isQuantiteToInitialize)
             {
                 // Only the package-to-unit direction is checked, after rounding. Example with
                 // ratio 3 and 2 decimals: 1.333 packages give 4.00 (rounded from 3.999), so a
                 // quantity of 4 is accepted.
-                if (Math.Round(abonnementLigneArticle.QuantiteConditionnement * convDivConvConv, arrondis.NombreDecimalesQuantite) != abonnementLigneArticle.Quantite)
+                if (Math.Round(abonnementLigneArticle.QuantiteConditionnement * convDivConvConv, (int)arrondis.NombreDecimalesQuantite) != abonnementLigneArticle.Quantite)
                 {
                     throw new ArgumentException(
                        string.Format("Il existe une incohérence entre les quantités ! [{0}: {1}, {2} : {3}, {4} : {5}, Conversion unité de vente : {6}]",
@@ -524,19 +524,19 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             {
                 // Example: quantity 24 with a packaging of 6 gives 4 packages; a packaging
                 // quantity of zero would make this division throw.
-                decimal qteCond = Decimal.Round(abonnementLigneArticle.Quantite / conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite);
+                decimal qteCond = Decimal.Round(abonnementLigneArticle.Quantite / (decimal)conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
                 abonnementLigneArticle.QuantiteConditionnement = qteCond;
             }
             else if (isQuantiteConditionnementToInitialize && !isQuantiteToInitialize)
             {
-                decimal qte = Decimal.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite);
+                decimal qte = Decimal.Round(abonnementLigneArticle.QuantiteConditionnement * (decimal)conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
                 abonnementLigneArticle.Quantite = qte;
             }
             else if (isQuantiteConditionnementToInitialize && isQuantiteToInitialize)
             {
                 // Compares the rounded package-to-unit product with the quantity as given,
                 // unrounded.
-                if (Math.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite)
+                if (Math.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite)
                     != abonnementLigneArticle.Quantite)
                 {
                     throw new ArgumentException(

@@ -242,7 +242,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 oldAbonnement.AB_Resiliation = abonnement.DateResiliation;
             // The incoming id is cast to short when it is stored.
             if (oldAbonnement.AB_Motif != abonnement.IdModifResiliation)
-                oldAbonnement.AB_Motif = abonnement.IdModifResiliation;
+                oldAbonnement.AB_Motif = (short)abonnement.IdModifResiliation;
             if (oldAbonnement.AB_FinAbo != abonnement.DateFinAbonnement &&
                 abonnement.DateFinAbonnement != DateTime.MinValue)
                 oldAbonnement.AB_FinAbo = abonnement.DateFinAbonnement;

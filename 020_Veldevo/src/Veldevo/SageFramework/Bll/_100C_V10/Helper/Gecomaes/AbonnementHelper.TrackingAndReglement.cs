@@ -44,28 +44,28 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             }
             // Value and type are compared together so switching a discount from percentage to
             // amount is logged even when the number stays the same.
-            if (f_OldAboLigne.AL_Remise01REM_Valeur != f_AboLigne.AL_Remise01REM_Valeur || f_OldAboLigne.AL_Remise01REM_Type != f_AboLigne.AL_Remise01REM_Type)
+            if (f_OldAboLigne.AL_Remise01REM_Valeur != f_AboLigne.AL_Remise01REM_Valeur || (int?)f_OldAboLigne.AL_Remise01REM_Type != (int?)f_AboLigne.AL_Remise01REM_Type)
             {
                 trackingInfoList.Add(this.GetTexteTrackingModifRemise("Remise", f_OldAboLigne.AL_Remise01REM_Valeur, f_OldAboLigne.AL_Remise01REM_Type));
             }
-            if (f_OldAboLigne.AL_Remise02REM_Valeur != f_AboLigne.AL_Remise02REM_Valeur || f_OldAboLigne.AL_Remise02REM_Type != f_AboLigne.AL_Remise02REM_Type)
+            if (f_OldAboLigne.AL_Remise02REM_Valeur != f_AboLigne.AL_Remise02REM_Valeur || (int?)f_OldAboLigne.AL_Remise02REM_Type != (int?)f_AboLigne.AL_Remise02REM_Type)
             {
                 trackingInfoList.Add(this.GetTexteTrackingModifRemise("Remise2", f_OldAboLigne.AL_Remise02REM_Valeur, f_OldAboLigne.AL_Remise02REM_Type));
             }
-            if (f_OldAboLigne.AL_Remise03REM_Valeur != f_AboLigne.AL_Remise03REM_Valeur || f_OldAboLigne.AL_Remise03REM_Type != f_AboLigne.AL_Remise03REM_Type)
+            if (f_OldAboLigne.AL_Remise03REM_Valeur != f_AboLigne.AL_Remise03REM_Valeur || (int?)f_OldAboLigne.AL_Remise03REM_Type != (int?)f_AboLigne.AL_Remise03REM_Type)
             {
                 trackingInfoList.Add(this.GetTexteTrackingModifRemise("Remise3", f_OldAboLigne.AL_Remise03REM_Valeur, f_OldAboLigne.AL_Remise03REM_Type));
             }
             //Taxes
-            if (f_AboLigne.AL_CodeTaxe1 !=  f_OldAboLigne.AL_CodeTaxe1 || f_AboLigne.AL_TypeTaux1 != f_OldAboLigne.AL_TypeTaux1 || f_AboLigne.AL_Taxe1 != f_OldAboLigne.AL_Taxe1)
+            if (f_AboLigne.AL_CodeTaxe1 !=  f_OldAboLigne.AL_CodeTaxe1 || (int?)f_AboLigne.AL_TypeTaux1 != (int?)f_OldAboLigne.AL_TypeTaux1 || f_AboLigne.AL_Taxe1 != f_OldAboLigne.AL_Taxe1)
             {
                 trackingInfoList.Add(this.GetTexteTrackingModifTaxe("Taux1", f_OldAboLigne.AL_Taxe1, f_OldAboLigne.AL_CodeTaxe1));
             }
-            if (f_AboLigne.AL_CodeTaxe2 != f_OldAboLigne.AL_CodeTaxe2 || f_AboLigne.AL_TypeTaux2 != f_OldAboLigne.AL_TypeTaux2 || f_AboLigne.AL_Taxe2 != f_OldAboLigne.AL_Taxe2)
+            if (f_AboLigne.AL_CodeTaxe2 != f_OldAboLigne.AL_CodeTaxe2 || (int?)f_AboLigne.AL_TypeTaux2 != (int?)f_OldAboLigne.AL_TypeTaux2 || f_AboLigne.AL_Taxe2 != f_OldAboLigne.AL_Taxe2)
             {
                 trackingInfoList.Add(this.GetTexteTrackingModifTaxe("Taux2", f_OldAboLigne.AL_Taxe2, f_OldAboLigne.AL_CodeTaxe2));
             }
-            if (f_AboLigne.AL_CodeTaxe3 != f_OldAboLigne.AL_CodeTaxe3 || f_AboLigne.AL_TypeTaux3 != f_OldAboLigne.AL_TypeTaux3 || f_AboLigne.AL_Taxe3 != f_OldAboLigne.AL_Taxe3)
+            if (f_AboLigne.AL_CodeTaxe3 != f_OldAboLigne.AL_CodeTaxe3 || (int?)f_AboLigne.AL_TypeTaux3 != (int?)f_OldAboLigne.AL_TypeTaux3 || f_AboLigne.AL_Taxe3 != f_OldAboLigne.AL_Taxe3)
                 trackingInfoList.Add(this.GetTexteTrackingModifTaxe("Taux3", f_OldAboLigne.AL_Taxe3, f_OldAboLigne.AL_CodeTaxe3));
 
             // Nothing tracked when none of the compared fields differ; the subscription header is

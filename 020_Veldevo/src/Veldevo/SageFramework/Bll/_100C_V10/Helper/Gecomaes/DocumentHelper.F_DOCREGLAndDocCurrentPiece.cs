@@ -457,7 +457,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
       var provenance = entete.DO_Provenance.GetValueOrDefault();
       var souche = entete.DO_Souche.GetValueOrDefault();
 
-      var docType = type;
+      var docType = (TypeDocument)type;
       var docCurrentPieceRepo = new F_DOCCURRENTPIECERepository(this.Context);
       // The counter column is zero-based while GetIndiceOrga is one-based, so a normal sales
       // invoice (index 7) reads column 6. A type with no mapping gives index 0, so the column is
@@ -543,7 +543,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
       var provenance = entete.DO_Provenance.GetValueOrDefault();
       var souche = entete.DO_Souche.GetValueOrDefault();
 
-      var docType = type;
+      var docType = (TypeDocument)type;
       var docCurrentPieceRepo = new F_DOCCURRENTPIECERepository(this.Context);
       var colonne = GetIndiceOrga(docType, (DomaineDocument)domaine, (ProvenanceDocument)provenance) - 1;
 
@@ -607,7 +607,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
       var provenance = entete.DO_Provenance.GetValueOrDefault();
       var souche = entete.DO_Souche.GetValueOrDefault();
 
-      var docType = type;
+      var docType = (TypeDocument)type;
       var colonne = GetIndiceOrga(docType, (DomaineDocument)domaine, (ProvenanceDocument)provenance) - 1;
 
       var docCurrentPiece = docCurrentPieceRepo.GetByWhere("DC_Domaine = @DOMAINE AND DC_IdCol = @COLONNE AND DC_Souche = @SOUCHE",

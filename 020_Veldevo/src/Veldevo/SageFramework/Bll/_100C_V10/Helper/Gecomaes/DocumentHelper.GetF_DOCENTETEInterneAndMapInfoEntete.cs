@@ -491,7 +491,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				return;
 
 			// A header without a shipping mode uses mode indice 1.
-			var modeExpedition = Manager.Gecomaes.ModeExpeditionManager.GetByIndice(entete.DO_Expedit.GetValueOrDefault(1));
+			var modeExpedition = Manager.Gecomaes.ModeExpeditionManager.GetByIndice(entete.DO_Expedit.GetValueOrDefault((Int16)1));
 
 			// For these document types, shipping costs do not come from the mode. Only an explicit
 			// amount is kept, and the free-shipping threshold is reset.

@@ -422,7 +422,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 f_docregl.DR_Date = reglementTiersHelper.GetNextEcheance(reglementTiers, document.Date);
                 f_docregl.N_Reglement = reglementTiers.IdReglement;
                 // 0 marks these lines as explicit splits rather than balancing lines.
-                f_docregl.DR_Equil = 0;
+                f_docregl.DR_Equil = (short)0;
                 switch (reglementTiers.TypeRepartition)
                 {
                     case (TypeRepartitionReglement.Pourcentage):

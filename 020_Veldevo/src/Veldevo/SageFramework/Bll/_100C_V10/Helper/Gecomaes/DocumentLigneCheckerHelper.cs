@@ -859,8 +859,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 		private void CheckOrInitializeQuantiteQuantiteConditionnementArticleFournisseur(LigneArticle ligneArticle, ArticleFournisseur articleFournisseur)
 		{
 			Arrondis arrondis = this.CacheHelper.Arrondis;
-			ligneArticle.Quantite = decimal.Round(ligneArticle.Quantite, arrondis.NombreDecimalesQuantite);
-			ligneArticle.QuantiteConditionnement = decimal.Round(ligneArticle.QuantiteConditionnement, arrondis.NombreDecimalesQuantite);
+			ligneArticle.Quantite = decimal.Round(ligneArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
+			ligneArticle.QuantiteConditionnement = decimal.Round(ligneArticle.QuantiteConditionnement, (int)arrondis.NombreDecimalesQuantite);
 			bool quantiteConditionnementRenseignee = ligneArticle.QuantiteConditionnement != 0m;
 			bool quantiteRenseignee = ligneArticle.Quantite != 0m;
 			// A conversion or divisor of 0 is treated as 1 to avoid a division by zero, e.g.
@@ -884,15 +884,15 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			}
 			if (quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
-				ligneArticle.Quantite = decimal.Round(ligneArticle.QuantiteConditionnement * conversionUniteVente, arrondis.NombreDecimalesQuantite);
+				ligneArticle.Quantite = decimal.Round(ligneArticle.QuantiteConditionnement * conversionUniteVente, (int)arrondis.NombreDecimalesQuantite);
 			}
 			if (!quantiteConditionnementRenseignee && quantiteRenseignee)
 			{
-				ligneArticle.QuantiteConditionnement = decimal.Round(ligneArticle.Quantite / conversionUniteVente, arrondis.NombreDecimalesQuantite);
+				ligneArticle.QuantiteConditionnement = decimal.Round(ligneArticle.Quantite / conversionUniteVente, (int)arrondis.NombreDecimalesQuantite);
 			}
 			// When both quantities are given, they must agree after rounding to the quantity
 			// decimals, or the call throws.
-			if (quantiteConditionnementRenseignee && quantiteRenseignee && decimal.Round(ligneArticle.QuantiteConditionnement * conversionUniteVente, arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
+			if (quantiteConditionnementRenseignee && quantiteRenseignee && decimal.Round(ligneArticle.QuantiteConditionnement * conversionUniteVente, (int)arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
 			{
 				string text = string.Format("Il existe une incohérence entre les quantités ! [{0}: {1}, {2} : {3}, {4} : {5}, Conversion unité de vente : {6}]", new object[]
 				{
@@ -921,15 +921,15 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			{
 				// The packaging's Quantite must be non-zero here or the division throws; e.g. 24
 				// units in packs of 6 give 4 packs.
-				decimal quantiteConditionnement = decimal.Round(ligneArticle.Quantite/ conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite);
+				decimal quantiteConditionnement = decimal.Round(ligneArticle.Quantite/ conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
 				ligneArticle.QuantiteConditionnement = quantiteConditionnement;
 			}
 			if (quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
-				decimal quantite = decimal.Round(ligneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite);
+				decimal quantite = decimal.Round(ligneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
 				ligneArticle.Quantite = quantite;
 			}
-			if (quantiteConditionnementRenseignee && quantiteRenseignee && decimal.Round(ligneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
+			if (quantiteConditionnementRenseignee && quantiteRenseignee && decimal.Round(ligneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite) != ligneArticle.Quantite)
 			{
 				string text = string.Format("Il y a une incohérence entre les quantités et le conditionnement [Quantité : {0}, Quantité conditionnement : {1}, Conditionnement : {2}, Quantité de conditionnement : {3}] !", new object[]
 				{
@@ -1012,7 +1012,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 				}
 				// Otherwise the price is the average stock value, e.g. an amount of 150 over 40
 				// units gives 3.75; empty stock leaves the price unchanged.
-				ligneArticle.PrixUnitaire = Math.Round(stockDepot.MontantStock / stockDepot.QteStock, this.CacheHelper.Arrondis.NombreDecimalesPrix);
+				ligneArticle.PrixUnitaire = Math.Round(stockDepot.MontantStock / stockDepot.QteStock, (int)this.CacheHelper.Arrondis.NombreDecimalesPrix);
 				return;
 			}
 			case DomaineDocument.Vente:
@@ -1059,12 +1059,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					{
 						if (devise.Cotation == CotationDevise.Certain)
 						{
-							ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire*document.CoursDevise, devise.NbDecimales);
+							ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire*document.CoursDevise, (int)devise.NbDecimales);
 							return;
 						}
 						// A divisor-quoted currency divides by the rate; a CoursDevise of 0 would
 						// throw here.
-						ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire/document.CoursDevise, devise.NbDecimales);
+						ligneArticle.PrixUnitaireDevise = Math.Round(ligneArticle.PrixUnitaire/document.CoursDevise, (int)devise.NbDecimales);
 						return;
 					}
 				}
@@ -1076,10 +1076,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 					// e.g. a currency price of 11 at a rate of 1.1 gives 10.
 					if (devise2.Cotation == CotationDevise.Certain)
 					{
-						ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise/document.CoursDevise, arrondis.NombreDecimalesPrix);
+						ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise/document.CoursDevise, (int)arrondis.NombreDecimalesPrix);
 						return;
 					}
-					ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise*document.CoursDevise, arrondis.NombreDecimalesPrix);
+					ligneArticle.PrixUnitaire = Math.Round(ligneArticle.PrixUnitaireDevise*document.CoursDevise, (int)arrondis.NombreDecimalesPrix);
 					return;
 				}
 				return;
@@ -1490,7 +1490,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 			// Document-level checks run first so that the document lookups below can rely on the
 			// document existing and matching the line's type and domain;
 			// CheckOrInitializeInfosBase dereferences it without a null check.
-			this.CheckInfosInsertOrUpdate(ligneArticle);
+			this.CheckInfosInsertOrUpdate((LigneDocument)ligneArticle);
 			// Fills defaults before the stock check, because CheckStock reads the depot, storage
 			// location, range ids and quantity that this step may set.
 			this.CheckOrInitializeInfosBase(ligneArticle, useSageProcess);

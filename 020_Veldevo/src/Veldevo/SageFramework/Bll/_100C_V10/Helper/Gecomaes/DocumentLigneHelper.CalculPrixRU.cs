@@ -16,10 +16,10 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         {
             Arrondis arrondis = CacheHelper.Arrondis;
             // Prix de revient estimé de composant
-            decimal pRDocLigne = Math.Round(fDocLigne.DL_CMUP.GetValueOrDefault(), arrondis.NombreDecimalesMontant, MidpointRounding.AwayFromZero);
+            decimal pRDocLigne = Math.Round(fDocLigne.DL_CMUP.GetValueOrDefault(), (int)arrondis.NombreDecimalesMontant, MidpointRounding.AwayFromZero);
             // Prix unitaire
             decimal qteDocLigne = fDocLigne.DL_Qte.GetValueOrDefault(decimal.One);
-            decimal pUDocLigne = qteDocLigne == decimal.Zero ? decimal.Zero : Math.Round(fDocLigne.DL_MontantHT.GetValueOrDefault() / qteDocLigne, arrondis.NombreDecimalesPrix);
+            decimal pUDocLigne = qteDocLigne == decimal.Zero ? decimal.Zero : Math.Round(fDocLigne.DL_MontantHT.GetValueOrDefault() / qteDocLigne, (int)arrondis.NombreDecimalesPrix);
             Article article = GetArticle(ligneArticle.RefArticle);
             // This is computed once, before the switch, for every document type, even though only
             // purchase receipts and orders use it.
@@ -268,7 +268,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                     // The line is cast to LigneDocument to read the internal document type; a line
                     // that is not a LigneDocument throws InvalidCastException here. The stock
                     // movement configured for that internal type then decides the cost.
-                    switch (CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument).TypeMouvementStockDocInterne)
+                    switch (CacheHelper.GetDocumentInterneInfo(((LigneDocument)ligneArticle).TypeDocument).TypeMouvementStockDocInterne)
                     {
                         case TypeMouvementStockDocInterne.Aucun:
                             // PrixRU=0
@@ -351,7 +351,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             if (prixSpecifie != decimal.Zero)
             {
                 Arrondis arrondis = CacheHelper.Arrondis;
-                fDocLigne.DL_PrixRU = Math.Round(prixSpecifie, arrondis.NombreDecimalesPrix, MidpointRounding.AwayFromZero);
+                fDocLigne.DL_PrixRU = Math.Round(prixSpecifie, (int)arrondis.NombreDecimalesPrix, MidpointRounding.AwayFromZero);
             }
             else
             {

@@ -506,12 +506,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
 
             // The header fields for shipping costs and free shipping are zeroed before mapping, so
             // values left from a previous setting do not remain.
-            docEntete.DO_TypeFrais = 0;
+            docEntete.DO_TypeFrais = (short)0;
             docEntete.DO_ValFrais = decimal.Zero;
-            docEntete.DO_TypeLigneFrais = 0;
-            docEntete.DO_TypeFranco = 0;
+            docEntete.DO_TypeLigneFrais = (short)0;
+            docEntete.DO_TypeFranco = (short)0;
             docEntete.DO_ValFranco = decimal.Zero;
-            docEntete.DO_TypeLigneFranco = 0;
+            docEntete.DO_TypeLigneFranco = (short)0;
 
             documentHelper.MapInfoExpedition(docEntete, document, true);
 

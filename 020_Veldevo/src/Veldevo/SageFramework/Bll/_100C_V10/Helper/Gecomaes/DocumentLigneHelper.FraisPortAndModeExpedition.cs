@@ -212,7 +212,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                                 valeurReference = totalPoidsBrut;
                                 break;
                             case TypeFraisModeExpedition.Colisage:
-                                valeurReference = docentete.DO_Colisage.GetValueOrDefault();
+                                valeurReference = (decimal)docentete.DO_Colisage.GetValueOrDefault();
                                 break;
                         }
 

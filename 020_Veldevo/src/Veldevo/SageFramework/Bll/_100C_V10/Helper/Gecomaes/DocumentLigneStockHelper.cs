@@ -63,7 +63,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             Emplacement emplacement = CacheHelper.GetEmplacement(fArtStock.DE_No, idEmplacement);
             // The record is flagged as moved on every call, even when the document type then
             // changes no quantity.
-            fArtStock.AS_Mouvemente = 1;
+            fArtStock.AS_Mouvemente = (short)1;
 
             // Zero stands for "no location type". An unknown location leaves it at zero, so the
             // packing-zone quantity is never touched.
@@ -145,7 +145,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             if (fArtStock == null) return;
             // The amount is rounded before every save, so repeated additions cannot build up
             // digits beyond the amount precision.
-            fArtStock.AS_MontSto = decimal.Round(fArtStock.AS_MontSto.GetValueOrDefault(), CacheHelper.Arrondis.NombreDecimalesMontant);
+            fArtStock.AS_MontSto = decimal.Round(fArtStock.AS_MontSto.GetValueOrDefault(), (int)CacheHelper.Arrondis.NombreDecimalesMontant);
 
             var fArtStockRepository = GetNewF_ARTSTOCKRepository();
 
@@ -173,7 +173,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             // Stock value of the movement at the weighted average cost, rounded to the amount
             // precision: 3 units at a cost of 12.345 with 2 decimals give 37.04 (37.035 rounded to
             // even). The quantity keeps its sign, so a negative quantity reverses the movement.
-            decimal montant = decimal.Round(quantite * cmup, CacheHelper.Arrondis.NombreDecimalesMontant);
+            decimal montant = decimal.Round(quantite * cmup, (int)CacheHelper.Arrondis.NombreDecimalesMontant);
             
             switch (document.TypeDocument)
             {
@@ -466,7 +466,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             if (fgamStock == null) return;
             // The amount is rounded to the amount precision before saving, as in the standard
             // stock.
-            fgamStock.GS_MontSto = decimal.Round(fgamStock.GS_MontSto.GetValueOrDefault(), CacheHelper.Arrondis.NombreDecimalesMontant);
+            fgamStock.GS_MontSto = decimal.Round(fgamStock.GS_MontSto.GetValueOrDefault(), (int)CacheHelper.Arrondis.NombreDecimalesMontant);
 
             F_GAMSTOCKRepository fGamStockRepository = GetNewF_GAMSTOCKRepository();
 
@@ -491,7 +491,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             int signeQte = (int)(Math.Abs(quantite) / quantite);
             // Stock value at the weighted average cost, rounded to the amount precision, as in the
             // standard stock.
-            decimal montant = decimal.Round(quantite * cmup, CacheHelper.Arrondis.NombreDecimalesMontant);
+            decimal montant = decimal.Round(quantite * cmup, (int)CacheHelper.Arrondis.NombreDecimalesMontant);
 
             switch (document.TypeDocument)
             {
@@ -555,7 +555,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                             // can differ slightly from the line total: 100 / 3 at 2 decimals gives
                             // 33.33, and 33.33 * 3 = 99.99. A quantity of 0 throws on this
                             // division.
-                            decimal montantHTUnitaire = decimal.Round(montantHT / quantite, CacheHelper.Arrondis.NombreDecimalesPrix);
+                            decimal montantHTUnitaire = decimal.Round(montantHT / quantite, (int)CacheHelper.Arrondis.NombreDecimalesPrix);
                             // Multiplying by the sign makes the product positive for either sign
                             // of quantity: -3 units at 33.33 give 33.33 * -3 * -1 = 99.99. A
                             // cancelled line therefore still adds value.
@@ -1061,8 +1061,8 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
                 fLotSerie.LS_Complement = fDocLigneAdditionalData.ComplementLotSerie;
             }
             fLotSerie.LS_Fabrication = fDocLigneAdditionalData.DateFabrication;
-            fLotSerie.LS_LotEpuise = 0;
-            fLotSerie.LS_MvtStock = 1;
+            fLotSerie.LS_LotEpuise = (short)0;
+            fLotSerie.LS_MvtStock = (short)1;
             fLotSerie.LS_NoSerie = fDocLigneAdditionalData.NumLotSerie;
             fLotSerie.LS_Peremption = fDocLigneAdditionalData.DatePeremption;
             fLotSerie.LS_Qte = quantite;
@@ -1121,7 +1121,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             fLotSerieInsert.LS_Fabrication = fLotSerieDispo.LS_Fabrication;
             // The exit record itself is always marked used up and holds no remaining quantity.
             // Only the source entry carries what is left.
-            fLotSerieInsert.LS_LotEpuise = 1;
+            fLotSerieInsert.LS_LotEpuise = (short)1;
             fLotSerieInsert.LS_MvtStock = typeMouvementStock;
             fLotSerieInsert.LS_NoSerie = fLotSerieDispo.LS_NoSerie;
             fLotSerieInsert.LS_Peremption = fLotSerieDispo.LS_Peremption;
@@ -1334,7 +1334,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             var fLotSerieRepository = GetNewF_LOTSERIERepository();
             // The line quantity is rounded with the price precision, not a quantity precision.
             // Only its sign and absolute value are used below.
-            decimal dlQteAbsolue = decimal.Round(fDocLigne.DL_Qte??0M, CacheHelper.Arrondis.NombreDecimalesPrix); // Arrondi Qte Unitaire
+            decimal dlQteAbsolue = decimal.Round(fDocLigne.DL_Qte??0M, (int)CacheHelper.Arrondis.NombreDecimalesPrix); // Arrondi Qte Unitaire
             int idDepot = fDocLigne.DE_No.GetValueOrDefault();
             short dlMvtStock = fDocLigne.DL_MvtStock ?? 0;
             int dlNo = (int)fDocLigne.DL_No;

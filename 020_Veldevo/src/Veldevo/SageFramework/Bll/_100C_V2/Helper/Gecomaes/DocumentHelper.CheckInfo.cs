@@ -225,7 +225,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 			{
 				throw new Exception(String.Format("Impossible de convertir '{0}' en valeur d'escompte !", value));
 			}
-			if (txEscompte > 100)
+			if (txEscompte > (decimal)100)
 				throw new Exception(String.Format("Impossible de saisir un taux d'escompte supérieur à 100 % ! (Valeur saisie : '{0}').", txEscompte));
 			if (txEscompte < -999999999999.9999M)
 				throw new Exception(String.Format("La valeur de l'escompte '{0}' est hors limite !", txEscompte));
@@ -497,7 +497,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 					NumeroDocument = document.NumeroDocument,
 					DatePaiement = document.Date,
 					Equilibre = true,
-					IdReglement = 1
+					IdReglement = (short)1
 				};
 				conditionsReglementDocument.Add(equilibre);
 			}

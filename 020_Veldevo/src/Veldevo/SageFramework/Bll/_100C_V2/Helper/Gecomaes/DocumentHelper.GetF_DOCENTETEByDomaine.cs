@@ -33,7 +33,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             int? val = fDocEnTete.DO_Statut;
             // This is a plain copy of the nullable status, so the check below needs both a value
             // and equality with the requested id.
-            int? statutEnregistre = ((val.HasValue) ? new int?(val.GetValueOrDefault()) : null);
+            int? statutEnregistre = ((val.HasValue) ? new int?((int)val.GetValueOrDefault()) : ((int?)null));
             // DO_Statut is read back after SetStatutDocument. If the validation circuit for this
             // document type did not store the requested status, or left it null, the change is
             // reported as rejected instead of being dropped silently.
@@ -288,7 +288,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 f_DOCENTETE.DO_Tarif = document.IdCategorieTarifaire;
 
             // With fewer than one invoice requested, the value from the third party is kept.
-            if (document.NbFactures >= 1)
+            if (document.NbFactures >= (short)1)
                 f_DOCENTETE.DO_NbFacture = document.NbFactures;
 
             // With no address given, the third party's main address is used. A positive id
@@ -359,7 +359,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 if (document.CoursDevise > 0)
                     f_DOCENTETE.DO_Cours = document.CoursDevise;
                 else
-                    f_DOCENTETE.DO_Cours = GetCoursDevise(document.IdDevise);
+                    f_DOCENTETE.DO_Cours = (decimal)GetCoursDevise(document.IdDevise);
             }
 
             // Onglet règlement
@@ -529,7 +529,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 if (document.CoursDevise > 0)
                     f_DOCENTETE.DO_Cours = document.CoursDevise;
                 else
-                    f_DOCENTETE.DO_Cours = GetCoursDevise(document.IdDevise);
+                    f_DOCENTETE.DO_Cours = (decimal)GetCoursDevise(document.IdDevise);
             }
 
             // Onglet règlement
@@ -694,7 +694,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             if (document.IdCategorieComptable != 0)
                 f_DOCENTETE.N_CatCompta = document.IdCategorieComptable;
 
-            if (document.NbFactures >= 1)
+            if (document.NbFactures >= (short)1)
                 f_DOCENTETE.DO_NbFacture = document.NbFactures;
 
             // With no address given, the main address of the third party is used. For
@@ -752,7 +752,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 if (document.CoursDevise > 0)
                     f_DOCENTETE.DO_Cours = document.CoursDevise;
                 else
-                    f_DOCENTETE.DO_Cours = GetCoursDevise(document.IdDevise);
+                    f_DOCENTETE.DO_Cours = (decimal)GetCoursDevise(document.IdDevise);
             }
 
             if (String.IsNullOrEmpty(document.NumeroTiersPayeur))

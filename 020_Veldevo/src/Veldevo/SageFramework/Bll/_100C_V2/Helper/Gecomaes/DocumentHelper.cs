@@ -67,7 +67,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             Document document = null;
             // A null DO_Type becomes 0, which is then matched against the TypeDocument values like
             // any stored type.
-            var typeDocument = objet.DO_Type ?? 0;
+            var typeDocument = (short?)objet.DO_Type ?? 0;
             switch (typeDocument)
             {
                 case (short)TypeDocument.DemandeAchat:

@@ -597,7 +597,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         {
             Article article = this.CacheHelper.GetArticle(ligneArticle.RefArticle);
 
-            Document document = this.CacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
+            Document document = this.CacheHelper.GetDocument((TypeDocument)ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
 
             if (DocumentLigneStaticFunctionHelper.EstArticleEnSuiviStockLotSerie(article))
             {
@@ -855,7 +855,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 throw new ArgumentException("Un numéro de document est requis");
             }
 
-            Document document = this.CacheHelper.GetDocument(ligneDocument.TypeDocument, ligneDocument.NumeroDocument);
+            Document document = this.CacheHelper.GetDocument((TypeDocument)ligneDocument.TypeDocument, ligneDocument.NumeroDocument);
 
             if (document is null)
             {
@@ -898,7 +898,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 throw new Exception("La référence d'article est obligatoire !");
             }
 
-            var document = this.CacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
+            var document = this.CacheHelper.GetDocument((TypeDocument)ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
 
             // The reference is upper-cased before the format check and the cache lookup, so every
             // later lookup in this class uses the upper-case form.
@@ -914,7 +914,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             // Rejects articles without stock tracking on stock documents before any defaulting
             // takes place.
-            this.CheckArticleValidePourDomaineDocument(article.TypeSuiviStock, document.Domaine);
+            this.CheckArticleValidePourDomaineDocument((TypeSuiviStock)article.TypeSuiviStock, document.Domaine);
 
             this.CheckOrInitializeGammes(ligneArticle);
 
@@ -982,7 +982,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             var articleAConditionnement = (article is ArticleStandard && ((ArticleStandard)article).IdConditionnement > 0);
 
-            var document = this.CacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
+            var document = this.CacheHelper.GetDocument((TypeDocument)ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
             switch (document.Domaine)
             {
                 case DomaineDocument.Vente:
@@ -1353,7 +1353,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                         article,
                         ligneArticle.IdGamme1,
                         ligneArticle.IdGamme2,
-                        ligneArticle.TypeDocument,
+                        (TypeDocument)ligneArticle.TypeDocument,
                         ligneArticle.NumeroDocument,
                         ligneArticle.IdDepot,
                         ligneArticle.NumLotSerie,
@@ -1431,7 +1431,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     quantiteComposant = nomenclature.Quantite * quantite;
                 }
 
-                this.CheckStockSuffisant(quantiteComposant, articleComposant, idGamme1, idGamme2, ligneArticle.TypeDocument, ligneArticle.NumeroDocument, ligneArticle.IdDepot, ligneArticle.NumLotSerie,0,ligneArticle.RefArticle,texteTypeArticle);
+                this.CheckStockSuffisant(quantiteComposant, articleComposant, idGamme1, idGamme2, (TypeDocument)ligneArticle.TypeDocument, ligneArticle.NumeroDocument, ligneArticle.IdDepot, ligneArticle.NumLotSerie,0,ligneArticle.RefArticle,texteTypeArticle);
             }
         }
 
@@ -1663,7 +1663,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 
             if(articleASuiviLotSerie || articleASuiviFIFOLIFO)
             {
-                var document = CacheHelper.GetDocument(ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
+                var document = CacheHelper.GetDocument((TypeDocument)ligneArticle.TypeDocument, ligneArticle.NumeroDocument);
                 DocumentHelper documentHelper = new DocumentHelper(Manager);
                 var msgTypeDoc = documentHelper.GetTypeDocumentString(document);
                 if (articleASuiviFIFOLIFO)
@@ -1765,7 +1765,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
         /// </summary>
         internal void CheckInfosInsertOrUpdate(LigneArticle ligneArticle, bool useSageProcess)
         {
-            this.CheckInfosInsertOrUpdate(ligneArticle);
+            this.CheckInfosInsertOrUpdate((LigneDocument)ligneArticle);
 
             // CheckOrInitializeInfosBase reads the document from the cache without a null check,
             // so it depends on the document checks just above having already thrown for a missing

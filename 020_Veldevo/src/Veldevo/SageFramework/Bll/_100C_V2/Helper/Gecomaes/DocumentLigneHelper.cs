@@ -520,13 +520,13 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     }
                 });
                 where = "DT_No IN (" + string.Join(",", list) + ")";
-                this.GetNewF_DOCLIGNETEXTRepository().GetByWhere(where).ForEach(o =>
+                this.GetNewF_DOCLIGNETEXTRepository().GetByWhere(where).ForEach((Action<F_DOCLIGNETEXT>)(o =>
                 {
                     if (!dicTextes.ContainsKey(dicDTNoDLNo[o.DT_No.GetValueOrDefault()]))
                     {
                         dicTextes.Add(dicDTNoDLNo[o.DT_No.GetValueOrDefault()], o.DT_Text);
                     }
-                });
+                }));
             }
 
             // Location and lot data exist only for article lines. Text and total lines, which have
@@ -535,7 +535,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             if (list.Count > 0)
             {
                 where = "DL_No IN (" + string.Join(",", list) + ")";
-                GetNewF_DOCLIGNEEMPLRepository().GetByWhere(where).ForEach(o =>
+                GetNewF_DOCLIGNEEMPLRepository().GetByWhere(where).ForEach((Action<F_DOCLIGNEEMPL>)(o =>
                 {
                     // Only the first location row per line is kept, even if a line is split across
                     // several locations.
@@ -543,7 +543,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                     {
                         dicEmplacement.Add(o.DL_No, o.DP_No);
                     }
-                });
+                }));
             }
 
             F_LOTSERIERepository f_LOTSERIERepository = GetNewF_LOTSERIERepository();
@@ -554,7 +554,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 string strDLNoList = string.Join(",", dlMvtGrouped.dlNoList);
                 where = $"LS_MvtStock = {dlMvtGrouped.DLMvtStock} AND (DL_NoOut IN ({strDLNoList}))";
-                f_LOTSERIERepository.GetByWhere(where, null, null, 0, 0, null).ForEach(o =>
+                f_LOTSERIERepository.GetByWhere(where, null, null, 0, 0, null).ForEach((Action<F_LOTSERIE>)(o =>
                               {
                                   // The outgoing match is loaded first, so when a line is both,
                                   // its outgoing lot wins.
@@ -562,16 +562,16 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                                   {
                                       dicLotSerie.Add(o.DL_NoOut.GetValueOrDefault(), o);
                                   }
-                              });
+                              }));
 
                 where = $"LS_MvtStock = {dlMvtGrouped.DLMvtStock} AND (DL_NoIn IN ({strDLNoList}))";
-                f_LOTSERIERepository.GetByWhere(where, null, null, 0, 0, null).ForEach(o =>
+                f_LOTSERIERepository.GetByWhere(where, null, null, 0, 0, null).ForEach((Action<F_LOTSERIE>)(o =>
                               {
                                   if (!dicLotSerie.ContainsKey(o.DL_NoIn.GetValueOrDefault()))
                                   {
                                       dicLotSerie.Add(o.DL_NoIn.GetValueOrDefault(), o);
                                   }
-                              });
+                              }));
             }
 
             foreach (LigneDocument ligneDocument in lignes)
@@ -2844,7 +2844,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             decimal? poidsNetArticle = new decimal?(DocumentLigneStaticFunctionHelper.ConvertToPoidsUniteArticle(fDocLigne.DL_PoidsNet, preferences.UnitePoids));
 
             MontantHelper.MapMontants(prixUnitaireEffectif, prixUnitaireDevise, fDocLigne.DL_Qte.GetValueOrDefault(), poidsNetArticle.GetValueOrDefault(), arrondis, fDocLigne.DL_TTC.GetValueOrDefault() == 1,
-                ((DomaineDocument)fDocLigne.DO_Domaine.Value),
+                ((DomaineDocument)(short)fDocLigne.DO_Domaine.Value),
                 taxesList, remiseList, devise, coursDevise,
                 new Action<decimal>((decimal d) => fDocLigne.DL_PrixUnitaire = d),
                 new Action<decimal>((decimal d) => fDocLigne.DL_PUTTC = d),

@@ -509,7 +509,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             {
                 AR_Ref = null,
                 AS_MontSto = decimal.Zero,
-                AS_Principal = 0,
+                AS_Principal = (short)0,
                 AS_QteAControler = decimal.Zero,
                 AS_QteCom = decimal.Zero,
                 AS_QteComCM = decimal.Zero,
@@ -519,9 +519,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 AS_QteRes = decimal.Zero,
                 AS_QteResCM = decimal.Zero,
                 AS_QteSto = decimal.Zero,
-                DE_No = 0,
-                DP_NoControle = 0,
-                DP_NoPrincipal = 0,
+                DE_No = (int)0,
+                DP_NoControle = (int)0,
+                DP_NoPrincipal = (int)0,
                 cbCreateur = "W100",
                 AS_Mouvemente = 0
             };
@@ -718,11 +718,11 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             return new F_GAMSTOCK
             {
                 AG_No1 = null,
-                AG_No2 = 0,
+                AG_No2 = (int)0,
                 AR_Ref = null,
-                DE_No = 0,
-                DP_NoControle = 0,
-                DP_NoPrincipal = 0,
+                DE_No = (int)0,
+                DP_NoControle = (int)0,
+                DP_NoPrincipal = (int)0,
                 GS_MontSto = decimal.Zero,
                 GS_QteAControler = decimal.Zero,
                 GS_QteCom = decimal.Zero,
@@ -890,8 +890,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 AE_QtePrepa = decimal.Zero,
                 AE_QteSto = decimal.Zero,
                 AR_Ref = null,
-                DE_No = 0,
-                DP_No = 0,
+                DE_No = (int)0,
+                DP_No = (int)0,
                 cbCreateur = "W100"
             };
         }
@@ -1046,10 +1046,10 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             return new F_GAMSTOCKEMPL
             {
                 AG_No1 = null,
-                AG_No2 = 0,
+                AG_No2 = (int)0,
                 AR_Ref = null,
-                DE_No = 0,
-                DP_No = 0,
+                DE_No = (int)0,
+                DP_No = (int)0,
                 GE_QteAControler = decimal.Zero,
                 GE_QtePrepa = decimal.Zero,
                 GE_QteSto = decimal.Zero,
@@ -1130,7 +1130,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             lotserie.LS_NoSerie = fDocLigneAdditionalData.NumLotSerie;
             lotserie.LS_Peremption = fDocLigneAdditionalData.DatePeremption;
             lotserie.LS_Qte = quantite;
-            lotserie.LS_QteRes = 0;
+            lotserie.LS_QteRes = (decimal)0;
             lotserie.LS_QteRestant = quantite;
 
             repository.Insert(lotserie);
@@ -1258,8 +1258,8 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 AR_Ref = string.Empty,
                 LS_Complement = string.Empty,
                 LS_Fabrication = minDate,
-                LS_LotEpuise = 0,
-                LS_MvtStock = 0,
+                LS_LotEpuise = (short)0,
+                LS_MvtStock = (short)0,
                 LS_NoSerie = string.Empty,
                 LS_Peremption = minDate,
                 LS_Qte = decimal.Zero,

@@ -177,16 +177,16 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             switch (reglement.TypeValeur)
             {
                 case TypeRepartitionReglement.Equilibre:
-                    fDocRegl.DR_Equil = 1;
+                    fDocRegl.DR_Equil = (Int16)1;
                     break;
                 // Only the field matching the type is set; the other value field keeps its default
                 // of 0.
                 case TypeRepartitionReglement.Pourcentage:
-                    fDocRegl.DR_Equil = 0;
+                    fDocRegl.DR_Equil = (Int16)0;
                     fDocRegl.DR_Pourcent = reglement.Valeur;
                     break;
                 case TypeRepartitionReglement.Montant:
-                    fDocRegl.DR_Equil = 0;
+                    fDocRegl.DR_Equil = (Int16)0;
                     fDocRegl.DR_Montant = reglement.Valeur;
                     // The currency amount is filled in only for documents with a currency index
                     // other than 0; otherwise DR_MontantDev stays 0.
@@ -265,14 +265,14 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
                 DO_Piece = null,
                 DO_Type = null,
                 DR_Date = MinDateValue,
-                DR_Equil = 0,
+                DR_Equil = (Int16)0,
                 DR_Libelle = String.Empty,
                 DR_Montant = 0,
                 DR_MontantDev = 0,
                 DR_Pourcent = 0,
-                DR_Regle = 0,
+                DR_Regle = (Int16)0,
                 DR_TypeRegl = null,
-                N_Reglement = 0,
+                N_Reglement = (Int16)0,
                 cbCreateur = "W100",
                 CA_No = 0,
             };
@@ -316,7 +316,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             reglement.Createur = fDodRegl.cbCreateur;
             reglement.DateModification = fDodRegl.cbModification ?? DefaultCbModificationDateValue;
             reglement.DateCreation = MinDateValue;
-            reglement.UtilisateurCreateur = null;
+            reglement.UtilisateurCreateur = (String)null;
 
             return reglement;
         }

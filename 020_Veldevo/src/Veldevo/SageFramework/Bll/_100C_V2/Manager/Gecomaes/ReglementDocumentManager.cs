@@ -43,7 +43,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
         {
             // Null is passed as the application list, so the check is not limited to one
             // application, unlike the files manager which passes Gecomaes.
-            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, null);
+            return GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, (IEnumerable<TypeApplicationSage>)null);
         }
 
         private ReglementDocumentHelper GetNewReglementDocumentHelper()

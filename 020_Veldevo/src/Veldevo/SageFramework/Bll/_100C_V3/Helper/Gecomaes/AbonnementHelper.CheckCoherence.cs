@@ -35,20 +35,20 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // Each cast to short? keeps null as null, so an unset day clears the stored field
             // instead of becoming zero. A value outside the short range is not rejected here. In
             // an unchecked context it wraps; for example, 40000 is stored as -25536.
-            oldAbonnement.AB_JourTbGen01 = abonnement.JourTombeeGeneration1;
-            oldAbonnement.AB_JourTbGen02 = abonnement.JourTombeeGeneration2;
-            oldAbonnement.AB_JourTbGen03 = abonnement.JourTombeeGeneration3;
-            oldAbonnement.AB_JourTbGen04 = abonnement.JourTombeeGeneration4;
-            oldAbonnement.AB_JourTbGen05 = abonnement.JourTombeeGeneration5;
-            oldAbonnement.AB_JourTbGen06 = abonnement.JourTombeeGeneration6;
+            oldAbonnement.AB_JourTbGen01 = (short?)abonnement.JourTombeeGeneration1;
+            oldAbonnement.AB_JourTbGen02 = (short?)abonnement.JourTombeeGeneration2;
+            oldAbonnement.AB_JourTbGen03 = (short?)abonnement.JourTombeeGeneration3;
+            oldAbonnement.AB_JourTbGen04 = (short?)abonnement.JourTombeeGeneration4;
+            oldAbonnement.AB_JourTbGen05 = (short?)abonnement.JourTombeeGeneration5;
+            oldAbonnement.AB_JourTbGen06 = (short?)abonnement.JourTombeeGeneration6;
             // The six delivery day fields follow the same rule as the six accounting ones above.
             // Index 01 to 06 maps onto the field with the same index.
-            oldAbonnement.AB_JourTbLivr01 = abonnement.JourTombeeLivraison1;
-            oldAbonnement.AB_JourTbLivr02 = abonnement.JourTombeeLivraison2;
-            oldAbonnement.AB_JourTbLivr03 = abonnement.JourTombeeLivraison3;
-            oldAbonnement.AB_JourTbLivr04 = abonnement.JourTombeeLivraison4;
-            oldAbonnement.AB_JourTbLivr05 = abonnement.JourTombeeLivraison5;
-            oldAbonnement.AB_JourTbLivr06 = abonnement.JourTombeeLivraison6;
+            oldAbonnement.AB_JourTbLivr01 = (short?)abonnement.JourTombeeLivraison1;
+            oldAbonnement.AB_JourTbLivr02 = (short?)abonnement.JourTombeeLivraison2;
+            oldAbonnement.AB_JourTbLivr03 = (short?)abonnement.JourTombeeLivraison3;
+            oldAbonnement.AB_JourTbLivr04 = (short?)abonnement.JourTombeeLivraison4;
+            oldAbonnement.AB_JourTbLivr05 = (short?)abonnement.JourTombeeLivraison5;
+            oldAbonnement.AB_JourTbLivr06 = (short?)abonnement.JourTombeeLivraison6;
         }
     }
 }

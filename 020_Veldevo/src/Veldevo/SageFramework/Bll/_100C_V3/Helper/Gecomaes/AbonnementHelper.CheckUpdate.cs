@@ -97,7 +97,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             if (oldAbonnement.AB_Duree != abonnement.Duree
                 && abonnement.Duree >= 0)
             {
-                oldAbonnement.AB_Duree = abonnement.Duree;
+                oldAbonnement.AB_Duree = (short)abonnement.Duree;
             }
 
             short idEcheance = (short)abonnement.SourceEcheance;
@@ -171,7 +171,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             if (oldAbonnement.AB_PieceGen != abonnement.TypePieceGeneree)
             {
-                oldAbonnement.AB_PieceGen = abonnement.TypePieceGeneree;
+                oldAbonnement.AB_PieceGen = (short)abonnement.TypePieceGeneree;
             }
 
             short reconduction = (short)abonnement.TypeReconduction;
@@ -266,7 +266,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             if (oldAbonnement.AB_Motif != abonnement.IdModifResiliation)
             {
-                oldAbonnement.AB_Motif = abonnement.IdModifResiliation;
+                oldAbonnement.AB_Motif = (short)abonnement.IdModifResiliation;
             }
 
             if (oldAbonnement.AB_FinAbo != abonnement.DateFinAbonnement

@@ -22,7 +22,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             return new Dto100CV3.F_ABOREGLEMENT()
             {
                 AB_No = idAbonnement,
-                N_Reglement = reglement.IdReglement,
+                N_Reglement = (short)reglement.IdReglement,
                 RA_Condition = (short)reglement.TypeConditionReglement,
                 RA_JourTb01 = reglement.JourTombee1,
                 RA_JourTb02 = reglement.JourTombee2,

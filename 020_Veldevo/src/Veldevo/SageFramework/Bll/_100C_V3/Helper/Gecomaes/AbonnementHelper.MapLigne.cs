@@ -493,7 +493,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // Rounded half away from zero to the configured number of price decimals. For example,
             // with 2 decimals, 1.005 becomes 1.01.
-            fAboLigne.AL_PrixRU = Math.Round(prixRevient, ArrondiHelper.Arrondis.NombreDecimalesPrix, MidpointRounding.AwayFromZero);
+            fAboLigne.AL_PrixRU = Math.Round(prixRevient, (int)ArrondiHelper.Arrondis.NombreDecimalesPrix, MidpointRounding.AwayFromZero);
         }
 
         private void MapTaxes(AbonnementLigneArticle aboLigneArticle, F_ABOLIGNE fAboLigne)

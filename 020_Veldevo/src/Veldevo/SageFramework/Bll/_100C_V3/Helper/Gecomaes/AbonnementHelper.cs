@@ -291,7 +291,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             {
                 // The null test goes through an object cast so that it compares references and
                 // does not use any equality operator the type may define.
-                if (_listInfoLibreDocument == null)
+                if ((object)_listInfoLibreDocument == null)
                 {
                     _listInfoLibreDocument = this.Manager.InfoLibreManager.GetInfosLibresDocument();
                 }
@@ -303,7 +303,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         {
             get
             {
-                if (_listInfoLibreLigneDocument == null)
+                if ((object)_listInfoLibreLigneDocument == null)
                 {
                     _listInfoLibreLigneDocument = this.Manager.InfoLibreManager.GetInfosLibresLigneDocument();
                 }
@@ -380,7 +380,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // With no criteria, or criteria that map to nothing, every subscription is read. A
             // page number and row count of zero are passed through unchanged to the repository.
-            if (mappedCriteria == null)
+            if ((object)mappedCriteria == null)
             {
                 repository.GetAll(mappedOrders, pageNumber, rowsPerPage, null).ForEach(o => data.Add(Map(o)));
             }
@@ -402,7 +402,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
         internal void CheckInsert(Abonnement abonnement)
         {
-            if (abonnement == null)
+            if ((object)abonnement == null)
             {
                 throw new ArgumentNullException("abonnement");
             }
@@ -500,7 +500,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             // The quantity check runs only when parameters are given and zero-quantity deletion is
             // off. With null parameters the quantities are not checked.
-            if (paramUpdate != null && !paramUpdate.DeleteLignesQuantiteZero)
+            if ((object)paramUpdate != null && !paramUpdate.DeleteLignesQuantiteZero)
             {
                 CheckQuantiteLignesAbonnement(lignes);
             }
@@ -538,7 +538,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     }
 
                     AbonnementLigneArticle ligneArticle = ligne as AbonnementLigneArticle;
-                    if (ligneArticle != null)
+                    if ((object)ligneArticle != null)
                     {
                         AbonnementLigneArticle existingLigneArticle = mappedLigne as AbonnementLigneArticle;
                         CheckUpdatedValuesLigneArticle(ligneArticle, existingLigneArticle);
@@ -547,7 +547,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     F_ABOLIGNE updatedLigne = CheckUpdateLigne(ligne, existingLigne);
                     // Non-article lines are written directly. Article lines go through their own
                     // update path, which also receives the tracking state and the user identifier.
-                    if (ligneArticle == null)
+                    if ((object)ligneArticle == null)
                     {
                         aboLigneRepository.Update(updatedLigne);
                     }

@@ -535,7 +535,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 throw new Exception("Il ne peut pas exister plusieurs lignes d'équilibre dans les conditions de paiement !");
 
             // Modèle de reglement
-            var idModeleReglementList = conditionsReglementDocument.Select(x => x.IdReglement).Distinct();
+            var idModeleReglementList = conditionsReglementDocument.Select(x => (short)(x.IdReglement)).Distinct();
             List<short> idModeleReglementInvalideList = new List<short>();
             foreach (var idModeleReglement in idModeleReglementList)
             {
@@ -635,7 +635,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
                 // COUNT always returns a single row. The DBNull guard and the row checks only
                 // protect against an empty or null result coming from GetData.
-                if (r1[0] != DBNull.Value)
+                if ((object)r1[0] != DBNull.Value)
                 {
                     return Convert.ToInt32(r1[0]) > 0;
                 }

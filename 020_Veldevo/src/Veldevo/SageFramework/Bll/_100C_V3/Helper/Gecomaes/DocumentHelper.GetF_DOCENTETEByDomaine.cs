@@ -66,7 +66,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     // MapUpdateChampsStatut.
                     DataModel.StatutDocument statutDocument = (DataModel.StatutDocument)idStatut;
                     // When only a status is given, the loss-reason id is set to 0.
-                    return new DataModel.StatutMotifDevis { StatutDocument = statutDocument, IdMotifPerteDevis = 0 };
+                    return new DataModel.StatutMotifDevis { StatutDocument = statutDocument, IdMotifPerteDevis = (short)0 };
                 }
                 catch
                 {
@@ -154,25 +154,25 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             }
             else
             {
-                fDocEnTete.DO_Provenance = 0;
+                fDocEnTete.DO_Provenance = (short)0;
                 document.Provenance = DataModel.ProvenanceDocument.Normale;
             }
 
-            fDocEnTete.DO_Cloture = 0; /* Valeur SAGE SDK */
-            fDocEnTete.DO_Colisage = 1;	/* Valeur SAGE SDK */
+            fDocEnTete.DO_Cloture = (short)0; /* Valeur SAGE SDK */
+            fDocEnTete.DO_Colisage = (short)1;	/* Valeur SAGE SDK */
             // DO_Heure is "000" followed by the local time when the header is built, not a time
             // taken from the document. For example, 14:05:09 gives "000140509".
             fDocEnTete.DO_Heure = "000" + DateTime.Now.ToString("HHmmss"); 
             fDocEnTete.DO_Ecart = 0;
-            fDocEnTete.DO_Imprim = 0;
+            fDocEnTete.DO_Imprim = (short)0;
             fDocEnTete.DO_Ref = string.Empty;
-            fDocEnTete.DO_Reliquat = 0;
-            fDocEnTete.DO_Souche = 0;	/* Valeur SAGE SDK */
-            fDocEnTete.DO_Transfere = 0;
-            fDocEnTete.DO_TypeColis = 1;
-            fDocEnTete.DO_Ventile = 0;
+            fDocEnTete.DO_Reliquat = (short)0;
+            fDocEnTete.DO_Souche = (short)0;	/* Valeur SAGE SDK */
+            fDocEnTete.DO_Transfere = (short)0;
+            fDocEnTete.DO_TypeColis = (short)1;
+            fDocEnTete.DO_Ventile = (short)0;
             fDocEnTete.CO_NoCaissier = 0;
-            fDocEnTete.DO_Attente = 0;
+            fDocEnTete.DO_Attente = (short)0;
             fDocEnTete.DO_NoWeb = string.Empty;
 
             // Types not listed here, and an AvoirRglt whose provenance is none of the three cases,
@@ -354,7 +354,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 			}
 						
             // The discount flag is always 1 on sales headers.
-            fDocEnTete.DO_Escompte = 1;
+            fDocEnTete.DO_Escompte = (short)1;
 
             return fDocEnTete;
         }
@@ -385,23 +385,23 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 fDocEnTete.DO_Provenance = (short)DataModel.ProvenanceDocument.Normale;
             }
 
-            fDocEnTete.DO_Cloture = 0; /* Valeur SAGE SDK */
+            fDocEnTete.DO_Cloture = (short)0; /* Valeur SAGE SDK */
             fDocEnTete.DO_Heure = "000" + DateTime.Now.ToString("HHmmss"); ;
-            fDocEnTete.DO_Colisage = 1;
+            fDocEnTete.DO_Colisage = (short)1;
             fDocEnTete.DO_Ecart = 0;
-            fDocEnTete.DO_Expedit = 1;
-            fDocEnTete.DO_Imprim = 0;
-            fDocEnTete.DO_Period = 1;
+            fDocEnTete.DO_Expedit = (short)1;
+            fDocEnTete.DO_Imprim = (short)0;
+            fDocEnTete.DO_Period = (short)1;
             fDocEnTete.DO_Ref = string.Empty;
-            fDocEnTete.DO_Reliquat = 0; /* Valeur SAGE SDK */
-            fDocEnTete.DO_Souche = 0; /* Valeur SAGE SDK */
-            fDocEnTete.DO_Tarif = 1;
-            fDocEnTete.DO_Transfere = 0;
-            fDocEnTete.DO_TypeColis = 1;
-            fDocEnTete.DO_Ventile = 0;
+            fDocEnTete.DO_Reliquat = (short)0; /* Valeur SAGE SDK */
+            fDocEnTete.DO_Souche = (short)0; /* Valeur SAGE SDK */
+            fDocEnTete.DO_Tarif = (short)1;
+            fDocEnTete.DO_Transfere = (short)0;
+            fDocEnTete.DO_TypeColis = (short)1;
+            fDocEnTete.DO_Ventile = (short)0;
             fDocEnTete.LI_No = 0;
             fDocEnTete.CO_NoCaissier = 0;
-            fDocEnTete.DO_Attente = 0;
+            fDocEnTete.DO_Attente = (short)0;
             fDocEnTete.DO_NoWeb = string.Empty;
 
 
@@ -413,7 +413,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 case DataModel.TypeDocument.BonDeLivraisonAchat:
                 case DataModel.TypeDocument.FactureComptabiliseeAchat:
                     // The regime is written as the literal 11 rather than through an enum member.
-                    fDocEnTete.DO_Regime = 11;
+                    fDocEnTete.DO_Regime = (short)11;
                     fDocEnTete.DO_Transaction = (short)TypeTransaction.Achat;
                     break;
 
@@ -427,7 +427,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                     switch (document.Provenance)
                     {
                         case DataModel.ProvenanceDocument.Normale:
-                            fDocEnTete.DO_Regime = 11;
+                            fDocEnTete.DO_Regime = (short)11;
                             fDocEnTete.DO_Transaction = (short)TypeTransaction.Achat;
                             break;
 
@@ -554,42 +554,42 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             fDocEnTete.DO_Type = (short)document.TypeDocument;
             fDocEnTete.DO_Provenance = (short)DataModel.ProvenanceDocument.Normale;
 
-            fDocEnTete.DO_Cloture = 0;
-            fDocEnTete.DO_Colisage = 1;
-            fDocEnTete.DO_BLFact = 0;
+            fDocEnTete.DO_Cloture = (short)0;
+            fDocEnTete.DO_Colisage = (short)1;
+            fDocEnTete.DO_BLFact = (short)0;
             fDocEnTete.DO_Heure = "000" + DateTime.Now.ToString("HHmmss"); ;
             fDocEnTete.CA_Num = string.Empty;
             fDocEnTete.CG_Num = null;
             fDocEnTete.CT_NumPayeur = null;
             fDocEnTete.DE_No = 0;
             fDocEnTete.DO_BLFact = 0;
-            fDocEnTete.DO_Condition = 0;
+            fDocEnTete.DO_Condition = (short)0;
             fDocEnTete.DO_Cours = 0;
 
             fDocEnTete.DO_Devise = 0;
             fDocEnTete.DO_Ecart = 0;
-            fDocEnTete.DO_Expedit = 0;
-            fDocEnTete.DO_Imprim = 0;
+            fDocEnTete.DO_Expedit = (short)0;
+            fDocEnTete.DO_Imprim = (short)0;
             fDocEnTete.DO_Langue = 0;
-            fDocEnTete.DO_NbFacture = 0;
-            fDocEnTete.DO_Period = 0;
+            fDocEnTete.DO_NbFacture = (short)0;
+            fDocEnTete.DO_Period = (short)0;
             fDocEnTete.DO_Ref = string.Empty;
-            fDocEnTete.DO_Reliquat = 0;
-            fDocEnTete.DO_Souche = 0;
-            fDocEnTete.DO_Statut = 0;
+            fDocEnTete.DO_Reliquat = (short)0;
+            fDocEnTete.DO_Souche = (short)0;
+            fDocEnTete.DO_Statut = (short)0;
             fDocEnTete.DO_Tarif = 0;
-            fDocEnTete.DO_Transfere = 0;
+            fDocEnTete.DO_Transfere = (short)0;
             fDocEnTete.DO_TxEscompte = 0; /* Valeur SAGE SDK */
-            fDocEnTete.DO_TypeColis = 1;
-            fDocEnTete.DO_Ventile = 0;
+            fDocEnTete.DO_TypeColis = (short)1;
+            fDocEnTete.DO_Ventile = (short)0;
             fDocEnTete.LI_No = 0;
-            fDocEnTete.N_CatCompta = 0;
+            fDocEnTete.N_CatCompta = (short)0;
             fDocEnTete.CO_No = 0;
             fDocEnTete.CO_NoCaissier = 0;
-            fDocEnTete.DO_Attente = 0;
+            fDocEnTete.DO_Attente = (short)0;
             fDocEnTete.DO_NoWeb = string.Empty;
-            fDocEnTete.DO_Regime = 0; /* Valeur SAGE SDK */
-            fDocEnTete.DO_Transaction = 0; /* Valeur SAGE SDK */
+            fDocEnTete.DO_Regime = (short)0; /* Valeur SAGE SDK */
+            fDocEnTete.DO_Transaction = (short)0; /* Valeur SAGE SDK */
 
 
             // For a transfer between depots, the two fields swap roles. NumeroTiers is parsed as
@@ -634,24 +634,24 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             fDocEnTete.DO_Type = (short)document.TypeDocument;
             fDocEnTete.DO_Provenance = (short)DataModel.ProvenanceDocument.Normale;
 
-            fDocEnTete.DO_Cloture = 0; /* Valeur SAGE SDK */
-            fDocEnTete.DO_Colisage = 1;
+            fDocEnTete.DO_Cloture = (short)0; /* Valeur SAGE SDK */
+            fDocEnTete.DO_Colisage = (short)1;
 			fDocEnTete.DO_Heure = "000" + DateTime.Now.ToString("HHmmss");
             fDocEnTete.DO_Ecart = 0;
-            fDocEnTete.DO_Imprim = 0;
+            fDocEnTete.DO_Imprim = (short)0;
             fDocEnTete.DO_Ref = string.Empty;
-            fDocEnTete.DO_Reliquat = 0; /* Valeur SAGE SDK */
-            fDocEnTete.DO_Souche = 0; /* Valeur SAGE SDK */
-            fDocEnTete.DO_Transfere = 0;
-            fDocEnTete.DO_TypeColis = 1;
-            fDocEnTete.DO_Ventile = 0;
+            fDocEnTete.DO_Reliquat = (short)0; /* Valeur SAGE SDK */
+            fDocEnTete.DO_Souche = (short)0; /* Valeur SAGE SDK */
+            fDocEnTete.DO_Transfere = (short)0;
+            fDocEnTete.DO_TypeColis = (short)1;
+            fDocEnTete.DO_Ventile = (short)0;
             fDocEnTete.CO_NoCaissier = 0;
-            fDocEnTete.DO_Attente = 0;
+            fDocEnTete.DO_Attente = (short)0;
             fDocEnTete.DO_NoWeb = string.Empty;
-            fDocEnTete.N_CatCompta = 1;
-            fDocEnTete.DO_BLFact = 0;
-            fDocEnTete.DO_Regime = 0; /* Valeur SAGE SDK */
-            fDocEnTete.DO_Transaction = 0; /* Valeur SAGE SDK */
+            fDocEnTete.N_CatCompta = (short)1;
+            fDocEnTete.DO_BLFact = (short)0;
+            fDocEnTete.DO_Regime = (short)0; /* Valeur SAGE SDK */
+            fDocEnTete.DO_Transaction = (short)0; /* Valeur SAGE SDK */
 
             fDocEnTete.DO_Date = document.Date.GetStartOfDay();
             fDocEnTete.DO_Ref = document.Reference;
@@ -767,30 +767,30 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             // SaisieDuRealise.
             if (document.TypeDocument == DataModel.TypeDocument.SaisieDuRealise)
             {
-                fDocEnTete.DO_NbFacture = 0;
+                fDocEnTete.DO_NbFacture = (short)0;
                 fDocEnTete.CG_Num = null;
                 fDocEnTete.DO_Tiers = string.Empty;
                 fDocEnTete.CT_NumPayeur = null;
                 fDocEnTete.CO_No = 0;
                 fDocEnTete.LI_No = 0;
-                fDocEnTete.DO_NbFacture = 0;
+                fDocEnTete.DO_NbFacture = (short)0;
                 fDocEnTete.CA_Num = string.Empty;
-                fDocEnTete.DO_Colisage = 1;
-                fDocEnTete.DO_Condition = 0;
-                fDocEnTete.DO_Expedit = 0;
+                fDocEnTete.DO_Colisage = (short)1;
+                fDocEnTete.DO_Condition = (short)0;
+                fDocEnTete.DO_Expedit = (short)0;
                 fDocEnTete.DO_Tarif = 0;
                 fDocEnTete.CT_NumCentrale = null;
             }
             else
             {
-                fDocEnTete.DO_Colisage = 1;
+                fDocEnTete.DO_Colisage = (short)1;
                 if (!string.IsNullOrWhiteSpace(document.NumeroCentraleAchat))
                 {
                     fDocEnTete.CT_NumCentrale = document.NumeroCentraleAchat;
                 }
             }
             // The discount flag is 1 for every internal type, including ReceptionNonLivraison.
-            fDocEnTete.DO_Escompte = 1;				
+            fDocEnTete.DO_Escompte = (short)1;				
 
             return fDocEnTete;
         }

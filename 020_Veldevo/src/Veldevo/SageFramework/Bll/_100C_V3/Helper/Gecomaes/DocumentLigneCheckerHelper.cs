@@ -1822,7 +1822,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// </summary>
         internal void CheckInfosInsertOrUpdate(DataModel.LigneArticle ligneArticle, bool useSageProcess)
         {
-            this.CheckInfosInsertOrUpdate(ligneArticle);
+            this.CheckInfosInsertOrUpdate((DataModel.LigneDocument)ligneArticle);
             this.CheckOrInitializeInfosBase(ligneArticle, useSageProcess);
             // Checked again after base info. The reference is now upper-cased and the gammes are
             // final, so the nomenclature lookup uses the stored keys.

@@ -310,7 +310,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             fDocLigneCompose.DL_MontantHT = fDocLigneComposantCollection.Sum(o => o.DL_MontantHT);
             fDocLigneCompose.DL_MontantTTC = fDocLigneComposantCollection.Sum(o => o.DL_MontantTTC);
             fDocLigneCompose.DL_Remise01REM_Valeur = fDocLigneCompose.DL_MontantHT == null || fDocLigneCompose.DL_PrixUnitaire == null
-                ? null
+                ? (decimal?)null
                 : -(fDocLigneCompose.DL_MontantHT - fDocLigneCompose.DL_PrixUnitaire);
             fDocLigneCompose.DL_Remise01REM_Type = 0;
         }
@@ -331,7 +331,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             MapChampsObligatoire(fDocLigne, document);
             // Text and total lines have no article, so their reference number is counted among the
             // document lines whose AR_Ref is null.
-            fDocLigne.DL_NoRef = GetNextDlNoRef(ligneTexte.TypeDocument, ligneTexte.NumeroDocument, null);
+            fDocLigne.DL_NoRef = (short?)GetNextDlNoRef(ligneTexte.TypeDocument, ligneTexte.NumeroDocument, null);
             // A line number of 0 means "append": the next free number for the document is taken
             // from the cache helper.
             if (ligneTexte.NumeroLigne == 0)
@@ -370,7 +370,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             var document = GetDocumentThrowExceptionIfNull(ligneTotal.TypeDocument,
                                                            ligneTotal.NumeroDocument);
             MapChampsObligatoire(fDocLigne, document);
-            fDocLigne.DL_NoRef = GetNextDlNoRef(ligneTotal.TypeDocument, ligneTotal.NumeroDocument, null);
+            fDocLigne.DL_NoRef = (short?)GetNextDlNoRef(ligneTotal.TypeDocument, ligneTotal.NumeroDocument, null);
 
             if (ligneTotal.NumeroLigne == 0)
             {
@@ -1848,7 +1848,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             }
 
             // Reference numbers are counted per article within the document.
-            fDocLigne.DL_NoRef = GetNextDlNoRef(ligneArticle.TypeDocument, ligneArticle.NumeroDocument, ligneArticle.RefArticle);
+            fDocLigne.DL_NoRef = (short?)GetNextDlNoRef(ligneArticle.TypeDocument, ligneArticle.NumeroDocument, ligneArticle.RefArticle);
             MapReferencesArticle(fDocLigne, ligneArticle, document, articleConteneurTypeCompose);
             MapDepot(fDocLigne, article, document);
             fDocLigne.DL_TypePL = GetTypePL(document);
@@ -2430,7 +2430,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
                 IdGamme1 = objet.AG_No1 ?? 0,
                 IdGamme2 = objet.AG_No2 ?? 0,
                 IdCollaborateur = objet.CO_No ?? 0,
-                LigneTTC = (TypePrix)(objet.DL_TTC ?? 0),
+                LigneTTC = (TypePrix)(objet.DL_TTC ?? (short)0),
                 MontantHT = objet.DL_MontantHT ?? 0,
                 MontantTTC = objet.DL_MontantTTC ?? 0
             };

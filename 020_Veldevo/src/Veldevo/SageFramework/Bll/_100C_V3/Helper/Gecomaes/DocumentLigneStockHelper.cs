@@ -1330,7 +1330,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
             fLotSerie.LS_Fabrication = lotSerieOldestPeremption.LS_Fabrication;
             // The exit record is itself always marked exhausted with nothing remaining, so it
             // never shows up as available stock.
-            fLotSerie.LS_LotEpuise = 1;
+            fLotSerie.LS_LotEpuise = (short)1;
             fLotSerie.LS_MvtStock = typeMouvementStock;
             fLotSerie.LS_NoSerie = lotSerieOldestPeremption.LS_NoSerie;
             fLotSerie.LS_Peremption = lotSerieOldestPeremption.LS_Peremption;

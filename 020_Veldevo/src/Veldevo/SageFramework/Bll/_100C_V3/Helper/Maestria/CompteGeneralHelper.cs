@@ -132,11 +132,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
                 this.FillFromP_NATURE(fCompteG);
             }
 
-            fCompteG.CG_Sommeil = compte.EstEnSommeil ? 1 : (short?)0;
-            fCompteG.CG_Tiers = compte.SaisirCompteTiers ? 1 : (short?)0;
-            fCompteG.CG_Echeance = compte.SaisirDateEcheance ? 1 : (short?)0;
-            fCompteG.CG_Devise = compte.SaisirEnDevise ? 1 : (short?)0;
-            fCompteG.CG_Analytique = compte.EstAnalytique ? 1 : (short?)0;
+            fCompteG.CG_Sommeil = compte.EstEnSommeil ? (short?)1 : (short?)0;
+            fCompteG.CG_Tiers = compte.SaisirCompteTiers ? (short?)1 : (short?)0;
+            fCompteG.CG_Echeance = compte.SaisirDateEcheance ? (short?)1 : (short?)0;
+            fCompteG.CG_Devise = compte.SaisirEnDevise ? (short?)1 : (short?)0;
+            fCompteG.CG_Analytique = compte.EstAnalytique ? (short?)1 : (short?)0;
             // An account that is not analytic keeps no analytic carry-forward. A value of 1 taken
             // from the nature, or left on an existing record, is reset to 0. Any other value is
             // left as it is.
@@ -144,8 +144,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
             {
                 fCompteG.CG_ReportAnal = 0;
             }
-            fCompteG.CG_Quantite = compte.SaisirEnQuantite ? 1 : (short?)0;
-            fCompteG.CG_LettrageSaisie = compte.LettrageEnSaisie ? 1 : (short?)0;
+            fCompteG.CG_Quantite = compte.SaisirEnQuantite ? (short?)1 : (short?)0;
+            fCompteG.CG_LettrageSaisie = compte.LettrageEnSaisie ? (short?)1 : (short?)0;
             // The sort key is cut from the intitule after it has already been limited to 35
             // characters. With a 35-character intitule, only the first 17 are kept here.
             fCompteG.CG_Classement = TextHelper.LimitText(fCompteG.CG_Intitule, 17);
@@ -205,11 +205,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
                 CG_Type = 0,
                 CG_Intitule = string.Empty,
                 CG_Classement = string.Empty,
-                N_Nature = 0,//reporté de P_NATURE, peut être écrasé après précisément.
+                N_Nature = (short?)0,//reporté de P_NATURE, peut être écrasé après précisément.
                 CG_Report = 1,      //reporté de P_NATURE, peut être écrasé après précisément.
                 CR_Num = null,
                 CG_Raccourci = string.Empty,
-                CG_Saut = 1,
+                CG_Saut = (short?)1,
                 CG_Regroup = 0,     //reporté de P_NATURE, peut être écrasé après précisément.
                 CG_Analytique = 0,  //reporté de P_NATURE, peut être écrasé après précisément.
                 CG_Echeance = 0,    //reporté de P_NATURE, peut être écrasé après précisément.
@@ -217,13 +217,13 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
                 CG_Lettrage = 0,    //reporté de P_NATURE, peut être écrasé après précisément.
                 CG_Tiers = 0,       //reporté de P_NATURE, peut être écrasé après précisément.
                 CG_DateCreate = DateTime.Today,
-                CG_Devise = 0,  //reporté de P_NATURE, peut être écrasé après précisément.
-                N_Devise = 0,   //reporté de P_NATURE, peut être écrasé après précisément.
+                CG_Devise = (short?)0,  //reporté de P_NATURE, peut être écrasé après précisément.
+                N_Devise = (short?)0,   //reporté de P_NATURE, peut être écrasé après précisément.
                 TA_Code = null,
-                CG_Sommeil = 0,
-                CG_ReportAnal = 0,      //reporté de P_NATURE, peut être écrasé après précisément.
+                CG_Sommeil = (short?)0,
+                CG_ReportAnal = (short?)0,      //reporté de P_NATURE, peut être écrasé après précisément.
                 cbCreateur = "W100",
-                CG_LettrageSaisie = 0
+                CG_LettrageSaisie = (short?)0
             };
         }
 
@@ -419,7 +419,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
                     // N_Nature is set to the matching row's cbIndice, not to the number of the
                     // range that matched. When no range matches, N_Nature stays at its default of
                     // 0.
-                    fCompteG.N_Nature = nature.cbIndice;
+                    fCompteG.N_Nature = (short?)nature.cbIndice;
                     break;
                 }
             }

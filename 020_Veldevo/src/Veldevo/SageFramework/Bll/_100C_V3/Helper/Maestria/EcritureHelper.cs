@@ -275,7 +275,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
 
         private void CheckCompteTiersRequis(IEnumerable<IEnumerable<Ecriture>> pieceComptableList)
         {
-            var pieceComptableCollection = pieceComptableList.SelectMany(o => o);
+            var pieceComptableCollection = pieceComptableList.SelectMany(o => (IEnumerable<Ecriture>)o);
 
             // Uses the SaisirCompteTiers flag of each account: any entry on such an account
             // without a third party fails, and every offending account is listed in the message.
@@ -473,9 +473,9 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
             fEcritureC.N_Reglement = ecriture.IdReglement;
             // The flags are stored as 0 or 1 shorts. Reading back treats any nonzero letter flag
             // as lettered, but only a value of exactly 1 as closed.
-            fEcritureC.EC_Lettre = ecriture.EstLettree ? 1 : (short?)0;
+            fEcritureC.EC_Lettre = ecriture.EstLettree ? (short?)1 : (short?)0;
             fEcritureC.EC_Lettrage = ecriture.Lettre == null ? string.Empty : ecriture.Lettre;
-            fEcritureC.EC_Cloture = ecriture.EstCloturee ? 1 : (short?)0;
+            fEcritureC.EC_Cloture = ecriture.EstCloturee ? (short?)1 : (short?)0;
             fEcritureC.EC_StatFinexKap = (short?)ecriture.CessionCreance;
 
             // Infos libres
@@ -497,7 +497,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Maestria
             ecriture.NumeroPiece = objet.EC_Piece;
             // The database keeps the first of the month plus a day number. JM_Date 1 March with
             // EC_Jour 17 gives 17 March, and Map(Ecriture) splits the date back the same way.
-            ecriture.DateEcriture = objet.JM_Date.AddDays(objet.EC_Jour.Value - 1);
+            ecriture.DateEcriture = objet.JM_Date.AddDays((double)(objet.EC_Jour.Value - 1));
             ecriture.DateSaisie = objet.EC_Date.HasValue ? objet.EC_Date.GetValueOrDefault() : this.MinDateValue;
             ecriture.DateEcheance = objet.EC_Echeance.HasValue ? objet.EC_Echeance.GetValueOrDefault() : this.MinDateValue;
             ecriture.NumeroFacture = objet.EC_RefPiece;

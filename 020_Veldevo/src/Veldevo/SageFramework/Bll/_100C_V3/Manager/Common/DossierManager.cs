@@ -35,8 +35,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Common
         {
             P_DOSSIER dossier = GetNewP_DOSSIERRepository().GetAll().FirstOrDefault();
             if (dossier != null)
-                return GetListExercices(dossier);
-            return new List<Periode>();
+                return (IList<Periode>)GetListExercices(dossier);
+            return (IList<Periode>)new List<Periode>();
         }
 
         public Devise GetDeviseDossier()
@@ -44,8 +44,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Common
             P_DOSSIER dossier = GetNewP_DOSSIERRepository().GetAll().FirstOrDefault();
             // A missing currency index falls back to 1.
             if (dossier != null)
-                return Manager.CommonManager.DeviseManager.GetByIndice(dossier.N_DeviseCompte.GetValueOrDefault(1));
-            return null;
+                return Manager.CommonManager.DeviseManager.GetByIndice(dossier.N_DeviseCompte.GetValueOrDefault((short)1));
+            return (Devise)null;
         }
 
         private List<Periode> GetListExercices(P_DOSSIER dossier)
@@ -81,11 +81,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Common
             }
             // Bounds are widened to whole months, e.g. 10 Jan to 20 Dec becomes 1 Jan to the end
             // of December.
-            source.ForEach(o =>
+            source.ForEach((Action<Periode>)(o =>
             {
                 o.Debut = SageFramework.Common.Extensions.DateTimeExtension.GetStartOfMonth(o.Debut);
                 o.Fin = SageFramework.Common.Extensions.DateTimeExtension.GetEndOfMonth(o.Fin);
-            });
+            }));
             return source;
         }
 

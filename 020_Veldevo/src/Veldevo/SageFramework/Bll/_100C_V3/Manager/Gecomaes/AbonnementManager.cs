@@ -301,8 +301,8 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
             var helper = GetNewAbonnementHelper();
 
             // The cast selects the collection overloads of CheckInsert and Insert.
-            helper.CheckInsert(lignes);
-            ExecuteInTransaction(delegate { helper.Insert(lignes, guidCreateur); });
+            helper.CheckInsert((IEnumerable<AbonnementLigne>)lignes);
+            ExecuteInTransaction(delegate { helper.Insert((IEnumerable<AbonnementLigne>)lignes, guidCreateur); });
         }
 
         private Guid? CheckGuidCreateur(Guid? guidCreateur)

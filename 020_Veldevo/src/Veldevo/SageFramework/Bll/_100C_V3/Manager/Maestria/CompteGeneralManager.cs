@@ -47,10 +47,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
             // Without criteria the full table is read, still honouring the mapped order and
             // paging.
             if (parametredCriteria == null)
-                comptegRepository.GetAll(parametredOrders, pageNumber, rowsPerPage, list).ForEach(o => compteGeneralList.Add(helper.Map(o)));
+                comptegRepository.GetAll(parametredOrders, pageNumber, rowsPerPage, list).ForEach((Action<F_COMPTEG>)(o => compteGeneralList.Add(helper.Map(o))));
             else
-                comptegRepository.GetByCriteria(parametredCriteria, parametredOrders, pageNumber, rowsPerPage, list).ForEach(o => compteGeneralList.Add(helper.Map(o)));
-            return compteGeneralList;
+                comptegRepository.GetByCriteria(parametredCriteria, parametredOrders, pageNumber, rowsPerPage, list).ForEach((Action<F_COMPTEG>)(o => compteGeneralList.Add(helper.Map(o))));
+            return (IList<CompteGeneral>)compteGeneralList;
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
                 throw new ArgumentException("Aucun numéro de compte général fourni !");
             CompteGeneralHelper helper = GetNewCompteGeneralHelper();
             F_COMPTEGRepository repository = GetNewF_COMPTEGRepository();
-            ExecuteInTransaction(() =>
+            ExecuteInTransaction((Action)(() =>
             {
                 // The helper returns the entity to change; infoLibreList is then enumerated, so it
                 // must not be null.
@@ -127,10 +127,10 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Maestria
                 foreach (InfoLibre info in infoLibreList)
                     entity.SetInfoLibreValue(info.Name, info.Value);
                 repository.Update(entity);
-            });
+            }));
         }
 
-        private Guid? CheckGuidCreateur(Guid? guidCreateur) => GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, new TypeApplicationSage[2]
+        private Guid? CheckGuidCreateur(Guid? guidCreateur) => GlobalFactory.Checkers.GetNewGuidUserChecker().CheckUserGuid(guidCreateur, (IEnumerable<TypeApplicationSage>)new TypeApplicationSage[2]
         {
       TypeApplicationSage.Comptabilite,
       TypeApplicationSage.Comptabilite

@@ -474,8 +474,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // Both quantities are rounded to the configured quantity decimals before any test, so
             // the zero checks and the consistency comparison below work on the stored precision,
             // not on what the caller sent.
-            abonnementLigneArticle.Quantite = decimal.Round(abonnementLigneArticle.Quantite, arrondis.NombreDecimalesQuantite);
-            abonnementLigneArticle.QuantiteConditionnement = decimal.Round(abonnementLigneArticle.QuantiteConditionnement, arrondis.NombreDecimalesQuantite);
+            abonnementLigneArticle.Quantite = decimal.Round(abonnementLigneArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
+            abonnementLigneArticle.QuantiteConditionnement = decimal.Round(abonnementLigneArticle.QuantiteConditionnement, (int)arrondis.NombreDecimalesQuantite);
 
             bool quantitesConditionnementIsValorized = abonnementLigneArticle.QuantiteConditionnement != decimal.Zero;
             bool quantitesIsValorized = abonnementLigneArticle.Quantite != decimal.Zero;
@@ -505,7 +505,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             if (quantitesConditionnementIsValorized && !quantitesIsValorized)
             {
-                abonnementLigneArticle.Quantite = decimal.Round(abonnementLigneArticle.QuantiteConditionnement * facteurconversion, arrondis.NombreDecimalesQuantite);
+                abonnementLigneArticle.Quantite = decimal.Round(abonnementLigneArticle.QuantiteConditionnement * facteurconversion, (int)arrondis.NombreDecimalesQuantite);
             }
 
             if (!quantitesConditionnementIsValorized & quantitesIsValorized)
@@ -513,12 +513,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 // Dividing back can lose precision: with factor 12 and quantity 10, the packaging
                 // quantity rounds to 0.83 at two decimals, and 0.83 × 12 = 9.96 would not match on
                 // a later save.
-                abonnementLigneArticle.QuantiteConditionnement = decimal.Round(abonnementLigneArticle.Quantite / facteurconversion, arrondis.NombreDecimalesQuantite);
+                abonnementLigneArticle.QuantiteConditionnement = decimal.Round(abonnementLigneArticle.Quantite / facteurconversion, (int)arrondis.NombreDecimalesQuantite);
             }
 
             if (quantitesConditionnementIsValorized & quantitesIsValorized)
             {
-                decimal quantite2 = decimal.Round(abonnementLigneArticle.QuantiteConditionnement * facteurconversion, arrondis.NombreDecimalesQuantite);
+                decimal quantite2 = decimal.Round(abonnementLigneArticle.QuantiteConditionnement * facteurconversion, (int)arrondis.NombreDecimalesQuantite);
                 // The check recomputes the quantity from the packaging quantity and compares it
                 // exactly after rounding; e.g. 3 packages × 12 = 36, so a caller sending 35 is
                 // rejected rather than corrected.
@@ -551,13 +551,13 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 // Assumes the packaging's Quantite is not zero; a zero here makes the decimal
                 // division throw DivideByZeroException. E.g. quantity 24 with a packaging of 6
                 // gives 4 packages.
-                decimal quantiteConditionnement = decimal.Round(abonnementLigneArticle.Quantite / conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite);
+                decimal quantiteConditionnement = decimal.Round(abonnementLigneArticle.Quantite / conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
                 abonnementLigneArticle.QuantiteConditionnement = quantiteConditionnement;
             }
 
             if (quantitesConditionnementIsValorized && !quantitesIsValorized)
             {
-                decimal quantite = decimal.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite);
+                decimal quantite = decimal.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
                 abonnementLigneArticle.Quantite = quantite;
             }
 
@@ -566,7 +566,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 // Unlike the supplier path, the incoming quantities are not rounded first here, so
                 // a caller value with more decimals than configured fails the exact comparison
                 // even when it is close.
-                decimal quantite2 = decimal.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite);
+                decimal quantite2 = decimal.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
                 if (quantite2 != abonnementLigneArticle.Quantite)
                 {
                     throw new ArgumentException(string.Format("Il y a une incohérence entre les quantités et le conditionnement [Quantité : {0}, Quantité conditionnement : {1}, Conditionnement : {2}, Quantité de conditionnement : {3}] !",

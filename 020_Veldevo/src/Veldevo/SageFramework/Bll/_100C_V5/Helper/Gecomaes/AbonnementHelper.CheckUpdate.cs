@@ -83,7 +83,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // Negative durations are ignored and 0 is accepted. The comparison is on the value
             // cast to short.
-            if (oldAbonnement.AB_Duree != abonnement.Duree
+            if (oldAbonnement.AB_Duree != ((short)abonnement.Duree)
                 &&
                 abonnement.Duree >= 0)
                 oldAbonnement.AB_Duree = abonnement.Duree;
@@ -126,23 +126,23 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             SetIfValueChangedAndNewValueValid(oldAbonnement.AB_JourTbLivr06, abonnement.JourTombeeLivraison6, v => oldAbonnement.AB_JourTbLivr06 = v);
 
             // Accepts -99 to 999 inclusive. Values outside that range keep the stored day count.
-            if (oldAbonnement.AB_NbJoursGen != abonnement.NbJoursGeneration
+            if (oldAbonnement.AB_NbJoursGen != ((short)abonnement.NbJoursGeneration)
                 &&
                 abonnement.NbJoursGeneration is > -100 and < 1000)
                 oldAbonnement.AB_NbJoursGen = abonnement.NbJoursGeneration;
 
-            if (oldAbonnement.AB_NbJoursLivr != abonnement.NbJoursLivraison
+            if (oldAbonnement.AB_NbJoursLivr != ((short)abonnement.NbJoursLivraison)
                 &&
                 abonnement.NbJoursLivraison is > -100 and < 1000)
                 oldAbonnement.AB_NbJoursLivr = abonnement.NbJoursLivraison;
 
             // Accepts 0 to 1000 inclusive.
-            if (oldAbonnement.AB_Periodicite != abonnement.Periodicite
+            if (oldAbonnement.AB_Periodicite != ((short)abonnement.Periodicite)
                 &&
                 abonnement.Periodicite >= 0 && abonnement.Periodicite <= 1000)
                 oldAbonnement.AB_Periodicite = abonnement.Periodicite;
 
-            if (oldAbonnement.AB_PieceGen != abonnement.TypePieceGeneree)
+            if (oldAbonnement.AB_PieceGen != ((short)abonnement.TypePieceGeneree))
                 oldAbonnement.AB_PieceGen = abonnement.TypePieceGeneree;
 
             if (oldAbonnement.AB_Reconduction != ((short)abonnement.TypeReconduction))
@@ -181,7 +181,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 oldAbonnement.AB_TypePeriod = (short)abonnement.TypePeriodicite;
 
             // The notice period follows the same 0 to 1000 range as the periodicity.
-            if (oldAbonnement.AB_Delai != abonnement.DelaiPreavis
+            if (oldAbonnement.AB_Delai != ((short)abonnement.DelaiPreavis)
                 &&
                 abonnement.DelaiPreavis >= 0 &&
                 abonnement.DelaiPreavis <= 1000)
@@ -198,8 +198,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             // Always overwritten, including with 0, unlike the termination date above, which
             // ignores DateTime.MinValue.
-            if (oldAbonnement.AB_Motif != abonnement.IdModifResiliation)
-                oldAbonnement.AB_Motif = abonnement.IdModifResiliation;
+            if (oldAbonnement.AB_Motif != (short)abonnement.IdModifResiliation)
+                oldAbonnement.AB_Motif = (short)abonnement.IdModifResiliation;
 
             if (oldAbonnement.AB_FinAbo != abonnement.DateFinAbonnement
                 &&

@@ -94,7 +94,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 AE_Coord02 = string.Empty,
                 AE_Coord03 = string.Empty,
                 AE_Coord04 = string.Empty,
-                AE_Cours = 0,
+                AE_Cours = (int)0,
                 AE_Devise = 0,
                 AE_Expedit = 1,
                 AE_Genere = 0,
@@ -629,7 +629,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // example, a multiplier of 1, an article gross weight of 2.5 and a quantity of 4 give
             // 10. This runs before CheckOrInitializeQuantites in CheckInsert, so it uses the
             // quantity as it was received.
-            if (abonnementLigneArticle.PoidsBrut == 0)
+            if (abonnementLigneArticle.PoidsBrut == (decimal)0)
             {
                 Article article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
 
@@ -637,7 +637,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                 abonnementLigneArticle.PoidsBrut = multiplicateurUnitePoids * article.PoidsBrut * abonnementLigneArticle.Quantite;
             }
-            else if (abonnementLigneArticle.PoidsBrut < 0)
+            else if (abonnementLigneArticle.PoidsBrut < (decimal)0)
             {
                 throw new Exception("Le poids brut de la ligne d'article ne peut pas être négatif !");
             }
@@ -651,7 +651,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // A net weight of zero is derived in the same way as the gross weight: unit multiplier
             // × article net weight × line quantity. A negative value is rejected instead of being
             // replaced.
-            if (abonnementLigneArticle.PoidsNet == 0)
+            if (abonnementLigneArticle.PoidsNet == (decimal)0)
             {
                 Article article = GetArticleThrowArgumentExceptionIfNull(abonnementLigneArticle.RefArticle);
 
@@ -659,7 +659,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                 abonnementLigneArticle.PoidsNet = multiplicateurUnitePoids * article.PoidsNet * abonnementLigneArticle.Quantite;
             }
-            else if (abonnementLigneArticle.PoidsNet < 0)
+            else if (abonnementLigneArticle.PoidsNet < (decimal)0)
             {
                 throw new Exception("Le poids net de la ligne d'article ne peut pas être négatif !");
             }

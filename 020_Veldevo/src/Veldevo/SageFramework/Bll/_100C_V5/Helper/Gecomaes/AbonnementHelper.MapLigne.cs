@@ -343,7 +343,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // The new record starts as a clone of the stored line, so `oldLigneRead` stays
             // unchanged. `MapMontantsUpdate`, `MapPoids`, `MapCollaborateur` and
             // `MapSectionAnalytique` read the old values from it while writing to the copy.
-            F_ABOLIGNE fAboLigne = Clone(oldLigneRead);
+            F_ABOLIGNE fAboLigne = (F_ABOLIGNE) Clone(oldLigneRead);
 
             fAboLigne.AL_Qte = aboLigneArticle.Quantite;
             fAboLigne.AL_Design = aboLigneArticle.Designation;

@@ -48,37 +48,37 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // A discount counts as changed when either its value or its type differs. The type is
             // cast to int? so that two null types compare equal.
             if (f_OldAboLigne.AL_Remise01REM_Valeur != f_AboLigne.AL_Remise01REM_Valeur
-                || f_OldAboLigne.AL_Remise01REM_Type != f_AboLigne.AL_Remise01REM_Type)
+                || (int?)f_OldAboLigne.AL_Remise01REM_Type != (int?)f_AboLigne.AL_Remise01REM_Type)
             { trackDescLigneAbonnement.Add(GetTexteTrackingModifRemise("Remise", f_OldAboLigne.AL_Remise01REM_Valeur, f_OldAboLigne.AL_Remise01REM_Type)); }
 
 
             if (f_OldAboLigne.AL_Remise02REM_Valeur != f_AboLigne.AL_Remise02REM_Valeur
-                || f_OldAboLigne.AL_Remise02REM_Type != f_AboLigne.AL_Remise02REM_Type)
+                || (int?)f_OldAboLigne.AL_Remise02REM_Type != (int?)f_AboLigne.AL_Remise02REM_Type)
             { trackDescLigneAbonnement.Add(GetTexteTrackingModifRemise("Remise2", f_OldAboLigne.AL_Remise02REM_Valeur, f_OldAboLigne.AL_Remise02REM_Type)); }
 
 
             if (f_OldAboLigne.AL_Remise03REM_Valeur != f_AboLigne.AL_Remise03REM_Valeur
-                || f_OldAboLigne.AL_Remise03REM_Type != f_AboLigne.AL_Remise03REM_Type)
+                || (int?)f_OldAboLigne.AL_Remise03REM_Type != (int?)f_AboLigne.AL_Remise03REM_Type)
             { trackDescLigneAbonnement.Add(GetTexteTrackingModifRemise("Remise3", f_OldAboLigne.AL_Remise03REM_Valeur, f_OldAboLigne.AL_Remise03REM_Type)); }
 
             
             // A tax slot is traced when its code, its rate type or its rate changes, but only the
             // old rate and code are written.
             if (f_AboLigne.AL_CodeTaxe1 != f_OldAboLigne.AL_CodeTaxe1
-                || f_AboLigne.AL_TypeTaux1 != f_OldAboLigne.AL_TypeTaux1
+                || (int?)f_AboLigne.AL_TypeTaux1 != (int?)f_OldAboLigne.AL_TypeTaux1
                 || f_AboLigne.AL_Taxe1 != f_OldAboLigne.AL_Taxe1)
             {
                 trackDescLigneAbonnement.Add(GetTexteTrackingModifTaxe("Taux1", f_OldAboLigne.AL_Taxe1, f_OldAboLigne.AL_CodeTaxe1));
             }
 
             if (f_AboLigne.AL_CodeTaxe2 != f_OldAboLigne.AL_CodeTaxe2
-                || f_AboLigne.AL_TypeTaux2 != f_OldAboLigne.AL_TypeTaux2
+                || (int?)f_AboLigne.AL_TypeTaux2 != (int?)f_OldAboLigne.AL_TypeTaux2
                 || f_AboLigne.AL_Taxe2 != f_OldAboLigne.AL_Taxe2)
             {
                 trackDescLigneAbonnement.Add(GetTexteTrackingModifTaxe("Taux2", f_OldAboLigne.AL_Taxe2, f_OldAboLigne.AL_CodeTaxe2));
             }
             if (f_AboLigne.AL_CodeTaxe3 != f_OldAboLigne.AL_CodeTaxe3
-                || f_AboLigne.AL_TypeTaux3 != f_OldAboLigne.AL_TypeTaux3
+                || (int?)f_AboLigne.AL_TypeTaux3 != (int?)f_OldAboLigne.AL_TypeTaux3
                 || f_AboLigne.AL_Taxe3 != f_OldAboLigne.AL_Taxe3)
             {
                 trackDescLigneAbonnement.Add(GetTexteTrackingModifTaxe("Taux3", f_OldAboLigne.AL_Taxe3, f_OldAboLigne.AL_CodeTaxe3));

@@ -777,7 +777,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             }
             else
             {
-                setterFraisType( fraisTypeFamille);
+                setterFraisType( (short) fraisTypeFamille);
                 setterFraisValeur(fraisValeurFamille);
             }
         }
@@ -829,8 +829,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             {
                 var resultGamme = new ArticleGamme();
                 result = resultGamme;
-                resultGamme.IdGamme1 = fArticle.AR_Gamme1.GetValueOrDefault();
-                resultGamme.IdGamme2 = fArticle.AR_Gamme2.GetValueOrDefault();
+                resultGamme.IdGamme1 = (int) fArticle.AR_Gamme1.GetValueOrDefault();
+                resultGamme.IdGamme2 = (int) fArticle.AR_Gamme2.GetValueOrDefault();
             }
             else
             {
@@ -847,11 +847,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // True only when the stored value is exactly 1; null and any other value read as
             // false.
             result.Contremarque = (fArticle.AR_Contremarque != null && (fArticle.AR_Contremarque ?? 0) == 1);
-            result.DelaiLivraison = fArticle.AR_Delai.GetValueOrDefault();
+            result.DelaiLivraison = (int)fArticle.AR_Delai.GetValueOrDefault();
             result.EstEnSommeil = (fArticle.AR_Sommeil != null && (fArticle.AR_Sommeil ?? 0) == 1);
             result.FacturationForfait = (fArticle.AR_FactForfait != null && (fArticle.AR_FactForfait ?? 0) == 1);
             result.FacturationPoids = (fArticle.AR_FactPoids != null && (fArticle.AR_FactPoids ?? 0) == 1);
-            result.Garantie = fArticle.AR_Garantie.GetValueOrDefault();
+            result.Garantie = (int)fArticle.AR_Garantie.GetValueOrDefault();
             result.HorsStatistique = (fArticle.AR_HorsStat != null && (fArticle.AR_HorsStat ?? 0) == 1);
             result.IdCatalogue1 = (short) (fArticle.CL_No1 ?? 0);
             result.IdCatalogue2 = (short) (fArticle.CL_No2 ?? 0);
@@ -1020,11 +1020,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             article.CodeFamille = fFamille.FA_CodeFamille;
             article.Coefficient = fFamille.FA_Coef ?? 0;
             article.Contremarque = (fFamille.FA_Contremarque != null && (fFamille.FA_Contremarque ?? 0) == 1);
-            article.DelaiLivraison = fFamille.FA_Delai.GetValueOrDefault();
+            article.DelaiLivraison = (int)fFamille.FA_Delai.GetValueOrDefault();
             article.EstEnSommeil = true;
             article.FacturationForfait = (fFamille.FA_FactForfait != null && (fFamille.FA_FactForfait ?? 0) == 1);
             article.FacturationPoids = (fFamille.FA_FactPoids != null && (fFamille.FA_FactPoids ?? 0) == 1);
-            article.Garantie = fFamille.FA_Garantie.GetValueOrDefault();
+            article.Garantie = (int)fFamille.FA_Garantie.GetValueOrDefault();
             article.HorsStatistique = (fFamille.FA_HorsStat != null && (fFamille.FA_HorsStat ?? 0) == 1);
             article.IdCatalogue1 = (short)(fFamille.CL_No1 ?? 0);
             article.IdCatalogue2 = (short)(fFamille.CL_No2 ?? 0);
@@ -1404,7 +1404,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             var result = new ArticleStatistique()
             {
-                IdStatistique = pIntStatArt.cbIndice.GetValueOrDefault(),
+                IdStatistique = (int)pIntStatArt.cbIndice.GetValueOrDefault(),
                 Intitule = pIntStatArt.P_IntStatArt,
                 Valeur = fEnumStatArt.SA_Enumere
             };
@@ -1475,14 +1475,14 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 Colisage = fArtFourniss.AF_Colisage ?? 0,
                 Conversion = fArtFourniss.AF_Conversion ?? 0,
                 DiviseurConversion = fArtFourniss.AF_ConvDiv ?? 1,
-                DelaiApprovisionementEnJours = fArtFourniss.AF_DelaiAppro.GetValueOrDefault(),
+                DelaiApprovisionementEnJours = (int)fArtFourniss.AF_DelaiAppro.GetValueOrDefault(),
                 EstFournisseurPrincipal = (fArtFourniss.AF_Principal != null && (fArtFourniss.AF_Principal ?? 0) == 1),
-                Gamme = fArtFourniss.EG_Champ.GetValueOrDefault(),
-                GarantieEnMois = fArtFourniss.AF_Garantie.GetValueOrDefault(),
+                Gamme = (int)fArtFourniss.EG_Champ.GetValueOrDefault(),
+                GarantieEnMois = (int)fArtFourniss.AF_Garantie.GetValueOrDefault(),
                 IdArticle = fArtFourniss.AR_Ref,
-                IdDevise = fArtFourniss.AF_Devise.GetValueOrDefault(),
+                IdDevise = (int)fArtFourniss.AF_Devise.GetValueOrDefault(),
                 IdFournisseur = fArtFourniss.CT_Num,
-                IdUnite = fArtFourniss.AF_Unite.GetValueOrDefault(1),
+                IdUnite = (int)fArtFourniss.AF_Unite.GetValueOrDefault(1),
                 PrixAchat = fArtFourniss.AF_PrixAch ?? 0,
                 PrixAchatDevise = fArtFourniss.AF_PrixDev ?? 0,
                 QuantiteMini = fArtFourniss.AF_QteMini ?? 0,
@@ -1509,7 +1509,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 IdGamme1 = fNomenclat.AG_No1 ?? 0,
                 IdGamme2 = fNomenclat.AG_No2 ?? 0,
                 Operation = fNomenclat.NO_Operation ?? string.Empty,
-                IndexOrdre = fNomenclat.NO_Ordre ?? 0,
+                IndexOrdre = (int) (fNomenclat.NO_Ordre ?? 0),
                 Quantite = fNomenclat.NO_Qte ?? 0,
                 refArticleComposant = fNomenclat.NO_RefDet ?? string.Empty,
                 RefArticleCompose = fNomenclat.AR_Ref ?? string.Empty,

@@ -129,7 +129,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 Createur = fCalendrier.cbCreateur,
                 DateCreation = (fCalendrier.cbCreation != null) ? (DateTime)fCalendrier.cbCreation : DefaultCbModificationDateValue,
                 DateModification = (fCalendrier.cbModification != null) ? (DateTime)fCalendrier.cbModification : DefaultCbModificationDateValue,
-                UtilisateurCreateur = GetNomUtilisateurByCbCreationUser(fCalendrier.cbCreationUser)            };
+                UtilisateurCreateur = GetNomUtilisateurByCbCreationUser((Guid?)fCalendrier.cbCreationUser)            };
 
             return calendrier;
         }

@@ -31,17 +31,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
     {
       // The actions are run together by EnumChecker. Both TypePrix fields are checked against the
       // same enum, each under its own property name.
-      EnumChecker.ExecuteCheckIsValidValueActions(new List<Action>()
+      EnumChecker.ExecuteCheckIsValidValueActions((IEnumerable<Action>) new List<Action>()
       {
-        () => EnumChecker.CheckIsValidPropertyValue<DomaineDocument>(document.Domaine, "Domaine"),
-        () => EnumChecker.CheckIsValidPropertyValue<LangueSage>(document.Langue, "Langue"),
-        () => EnumChecker.CheckIsValidPropertyValue<ProvenanceDocument>(document.Provenance, "Provenance"),
-        () => EnumChecker.CheckIsValidPropertyValue<StatutDocument>(document.Statut, "Statut"),
-        () => EnumChecker.CheckIsValidPropertyValue<TypeDocument>(document.TypeDocument, "TypeDocument"),
-        () => EnumChecker.CheckIsValidPropertyValue<TypeFraisModeExpedition>(document.TypeFraisExpedition, "TypeFraisExpedition"),
-        () => EnumChecker.CheckIsValidPropertyValue<TypeFrancoModeExpedition>(document.TypeFrancoPort, "TypeFrancoPort"),
-        () => EnumChecker.CheckIsValidPropertyValue<TypePrix>(document.TypePrixFraisExpedition, "TypePrixFraisExpedition"),
-        () => EnumChecker.CheckIsValidPropertyValue<TypePrix>(document.TypePrixFrancoPort, "TypePrixFrancoPort")
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<DomaineDocument>(document.Domaine, "Domaine")),
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<LangueSage>(document.Langue, "Langue")),
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<ProvenanceDocument>(document.Provenance, "Provenance")),
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<StatutDocument>(document.Statut, "Statut")),
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<TypeDocument>(document.TypeDocument, "TypeDocument")),
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<TypeFraisModeExpedition>(document.TypeFraisExpedition, "TypeFraisExpedition")),
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<TypeFrancoModeExpedition>(document.TypeFrancoPort, "TypeFrancoPort")),
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<TypePrix>(document.TypePrixFraisExpedition, "TypePrixFraisExpedition")),
+        (Action) (() => EnumChecker.CheckIsValidPropertyValue<TypePrix>(document.TypePrixFrancoPort, "TypePrixFrancoPort"))
       });
     }
 
@@ -52,9 +52,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
       // A missing document and a document in use are both reported as ArgumentException, with the
       // type and number in the message.
       if (document == null)
-        throw new ArgumentException(string.Format("Le document {0} {1} n'existe pas !", typeDocument, numeroDocument));
+        throw new ArgumentException(string.Format("Le document {0} {1} n'existe pas !", (object) typeDocument, (object) numeroDocument));
       if (this.Manager.CommonManager.UtilitiesManager.IsDocumentInUse(document))
-        throw new ArgumentException(string.Format("Le document {0} {1} est en cours d'utilisation !", typeDocument, numeroDocument));
+        throw new ArgumentException(string.Format("Le document {0} {1} est en cours d'utilisation !", (object) typeDocument, (object) numeroDocument));
       return document;
     }
 
@@ -63,11 +63,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
       List<ConditionReglementDocument> conditionsReglementDocument)
     {
       // At most one balance line is allowed; with none, one is added at the end of this method.
-      if (conditionsReglementDocument.Where<ConditionReglementDocument>(c => c.Equilibre).Count<ConditionReglementDocument>() > 1)
+      if (conditionsReglementDocument.Where<ConditionReglementDocument>((Func<ConditionReglementDocument, bool>) (c => c.Equilibre)).Count<ConditionReglementDocument>() > 1)
         throw new Exception("Il ne peut pas exister plusieurs lignes d'équilibre dans les conditions de paiement !");
       // Each distinct payment mode is looked up only once, and every unknown one is gathered so
       // the message lists them all, for example '3','7'.
-      IEnumerable<short> source = conditionsReglementDocument.Select<ConditionReglementDocument, short>(x => x.IdReglement).Distinct<short>();
+      IEnumerable<short> source = conditionsReglementDocument.Select<ConditionReglementDocument, short>((Func<ConditionReglementDocument, short>) (x => x.IdReglement)).Distinct<short>();
       List<short> shortList = new List<short>();
       foreach (short num in source)
       {
@@ -75,20 +75,20 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
           shortList.Add(num);
       }
       if (shortList.Count<short>() > 0)
-        throw new Exception("Les modes de réglement " + string.Join(",", shortList.Select<short, string>(o => string.Format("'{0}'", o))) + " n'existent pas !");
+        throw new Exception("Les modes de réglement " + string.Join(",", shortList.Select<short, string>((Func<short, string>) (o => string.Format("'{0}'", (object) o)))) + " n'existent pas !");
       // Balance lines are exempt because their amounts are reset below. Any other line may carry a
       // percentage or an amount, not both; zero in one of them means it is unused.
-      if (conditionsReglementDocument.Any<ConditionReglementDocument>(o => !o.Equilibre && o.Pourcent != 0M && o.Montant != 0M))
+      if (conditionsReglementDocument.Any<ConditionReglementDocument>((Func<ConditionReglementDocument, bool>) (o => !o.Equilibre && o.Pourcent != 0M && o.Montant != 0M)))
         throw new ArgumentException("Il n'est pas possible de définir les propriétés 'Montant' et 'Pourcent' sur un même ConditionReglementDocument !");
       // Every line is stamped with the document's domain, type and number, so lines passed in from
       // elsewhere are attached to this document.
-      conditionsReglementDocument.ForEach(o =>
+      conditionsReglementDocument.ForEach((Action<ConditionReglementDocument>) (o =>
       {
         o.DomaineDocument = document.Domaine;
         o.TypeDocument = document.TypeDocument;
         o.NumeroDocument = document.NumeroDocument;
-      });
-      ConditionReglementDocument reglementDocument = conditionsReglementDocument.FirstOrDefault<ConditionReglementDocument>(o => o.Equilibre);
+      }));
+      ConditionReglementDocument reglementDocument = conditionsReglementDocument.FirstOrDefault<ConditionReglementDocument>((Func<ConditionReglementDocument, bool>) (o => o.Equilibre));
       // Without a balance line, one is appended dated on the document date with payment mode 1.
       // Its Pourcent and Montant keep their default values, the same as the zeros set in the other
       // branch. The caller's list is changed in place.
@@ -101,7 +101,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
           NumeroDocument = document.NumeroDocument,
           DatePaiement = document.Date,
           Equilibre = true,
-          IdReglement = 1
+          IdReglement = (short) 1
         });
       }
       else
@@ -138,10 +138,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         throw new ArgumentNullException(nameof (numeroDocument));
       // Counts F_REGLECH rows for this piece and type under NOLOCK, so the answer can see
       // uncommitted rows from other sessions. The type is sent as a short to match DO_Type.
-      DataTable data = this.GetNewGenericRepository().GetData(string.Format("SELECT COUNT(1) FROM {0}F_REGLECH WITH (NOLOCK) WHERE DO_Piece = @DO_Piece AND DO_Type = @DO_Type", this.Context.SchemaPrefix), new List<SqlParameter>()
+      DataTable data = this.GetNewGenericRepository().GetData(string.Format("SELECT COUNT(1) FROM {0}F_REGLECH WITH (NOLOCK) WHERE DO_Piece = @DO_Piece AND DO_Type = @DO_Type", (object) this.Context.SchemaPrefix), (List<SqlParameter>) new List<SqlParameter>()
       {
-        new SqlParameter("@DO_Piece", numeroDocument),
-        new SqlParameter("@DO_Type", (short) typeDocument)
+        new SqlParameter("@DO_Piece", (object) numeroDocument),
+        new SqlParameter("@DO_Type", (object) (short) typeDocument)
       });
       if (data != null)
       {
@@ -298,23 +298,23 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
       // Nullable equality: a change from null to 0 counts as a change, because HasValue must also
       // match. The logged value is the old one, with null shown as 0.
       if (!(doTxEscompte.GetValueOrDefault() == nullable1.GetValueOrDefault() & doTxEscompte.HasValue == nullable1.HasValue))
-        source.Add(string.Format("Taux escompte {0}%", oldFDocEntete.DO_TxEscompte.GetValueOrDefault()));
+        source.Add(string.Format("Taux escompte {0}%", (object) oldFDocEntete.DO_TxEscompte.GetValueOrDefault()));
       decimal? doValFrais = fDocEntete.DO_ValFrais;
       decimal? nullable2 = oldFDocEntete.DO_ValFrais;
       if (!(doValFrais.GetValueOrDefault() == nullable2.GetValueOrDefault() & doValFrais.HasValue == nullable2.HasValue))
-        source.Add(string.Format("Frais port {0}", oldFDocEntete.DO_ValFrais.GetValueOrDefault()));
+        source.Add(string.Format("Frais port {0}", (object) oldFDocEntete.DO_ValFrais.GetValueOrDefault()));
       // Returns null when neither the discount rate nor the shipping cost changed, so callers must
       // handle a missing tracking entry. Type 2 is the code used for an update operation.
       return source.Count != 0 ? new TrackingInfo()
       {
         Createur = "W100",
-        DescriptionId = this.GetTrackingDescriptionId(oldFDocEntete, null),
-        DescriptionValeur = string.Join(" - ", source),
+        DescriptionId = this.GetTrackingDescriptionId(oldFDocEntete, (TrackingHelper) null),
+        DescriptionValeur = string.Join(" - ", (IEnumerable<string>) source),
         GuidUtilisateur = guidUtilisateur,
         ItemId = fDocEntete.cbMarq,
         NomTable = "F_DOCENTETE",
-        TypeOperation = 2
-      } : null;
+        TypeOperation = (byte) 2
+      } : (TrackingInfo) null;
     }
 
     /// <exception cref="T:System.ArgumentException"></exception>
@@ -335,8 +335,8 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
       // Parts that come back null, such as a third party that is neither client nor supplier, are
       // dropped, so the text has no empty segment, for example "... - Date 05/03/24" with no
       // third-party part.
-      stringList = stringList.Where<string>(o => o != null).ToList<string>();
-      return string.Join(" - ", stringList);
+      stringList = stringList.Where<string>((Func<string, bool>) (o => o != null)).ToList<string>();
+      return string.Join(" - ", (IEnumerable<string>) stringList);
     }
 
     /// <exception cref="T:System.ArgumentException"></exception>
@@ -345,7 +345,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
     {
       MotifPerteDevis motifPerteDevis = this.Manager.Gecomaes.DocumentManager.GetMotifPerteDevis(idMotifPerteDevis);
       if (motifPerteDevis == null)
-        throw new ArgumentException(string.Format("Le motif de perte de devis de vente {0} n'existe pas !", idMotifPerteDevis));
+        throw new ArgumentException(string.Format("Le motif de perte de devis de vente {0} n'existe pas !", (object) idMotifPerteDevis));
       return motifPerteDevis;
     }
 
@@ -362,7 +362,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         case TypeTiers.Fournisseur:
           return "Fournisseur " + tiers.NumeroTiers;
         default:
-          return null;
+          return (string) null;
       }
     }
 
@@ -384,7 +384,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
     private IFraisPortDocumentChecker GetNewFraisPortDocumentChecker()
     {
       // A new checker is created on each call, so it holds no state between documents.
-      return new Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.FraisPortDocumentChecker();
+      return (IFraisPortDocumentChecker) new Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes.FraisPortDocumentChecker();
     }
 
     private DocumentLigneHelper GetNewDocumentLigneHelper()
@@ -394,7 +394,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
     private IGenericRepositoryV1 GetNewGenericRepository()
     {
-      return new GenericRepository(this.Context);
+      return (IGenericRepositoryV1) new GenericRepository(this.Context);
     }
 
     private IUserCacheHelper GetNewUserCacheHelper()

@@ -103,12 +103,12 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             if (document.IdModeExpedition > 0)
             {
-                entete.DO_Expedit = document.IdModeExpedition;
+                entete.DO_Expedit = (short)document.IdModeExpedition;
             }
 
             if (document.IdConditionLivraison > 0)
             {
-                entete.DO_Condition = document.IdConditionLivraison;
+                entete.DO_Condition = (short)document.IdConditionLivraison;
             }
 
             if (document.IdAdresseLivraison > 0)
@@ -118,7 +118,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             if (document.IdDevise > 0)
             {
-                entete.DO_Devise = document.IdDevise;
+                entete.DO_Devise = (short)document.IdDevise;
                 entete.DO_Cours = document.CoursDevise > 0 ? document.CoursDevise : this.GetCoursDevise(document.IdDevise);
             }
 
@@ -144,9 +144,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 entete.DO_NbFacture = 0;
                 entete.CA_Num = string.Empty;
                 entete.DO_Colisage = (short)TypeColisAnalytique.Normal;
-                entete.DO_Condition = 0;
-                entete.DO_Expedit = 0;
-                entete.DO_Tarif = 0;
+                entete.DO_Condition = (short)0;
+                entete.DO_Expedit = (short)0;
+                entete.DO_Tarif = (short)0;
                 entete.CT_NumCentrale = null;
             }
             else
@@ -478,7 +478,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 return;
             }
 
-            var mode = this.Manager.Gecomaes.ModeExpeditionManager.GetByIndice(entete.DO_Expedit.GetValueOrDefault(1));
+            var mode = this.Manager.Gecomaes.ModeExpeditionManager.GetByIndice(entete.DO_Expedit.GetValueOrDefault((short)1));
             if (!DocumentLigneStaticFunctionHelper.EstDocumentAFraisDePortDefinissableDepuisModeExpedition(document.TypeDocument, document.Provenance))
             {
 

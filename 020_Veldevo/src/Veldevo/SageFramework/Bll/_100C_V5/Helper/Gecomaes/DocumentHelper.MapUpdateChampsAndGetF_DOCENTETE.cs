@@ -441,7 +441,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             if (document.IdDepot > 0)
             {
-                fDocEnTete.DE_No = document.IdDepot;
+                fDocEnTete.DE_No = (int)document.IdDepot;
             }
 
             if (document.IdAdresseLivraison > 0)
@@ -643,7 +643,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             if (document.IdDepot > 0)
             {
-                fDocEnTete.DE_No = document.IdDepot;
+                fDocEnTete.DE_No = (int)document.IdDepot;
             }
 
             if (document.TauxEscompte > 0M)

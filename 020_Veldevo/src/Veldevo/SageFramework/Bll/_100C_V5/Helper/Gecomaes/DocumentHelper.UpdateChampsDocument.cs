@@ -268,7 +268,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             foreach (var itemListUpdateEnteteDoc in listUpdateEnteteDoc.Documents)
             {
-                itemListUpdateEnteteDoc.InfosLibresList.RemoveAll(infoLibre => infoLibreNoExisting.Any(x => x.Name.IsEqualToCaseInsensitive(infoLibre.Name)));
+                ((List<InfoLibre>)itemListUpdateEnteteDoc.InfosLibresList).RemoveAll(infoLibre => infoLibreNoExisting.Any(x => x.Name.IsEqualToCaseInsensitive(infoLibre.Name)));
             }
         }
 

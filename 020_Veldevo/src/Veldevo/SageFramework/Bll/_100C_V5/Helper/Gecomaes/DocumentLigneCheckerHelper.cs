@@ -1030,7 +1030,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                             {
                                 TypeDocument = document.TypeDocument,
                                 NumeroTiers = document.NumeroTiers,
-                                IdCategorieTarifaire = document.IdCategorieTarifaire,
+                                IdCategorieTarifaire = (int)document.IdCategorieTarifaire,
                                 ReferenceArticle = ligneArticle.RefArticle,
                                 IntituleConditionnement = ligneArticle.Conditionnement,
                                 IdGamme1 = ligneArticle.IdGamme1,
@@ -1470,7 +1470,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         {
             // The document-level checks run first, because the steps after them assume the
             // document exists and matches the line.
-            CheckInfosInsertOrUpdate(ligneArticle);
+            CheckInfosInsertOrUpdate((LigneDocument)ligneArticle);
             CheckOrInitializeInfosBase(ligneArticle, useSageProcess);
             CheckTamponTypeArticle(ligneArticle);
             CheckStock(ligneArticle, useSageProcess);

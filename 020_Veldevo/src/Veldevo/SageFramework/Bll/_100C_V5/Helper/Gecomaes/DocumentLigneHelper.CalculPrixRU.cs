@@ -270,11 +270,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                     // Internal documents follow the stock movement configured for their type,
                     // looked up again in each condition. The cast assumes the line is a
                     // LigneDocument; any other type throws InvalidCastException.
-                    if (CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Aucun)
+                    if (CacheHelper.GetDocumentInterneInfo(((LigneDocument)ligneArticle).TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.Aucun)
                     {
                         fDocLigne.DL_PrixRU = 0;
                     }
-                    else if (CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
+                    else if (CacheHelper.GetDocumentInterneInfo(((LigneDocument)ligneArticle).TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.SortieStock)
                     {
                         switch (article.TypeSuiviStock)
                         {
@@ -289,7 +289,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                                 break;
                         }
                     }
-                    else if (CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock)
+                    else if (CacheHelper.GetDocumentInterneInfo(((LigneDocument)ligneArticle).TypeDocument).TypeMouvementStockDocInterne == TypeMouvementStockDocInterne.EntreeStock)
                     {
                         switch (article.TypeSuiviStock)
                         {

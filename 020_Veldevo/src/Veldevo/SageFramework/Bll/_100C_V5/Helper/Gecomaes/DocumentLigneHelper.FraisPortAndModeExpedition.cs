@@ -199,7 +199,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
                     var totalPoidsBrut = ligneArticleValoriseeCollection.Sum(o => o.DL_PoidsBrut ?? decimal.Zero);
                     var totalPoidsNet = ligneArticleValoriseeCollection.Sum(o => o.DL_PoidsNet ?? decimal.Zero);
-                    var totalColisage = docentete.DO_Colisage ?? decimal.Zero;
+                    var totalColisage = (decimal)(docentete.DO_Colisage ?? decimal.Zero);
 
                     if (typeFrais == TypeFraisModeExpedition.MontantForfaitaire)
                     {
@@ -230,7 +230,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                                     break;
 
                                 case TypeFraisModeExpedition.Colisage:
-                                    valeurReference = docentete.DO_Colisage ?? 0;
+                                    valeurReference = (decimal)(docentete.DO_Colisage ?? 0);
                                     break;
                             }
 

@@ -311,7 +311,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 {
                     CalculAutoPrixUnitaire = !detailParametreNomenclature.PrixUnitaire.HasValue
                 };
-                ligneArticleFromNomenclature.InfosLibres = ListInfoLibre.Create(detailParametreNomenclature.InfoLibres);
+                ligneArticleFromNomenclature.InfosLibres = ListInfoLibre.Create((List<InfoLibre>)detailParametreNomenclature.InfoLibres);
             }
             else
             {

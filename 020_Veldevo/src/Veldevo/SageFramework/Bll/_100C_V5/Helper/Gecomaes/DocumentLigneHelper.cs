@@ -341,7 +341,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             objet.DL_TypePL = GetTypePL(document);
 
             // A text line carries no amount, so it is always stored as non-valorised.
-            objet.DL_Valorise = 0;
+            objet.DL_Valorise = (short)0;
             objet.AC_RefClient = string.Empty;
             MapDates(objet, document, ligneTexte, CacheHelper);
             objet.DL_Design = ligneTexte.Designation;
@@ -382,7 +382,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             var decimalesNombreQuantite = arrondis.NombreDecimalesQuantite;
 
             objet.DL_TypePL = GetTypePL(document);
-            objet.DL_Valorise = 0;
+            objet.DL_Valorise = (short)0;
             objet.AC_RefClient = string.Empty;
             MapDates(objet, document, ligneTotal, CacheHelper);
             objet.DL_Design = ligneTotal.Designation;
@@ -394,7 +394,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             objet.DL_PoidsNet = ligneTotal.PoidsNet;
             objet.DL_PoidsBrut = ligneTotal.PoidsBrut;
             // A total line is given exception type 2 and valorisation 0, unlike article lines.
-            objet.DL_TRemExep = 2;
+            objet.DL_TRemExep = (short)2;
             objet.DL_Qte = decimal.Round(ligneTotal.Quantite, decimalesNombreQuantite);
             objet.EU_Qte = decimal.Round(ligneTotal.Quantite, decimalesNombreQuantite);
             MapQuantites(objet, document, ligneTotal.Quantite, decimalesNombreQuantite, CacheHelper);

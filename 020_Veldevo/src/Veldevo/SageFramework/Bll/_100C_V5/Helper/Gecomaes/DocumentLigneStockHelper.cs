@@ -301,7 +301,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
 			// The amount is rounded once more before saving, because several lines add to it over
 			// time.
-			fArtStock.AS_MontSto = Math.Round(fArtStock.AS_MontSto.GetValueOrDefault(), CacheHelper.Arrondis.NombreDecimalesMontant);
+			fArtStock.AS_MontSto = Math.Round(fArtStock.AS_MontSto.GetValueOrDefault(), (int)CacheHelper.Arrondis.NombreDecimalesMontant);
 
 			Dal100CV5.Repository.F_ARTSTOCKRepository repository = GetNewF_ARTSTOCKRepository();
 			// A cbMarq of 0 marks a row that has not been saved yet, so it is inserted. Any other
@@ -324,7 +324,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			// Value moved at the weighted average cost, rounded to the amount precision. For
 			// example 3 units at a CMUP of 12.345 with 2 decimals gives 37.04 (3 × 12.345 =
 			// 37.035, banker's rounding).
-			decimal montant = Math.Round((quantite * cmup), CacheHelper.Arrondis.NombreDecimalesMontant);
+			decimal montant = Math.Round((quantite * cmup), (int)CacheHelper.Arrondis.NombreDecimalesMontant);
 
 			switch (document.TypeDocument)
 			{
@@ -365,7 +365,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				case TypeDocument.BonAvoirAchat:
 					// Supplier credit notes touch only the stock value, using the line's net amount with the
 					// quantity's sign. The quantity is not updated in this branch.
-					decimal montantAvecSign = sign * montantHT;
+					decimal montantAvecSign = (decimal)sign * montantHT;
 					fartStock.AS_MontSto -= montantAvecSign;
 					break;
 				case TypeDocument.BonDeRetourAchat:
@@ -410,7 +410,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				case TypeDocument.MouvementEntreeStock:
 					// Uses the net amount with the quantity's sign instead of the CMUP-based
 					// amount.
-					fartStock.AS_MontSto += sign * montantHT;
+					fartStock.AS_MontSto += (decimal)sign * montantHT;
 					fartStock.AS_QteSto += quantite;
 					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
@@ -485,7 +485,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			{
 				return;
 			}
-			fgamStock.GS_MontSto = Math.Round(fgamStock.GS_MontSto.GetValueOrDefault(), CacheHelper.Arrondis.NombreDecimalesMontant);
+			fgamStock.GS_MontSto = Math.Round(fgamStock.GS_MontSto.GetValueOrDefault(), (int)CacheHelper.Arrondis.NombreDecimalesMontant);
 			Dal100CV5.Repository.F_GAMSTOCKRepository repository = GetNewF_GAMSTOCKRepository();
 			if (fgamStock.cbMarq == 0)
 			{
@@ -501,7 +501,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 		{
 			// Same sign rule as the article version: a zero quantity throws DivideByZeroException.
 			int sign = (int)(Math.Abs(quantite) / quantite);  // permet de determiner le signe de la quantite
-			decimal montant = Math.Round((quantite * cmup), this.CacheHelper.Arrondis.NombreDecimalesMontant);
+			decimal montant = Math.Round((quantite * cmup), (int)this.CacheHelper.Arrondis.NombreDecimalesMontant);
 
 			switch (document.TypeDocument)
 			{
@@ -520,7 +520,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 					{
 						case ProvenanceDocument.Normale:
 							// RCC
-							montant = decimal.Round((montantHT / quantite), this.CacheHelper.Arrondis.NombreDecimalesPrix) * quantite * sign;
+							montant = decimal.Round((montantHT / quantite), (int)this.CacheHelper.Arrondis.NombreDecimalesPrix) * quantite * (decimal)sign;
 							fGamStock.GS_QteSto += quantite;
 							fGamStock.GS_MontSto += montant;
 							if (typeEmplacement == TypeEmplacement.Contrôle)
@@ -576,7 +576,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 					fGamStock.GS_QteCom += quantite;
 					break;
 				case TypeDocument.MouvementEntreeStock:
-					fGamStock.GS_MontSto += sign * montantHT;
+					fGamStock.GS_MontSto += (decimal)sign * montantHT;
 					fGamStock.GS_QteSto += quantite;
 					if (typeEmplacement == TypeEmplacement.Contrôle)
 					{
@@ -586,11 +586,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 				case TypeDocument.MouvementDeSortieStock:
 					// Unlike the article version, the value comes from the signed net amount
 					// rather than the CMUP amount.
-					fGamStock.GS_MontSto -= sign * montantHT;
+					fGamStock.GS_MontSto -= (decimal)sign * montantHT;
 					fGamStock.GS_QteSto -= quantite;
 					break;
 				case TypeDocument.BonAvoirAchat:
-					decimal montantAvecSign = sign * montantHT;
+					decimal montantAvecSign = (decimal)sign * montantHT;
 					fGamStock.GS_MontSto -= montantAvecSign;
 					break;
 				case TypeDocument.DocumentInterne1:

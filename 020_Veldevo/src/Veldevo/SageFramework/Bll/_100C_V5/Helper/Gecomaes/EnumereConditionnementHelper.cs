@@ -119,7 +119,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 Quantite = fEnumCond.EC_Quantite ?? 0,
                 CodeEDI = fEnumCond.EC_EdiCode ?? string.Empty,
                 DateCreation = (fEnumCond.cbCreation != null) ? (DateTime)fEnumCond.cbCreation : MinDateValue,
-                UtilisateurCreateur = GetNomUtilisateurByCbCreationUser(fEnumCond.cbCreationUser)
+                UtilisateurCreateur = GetNomUtilisateurByCbCreationUser((Guid?)fEnumCond.cbCreationUser)
             };
 
             return enumereConditionnement;

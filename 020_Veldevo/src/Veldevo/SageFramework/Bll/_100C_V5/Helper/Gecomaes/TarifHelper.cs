@@ -498,7 +498,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 					}
 					// Rounding happens once, after all three lines, and uses the dossier's price
 					// precision. Nothing stops the result from going below zero.
-					prixClient = Math.Round(prixClient, this.Arrondis.NombreDecimalesPrix);
+					prixClient = Math.Round(prixClient, (int)this.Arrondis.NombreDecimalesPrix);
 					
 					return prixClient;
 				default:
@@ -628,7 +628,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 			}
 			// An existing record passed in is updated in place and returned. guidCreateur is not
 			// used here.
-			fArtClient.AC_Categorie = tarifGeneral.IdCategorieTarifaire;
+			fArtClient.AC_Categorie = (short?)tarifGeneral.IdCategorieTarifaire;
 			// A value equal to the article's own value is stored as 0. In this mapping, 0 means
 			// the article value applies, so a later change to the article carries through.
 			fArtClient.AC_Coef = (tarifGeneral.Coefficient == article.Coefficient ? 0 : tarifGeneral.Coefficient);

@@ -337,7 +337,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
                 BT_Adresse = string.Empty,
                 BT_Banque = string.Empty,
                 BT_BIC = string.Empty,
-                BT_CalculIBAN = 0,
+                BT_CalculIBAN = (short)0,
                 BT_Cle = string.Empty,
                 BT_CodePostal = string.Empty,
                 BT_CodeRegion = string.Empty,
@@ -351,11 +351,11 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Maestria
                 BT_Num = 0,
                 BT_Pays = string.Empty,
                 BT_PaysAgence = string.Empty,
-                BT_Struct = 0,
+                BT_Struct = (short)0,
                 BT_Ville = string.Empty,
                 CT_Num = string.Empty,
                 MD_No = 0,
-                N_Devise = 0,
+                N_Devise = (short)0,
                 cbCreateur = "W100",
                 cbCreation = DateTime.Now.TimeWithoutMilliseconds()
             };

@@ -389,7 +389,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             result.CT_Num = abonnement.NumeroTiers;
             // AB_Delai is set twice, and the later assignment without a cast is the one that
             // remains.
-            result.AB_Delai = abonnement.DelaiPreavis;
+            result.AB_Delai = (short)abonnement.DelaiPreavis;
             result.AB_Modele = abonnement.Modele;
             result.AB_Resiliation = abonnement.DateResiliation;
             result.AB_Motif = abonnement.IdModifResiliation;

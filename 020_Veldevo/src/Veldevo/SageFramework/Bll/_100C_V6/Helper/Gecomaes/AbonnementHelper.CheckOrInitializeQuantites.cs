@@ -345,8 +345,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 			Arrondis arrondis = ArrondiHelper.Arrondis;
 			// Both quantities are rounded first, so the zero tests and the consistency check below
 			// use the same precision as the stored values.
-			abonnementLigneArticle.Quantite = Math.Round(abonnementLigneArticle.Quantite, arrondis.NombreDecimalesQuantite);
-			abonnementLigneArticle.QuantiteConditionnement = Math.Round(abonnementLigneArticle.QuantiteConditionnement, arrondis.NombreDecimalesQuantite);
+			abonnementLigneArticle.Quantite = Math.Round(abonnementLigneArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
+			abonnementLigneArticle.QuantiteConditionnement = Math.Round(abonnementLigneArticle.QuantiteConditionnement, (int)arrondis.NombreDecimalesQuantite);
 			bool quantiteConditionnementRenseignee = abonnementLigneArticle.QuantiteConditionnement != 0m;
 			bool quantiteRenseignee = abonnementLigneArticle.Quantite != 0m;
 			decimal conversion = articleFournisseur.Conversion;
@@ -369,18 +369,18 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 			}
 			if (quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
-				abonnementLigneArticle.Quantite = Math.Round(abonnementLigneArticle.QuantiteConditionnement * conversionUniteVente, arrondis.NombreDecimalesQuantite);
+				abonnementLigneArticle.Quantite = Math.Round(abonnementLigneArticle.QuantiteConditionnement * conversionUniteVente, (int)arrondis.NombreDecimalesQuantite);
 			}
 			if (!quantiteConditionnementRenseignee && quantiteRenseignee)
 			{
 				// Only Quantite was given, so the package count is derived from it. With conversionUniteVente = 12
 				// and Quantite 30 at two decimals, this gives 2.5 packages.
-				abonnementLigneArticle.QuantiteConditionnement = Math.Round(abonnementLigneArticle.Quantite / conversionUniteVente, arrondis.NombreDecimalesQuantite);
+				abonnementLigneArticle.QuantiteConditionnement = Math.Round(abonnementLigneArticle.Quantite / conversionUniteVente, (int)arrondis.NombreDecimalesQuantite);
 			}
 			// When both quantities are given, they must agree after rounding to the configured
 			// quantity decimals. With conversionUniteVente = 12, QuantiteConditionnement 3 and Quantite 35, the line
 			// is rejected.
-			if (quantiteConditionnementRenseignee && quantiteRenseignee && Math.Round(abonnementLigneArticle.QuantiteConditionnement * conversionUniteVente, arrondis.NombreDecimalesQuantite) != abonnementLigneArticle.Quantite)
+			if (quantiteConditionnementRenseignee && quantiteRenseignee && Math.Round(abonnementLigneArticle.QuantiteConditionnement * conversionUniteVente, (int)arrondis.NombreDecimalesQuantite) != abonnementLigneArticle.Quantite)
 			{
 				throw new ArgumentException($"Il existe une incohérence entre les quantités ! [{"Quantite"}: {abonnementLigneArticle.Quantite}, {"QuantiteConditionnement"} : {abonnementLigneArticle.QuantiteConditionnement}, {"Conditionnement"} : {abonnementLigneArticle.Conditionnement}, Conversion unité de vente : {conversionUniteVente}]");
 			}
@@ -399,18 +399,18 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 			{
 				// Only Quantite was given, so the package count is Quantite divided by the package
 				// size. With a package of 6 and Quantite 15, this gives 2.5.
-				decimal quantiteConditionnement = Math.Round(abonnementLigneArticle.Quantite / conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite);
+				decimal quantiteConditionnement = Math.Round(abonnementLigneArticle.Quantite / conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
 				abonnementLigneArticle.QuantiteConditionnement = quantiteConditionnement;
 			}
 			if (quantiteConditionnementRenseignee && !quantiteRenseignee)
 			{
 				// Only the package count was given. With 4 packages of 6, Quantite becomes 24.
-				decimal quantite = Math.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite);
+				decimal quantite = Math.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite);
 				abonnementLigneArticle.Quantite = quantite;
 			}
 			// A line with both quantities is accepted only if the package count times the package
 			// size, rounded, equals Quantite exactly.
-			if (quantiteConditionnementRenseignee && quantiteRenseignee && Math.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, arrondis.NombreDecimalesQuantite) != abonnementLigneArticle.Quantite)
+			if (quantiteConditionnementRenseignee && quantiteRenseignee && Math.Round(abonnementLigneArticle.QuantiteConditionnement * conditionnementArticle.Quantite, (int)arrondis.NombreDecimalesQuantite) != abonnementLigneArticle.Quantite)
 			{
 				throw new ArgumentException($"Il y a une incohérence entre les quantités et le conditionnement [Quantité : {abonnementLigneArticle.Quantite}, Quantité conditionnement : {abonnementLigneArticle.QuantiteConditionnement}, Conditionnement : {conditionnementArticle.Intitule}, Quantité de conditionnement : {conditionnementArticle.Quantite}] !");
 			}

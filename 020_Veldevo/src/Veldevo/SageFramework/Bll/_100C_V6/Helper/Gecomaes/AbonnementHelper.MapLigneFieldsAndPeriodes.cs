@@ -174,7 +174,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             
             // Rounded to the price decimals with halves away from zero, e.g. 1.2345 at 3 decimals
             // gives 1.235.
-            fAboLigne.AL_PrixRU = decimal.Round(prix, ArrondiHelper.Arrondis.NombreDecimalesPrix, MidpointRounding.AwayFromZero);
+            fAboLigne.AL_PrixRU = decimal.Round(prix, (int)ArrondiHelper.Arrondis.NombreDecimalesPrix, MidpointRounding.AwayFromZero);
         }
 
         private void MapTaxes(AbonnementLigneArticle aboLigneArticle, F_ABOLIGNE fAboLigne)
@@ -450,45 +450,45 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 AL_CodeTaxe3 = null,
                 AL_Debut = MinDateValue,
                 AL_Design = string.Empty,
-                AL_Escompte = 0,
-                AL_FactPoids = 0,
+                AL_Escompte = (short)0,
+                AL_FactPoids = (short)0,
                 AL_Fin = MinDateValue,
-                AL_GestAnnee = 0,
+                AL_GestAnnee = (short)0,
                 AL_Ligne = 0,
                 AL_MontantHT = decimal.Zero,
                 AL_MontantTTC = decimal.Zero,
                 AL_No = 0,
-                AL_Period = 0,
+                AL_Period = (short)0,
                 AL_PoidsBrut = decimal.Zero,
                 AL_PoidsNet = decimal.Zero,
                 AL_PrixRU = decimal.Zero,
                 AL_PrixUnitaire = decimal.Zero,
-                AL_Prorata = 0,
+                AL_Prorata = (short)0,
                 AL_PUDevise = decimal.Zero,
                 AL_PUTTC = decimal.Zero,
                 AL_Qte = decimal.Zero,
                 AL_QteRessource = 0,
-                AL_Reconduction = 0,
+                AL_Reconduction = (short)0,
                 AL_Ref = string.Empty,
-                AL_Remise01REM_Type = 0,
+                AL_Remise01REM_Type = (short)0,
                 AL_Remise01REM_Valeur = decimal.Zero,
-                AL_Remise02REM_Type = 0,
+                AL_Remise02REM_Type = (short)0,
                 AL_Remise02REM_Valeur = decimal.Zero,
-                AL_Remise03REM_Type = 0,
+                AL_Remise03REM_Type = (short)0,
                 AL_Remise03REM_Valeur = decimal.Zero,
                 AL_Taxe1 = decimal.Zero,
                 AL_Taxe2 = decimal.Zero,
                 AL_Taxe3 = decimal.Zero,
-                AL_TRemExep = 0,
-                AL_TRemPied = 0,
-                AL_TTC = 0,
-                AL_TypeTaux1 = 0,
-                AL_TypeTaux2 = 0,
-                AL_TypeTaux3 = 0,
-                AL_TypeTaxe1 = 0,
-                AL_TypeTaxe2 = 0,
-                AL_TypeTaxe3 = 0,
-                AL_Valorise = 0,
+                AL_TRemExep = (short)0,
+                AL_TRemPied = (short)0,
+                AL_TTC = (short)0,
+                AL_TypeTaux1 = (short)0,
+                AL_TypeTaux2 = (short)0,
+                AL_TypeTaux3 = (short)0,
+                AL_TypeTaxe1 = (short)0,
+                AL_TypeTaxe2 = (short)0,
+                AL_TypeTaxe3 = (short)0,
+                AL_Valorise = (short)0,
                 AR_Ref = null,
                 AR_RefCompose = null,
                 CA_Num = string.Empty,
@@ -546,16 +546,16 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             if (criteriaMap == null)
             {
                 aboPeriodeRepository.GetAll(orderMap,
-                    pageNumber,
-                    rowsPerPage)
+                    (int)pageNumber,
+                    (int)rowsPerPage)
                     .ForEach(o => list.Add(Map(o)));
             }
             else
             {
                 aboPeriodeRepository.GetByCriteria(criteriaMap,
                     orderMap,
-                    pageNumber,
-                    rowsPerPage)
+                    (int)pageNumber,
+                    (int)rowsPerPage)
                     .ForEach(o => list.Add(Map(o)));
             }
 

@@ -35,7 +35,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             entete.DO_Type = (short)document.TypeDocument;
             entete.DO_Provenance = (short)ProvenanceDocument.Normale; // Obligatoirement à la première capture.
             entete.DO_Cloture = (short)OuiNon.Non;
-            entete.DO_Colisage = 1;
+            entete.DO_Colisage = (short)1;
             // The time is stored as text, with "000" in front of HHmmss. For example, 14:05:09
             // becomes "000140509".
             entete.DO_Heure = "000" + System.DateTime.Now.ToString("HHmmss");
@@ -43,7 +43,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             entete.DO_Imprim = (short)OuiNon.Non;
             entete.DO_Ref = string.Empty;
             entete.DO_Reliquat = (short)Reliquat.NonApplicable;
-            entete.DO_Souche = 0;
+            entete.DO_Souche = (short)0;
             entete.DO_Transfere = (short)Transfert.NonTransfére;
             entete.DO_TypeColis = (short)DocumentTypeColis.Marchandise;
             entete.DO_Ventile = (short)Ventilation.NonVentilée;
@@ -226,7 +226,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 // non-stock types.
                 entete.DO_NbFacture = 0;
                 entete.CA_Num = string.Empty;
-                entete.DO_Colisage = 1;
+                entete.DO_Colisage = (short)1;
                 entete.DO_Condition = (short)SageMPReference.SageMPNoCondition;
                 entete.DO_Expedit = (short)SageMPReference.SageMPNoExpedition;
                 entete.DO_Tarif = (short)SageMPReference.SageMPNoTarif;
@@ -234,7 +234,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             }
             else
             {
-                entete.DO_Colisage = 1;
+                entete.DO_Colisage = (short)1;
                 // A buying group given on the document replaces the partner's group. An empty or
                 // blank value keeps the partner's group.
                 if ((document.NumeroCentraleAchat != null) && (!string.IsNullOrWhiteSpace(document.NumeroCentraleAchat)))
@@ -701,7 +701,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             //On récupère mode d'expédition dans Gecomaes si l'id est renseigné
             DataModel.ModeExpedition modeExpedition =
-                Manager.Gecomaes.ModeExpeditionManager.GetByIndice(entete.DO_Expedit ?? 1);
+                Manager.Gecomaes.ModeExpeditionManager.GetByIndice((short)(entete.DO_Expedit ?? 1));
 
             // On vérifie si on peut définir des frais pour le document.
             if (!DocumentLigneStaticFunctionHelper.EstDocumentAFraisDePortDefinissableDepuisModeExpedition(

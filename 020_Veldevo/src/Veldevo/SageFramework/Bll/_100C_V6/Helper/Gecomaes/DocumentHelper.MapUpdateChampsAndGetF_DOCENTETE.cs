@@ -283,17 +283,17 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 document.Provenance = ProvenanceDocument.Normale;
             }
             result.DO_Cloture = 0;
-            result.DO_Colisage = 1;
+            result.DO_Colisage = (Int16)1;
             // The time is stored as "000" followed by HHmmss, for example 14:05:09 gives
             // "000140509". The value is taken from the local clock, not from the document date.
             result.DO_Heure = "000" + DateTime.Now.ToString("HHmmss");
-            result.DO_Ecart = 0;
+            result.DO_Ecart = (decimal)0;
             result.DO_Imprim = 0;
             result.DO_Ref = string.Empty;
             result.DO_Reliquat = 0;
             result.DO_Souche = 0;
             result.DO_Transfere = 0;
-            result.DO_TypeColis = 1;
+            result.DO_TypeColis = (Int16)1;
             result.DO_Ventile = 0;
             result.CO_NoCaissier = 0;
             result.DO_Attente = 0;
@@ -310,25 +310,25 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.DevisVente:
                 case TypeDocument.BonDeLivraisonVente:
                 case TypeDocument.FactureComptabiliseeVente:
-                    result.DO_Regime = 21;
-                    result.DO_Transaction = 11;
+                    result.DO_Regime = (Int16)21;
+                    result.DO_Transaction = (Int16)11;
                     break;
                 case TypeDocument.BonDeRetourVente:
                 case TypeDocument.BonAvoirVente:
-                    result.DO_Regime = 25;
-                    result.DO_Transaction = 21;
+                    result.DO_Regime = (Int16)25;
+                    result.DO_Transaction = (Int16)21;
                     break;
                 case TypeDocument.FactureVente:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                            result.DO_Regime = 21;
-                            result.DO_Transaction = 11;
+                            result.DO_Regime = (Int16)21;
+                            result.DO_Transaction = (Int16)11;
                             break;
                         case ProvenanceDocument.FactureDeRetour:
                         case ProvenanceDocument.FactureAvoir:
-                            result.DO_Regime = 25;
-                            result.DO_Transaction = 21;
+                            result.DO_Regime = (Int16)25;
+                            result.DO_Transaction = (Int16)21;
                             break;
                         default:
                             break;
@@ -395,7 +395,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             if (document.IdSouche > 0)
             {
                 // IdSouche is 1-based and DO_Souche is 0-based, so IdSouche 3 gives DO_Souche 2.
-                result.DO_Souche = (Int16)(document.IdSouche - 1);
+                result.DO_Souche = (Int16)(document.IdSouche - (short)1);
             }
 
             if (document.TypeDocument == TypeDocument.FactureVente)
@@ -468,7 +468,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 result.CT_NumCentrale = document.NumeroCentraleAchat;
             }
 
-            result.DO_Escompte = 1;
+            result.DO_Escompte = (Int16)1;
 
             // Pour les devis perdus
             if (document.TypeDocument == TypeDocument.DevisVente && document.Statut == StatutDocument.Perdu)
@@ -509,17 +509,17 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             result.DO_Cloture = 0;
             result.DO_Heure = "000" + DateTime.Now.ToString("HHmmss");
-            result.DO_Colisage = 1;
-            result.DO_Ecart = 0;
-            result.DO_Expedit = 1;
+            result.DO_Colisage = (Int16)1;
+            result.DO_Ecart = (decimal)0;
+            result.DO_Expedit = (Int16)1;
             result.DO_Imprim = 0;
-            result.DO_Period = 1;
+            result.DO_Period = (Int16)1;
             result.DO_Ref = string.Empty;
             result.DO_Reliquat = 0;
             result.DO_Souche = 0;
-            result.DO_Tarif = 1;
+            result.DO_Tarif = (Int16)1;
             result.DO_Transfere = 0;
-            result.DO_TypeColis = 1;
+            result.DO_TypeColis = (Int16)1;
             result.DO_Ventile = 0;
             result.LI_No = 0;
             result.CO_NoCaissier = 0;
@@ -534,25 +534,25 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.DemandeAchat:
                 case TypeDocument.BonDeLivraisonAchat:
                 case TypeDocument.FactureComptabiliseeAchat:
-                    result.DO_Regime = 11;
-                    result.DO_Transaction = 11;
+                    result.DO_Regime = (Int16)11;
+                    result.DO_Transaction = (Int16)11;
                     break;
                 case TypeDocument.BonDeRetourAchat:
                 case TypeDocument.BonAvoirAchat:
-                    result.DO_Regime = 25;
-                    result.DO_Transaction = 21;
+                    result.DO_Regime = (Int16)25;
+                    result.DO_Transaction = (Int16)21;
                     break;
                 case TypeDocument.FactureAchat:
                     switch (document.Provenance)
                     {
                         case ProvenanceDocument.Normale:
-                            result.DO_Regime = 11;
-                            result.DO_Transaction = 11;
+                            result.DO_Regime = (Int16)11;
+                            result.DO_Transaction = (Int16)11;
                             break;
                         case ProvenanceDocument.FactureDeRetour:
                         case ProvenanceDocument.FactureAvoir:
-                            result.DO_Regime = 25;
-                            result.DO_Transaction = 21;
+                            result.DO_Regime = (Int16)25;
+                            result.DO_Transaction = (Int16)21;
                             break;
                         default:
                             break;
@@ -596,7 +596,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             if (document.IdSouche > 0)
             {
-                result.DO_Souche = (Int16)(document.IdSouche - 1);
+                result.DO_Souche = (Int16)(document.IdSouche - (short)1);
             }
 
             if (!string.IsNullOrWhiteSpace(document.SectionAnalytique))
@@ -650,7 +650,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             result.DO_Piece = document.NumeroDocument;
 
-            result.DO_Escompte = 1;
+            result.DO_Escompte = (Int16)1;
 
             result.cbCreationUser = guidCreateur;
 
@@ -668,19 +668,19 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             result.DO_Type = (Int16)document.TypeDocument;
             result.DO_Provenance = 0;
             result.DO_Cloture = 0;
-            result.DO_Colisage = 1;
-            result.DO_BLFact = 0;
+            result.DO_Colisage = (Int16)1;
+            result.DO_BLFact = (Int16)0;
             result.DO_Heure = "000" + DateTime.Now.ToString("HHmmss");
             result.CA_Num = string.Empty;
             result.CG_Num = null;
             result.CT_NumPayeur = null;
             result.DE_No = 0;
-            result.DO_BLFact = 0;
-            result.DO_Condition = 0;
-            result.DO_Cours = 0;
-            result.DO_Devise = 0;
-            result.DO_Ecart = 0;
-            result.DO_Expedit = 0;
+            result.DO_BLFact = (Int16)0;
+            result.DO_Condition = (Int16)0;
+            result.DO_Cours = (decimal)0;
+            result.DO_Devise = (Int16)0;
+            result.DO_Ecart = (decimal)0;
+            result.DO_Expedit = (Int16)0;
             result.DO_Imprim = 0;
             result.DO_Langue = 0;
             result.DO_NbFacture = 0;
@@ -689,10 +689,10 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             result.DO_Reliquat = 0;
             result.DO_Souche = 0;
             result.DO_Statut = 0;
-            result.DO_Tarif = 0;
+            result.DO_Tarif = (Int16)0;
             result.DO_Transfere = 0;
-            result.DO_TxEscompte = 0;
-            result.DO_TypeColis = 1;
+            result.DO_TxEscompte = (decimal)0;
+            result.DO_TypeColis = (Int16)1;
             result.DO_Ventile = 0;
             result.LI_No = 0;
             result.N_CatCompta = 0;

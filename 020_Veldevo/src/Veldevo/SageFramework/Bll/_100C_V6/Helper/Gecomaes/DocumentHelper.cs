@@ -232,7 +232,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             output.TotalTTC = objet.DO_TotalTTC ?? 0;
             output.NetAPayer = objet.DO_NetAPayer ?? 0;
             output.MontantRegle = objet.DO_MontantRegle ?? 0;
-            output.IdMotifDevisPerdu = (short)((typeDocument == 0 && objet.DO_Statut == 3) ? (objet.DO_MotifDevis ?? 0) + 1 : 0);
+            output.IdMotifDevisPerdu = (short)((typeDocument == 0 && (Int16?)objet.DO_Statut == 3) ? ((Int16?)objet.DO_MotifDevis ?? 0) + 1 : 0);
             output.GuidFichierPdf = objet.DO_FactureFile;
             output.DateDebutAbonnement = objet.DO_DebutAbo ?? MinDateValue;
             output.DateFinAbonnement = objet.DO_FinAbo ?? MinDateValue;

@@ -23,12 +23,12 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         {    
             var arrondisConfigration = CacheHelper.Arrondis;       
             var prixUnitaireHTAvecFrais =
-                Math.Round(fDocLigne.DL_CMUP ?? 0, arrondisConfigration.NombreDecimalesMontant, MidpointRounding.AwayFromZero);
+                Math.Round(fDocLigne.DL_CMUP ?? 0, (int)arrondisConfigration.NombreDecimalesMontant, MidpointRounding.AwayFromZero);
             // A missing quantity counts as 1, so a null DL_Qte yields the full DL_MontantHT as the
             // unit price; a stored quantity of zero falls to 0 below instead of dividing by zero.
             var quantite = fDocLigne.DL_Qte ?? 1;
             var prixUnitaireHt = quantite != 0
-                ? Math.Round((fDocLigne.DL_MontantHT ?? 0) / quantite, arrondisConfigration.NombreDecimalesPrix)
+                ? Math.Round((fDocLigne.DL_MontantHT ?? 0) / quantite, (int)arrondisConfigration.NombreDecimalesPrix)
                 : 0;
             var article = GetArticle(ligneArticle.RefArticle);
             // Computed for every line whatever the document type, so the article lookup and this
@@ -308,7 +308,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeDocument.DocumentInterne6:
                     // The cast assumes every line reaching these cases is a LigneDocument; any
                     // other LigneArticle subtype throws InvalidCastException here.
-                    switch (CacheHelper.GetDocumentInterneInfo(ligneArticle.TypeDocument).TypeMouvementStockDocInterne)
+                    switch (CacheHelper.GetDocumentInterneInfo(((LigneDocument)ligneArticle).TypeDocument).TypeMouvementStockDocInterne)
                     {
                         case TypeMouvementStockDocInterne.Aucun:
                             fDocLigne.DL_PrixRU = 0;
@@ -390,7 +390,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
             if (prixSpecifie != 0)
             {
                 var arrondisConfigration = CacheHelper.Arrondis;
-                fDocLigne.DL_PrixRU = Math.Round(prixSpecifie, arrondisConfigration.NombreDecimalesPrix, MidpointRounding.AwayFromZero);
+                fDocLigne.DL_PrixRU = Math.Round(prixSpecifie, (int)arrondisConfigration.NombreDecimalesPrix, MidpointRounding.AwayFromZero);
             }
             else
             {

@@ -477,7 +477,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                  article.FraisFixe3,
             });
 
-            return decimal.Round(prixUnitaireHT, CacheHelper.Arrondis.NombreDecimalesPrix);
+            return decimal.Round(prixUnitaireHT, (int)CacheHelper.Arrondis.NombreDecimalesPrix);
         }
     }
 }

@@ -323,7 +323,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 {
                     CalculAutoPrixUnitaire = detailParametreNomenclature.PrixUnitaire == null,
                 };
-                ligneArticle.InfosLibres = ListInfoLibre.Create(detailParametreNomenclature.InfoLibres);
+                ligneArticle.InfosLibres = ListInfoLibre.Create((List<InfoLibre>) detailParametreNomenclature.InfoLibres);
             }
             else
             {
@@ -445,7 +445,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             // The document lookup runs after the mapping is built, and it throws when the parent
             // document is not found in the cache.
-            if (CacheHelper.GetDocument(objet.DO_Type, objet.DO_Piece) == null)
+            if (CacheHelper.GetDocument((short)objet.DO_Type, objet.DO_Piece) == null)
             {
                 throw new ArgumentException($"Le document numéro '{objet.DO_Piece}' de type '{((TypeDocument)objet.DO_Type)}' est introuvable dans Sage !");
             }

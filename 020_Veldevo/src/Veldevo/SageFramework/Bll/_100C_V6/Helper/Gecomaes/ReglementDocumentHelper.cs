@@ -221,15 +221,15 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 case TypeRepartitionReglement.Equilibre:
                     // A balance line stores only the flag; amount and percent stay at zero from
                     // GetNewF_DOCREGL.
-                    fDocregl.DR_Equil = 1;
+                    fDocregl.DR_Equil = (short?)1;
                     break;
                 case TypeRepartitionReglement.Pourcentage:
-                    fDocregl.DR_Equil = 0;
-                    fDocregl.DR_Pourcent = reglement.Valeur;
+                    fDocregl.DR_Equil = (short?)0;
+                    fDocregl.DR_Pourcent = (decimal?)reglement.Valeur;
                     break;
                 case TypeRepartitionReglement.Montant:
-                    fDocregl.DR_Equil = 0;
-                    fDocregl.DR_Montant = reglement.Valeur;
+                    fDocregl.DR_Equil = (short?)0;
+                    fDocregl.DR_Montant = (decimal?)reglement.Valeur;
                     // The currency amount is set only for a document in a currency other than 0.
                     // For currency 0, DR_MontantDev stays zero.
                     if (document.IdDevise != 0)
@@ -323,14 +323,14 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
                 DO_Piece = null,
                 DO_Type = null,
                 DR_Date = MinDateValue,
-                DR_Equil = 0,
+                DR_Equil = (short?)0,
                 DR_Libelle = string.Empty,
                 DR_Montant = decimal.Zero,
                 DR_MontantDev = decimal.Zero,
                 DR_Pourcent = decimal.Zero,
-                DR_Regle = 0,
+                DR_Regle = (short?)0,
                 DR_TypeRegl = null,
-                N_Reglement = 0,
+                N_Reglement = (short?)0,
 
                 cbCreateur = "W100",
                 cbCreation = DateTime.Now.TimeWithoutMilliseconds(),

@@ -151,7 +151,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Maestria
             fEbanque.EB_TPCodique = TextHelper.LimitText(string.Empty, 7);
             fEbanque.EB_TPIBAN = TextHelper.LimitText(string.Empty, 35);
             fEbanque.EB_TPBIC = TextHelper.LimitText(string.Empty, 11);
-            fEbanque.EB_TPRemise51 = 0;
+            fEbanque.EB_TPRemise51 = (short?)0;
             fEbanque.EB_TPIdentifiant51 = TextHelper.LimitText(string.Empty, 9);
             fEbanque.EB_BDFCodeRemettant = TextHelper.LimitText(string.Empty, 5);
             return fEbanque;

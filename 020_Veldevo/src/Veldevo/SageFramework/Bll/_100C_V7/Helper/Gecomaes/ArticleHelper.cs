@@ -1217,7 +1217,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             return new ArticleStatistique
             {
-                IdStatistique = pIntStatArt.cbIndice.GetValueOrDefault(),
+                IdStatistique = (int)pIntStatArt.cbIndice.GetValueOrDefault(),
                 Intitule = pIntStatArt.P_IntStatArt,
                 Valeur = fEnumStatArt.SA_Enumere,
             };
@@ -1313,7 +1313,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             nomenclatureArticle.IdGamme1 = fNomenclat.AG_No1.GetValueOrDefault();
             nomenclatureArticle.IdGamme2 = fNomenclat.AG_No2.GetValueOrDefault();
             nomenclatureArticle.Operation = fNomenclat.NO_Operation ?? string.Empty;
-            nomenclatureArticle.IndexOrdre = fNomenclat.NO_Ordre.GetValueOrDefault();
+            nomenclatureArticle.IndexOrdre = (int)fNomenclat.NO_Ordre.GetValueOrDefault();
             nomenclatureArticle.Quantite = fNomenclat.NO_Qte.GetValueOrDefault();
             nomenclatureArticle.refArticleComposant = fNomenclat.NO_RefDet ?? string.Empty;
             nomenclatureArticle.RefArticleCompose = fNomenclat.AR_Ref ?? string.Empty;
@@ -1363,14 +1363,14 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         {
             // Empty barcode, EDI code and substitute are stored as null rather than an empty
             // string. Text fields are limited to their column lengths.
-            fArticle.AR_CodeBarre = string.IsNullOrEmpty(article.CodeBarres) ? null : article.CodeBarres.LimitText(18);
+            fArticle.AR_CodeBarre = string.IsNullOrEmpty(article.CodeBarres) ? (string)null : article.CodeBarres.LimitText(18);
             // Negative coefficient, delay, warranty and weights are clamped to 0, while negative
             // catalogue ids become 0.
             fArticle.AR_Coef = article.Coefficient >= Decimal.Zero ? article.Coefficient : Decimal.Zero;
             fArticle.AR_Contremarque = (short)(article.Contremarque ? 1 : 0);
             fArticle.AR_Delai = article.DelaiLivraison >= 0 ? (short)article.DelaiLivraison : (short)0;
             fArticle.AR_Design = article.Intitule.LimitText(69);
-            fArticle.AR_EdiCode = string.IsNullOrEmpty(article.CodeEDI) ? null : article.CodeEDI.LimitText(45);
+            fArticle.AR_EdiCode = string.IsNullOrEmpty(article.CodeEDI) ? (string)null : article.CodeEDI.LimitText(45);
             fArticle.AR_Escompte = (short)article.TypeEscompte;
             fArticle.AR_FactForfait = (short)(article.FacturationForfait ? 1 : 0);
             fArticle.AR_FactPoids = (short)(article.FacturationPoids ? 1 : 0);
@@ -1408,7 +1408,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             fArticle.AR_SuiviStock = (short)article.TypeSuiviStock;
             fArticle.AR_InterdireCommande = (short)(article.InterdireCommande ? 1 : 0);
             fArticle.AR_Exclure = (short)(article.ExclureReapprovisionnement ? 1 : 0);
-            fArticle.AR_Substitut = string.IsNullOrWhiteSpace(article.Substitut) ? null : article.Substitut.LimitText(18);
+            fArticle.AR_Substitut = string.IsNullOrWhiteSpace(article.Substitut) ? (string)null : article.Substitut.LimitText(18);
             fArticle.AR_CodeFiscal = article.CodeFiscal.LimitText(25);
             fArticle.AR_Pays = article.Pays;
             fArticle.AR_SaisieVar = (short)(article.SaisieVariable ? 1 : 0);
@@ -1693,8 +1693,8 @@ IF EXISTS(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME='F_PROJETHIST
                 AR_Frais03FR_Rem02REM_Valeur = Decimal.Zero,
                 AR_Frais03FR_Rem03REM_Type = 0,
                 AR_Frais03FR_Rem03REM_Valeur = Decimal.Zero,
-                AR_Gamme1 = 0,
-                AR_Gamme2 = 0,
+                AR_Gamme1 = (short)0,
+                AR_Gamme2 = (short)0,
                 AR_Garantie = 0,
                 AR_HorsStat = 0,
                 AR_Langue1 = string.Empty,

@@ -114,7 +114,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             // Comparing after the call is the only signal of a refusal, and it turns it into an
             // ArgumentException.
-            if (fDocEnTete.DO_Statut != iStatutDoc)
+            if ((int?)fDocEnTete.DO_Statut != iStatutDoc)
             {
                 string msg = "Le statut n'a pas été modifié ! Le circuit de validation des '{0}' ne gère pas le statut '{1}' !";
                 throw new ArgumentException(string.Format(msg, (DataModel.TypeDocument)fDocEnTete.DO_Type, (DataModel.StatutDocument)iStatutDoc));
@@ -181,7 +181,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 // An enum cast does not check that the number is defined, so an undefined int
                 // still yields a status here.
                 DataModel.StatutDocument statutDocument = (DataModel.StatutDocument)intStatutDoc;
-                return new DataModel.StatutMotifDevis() { StatutDocument = statutDocument, IdMotifPerteDevis = 0 };
+                return new DataModel.StatutMotifDevis() { StatutDocument = statutDocument, IdMotifPerteDevis = (short)0 };
             }
             catch
             {

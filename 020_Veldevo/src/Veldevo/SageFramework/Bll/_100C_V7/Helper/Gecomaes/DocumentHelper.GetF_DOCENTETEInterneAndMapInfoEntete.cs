@@ -30,27 +30,27 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             entete.DO_Type = (short)document.TypeDocument;
             entete.DO_Provenance = (short)ProvenanceDocument.Normale;
             entete.DO_Cloture = (short)EnumSage.Cloture.Ouvert;
-            entete.DO_Colisage = 1;
+            entete.DO_Colisage = (short)1;
             // The time is stored as "000" plus HHmmss, so 14:05:09 gives "000140509", nine
             // characters.
             entete.DO_Heure = ("000" + DateTime.Now.ToString("HHmmss"));
             entete.DO_Ecart = 0;
-            entete.DO_Imprim = 0;
+            entete.DO_Imprim = (short)0;
             // Overwritten a few lines below by document.Reference. This only guarantees a value if
             // that assignment moves.
             entete.DO_Ref = string.Empty;
-            entete.DO_Reliquat = 0;
+            entete.DO_Reliquat = (short)0;
             entete.DO_Souche = (short)EnumSage.SoucheDocument.Principale;
-            entete.DO_Transfere = 0;
-            entete.DO_TypeColis = 1;
-            entete.DO_Ventile = 0;
+            entete.DO_Transfere = (short)0;
+            entete.DO_TypeColis = (short)1;
+            entete.DO_Ventile = (short)0;
             entete.CO_NoCaissier = 0;
-            entete.DO_Attente = 0;
+            entete.DO_Attente = (short)0;
             entete.DO_NoWeb = string.Empty;
-            entete.N_CatCompta = 1;
-            entete.DO_BLFact = 0;
-            entete.DO_Regime = 0;
-            entete.DO_Transaction = 0;
+            entete.N_CatCompta = (short)1;
+            entete.DO_BLFact = (short)0;
+            entete.DO_Regime = (short)0;
+            entete.DO_Transaction = (short)0;
             entete.DO_Date = document.Date.GetStartOfDay();
             entete.DO_Ref = document.Reference;
             entete.DO_DateLivr = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
@@ -72,7 +72,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // holds for the other "> 0" checks below.
             if (document.IdCategorieTarifaire > 0)
             {
-                entete.DO_Tarif = document.IdCategorieTarifaire;
+                entete.DO_Tarif = (short)document.IdCategorieTarifaire;
             }
 
             if (document.IdCategorieComptable != 0)
@@ -171,14 +171,14 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // shipping value that earlier steps may have set.
             if (document.TypeDocument == TypeDocument.SaisieDuRealise)
             {
-                entete.DO_NbFacture = 0;
+                entete.DO_NbFacture = (short)0;
                 entete.CG_Num = null;
 
                 entete.DO_Tiers = string.Empty;
                 entete.CT_NumPayeur = null;
                 entete.CO_No = 0;
                 entete.LI_No = 0;
-                entete.DO_NbFacture = 0;
+                entete.DO_NbFacture = (short)0;
                 entete.CA_Num = string.Empty;
                 entete.DO_Colisage = 1;
                 entete.DO_Condition = (int)EnumSage.ConditionLivraison.Aucune;
@@ -188,7 +188,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             }
             else
             {
-                entete.DO_Colisage = 1;
+                entete.DO_Colisage = (short)1;
                 if (!string.IsNullOrWhiteSpace(document.NumeroCentraleAchat))
                 {
                     entete.CT_NumCentrale = document.NumeroCentraleAchat;
@@ -196,7 +196,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             }
 
             // The discount flag is set to 1 for every document type.
-            entete.DO_Escompte = 1;
+            entete.DO_Escompte = (short)1;
             entete.cbCreationUser = guidCreateur;
 
             return entete;
@@ -589,11 +589,11 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                 {
                     entete.DO_ValFrais = document.FraisExpedition;
                 }
-                entete.DO_TypeLigneFrais = 0;
-                entete.DO_TypeFrais = 0;
+                entete.DO_TypeLigneFrais = (short)0;
+                entete.DO_TypeFrais = (short)0;
                 entete.DO_ValFranco = 0;
-                entete.DO_TypeLigneFranco = 0;
-                entete.DO_TypeFranco = 0;
+                entete.DO_TypeLigneFranco = (short)0;
+                entete.DO_TypeFranco = (short)0;
             }
             else
             {

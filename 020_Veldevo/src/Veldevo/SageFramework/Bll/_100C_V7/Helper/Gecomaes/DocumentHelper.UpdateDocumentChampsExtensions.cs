@@ -210,7 +210,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             // Générer le message d'erreur
             if (docsManquants.Any())
             {
-                var missingDocs = docsManquants.Select(x => $"{x.NumeroDocument} ({x.TypeDocType})").ToList();
+                var missingDocs = docsManquants.Select(x => $"{x.NumeroDocument} ({(TypeDocument)x.TypeDocType})").ToList();
 
                 string erreur = docsManquants.Count == 1
                     ? $"Le document '{string.Join(", ", missingDocs)}' n'existe pas !"

@@ -559,7 +559,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 docregl = CreateF_DOCREGLFromDocument(document, guidCreateur);
                 docregl.DR_Date = helper.GetNextEcheance(reglement, document.Date);
-                docregl.N_Reglement = reglement.IdReglement;
+                docregl.N_Reglement = (short?)reglement.IdReglement;
                 docregl.DR_Equil = 0;
                 switch (reglement.TypeRepartition)
                 {
@@ -593,7 +593,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             if (registement != null)
             {
                 docregl.DR_Date = helper.GetNextEcheance(registement, document.Date);
-                docregl.N_Reglement = registement.IdReglement;
+                docregl.N_Reglement = (short?)registement.IdReglement;
             }
             result.Add(docregl);
             return result;

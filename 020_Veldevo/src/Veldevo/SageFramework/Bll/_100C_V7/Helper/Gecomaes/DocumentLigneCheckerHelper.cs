@@ -1025,7 +1025,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                 {
                                     TypeDocument = document.TypeDocument,
                                     NumeroTiers = document.NumeroTiers,
-                                    IdCategorieTarifaire = document.IdCategorieTarifaire,
+                                    IdCategorieTarifaire = (int)document.IdCategorieTarifaire,
                                     ReferenceArticle = ligneArticle.RefArticle,
                                     IntituleConditionnement = ligneArticle.Conditionnement,
                                     IdGamme1 = ligneArticle.IdGamme1,
@@ -1526,7 +1526,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// </summary>
         internal void CheckInfosInsertOrUpdate(LigneArticle ligneArticle, bool useSageProcess)
         {
-            CheckInfosInsertOrUpdate(ligneArticle);
+            CheckInfosInsertOrUpdate((LigneDocument)ligneArticle);
             CheckOrInitializeInfosBase(ligneArticle, useSageProcess);
             CheckTamponTypeArticle(ligneArticle);
             CheckStock(ligneArticle, useSageProcess);

@@ -26,12 +26,12 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
 
             // The weighted average cost is rounded to the amount decimals, with midpoints away
             // from zero. For example, 12.345 with 2 decimals gives 12.35.
-            var prixCMUP = System.Math.Round(fDocLigne.DL_CMUP.GetValueOrDefault(), arrondis.NombreDecimalesMontant, MidpointRounding.AwayFromZero);
+            var prixCMUP = System.Math.Round(fDocLigne.DL_CMUP.GetValueOrDefault(), (int)arrondis.NombreDecimalesMontant, MidpointRounding.AwayFromZero);
 
             // This is the HT amount per unit, and a null or zero quantity counts as 1. Math.Round
             // without a mode rounds midpoints to even, so 100 / 3 with 2 decimals gives 33.33, and
             // 2.125 gives 2.12, not 2.13.
-            var prixUnitaire = System.Math.Round(fDocLigne.DL_MontantHT.GetValueOrDefault() / ((fDocLigne.DL_Qte ?? 0M) == 0M ? 1M : fDocLigne.DL_Qte.Value), arrondis.NombreDecimalesPrix);
+            var prixUnitaire = System.Math.Round(fDocLigne.DL_MontantHT.GetValueOrDefault() / ((fDocLigne.DL_Qte ?? 0M) == 0M ? 1M : fDocLigne.DL_Qte.Value), (int)arrondis.NombreDecimalesPrix);
 
             // The article is loaded before the switch because every branch below reads its
             // TypeSuiviStock.
@@ -454,7 +454,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             {
                 var arrondis = CacheHelper.Arrondis;
 
-                fDocLigne.DL_PrixRU = Math.Round(prixSpecifie, arrondis.NombreDecimalesPrix, MidpointRounding.AwayFromZero);
+                fDocLigne.DL_PrixRU = Math.Round(prixSpecifie, (int)arrondis.NombreDecimalesPrix, MidpointRounding.AwayFromZero);
             }
             else
             {

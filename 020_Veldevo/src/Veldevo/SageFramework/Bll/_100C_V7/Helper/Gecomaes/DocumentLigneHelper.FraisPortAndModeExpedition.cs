@@ -229,7 +229,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
                                     valeurReference = poidBruts;
                                     break;
                                 case TypeFraisModeExpedition.Colisage: {
-                                        valeurReference = docentete.DO_Colisage.GetValueOrDefault();
+                                        valeurReference = (decimal)docentete.DO_Colisage.GetValueOrDefault();
                                         break;
                                     }
                             }
@@ -410,7 +410,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
             var fraisFixeCollection = new List<FraisFixe> { article.FraisFixe1, article.FraisFixe2, article.FraisFixe3 };
             var prixUnitaireAvecFrais = MontantHelper.CalculPrixUnitaireAvecFraisArticle(montantHT, quantite, fraisFixeCollection);
             // Rounded to the number of decimals configured for prices.
-            return decimal.Round(prixUnitaireAvecFrais, CacheHelper.Arrondis.NombreDecimalesPrix);
+            return decimal.Round(prixUnitaireAvecFrais, (int)CacheHelper.Arrondis.NombreDecimalesPrix);
         }
 
         #endregion

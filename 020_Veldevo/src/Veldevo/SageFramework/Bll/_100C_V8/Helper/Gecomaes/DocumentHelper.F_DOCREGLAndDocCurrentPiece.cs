@@ -39,7 +39,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 {
                     new SqlParameter("@ARTICLE", article.Reference),
                     new SqlParameter("@DOMAINE", entete.DO_Domaine ?? default),
-                    new SqlParameter("@CATCOMPTA", entete.N_CatCompta ?? 1)
+                    new SqlParameter("@CATCOMPTA", entete.N_CatCompta ?? (short)1)
                 };
                 var artCompta = repository.GetByWhere(where, param).FirstOrDefault();
                 // The family is read only when the article row is missing. If the article row
@@ -52,7 +52,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                     {
                         new SqlParameter("@FAMILLE", article.CodeFamille),
                         new SqlParameter("@DOMAINE", entete.DO_Domaine ?? default),
-                        new SqlParameter("@CATCOMPTA", entete.N_CatCompta ?? 1)
+                        new SqlParameter("@CATCOMPTA", entete.N_CatCompta ?? (short)1)
                     };
                     var famCompta = repositoryFam.GetByWhere(whereFam, paramFam).FirstOrDefault();
                     if (famCompta is not null)
@@ -170,7 +170,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 DO_Piece = document.NumeroDocument,
                 DO_Domaine = (short)document.Domaine,
                 DO_Type = (short)document.TypeDocument,
-                DR_TypeRegl = 2,
+                DR_TypeRegl = (short)2,
                 DR_Date = reglement.DatePaiement == DateTime.MinValue ? document.Date : reglement.DatePaiement,
                 DR_Libelle = Bll_Common.TextHelper.LimitText(reglement.Libelle, 35),
                 N_Reglement = reglement.IdReglement,
@@ -239,7 +239,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 DR_No = 0,
                 DR_Pourcent = 0,
                 DR_Regle = 0,
-                DR_TypeRegl = 2,
+                DR_TypeRegl = (short)2,
                 EC_No = 0,
                 N_Reglement = 1,
                 cbCreateur = "W100",

@@ -22,27 +22,27 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             var newEntete = GetNewF_DOCENTETE();
             newEntete.DO_Domaine = (short)document.Domaine;
             newEntete.DO_Type = (short)document.TypeDocument;
-            newEntete.DO_Provenance = 0;
-            newEntete.DO_Cloture = 0;
-            newEntete.DO_Colisage = 1;
+            newEntete.DO_Provenance = (short)0;
+            newEntete.DO_Cloture = (short)0;
+            newEntete.DO_Colisage = (short)1;
             // The result has nine characters: "000" followed by HHmmss, so 14:05:09 becomes
             // "000140509".
             newEntete.DO_Heure = @"000" + DateTime.Now.ToString(@"HHmmss");
             newEntete.DO_Ecart = decimal.Zero;
-            newEntete.DO_Imprim = 0;
+            newEntete.DO_Imprim = (short)0;
             newEntete.DO_Ref = string.Empty;
-            newEntete.DO_Reliquat = 0;
-            newEntete.DO_Souche = 0;
-            newEntete.DO_Transfere = 0;
-            newEntete.DO_TypeColis = 1;
-            newEntete.DO_Ventile = 0;
+            newEntete.DO_Reliquat = (short)0;
+            newEntete.DO_Souche = (short)0;
+            newEntete.DO_Transfere = (short)0;
+            newEntete.DO_TypeColis = (short)1;
+            newEntete.DO_Ventile = (short)0;
             newEntete.CO_NoCaissier = 0;
-            newEntete.DO_Attente = 0;
+            newEntete.DO_Attente = (short)0;
             newEntete.DO_NoWeb = string.Empty;
-            newEntete.N_CatCompta = 1;
-            newEntete.DO_BLFact = 0;
-            newEntete.DO_Regime = 0;
-            newEntete.DO_Transaction = 0;
+            newEntete.N_CatCompta = (short)1;
+            newEntete.DO_BLFact = (short)0;
+            newEntete.DO_Regime = (short)0;
+            newEntete.DO_Transaction = (short)0;
             newEntete.DO_Date = document.Date.GetStartOfDay();
             newEntete.DO_Ref = document.Reference;
             newEntete.DO_DateLivr = Manager.CommonManager.DateManager.GetMinValueOfInvalid(document.DateLivraison).GetStartOfDay();
@@ -66,7 +66,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // place. The same rule applies to the other Id checks below.
             if (document.IdCategorieTarifaire > 0)
             {
-                newEntete.DO_Tarif = document.IdCategorieTarifaire;
+                newEntete.DO_Tarif = (short)document.IdCategorieTarifaire;
             }
 
             if (document.IdCategorieComptable != 0)
@@ -138,7 +138,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // maj DO_Cours si DO_Devise !=0
             if (document.IdDevise > 0)
             {
-                newEntete.DO_Devise = document.IdDevise;
+                newEntete.DO_Devise = (short)document.IdDevise;
                 // si le cours de la devise spécifiée 
                 if (document.CoursDevise > decimal.Zero)
                 {
@@ -168,7 +168,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // that no third-party data is left on the header.
             if (document.TypeDocument == TypeDocument.SaisieDuRealise)
             {
-                newEntete.DO_NbFacture = 0;
+                newEntete.DO_NbFacture = (short)0;
                 newEntete.CG_Num = null;
                 newEntete.DO_Tiers = string.Empty;
                 newEntete.CT_NumPayeur = null;
@@ -176,7 +176,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 newEntete.LI_No = 0;
                 newEntete.DO_NbFacture = 0;
                 newEntete.CA_Num = string.Empty;
-                newEntete.DO_Colisage = 1;
+                newEntete.DO_Colisage = (short)1;
                 newEntete.DO_Condition = 0;
                 newEntete.DO_Expedit = 0;
                 newEntete.DO_Tarif = 0;
@@ -184,7 +184,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             }
             else
             {
-                newEntete.DO_Colisage = 1;
+                newEntete.DO_Colisage = (short)1;
                 if (!string.IsNullOrWhiteSpace(document.NumeroCentraleAchat))
                 {
                     newEntete.CT_NumCentrale = document.NumeroCentraleAchat;
@@ -194,7 +194,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             // Set after all the mapping, so it always ends as 1 whatever the tiers or document
             // specify.
-            newEntete.DO_Escompte = 1;
+            newEntete.DO_Escompte = (short)1;
 
             // maj user
             newEntete.cbCreationUser = guidCreateur;
@@ -236,14 +236,14 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             if (entete.DO_Colisage == 0)
             {
-                entete.DO_Colisage = 1;
+                entete.DO_Colisage = (short)1;
             }
 
             // Sales, purchase and domain-4 documents always get at least one invoice copy, except
             // type 46, which may keep 0.
             if (((entete.DO_Domaine == 0) || (entete.DO_Domaine == 1) || (entete.DO_Domaine == 4)) && (entete.DO_NbFacture == 0 && entete.DO_Type != 46))
             {
-                entete.DO_NbFacture = 1;
+                entete.DO_NbFacture = (short)1;
             }
 
 
@@ -669,11 +669,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 {
                     entete.DO_ValFrais = document.FraisExpedition;
                 }
-                entete.DO_TypeLigneFrais = 0;
-                entete.DO_TypeFrais = 0;
+                entete.DO_TypeLigneFrais = (short)0;
+                entete.DO_TypeFrais = (short)0;
                 entete.DO_ValFranco = decimal.Zero;
-                entete.DO_TypeLigneFranco = 0;
-                entete.DO_TypeFranco = 0;
+                entete.DO_TypeLigneFranco = (short)0;
+                entete.DO_TypeFranco = (short)0;
             }
             else if (!useSageProcess)
             {

@@ -1541,7 +1541,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         /// </summary>
         internal void CheckInfosInsertOrUpdate(LigneArticle ligneArticle, bool useSageProcess)
         {
-            CheckInfosInsertOrUpdate(ligneArticle );
+            CheckInfosInsertOrUpdate(ligneArticle as LigneDocument);
             CheckOrInitializeInfosBase(ligneArticle, useSageProcess);
             CheckTamponTypeArticle(ligneArticle);
             CheckStock(ligneArticle, useSageProcess);

@@ -23,11 +23,11 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             Arrondis arrondis = CacheHelper.Arrondis;
             // The stored cost price is rounded to the amount decimals, away from zero; null counts
             // as 0.
-            decimal prixRevientUnitaireDefini = decimal.Round(fDocLigne.DL_CMUP ?? 0, arrondis.NombreDecimalesMontant, MidpointRounding.AwayFromZero);
+            decimal prixRevientUnitaireDefini = decimal.Round(fDocLigne.DL_CMUP ?? 0, (int)arrondis.NombreDecimalesMontant, MidpointRounding.AwayFromZero);
             // A null or zero quantity divides by one, so the unit price is then the whole amount.
             // Example: 100 / 3 with 2 price decimals gives 33.33. No MidpointRounding is passed,
             // so banker's rounding applies here, unlike the cost line above.
-            decimal prixUnitaireDefini = decimal.Round((fDocLigne.DL_MontantHT ?? 0) / ((fDocLigne.DL_Qte ?? 0) == 0 ? decimal.One : fDocLigne.DL_Qte.Value), arrondis.NombreDecimalesPrix);
+            decimal prixUnitaireDefini = decimal.Round((fDocLigne.DL_MontantHT ?? 0) / ((fDocLigne.DL_Qte ?? 0) == 0 ? decimal.One : fDocLigne.DL_Qte.Value), (int)arrondis.NombreDecimalesPrix);
             Article article = GetArticle(ligneArticle.RefArticle);
             // Computed once for every document type, even where no branch uses it.
             decimal prixUnitaireAvecFraisArticle = GetPrixUnitaireAvecFraisArticleSurMontantHT(article, fDocLigne.DL_MontantHT ?? 0, ligneArticle.Quantite);
@@ -346,7 +346,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             if (prixSpecifie != 0)
             {
                 Arrondis arrondis = CacheHelper.Arrondis;
-                fDocLigne.DL_PrixRU = decimal.Round(prixSpecifie, arrondis.NombreDecimalesPrix, MidpointRounding.AwayFromZero);
+                fDocLigne.DL_PrixRU = decimal.Round(prixSpecifie, (int)arrondis.NombreDecimalesPrix, MidpointRounding.AwayFromZero);
             }
             else
             {

@@ -451,7 +451,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             // The three fixed costs of the item are always passed in this order. The result is
             // rounded to the price decimals configured in the cache.
             return decimal.Round(MontantHelper.CalculPrixUnitaireAvecFraisArticle(montantHTLigne: montantHT, quantite: quantite, fraisFixeCollection: new List<FraisFixe> { article.FraisFixe1, article.FraisFixe2, article.FraisFixe3 }),
-                CacheHelper.Arrondis.NombreDecimalesPrix);
+                (int)CacheHelper.Arrondis.NombreDecimalesPrix);
         }
 		#endregion
 	}

@@ -343,7 +343,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             // The cast to Int16 narrows the next reference number to the width of the stored
             // column.
-            fDocLigne.DL_NoRef = this.GetNextDlNoRef(ligneTexte.TypeDocument, ligneTexte.NumeroDocument, null);
+            fDocLigne.DL_NoRef = (Int16)this.GetNextDlNoRef(ligneTexte.TypeDocument, ligneTexte.NumeroDocument, null);
             // A line number of 0 means none was given, so the next free number in the document is
             // taken from the cache. Any other value is kept as given, with no duplicate check
             // here.
@@ -389,7 +389,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
 
             this.MapChampsObligatoire(fDocLigne, document);
 
-            fDocLigne.DL_NoRef = this.GetNextDlNoRef(ligneTotal.TypeDocument, ligneTotal.NumeroDocument, null);
+            fDocLigne.DL_NoRef = (Int16)this.GetNextDlNoRef(ligneTotal.TypeDocument, ligneTotal.NumeroDocument, null);
 
             if (ligneTotal.NumeroLigne == 0)
             {

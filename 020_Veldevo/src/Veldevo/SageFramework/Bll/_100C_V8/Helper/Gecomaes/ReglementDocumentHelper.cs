@@ -237,8 +237,8 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
             fDocumentRegl.DR_Date = reglement.Date.GetStartOfDay();
             // The label is cut to 35 characters to fit the column.
             fDocumentRegl.DR_Libelle = TextHelper.LimitText(reglement.Libelle, 35);
-            fDocumentRegl.DR_TypeRegl = 2;
-            fDocumentRegl.N_Reglement = reglement.IdModeReglement;
+            fDocumentRegl.DR_TypeRegl = (short)2;
+            fDocumentRegl.N_Reglement = (short)reglement.IdModeReglement;
             fDocumentRegl.DO_DocType = (short)document.TypeDocument;
             fDocumentRegl.cbCreationUser = guidCreateur;
 
@@ -247,14 +247,14 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
                 // A balancing line stores no value: DR_Equil 1 marks it and its share is whatever
                 // the other lines leave.
                 case TypeRepartitionReglement.Equilibre:
-                    fDocumentRegl.DR_Equil = 1;
+                    fDocumentRegl.DR_Equil = (short)1;
                     break;
                 case TypeRepartitionReglement.Pourcentage:
-                    fDocumentRegl.DR_Equil = 0;
+                    fDocumentRegl.DR_Equil = (short)0;
                     fDocumentRegl.DR_Pourcent = reglement.Valeur;
                     break;
                 case TypeRepartitionReglement.Montant:
-                    fDocumentRegl.DR_Equil = 0;
+                    fDocumentRegl.DR_Equil = (short)0;
                     fDocumentRegl.DR_Montant = reglement.Valeur;
 
                     // A currency amount is only computed when the document has a currency; for

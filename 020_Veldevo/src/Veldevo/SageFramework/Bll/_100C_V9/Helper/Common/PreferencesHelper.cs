@@ -26,7 +26,7 @@ namespace Veldevo.SageFramework.Bll._100C_V9.Helper.Common
             {
                 UnitePoids = (UnitePoids)pPreferences.PR_UnitePoids.Value,
                 GestionStockNegatifAutorisee = (pPreferences.PR_StockNeg ?? 0) == 1,
-                ChoixRemise = pPreferences.PR_ChoixRemise ?? 0,
+                ChoixRemise = (int)(pPreferences.PR_ChoixRemise ?? 0),
             };
         }
         private Dal._100C_V9.Repository.P_PREFERENCESRepository GetNewP_PREFERENCESRepository() =>
