@@ -37,17 +37,17 @@ namespace Veldevo.SageFramework.Dal.Common
 
         public DataTable GetData(string query)
         {
-            return GetData(query, null, null);
+            return GetData(query, (List<SqlParameter>)null, (string)null);
         }
         
         public DataTable GetData(string query, string schemaVariableName)
         {
-            return GetData(query, null, schemaVariableName);
+            return GetData(query, (List<SqlParameter>)null, schemaVariableName);
         }
 
         public DataTable GetData(string query, List<SqlParameter> parameters)
         {
-            return GetData(query, parameters, null);
+            return GetData(query, parameters, (string)null);
         }
 
         public DataTable GetData(string query, List<SqlParameter> parameters, string schemaVariableName)
@@ -158,17 +158,17 @@ namespace Veldevo.SageFramework.Dal.Common
         
         public int ExecuteQuery(string query)
         {
-            return ExecuteQuery(query, null, null);
+            return ExecuteQuery(query, (List<SqlParameter>)null, (string)null);
         }
         
         public int ExecuteQuery(string query, string schemaVariableName)
         {
-            return ExecuteQuery(query, null, schemaVariableName);
+            return ExecuteQuery(query, (List<SqlParameter>)null, schemaVariableName);
         }
 
         public int ExecuteQuery(string query, List<SqlParameter> parameters)
         {
-            return ExecuteQuery(query, parameters, null);
+            return ExecuteQuery(query, parameters, (string)null);
         }
 
         public int ExecuteQuery(string query, List<SqlParameter> parameters, string schemaVariableName)
@@ -212,17 +212,17 @@ namespace Veldevo.SageFramework.Dal.Common
         
         public object ExecuteScalar(string query)
         {
-            return ExecuteScalar(query, null, null);
+            return ExecuteScalar(query, (List<SqlParameter>)null, (string)null);
         }
         
         public object ExecuteScalar(string query, string schemaVariableName)
         {
-            return ExecuteScalar(query, null, schemaVariableName);
+            return ExecuteScalar(query, (List<SqlParameter>)null, schemaVariableName);
         }
 
         public object ExecuteScalar(string query, List<SqlParameter> parameters)
         {
-            return ExecuteScalar(query, parameters, null);
+            return ExecuteScalar(query, parameters, (string)null);
         }
 
         

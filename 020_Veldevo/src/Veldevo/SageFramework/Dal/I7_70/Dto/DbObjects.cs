@@ -570,25 +570,25 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             // The role flags are nullable shorts reset to zero, not null. After a reset, each role
             // reads as the value zero rather than as unknown, and clearing one to null later is
             // reported as a change.
-            this.CO_Vendeur = new System.Nullable<short>(0);
-            this.CO_Caissier = new System.Nullable<short>(0);
+            this.CO_Vendeur = new System.Nullable<short>((short)0);
+            this.CO_Caissier = new System.Nullable<short>((short)0);
             // The creation date resets to SqlSmallDateTime.MinValue rather than null, so after a
             // reset the record holds a concrete date value. Code that checks HasValue will find
             // one.
             this.CO_DateCreation = new System.Nullable<System.DateTime>(SqlSmallDateTime.MinValue);
-            this.CO_Acheteur = new System.Nullable<short>(0);
+            this.CO_Acheteur = new System.Nullable<short>((short)0);
             this.CO_Telephone = null;
             this.CO_Telecopie = null;
             this.CO_EMail = null;
-            this.CO_Receptionnaire = new System.Nullable<short>(0);
+            this.CO_Receptionnaire = new System.Nullable<short>((short)0);
             // This key resets to zero like CO_No. Null is never the reset value for numeric
             // columns in this method.
             this.PROT_No = new System.Nullable<int>(0);
             this.CO_TelPortable = null;
-            this.CO_ChargeRecouvr = new System.Nullable<short>(0);
+            this.CO_ChargeRecouvr = new System.Nullable<short>((short)0);
             this.CO_Matricule = null;
-            this.CO_Financier = new System.Nullable<short>(0);
-            this.CO_Transmission = new System.Nullable<short>(0);
+            this.CO_Financier = new System.Nullable<short>((short)0);
+            this.CO_Transmission = new System.Nullable<short>((short)0);
             // The creator column resets to null, so after a reset no creator is set until a caller
             // assigns one.
             this.cbCreateur = null;
@@ -1074,32 +1074,32 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             // Like the other short columns of this record, the type resets to zero, not to its
             // null field initializer. A null value therefore appears only before the first reset
             // or after an explicit null assignment.
-            this.CG_Type = new System.Nullable<short>(0);
+            this.CG_Type = new System.Nullable<short>((short)0);
             this.CG_Intitule = null;
             this.CG_Classement = null;
             // Every short-valued account setting resets to zero in this method. None is left null,
             // so after a reset each of them reads HasValue as true.
-            this.N_Nature = new System.Nullable<short>(0);
-            this.CG_Report = new System.Nullable<short>(0);
+            this.N_Nature = new System.Nullable<short>((short)0);
+            this.CG_Report = new System.Nullable<short>((short)0);
             this.CR_Num = null;
             this.CG_Raccourci = null;
-            this.CG_Saut = new System.Nullable<short>(0);
-            this.CG_Regroup = new System.Nullable<short>(0);
-            this.CG_Analytique = new System.Nullable<short>(0);
-            this.CG_Echeance = new System.Nullable<short>(0);
-            this.CG_Quantite = new System.Nullable<short>(0);
-            this.CG_Lettrage = new System.Nullable<short>(0);
-            this.CG_Tiers = new System.Nullable<short>(0);
+            this.CG_Saut = new System.Nullable<short>((short)0);
+            this.CG_Regroup = new System.Nullable<short>((short)0);
+            this.CG_Analytique = new System.Nullable<short>((short)0);
+            this.CG_Echeance = new System.Nullable<short>((short)0);
+            this.CG_Quantite = new System.Nullable<short>((short)0);
+            this.CG_Lettrage = new System.Nullable<short>((short)0);
+            this.CG_Tiers = new System.Nullable<short>((short)0);
             // The account creation date resets to SqlSmallDateTime.MinValue rather than null,
             // matching cbModification below. HasValue is therefore true after a reset.
             this.CG_DateCreate = new System.Nullable<System.DateTime>(SqlSmallDateTime.MinValue);
-            this.CG_Devise = new System.Nullable<short>(0);
-            this.N_Devise = new System.Nullable<short>(0);
+            this.CG_Devise = new System.Nullable<short>((short)0);
+            this.N_Devise = new System.Nullable<short>((short)0);
             // The text references of the account reset to null, unlike CG_Num, which resets to an
             // empty string.
             this.TA_Code = null;
-            this.CG_Sommeil = new System.Nullable<short>(0);
-            this.CG_ReportAnal = new System.Nullable<short>(0);
+            this.CG_Sommeil = new System.Nullable<short>((short)0);
+            this.CG_ReportAnal = new System.Nullable<short>((short)0);
             // The creator column resets to null, matching the staff record.
             this.cbCreateur = null;
             // Uses the same SqlSmallDateTime.MinValue default as CG_DateCreate.

@@ -86,7 +86,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto {
             // Code and label reset to empty strings, while value and creator reset to null.
             AC_Code = string.Empty;
             AC_Intitule = string.Empty;
-            AC_Type = 0;
+            AC_Type = (short)0;
             AC_Valeur = null;
             cbCreateur = null;
             // Initialize sets the modification date to SqlSmallDateTime.MinValue, not null, so a

@@ -141,19 +141,19 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             // Numeric columns reset to 0, not null, so after Initialize they hold a concrete
             // value. With an identity value of 0, callers cannot tell a reset record from one
             // whose number is really 0.
-            this.AB_No = 0;
-            this.AB_TypeTiers = 0;
-            this.AB_Type = 0;
+            this.AB_No = ((Nullable<Int32>)0);
+            this.AB_TypeTiers = ((Nullable<Int16>)0);
+            this.AB_Type = ((Nullable<Int16>)0);
             // Text columns are the only ones reset to null. Code reading CT_Num, AB_Modele,
             // AB_Intitule, AB_Contrat or cbCreateur right after a reset must handle null.
             this.CT_Num = null;
             this.AB_Modele = null;
             this.AB_Intitule = null;
             this.AB_Contrat = null;
-            this.AB_Periodicite = 0;
-            this.AB_TypePeriod = 0;
-            this.AB_Duree = 0;
-            this.AB_TypeDuree = 0;
+            this.AB_Periodicite = ((Nullable<Int16>)0);
+            this.AB_TypePeriod = ((Nullable<Int16>)0);
+            this.AB_Duree = ((Nullable<Int16>)0);
+            this.AB_TypeDuree = ((Nullable<Int16>)0);
             // Date columns reset to SqlSmallDateTime.MinValue rather than null or
             // DateTime.MinValue. That value falls inside the smalldatetime range, so a reset date
             // can be written to such a column without a range error. DateTime.MinValue would fall
@@ -161,45 +161,45 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             this.AB_Debut = ((Nullable<System.DateTime>)SqlSmallDateTime.MinValue);
             this.AB_Fin = ((Nullable<System.DateTime>)SqlSmallDateTime.MinValue);
             this.AB_Resiliation = ((Nullable<System.DateTime>)SqlSmallDateTime.MinValue);
-            this.AB_Motif = 0;
-            this.AB_Delai = 0;
-            this.AB_TypeDelai = 0;
+            this.AB_Motif = ((Nullable<Int16>)0);
+            this.AB_Delai = ((Nullable<Int16>)0);
+            this.AB_TypeDelai = ((Nullable<Int16>)0);
             // AB_FinAbo gets the same minimum-date default as AB_Debut, AB_Fin and AB_Resiliation.
             // A comparison between these dates after a reset sees them as equal.
             this.AB_FinAbo = ((Nullable<System.DateTime>)SqlSmallDateTime.MinValue);
-            this.AB_Reconduction = 0;
-            this.AB_PieceGen = 0;
-            this.AB_Souche = 0;
-            this.AB_NbJoursGen = 0;
-            this.AB_TypeGen = 0;
+            this.AB_Reconduction = ((Nullable<Int16>)0);
+            this.AB_PieceGen = ((Nullable<Int16>)0);
+            this.AB_Souche = ((Nullable<Int16>)0);
+            this.AB_NbJoursGen = ((Nullable<Int16>)0);
+            this.AB_TypeGen = ((Nullable<Int16>)0);
             // The six generation day slots (01–06) reset one by one. They have no array form, so a
             // slot added or removed has to change the fields, the properties and this list
             // together.
-            this.AB_JourTbGen01 = 0;
-            this.AB_JourTbGen02 = 0;
-            this.AB_JourTbGen03 = 0;
-            this.AB_JourTbGen04 = 0;
-            this.AB_JourTbGen05 = 0;
-            this.AB_JourTbGen06 = 0;
-            this.AB_NbJoursLivr = 0;
-            this.AB_TypeLivr = 0;
+            this.AB_JourTbGen01 = ((Nullable<Int16>)0);
+            this.AB_JourTbGen02 = ((Nullable<Int16>)0);
+            this.AB_JourTbGen03 = ((Nullable<Int16>)0);
+            this.AB_JourTbGen04 = ((Nullable<Int16>)0);
+            this.AB_JourTbGen05 = ((Nullable<Int16>)0);
+            this.AB_JourTbGen06 = ((Nullable<Int16>)0);
+            this.AB_NbJoursLivr = ((Nullable<Int16>)0);
+            this.AB_TypeLivr = ((Nullable<Int16>)0);
             // The six delivery day slots mirror the generation slots above and follow the same
             // rule. Both sets reset to 0.
-            this.AB_JourTbLivr01 = 0;
-            this.AB_JourTbLivr02 = 0;
-            this.AB_JourTbLivr03 = 0;
-            this.AB_JourTbLivr04 = 0;
-            this.AB_JourTbLivr05 = 0;
-            this.AB_JourTbLivr06 = 0;
-            this.AB_Entete = 0;
-            this.AB_Tarif = 0;
-            this.AB_Remise = 0;
-            this.AB_CatCompta = 0;
-            this.AB_Represent = 0;
-            this.AB_Depot = 0;
-            this.AB_Escompte = 0;
-            this.AB_Echeance = 0;
-            this.AB_Contact = 0;
+            this.AB_JourTbLivr01 = ((Nullable<Int16>)0);
+            this.AB_JourTbLivr02 = ((Nullable<Int16>)0);
+            this.AB_JourTbLivr03 = ((Nullable<Int16>)0);
+            this.AB_JourTbLivr04 = ((Nullable<Int16>)0);
+            this.AB_JourTbLivr05 = ((Nullable<Int16>)0);
+            this.AB_JourTbLivr06 = ((Nullable<Int16>)0);
+            this.AB_Entete = ((Nullable<Int16>)0);
+            this.AB_Tarif = ((Nullable<Int16>)0);
+            this.AB_Remise = ((Nullable<Int16>)0);
+            this.AB_CatCompta = ((Nullable<Int16>)0);
+            this.AB_Represent = ((Nullable<Int16>)0);
+            this.AB_Depot = ((Nullable<Int16>)0);
+            this.AB_Escompte = ((Nullable<Int16>)0);
+            this.AB_Echeance = ((Nullable<Int16>)0);
+            this.AB_Contact = ((Nullable<Int16>)0);
             // Like the other text columns, the creator field resets to null.
             this.cbCreateur = null;
             // The modification stamp resets to the smalldatetime minimum, not null. A check for

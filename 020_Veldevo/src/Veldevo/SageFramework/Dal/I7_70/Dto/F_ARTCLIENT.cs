@@ -349,22 +349,22 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         public override void Initialize()
         {
             AR_Ref = string.Empty;
-            AC_Categorie = 0;
+            AC_Categorie = (short)0;
             AC_PrixVen = 0.0M;
             AC_Coef = 0.0M;
-            AC_PrixTTC = 0;
-            AC_Arrondi = 0;
-            AC_QteMont = 0;
-            EG_Champ = 0;
+            AC_PrixTTC = (short)0;
+            AC_Arrondi = (short)0;
+            AC_QteMont = (short)0;
+            EG_Champ = (short)0;
             AC_PrixDev = 0.0M;
-            AC_Devise = 0;
+            AC_Devise = (short)0;
             // CT_Num and AC_RefClient start as null while AR_Ref starts as string.Empty, so code
             // that reads these fields must expect both states and not treat null and empty as the
             // same.
             CT_Num = null;
             AC_Remise = 0.0M;
-            AC_Calcul = 0;
-            AC_TypeRem = 0;
+            AC_Calcul = (short)0;
+            AC_TypeRem = (short)0;
             AC_RefClient = null;
             AC_CoefNouv = 0.0M;
             AC_PrixVenNouv = 0.0M;

@@ -268,8 +268,8 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         public override void Initialize()
         {
             AR_Ref = string.Empty;
-            ACP_Type = 0;
-            ACP_Champ = 0;
+            ACP_Type = (short)0;
+            ACP_Champ = (short)0;
             // The account and tax code fields start as null while AR_Ref starts as string.Empty,
             // so readers must handle both null and empty strings and not rely on one form only.
             ACP_ComptaCPT_CompteG = null;
@@ -286,7 +286,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             ACP_ComptaCPT_TaxeAnc1 = null;
             ACP_ComptaCPT_TaxeAnc2 = null;
             ACP_ComptaCPT_TaxeAnc3 = null;
-            ACP_TypeFacture = 0;
+            ACP_TypeFacture = (short)0;
             cbCreateur = null;
             cbModification = SqlSmallDateTime.MinValue;
         }
@@ -480,7 +480,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             AE_CodeBarre = null;
             AE_PrixAchNouv = 0.0M;
             AE_EdiCode = null;
-            AE_Sommeil = 0;
+            AE_Sommeil = (short)0;
             cbCreateur = null;
             // cbModification resets to SqlSmallDateTime.MinValue rather than DateTime.MinValue,
             // which lies outside the range of a smalldatetime column.

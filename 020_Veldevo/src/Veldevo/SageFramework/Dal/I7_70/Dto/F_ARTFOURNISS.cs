@@ -404,25 +404,25 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             AF_RefFourniss = null;
             // The casts only pick the literal type; each value is then wrapped in the nullable
             // property type, so a fresh record holds 0, never null, in every numeric field.
-            AF_PrixAch = 0;
-            AF_Unite = 0;
-            AF_Conversion = 0;
-            AF_DelaiAppro = 0;
-            AF_Garantie = 0;
-            AF_Colisage = 0;
-            AF_QteMini = 0;
-            AF_QteMont = 0;
-            EG_Champ = 0;
-            AF_Principal = 0;
-            AF_PrixDev = 0;
-            AF_Devise = 0;
-            AF_Remise = 0;
-            AF_ConvDiv = 0;
-            AF_TypeRem = 0;
+            AF_PrixAch = (decimal)0;
+            AF_Unite = (short)0;
+            AF_Conversion = (decimal)0;
+            AF_DelaiAppro = (short)0;
+            AF_Garantie = (short)0;
+            AF_Colisage = (decimal)0;
+            AF_QteMini = (decimal)0;
+            AF_QteMont = (short)0;
+            EG_Champ = (short)0;
+            AF_Principal = (short)0;
+            AF_PrixDev = (decimal)0;
+            AF_Devise = (short)0;
+            AF_Remise = (decimal)0;
+            AF_ConvDiv = (decimal)0;
+            AF_TypeRem = (short)0;
             AF_CodeBarre = null;
-            AF_PrixAchNouv = 0;
-            AF_PrixDevNouv = 0;
-            AF_RemiseNouv = 0;
+            AF_PrixAchNouv = (decimal)0;
+            AF_PrixDevNouv = (decimal)0;
+            AF_RemiseNouv = (decimal)0;
             // Both dates share the same minimum default, so a caller cannot tell "not set" from
             // "set to the minimum" by value alone.
             AF_DateApplication = SqlSmallDateTime.MinValue;

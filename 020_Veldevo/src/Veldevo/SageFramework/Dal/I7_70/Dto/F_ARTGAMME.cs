@@ -115,7 +115,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             // EG_Enumere starts null while AR_Ref starts empty, so the two string fields differ on
             // a fresh record.
             EG_Enumere = null;
-            AG_Type = 0;
+            AG_Type = (short)0;
             cbCreateur = null;
             // Default kept within the SQL smalldatetime range rather than using DateTime.MinValue.
             cbModification = SqlSmallDateTime.MinValue;

@@ -100,7 +100,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             AR_Ref = string.Empty;
             GL_No = 0;
-            AGL_Num = 0;
+            AGL_Num = (short)0;
             cbCreateur = null;
             // Minimum smalldatetime as the default, matching the other records.
             cbModification = SqlSmallDateTime.MinValue;

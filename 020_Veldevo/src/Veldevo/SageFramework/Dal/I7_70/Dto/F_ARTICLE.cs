@@ -1794,32 +1794,32 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             this.AR_Raccourci = null;
             // The short columns are reset to 0 and not to null, so after a reset HasValue is true
             // on each of them.
-            this.AR_Garantie = 0;
-            this.AR_UnitePoids = 0;
+            this.AR_Garantie = ((short)(0));
+            this.AR_UnitePoids = ((short)(0));
             // The decimal columns get an explicit zero. For example, after a reset AR_PoidsNet
             // reads 0, not null.
-            this.AR_PoidsNet = 0;
-            this.AR_PoidsBrut = 0;
-            this.AR_UniteVen = 0;
-            this.AR_PrixAch = 0;
-            this.AR_Coef = 0;
-            this.AR_PrixVen = 0;
-            this.AR_PrixTTC = 0;
-            this.AR_Gamme1 = 0;
-            this.AR_Gamme2 = 0;
-            this.AR_SuiviStock = 0;
-            this.AR_Nomencl = 0;
+            this.AR_PoidsNet = ((decimal)(0));
+            this.AR_PoidsBrut = ((decimal)(0));
+            this.AR_UniteVen = ((short)(0));
+            this.AR_PrixAch = ((decimal)(0));
+            this.AR_Coef = ((decimal)(0));
+            this.AR_PrixVen = ((decimal)(0));
+            this.AR_PrixTTC = ((short)(0));
+            this.AR_Gamme1 = ((short)(0));
+            this.AR_Gamme2 = ((short)(0));
+            this.AR_SuiviStock = ((short)(0));
+            this.AR_Nomencl = ((short)(0));
             this.AR_Stat01 = null;
             this.AR_Stat02 = null;
             this.AR_Stat03 = null;
             this.AR_Stat04 = null;
             this.AR_Stat05 = null;
-            this.AR_Escompte = 0;
-            this.AR_Delai = 0;
-            this.AR_HorsStat = 0;
-            this.AR_VteDebit = 0;
-            this.AR_NotImp = 0;
-            this.AR_Sommeil = 0;
+            this.AR_Escompte = ((short)(0));
+            this.AR_Delai = ((short)(0));
+            this.AR_HorsStat = ((short)(0));
+            this.AR_VteDebit = ((short)(0));
+            this.AR_NotImp = ((short)(0));
+            this.AR_Sommeil = ((short)(0));
             this.AR_Langue1 = null;
             this.AR_Langue2 = null;
             this.AR_EdiCode = null;
@@ -1829,68 +1829,68 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             this.AR_Frais01FR_Denomination = null;
             // All three fee groups share one layout: a denomination, then three value and type
             // pairs. Each pair is reset together, the value to 0 and the type to 0.
-            this.AR_Frais01FR_Rem01REM_Valeur = 0;
-            this.AR_Frais01FR_Rem01REM_Type = 0;
-            this.AR_Frais01FR_Rem02REM_Valeur = 0;
-            this.AR_Frais01FR_Rem02REM_Type = 0;
-            this.AR_Frais01FR_Rem03REM_Valeur = 0;
-            this.AR_Frais01FR_Rem03REM_Type = 0;
+            this.AR_Frais01FR_Rem01REM_Valeur = ((decimal)(0));
+            this.AR_Frais01FR_Rem01REM_Type = ((short)(0));
+            this.AR_Frais01FR_Rem02REM_Valeur = ((decimal)(0));
+            this.AR_Frais01FR_Rem02REM_Type = ((short)(0));
+            this.AR_Frais01FR_Rem03REM_Valeur = ((decimal)(0));
+            this.AR_Frais01FR_Rem03REM_Type = ((short)(0));
             this.AR_Frais02FR_Denomination = null;
-            this.AR_Frais02FR_Rem01REM_Valeur = 0;
-            this.AR_Frais02FR_Rem01REM_Type = 0;
-            this.AR_Frais02FR_Rem02REM_Valeur = 0;
-            this.AR_Frais02FR_Rem02REM_Type = 0;
-            this.AR_Frais02FR_Rem03REM_Valeur = 0;
-            this.AR_Frais02FR_Rem03REM_Type = 0;
+            this.AR_Frais02FR_Rem01REM_Valeur = ((decimal)(0));
+            this.AR_Frais02FR_Rem01REM_Type = ((short)(0));
+            this.AR_Frais02FR_Rem02REM_Valeur = ((decimal)(0));
+            this.AR_Frais02FR_Rem02REM_Type = ((short)(0));
+            this.AR_Frais02FR_Rem03REM_Valeur = ((decimal)(0));
+            this.AR_Frais02FR_Rem03REM_Type = ((short)(0));
             this.AR_Frais03FR_Denomination = null;
-            this.AR_Frais03FR_Rem01REM_Valeur = 0;
-            this.AR_Frais03FR_Rem01REM_Type = 0;
-            this.AR_Frais03FR_Rem02REM_Valeur = 0;
-            this.AR_Frais03FR_Rem02REM_Type = 0;
-            this.AR_Frais03FR_Rem03REM_Valeur = 0;
-            this.AR_Frais03FR_Rem03REM_Type = 0;
-            this.AR_Condition = 0;
-            this.AR_PUNet = 0;
-            this.AR_Contremarque = 0;
-            this.AR_FactPoids = 0;
-            this.AR_FactForfait = 0;
+            this.AR_Frais03FR_Rem01REM_Valeur = ((decimal)(0));
+            this.AR_Frais03FR_Rem01REM_Type = ((short)(0));
+            this.AR_Frais03FR_Rem02REM_Valeur = ((decimal)(0));
+            this.AR_Frais03FR_Rem02REM_Type = ((short)(0));
+            this.AR_Frais03FR_Rem03REM_Valeur = ((decimal)(0));
+            this.AR_Frais03FR_Rem03REM_Type = ((short)(0));
+            this.AR_Condition = ((short)(0));
+            this.AR_PUNet = ((decimal)(0));
+            this.AR_Contremarque = ((short)(0));
+            this.AR_FactPoids = ((short)(0));
+            this.AR_FactForfait = ((short)(0));
             // The date columns default to SqlSmallDateTime.MinValue rather than null or
             // DateTime.MinValue. Keep that type's minimum if this is changed, so the default stays
             // one the smalldatetime type accepts.
             this.AR_DateCreation = SqlSmallDateTime.MinValue;
-            this.AR_SaisieVar = 0;
-            this.AR_Transfere = 0;
-            this.AR_Publie = 0;
+            this.AR_SaisieVar = ((short)(0));
+            this.AR_Transfere = ((short)(0));
+            this.AR_Publie = ((short)(0));
             // AR_DateModif shares the same smalldatetime minimum default as AR_DateCreation.
             this.AR_DateModif = SqlSmallDateTime.MinValue;
             this.AR_Photo = null;
-            this.AR_PrixAchNouv = 0;
-            this.AR_CoefNouv = 0;
-            this.AR_PrixVenNouv = 0;
+            this.AR_PrixAchNouv = ((decimal)(0));
+            this.AR_CoefNouv = ((decimal)(0));
+            this.AR_PrixVenNouv = ((decimal)(0));
             // AR_DateApplication is reset to the same minimum date, which makes all date columns
             // equal after a reset.
             this.AR_DateApplication = SqlSmallDateTime.MinValue;
-            this.AR_CoutStd = 0;
-            this.AR_QteComp = 0;
-            this.AR_QteOperatoire = 0;
+            this.AR_CoutStd = ((decimal)(0));
+            this.AR_QteComp = ((decimal)(0));
+            this.AR_QteOperatoire = ((decimal)(0));
             // The int columns are reset to 0, so CO_No and CL_No1 to CL_No4 all hold a value
             // rather than null.
-            this.CO_No = 0;
-            this.AR_Prevision = 0;
-            this.CL_No1 = 0;
-            this.CL_No2 = 0;
-            this.CL_No3 = 0;
-            this.CL_No4 = 0;
-            this.AR_Type = 0;
+            this.CO_No = ((int)(0));
+            this.AR_Prevision = ((short)(0));
+            this.CL_No1 = ((int)(0));
+            this.CL_No2 = ((int)(0));
+            this.CL_No3 = ((int)(0));
+            this.CL_No4 = ((int)(0));
+            this.AR_Type = ((short)(0));
             this.RP_CodeDefaut = null;
-            this.AR_Nature = 0;
-            this.AR_DelaiFabrication = 0;
-            this.AR_NbColis = 0;
-            this.AR_DelaiPeremption = 0;
-            this.AR_DelaiSecurite = 0;
-            this.AR_Fictif = 0;
-            this.AR_SousTraitance = 0;
-            this.AR_TypeLancement = 0;
+            this.AR_Nature = ((short)(0));
+            this.AR_DelaiFabrication = ((short)(0));
+            this.AR_NbColis = ((short)(0));
+            this.AR_DelaiPeremption = ((short)(0));
+            this.AR_DelaiSecurite = ((short)(0));
+            this.AR_Fictif = ((short)(0));
+            this.AR_SousTraitance = ((short)(0));
+            this.AR_TypeLancement = ((short)(0));
             // cbCreateur is set to null here. Its notification name keeps the lowercase "cb"
             // prefix used by the property itself.
             this.cbCreateur = null;

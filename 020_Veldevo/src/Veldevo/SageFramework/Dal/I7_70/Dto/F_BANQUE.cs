@@ -2167,8 +2167,8 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
 			BQ_Abrege = null;
 			// Reset to (short)0 rather than null. A consumer testing HasValue after Initialize
 			// sees true for every numeric field.
-			BQ_ModeRemise = 0;
-			BQ_BordRemise = 0;
+			BQ_ModeRemise = (short)0;
+			BQ_BordRemise = (short)0;
 			// Uses the smalldatetime minimum rather than DateTime.MinValue or null, so the default
 			// stays within the range of a SQL Server smalldatetime column.
 			BQ_DaillyDateConv = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
@@ -2180,46 +2180,46 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
 			BQ_DaillyRCS = null;
 			BQ_BIC = null;
 			BQ_CodeIdent = null;
-			BQ_Achat = 0;
-			BQ_Remise = 0;
-			BQ_DOAdresse = 0;
-			BQ_DOVille = 0;
-			BQ_DOCodePostal = 0;
-			BQ_DOSiret = 0;
-			BQ_DOCodeIdent = 0;
-			BQ_DOAgenceVille = 0;
-			BQ_DOAgenceCP = 0;
-			BQ_DOTypeIdent = 0;
-			BQ_DOCle = 0;
-			BQ_VTAdresse = 0;
-			BQ_VTVille = 0;
-			BQ_VTCodePostal = 0;
-			BQ_VTSiret = 0;
-			BQ_VTPays = 0;
-			BQ_VTContrat = 0;
-			BQ_VTDateAchat = 0;
-			BQ_VTTauxChange = 0;
-			BQ_VTInstruction = 0;
-			BQ_BBIntitule = 0;
-			BQ_BBBIC = 0;
-			BQ_BBAdresse = 0;
-			BQ_BBVille = 0;
-			BQ_BBCodePostal = 0;
-			BQ_BBCompte = 0;
-			BQ_BIIntitule = 0;
-			BQ_BIBIC = 0;
-			BQ_BIAdresse = 0;
-			BQ_BIVille = 0;
-			BQ_BICodePostal = 0;
-			BQ_BIPays = 0;
+			BQ_Achat = (short)0;
+			BQ_Remise = (short)0;
+			BQ_DOAdresse = (short)0;
+			BQ_DOVille = (short)0;
+			BQ_DOCodePostal = (short)0;
+			BQ_DOSiret = (short)0;
+			BQ_DOCodeIdent = (short)0;
+			BQ_DOAgenceVille = (short)0;
+			BQ_DOAgenceCP = (short)0;
+			BQ_DOTypeIdent = (short)0;
+			BQ_DOCle = (short)0;
+			BQ_VTAdresse = (short)0;
+			BQ_VTVille = (short)0;
+			BQ_VTCodePostal = (short)0;
+			BQ_VTSiret = (short)0;
+			BQ_VTPays = (short)0;
+			BQ_VTContrat = (short)0;
+			BQ_VTDateAchat = (short)0;
+			BQ_VTTauxChange = (short)0;
+			BQ_VTInstruction = (short)0;
+			BQ_BBIntitule = (short)0;
+			BQ_BBBIC = (short)0;
+			BQ_BBAdresse = (short)0;
+			BQ_BBVille = (short)0;
+			BQ_BBCodePostal = (short)0;
+			BQ_BBCompte = (short)0;
+			BQ_BIIntitule = (short)0;
+			BQ_BIBIC = (short)0;
+			BQ_BIAdresse = (short)0;
+			BQ_BIVille = (short)0;
+			BQ_BICodePostal = (short)0;
+			BQ_BIPays = (short)0;
 			BQ_Telephone = null;
 			BQ_Telecopie = null;
 			BQ_EMail = null;
 			BQ_Site = null;
 			// The overdraft condition fields reset to zero: the ceiling type and calculation base,
 			// the TR_No reference, the rate, and both ceiling/margin pairs.
-			BQ_CondDecouvertCD_TypePlafond = 0;
-			BQ_CondDecouvertCD_BaseCalcul = 0;
+			BQ_CondDecouvertCD_TypePlafond = (short)0;
+			BQ_CondDecouvertCD_BaseCalcul = (short)0;
 			BQ_CondDecouvertTR_No = 0;
 			// Written as 0.0M, which carries one decimal place. It still compares equal to 0M
 			// under the setter rule.
@@ -2230,86 +2230,86 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
 			BQ_CondDecouvertCD_Plafond02CD_Marge = 0.0M;
 			// The interest, commission and fee condition groups all reset to 0 or 0.0M, never
 			// null.
-			BQ_CondInteretCI_Type = 0;
+			BQ_CondInteretCI_Type = (short)0;
 			BQ_CondInteretTR_No = 0;
 			BQ_CondInteretCI_Taux = 0.0M;
-			BQ_CondInteretCI_Assiette = 0;
-			BQ_CondInteretCI_Limite = 0;
-			BQ_CondInteretCI_BaseCalcul = 0;
-			BQ_CondCommissionCC_Type = 0;
+			BQ_CondInteretCI_Assiette = (short)0;
+			BQ_CondInteretCI_Limite = (short)0;
+			BQ_CondInteretCI_BaseCalcul = (short)0;
+			BQ_CondCommissionCC_Type = (short)0;
 			BQ_CondCommissionCC_Limite = 0;
 			BQ_CondCommissionCC_Taux = 0.0M;
 			BQ_CondFraisCF_Commission = 0.0M;
 			BQ_CondFraisCF_Compte = 0.0M;
-			BQ_CondFraisCF_Periodicite = 0;
+			BQ_CondFraisCF_Periodicite = (short)0;
 			BQ_CondFraisCF_SeuilExoneration = 0.0M;
-			BQ_CondFraisCF_TypeExoneration = 0;
+			BQ_CondFraisCF_TypeExoneration = (short)0;
 			BQ_CondFraisCF_SeuilCrediteur = 0.0M;
-			BQ_CondFraisCF_ModePerception = 0;
+			BQ_CondFraisCF_ModePerception = (short)0;
 			BQ_CondFraisCF_MontantVariableHT = 0.0M;
 			BQ_CondFraisCF_MinimumPercu = 0.0M;
 			BQ_CondFraisCF_MaximumPercu = 0.0M;
-			BQ_CondFraisCF_AssujetTVACommission = 0;
-			BQ_CondFraisCF_AssujetTVAFrais = 0;
+			BQ_CondFraisCF_AssujetTVACommission = (short)0;
+			BQ_CondFraisCF_AssujetTVAFrais = (short)0;
 			BQ_TransEMailEnvoi = null;
 			BQ_TransSite = null;
-			BQ_FormatVir = 0;
-			BQ_FormatVirInter = 0;
+			BQ_FormatVir = (short)0;
+			BQ_FormatVirInter = (short)0;
 			// All twelve DelaiHeure groups reset the same way: the day fields to 0 and the hour
 			// strings to null. Adding a thirteenth group would need its field, its property and
 			// its reset line here.
-			BQ_DelaiHeure01DH_JourTeletrans = 0;
-			BQ_DelaiHeure01DH_JourFichier = 0;
+			BQ_DelaiHeure01DH_JourTeletrans = (short)0;
+			BQ_DelaiHeure01DH_JourFichier = (short)0;
 			BQ_DelaiHeure01DH_HeureTeletrans = null;
 			BQ_DelaiHeure01DH_HeureFichier = null;
-			BQ_DelaiHeure02DH_JourTeletrans = 0;
-			BQ_DelaiHeure02DH_JourFichier = 0;
+			BQ_DelaiHeure02DH_JourTeletrans = (short)0;
+			BQ_DelaiHeure02DH_JourFichier = (short)0;
 			BQ_DelaiHeure02DH_HeureTeletrans = null;
 			BQ_DelaiHeure02DH_HeureFichier = null;
-			BQ_DelaiHeure03DH_JourTeletrans = 0;
-			BQ_DelaiHeure03DH_JourFichier = 0;
+			BQ_DelaiHeure03DH_JourTeletrans = (short)0;
+			BQ_DelaiHeure03DH_JourFichier = (short)0;
 			BQ_DelaiHeure03DH_HeureTeletrans = null;
 			BQ_DelaiHeure03DH_HeureFichier = null;
-			BQ_DelaiHeure04DH_JourTeletrans = 0;
-			BQ_DelaiHeure04DH_JourFichier = 0;
+			BQ_DelaiHeure04DH_JourTeletrans = (short)0;
+			BQ_DelaiHeure04DH_JourFichier = (short)0;
 			BQ_DelaiHeure04DH_HeureTeletrans = null;
 			BQ_DelaiHeure04DH_HeureFichier = null;
-			BQ_DelaiHeure05DH_JourTeletrans = 0;
-			BQ_DelaiHeure05DH_JourFichier = 0;
+			BQ_DelaiHeure05DH_JourTeletrans = (short)0;
+			BQ_DelaiHeure05DH_JourFichier = (short)0;
 			BQ_DelaiHeure05DH_HeureTeletrans = null;
 			BQ_DelaiHeure05DH_HeureFichier = null;
-			BQ_DelaiHeure06DH_JourTeletrans = 0;
-			BQ_DelaiHeure06DH_JourFichier = 0;
+			BQ_DelaiHeure06DH_JourTeletrans = (short)0;
+			BQ_DelaiHeure06DH_JourFichier = (short)0;
 			BQ_DelaiHeure06DH_HeureTeletrans = null;
 			BQ_DelaiHeure06DH_HeureFichier = null;
-			BQ_DelaiHeure07DH_JourTeletrans = 0;
-			BQ_DelaiHeure07DH_JourFichier = 0;
+			BQ_DelaiHeure07DH_JourTeletrans = (short)0;
+			BQ_DelaiHeure07DH_JourFichier = (short)0;
 			BQ_DelaiHeure07DH_HeureTeletrans = null;
 			BQ_DelaiHeure07DH_HeureFichier = null;
-			BQ_DelaiHeure08DH_JourTeletrans = 0;
-			BQ_DelaiHeure08DH_JourFichier = 0;
+			BQ_DelaiHeure08DH_JourTeletrans = (short)0;
+			BQ_DelaiHeure08DH_JourFichier = (short)0;
 			BQ_DelaiHeure08DH_HeureTeletrans = null;
 			BQ_DelaiHeure08DH_HeureFichier = null;
-			BQ_DelaiHeure09DH_JourTeletrans = 0;
-			BQ_DelaiHeure09DH_JourFichier = 0;
+			BQ_DelaiHeure09DH_JourTeletrans = (short)0;
+			BQ_DelaiHeure09DH_JourFichier = (short)0;
 			BQ_DelaiHeure09DH_HeureTeletrans = null;
 			BQ_DelaiHeure09DH_HeureFichier = null;
-			BQ_DelaiHeure10DH_JourTeletrans = 0;
-			BQ_DelaiHeure10DH_JourFichier = 0;
+			BQ_DelaiHeure10DH_JourTeletrans = (short)0;
+			BQ_DelaiHeure10DH_JourFichier = (short)0;
 			BQ_DelaiHeure10DH_HeureTeletrans = null;
 			BQ_DelaiHeure10DH_HeureFichier = null;
-			BQ_DelaiHeure11DH_JourTeletrans = 0;
-			BQ_DelaiHeure11DH_JourFichier = 0;
+			BQ_DelaiHeure11DH_JourTeletrans = (short)0;
+			BQ_DelaiHeure11DH_JourFichier = (short)0;
 			BQ_DelaiHeure11DH_HeureTeletrans = null;
 			BQ_DelaiHeure11DH_HeureFichier = null;
-			BQ_DelaiHeure12DH_JourTeletrans = 0;
-			BQ_DelaiHeure12DH_JourFichier = 0;
+			BQ_DelaiHeure12DH_JourTeletrans = (short)0;
+			BQ_DelaiHeure12DH_JourFichier = (short)0;
 			BQ_DelaiHeure12DH_HeureTeletrans = null;
 			BQ_DelaiHeure12DH_HeureFichier = null;
 			BQ_VTCodeService = null;
-			BQ_FormatPrel = 0;
-			BQ_FormatPrelVersion = 0;
-			BQ_FormatVirVersion = 0;
+			BQ_FormatPrel = (short)0;
+			BQ_FormatPrelVersion = (short)0;
+			BQ_FormatVirVersion = (short)0;
 			CG_NumFraisOPCVM = null;
 			CG_NumTVAOPCVM = null;
 			CG_NumMoinsValueOPCVM = null;
@@ -2317,7 +2317,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
 			// BQ_VTImputation is listed after the CG_ account fields, matching the field order.
 			// The order of these assignments only affects the order in which notifications are
 			// raised.
-			BQ_VTImputation = 0;
+			BQ_VTImputation = (short)0;
 			cbCreateur = null;
 			// Same minimum as BQ_DaillyDateConv. Code writing the record back must handle this
 			// value instead of expecting null for "no date".

@@ -1437,7 +1437,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
 			// Numeric codes and flags reset to zero rather than null, so after Initialize every
 			// short, int and decimal property holds a value and only the text fields and the two
 			// number fields above are in their "empty" state.
-			this.CT_Type = 0;
+			this.CT_Type = ((short)(0));
 			this.CG_NumPrinc = string.Empty;
 			this.CT_Qualite = null;
 			this.CT_Classement = null;
@@ -1449,8 +1449,8 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
 			this.CT_CodeRegion = null;
 			this.CT_Pays = null;
 			this.CT_Raccourci = null;
-			this.BT_Num = 0;
-			this.N_Devise = 0;
+			this.BT_Num = ((short)(0));
+			this.N_Devise = ((short)(0));
 			this.CT_Ape = null;
 			this.CT_Identifiant = null;
 			this.CT_Siret = null;
@@ -1469,83 +1469,83 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
 			this.CT_Encours = decimal.Zero;
 			this.CT_Assurance = decimal.Zero;
 			this.CT_NumPayeur = null;
-			this.N_Risque = 0;
+			this.N_Risque = ((short)(0));
 			// Link numbers such as this one reset to zero rather than null; zero is the only "no
 			// link" value a reset record carries for them.
-			this.CO_No = 0;
-			this.N_CatTarif = 0;
+			this.CO_No = ((int)(0));
+			this.N_CatTarif = ((short)(0));
 			this.CT_Taux01 = decimal.Zero;
 			this.CT_Taux02 = decimal.Zero;
 			this.CT_Taux03 = decimal.Zero;
 			this.CT_Taux04 = decimal.Zero;
-			this.N_CatCompta = 0;
-			this.N_Period = 0;
-			this.CT_Facture = 0;
-			this.CT_BLFact = 0;
-			this.CT_Langue = 0;
-			this.N_Expedition = 0;
-			this.N_Condition = 0;
+			this.N_CatCompta = ((short)(0));
+			this.N_Period = ((short)(0));
+			this.CT_Facture = ((short)(0));
+			this.CT_BLFact = ((short)(0));
+			this.CT_Langue = ((short)(0));
+			this.N_Expedition = ((short)(0));
+			this.N_Condition = ((short)(0));
 			// Dates default to the SqlSmallDateTime.MinValue from the common layer rather than to
 			// null or DateTime.MinValue, so a reset record carries a date that the smalldatetime
 			// column range accepts. DateTime.MinValue lies below that range and would be refused
 			// on write. Code that treats "unset" as null will see this value instead after a
 			// reset.
 			this.CT_DateCreate = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
-			this.CT_Saut = 0;
-			this.CT_Lettrage = 0;
-			this.CT_ValidEch = 0;
-			this.CT_Sommeil = 0;
-			this.DE_No = 0;
-			this.CT_ControlEnc = 0;
-			this.CT_NotRappel = 0;
-			this.N_Analytique = 0;
+			this.CT_Saut = ((short)(0));
+			this.CT_Lettrage = ((short)(0));
+			this.CT_ValidEch = ((short)(0));
+			this.CT_Sommeil = ((short)(0));
+			this.DE_No = ((int)(0));
+			this.CT_ControlEnc = ((short)(0));
+			this.CT_NotRappel = ((short)(0));
+			this.N_Analytique = ((short)(0));
 			this.CA_Num = null;
 			this.CT_Telephone = null;
 			this.CT_Telecopie = null;
 			this.CT_EMail = null;
 			this.CT_Site = null;
 			this.CT_Coface = null;
-			this.CT_Surveillance = 0;
+			this.CT_Surveillance = ((short)(0));
 			this.CT_SvDateCreate = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
 			this.CT_SvFormeJuri = null;
 			this.CT_SvEffectif = null;
 			this.CT_SvCA = decimal.Zero;
 			this.CT_SvResultat = decimal.Zero;
-			this.CT_SvIncident = 0;
+			this.CT_SvIncident = ((short)(0));
 			this.CT_SvDateIncid = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
-			this.CT_SvPrivil = 0;
+			this.CT_SvPrivil = ((short)(0));
 			this.CT_SvRegul = null;
 			this.CT_SvCotation = null;
 			this.CT_SvDateMaj = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
 			this.CT_SvObjetMaj = null;
 			this.CT_SvDateBilan = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
-			this.CT_SvNbMoisBilan = 0;
-			this.N_AnalytiqueIFRS = 0;
+			this.CT_SvNbMoisBilan = ((short)(0));
+			this.N_AnalytiqueIFRS = ((short)(0));
 			this.CA_NumIFRS = null;
-			this.CT_PrioriteLivr = 0;
-			this.CT_LivrPartielle = 0;
-			this.MR_No = 0;
-			this.CT_NotPenal = 0;
-			this.EB_No = 0;
+			this.CT_PrioriteLivr = ((short)(0));
+			this.CT_LivrPartielle = ((short)(0));
+			this.MR_No = ((int)(0));
+			this.CT_NotPenal = ((short)(0));
+			this.EB_No = ((int)(0));
 			this.CT_NumCentrale = null;
 			this.CT_DateFermeDebut = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
 			this.CT_DateFermeFin = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
-			this.CT_FactureElec = 0;
-			this.CT_TypeNIF = 0;
+			this.CT_FactureElec = ((short)(0));
+			this.CT_TypeNIF = ((short)(0));
 			this.CT_RepresentInt = null;
 			this.CT_RepresentNIF = null;
-			this.CT_EdiCodeType = 0;
+			this.CT_EdiCodeType = ((short)(0));
 			this.CT_EdiCode = null;
 			this.CT_EdiCodeSage = null;
-			this.CT_ProfilSoc = 0;
-			this.CT_StatutContrat = 0;
+			this.CT_ProfilSoc = ((short)(0));
+			this.CT_StatutContrat = ((short)(0));
 			this.CT_DateMAJ = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
-			this.CT_EchangeRappro = 0;
-			this.CT_EchangeCR = 0;
-			this.PI_NoEchange = 0;
-			this.CT_BonAPayer = 0;
-			this.CT_DelaiTransport = 0;
-			this.CT_DelaiAppro = 0;
+			this.CT_EchangeRappro = ((short)(0));
+			this.CT_EchangeCR = ((short)(0));
+			this.PI_NoEchange = ((int)(0));
+			this.CT_BonAPayer = ((short)(0));
+			this.CT_DelaiTransport = ((short)(0));
+			this.CT_DelaiAppro = ((short)(0));
 			this.CT_LangueISO2 = null;
 			// The creator field resets to null like the other text fields, while cbModification
 			// below resets to the small-date minimum, not to the current time.

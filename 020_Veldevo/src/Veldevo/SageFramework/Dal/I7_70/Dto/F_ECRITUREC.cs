@@ -220,7 +220,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             // outside that range. SqlSmallDateTime.MinValue is used so the reset date stays within
             // the column type.
             JM_Date = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
-            EC_Jour = 0;
+            EC_Jour = (short)0;
             // Nullable dates also reset to the smalldatetime minimum rather than to null, so a
             // reset row carries a real date in every date column.
             EC_Date = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
@@ -236,44 +236,44 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             EC_Intitule = null;
             // The (short) casts make the literal a short, so it converts directly to the short?
             // property.
-            N_Reglement = 0;
+            N_Reglement = (short)0;
             EC_Echeance = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             // 0M is a decimal literal, so no conversion from double takes place.
             EC_Parite = 0M;
             EC_Quantite = 0M;
-            N_Devise = 0;
+            N_Devise = (short)0;
             // EC_Sens and EC_Montant back not-null columns and reset to 0 rather than null.
-            EC_Sens = 0;
+            EC_Sens = (short)0;
             EC_Montant = 0M;
             // EC_Lettre resets to 0 while its paired EC_Lettrage resets to null. The same holds
             // for EC_Point with EC_Pointage and EC_LettreQ with EC_LettrageQ.
-            EC_Lettre = 0;
+            EC_Lettre = (short)0;
             EC_Lettrage = null;
-            EC_Point = 0;
+            EC_Point = (short)0;
             EC_Pointage = null;
-            EC_Impression = 0;
-            EC_Cloture = 0;
-            EC_CType = 0;
-            EC_Rappel = 0;
+            EC_Impression = (short)0;
+            EC_Cloture = (short)0;
+            EC_CType = (short)0;
+            EC_Rappel = (short)0;
             CT_NumCont = null;
-            EC_LettreQ = 0;
+            EC_LettreQ = (short)0;
             EC_LettrageQ = null;
-            EC_ANType = 0;
-            EC_RType = 0;
+            EC_ANType = (short)0;
+            EC_RType = (short)0;
             EC_Devise = 0M;
-            EC_Remise = 0;
-            EC_ExportExpert = 0;
+            EC_Remise = (short)0;
+            EC_ExportExpert = (short)0;
             TA_Code = null;
-            EC_Norme = 0;
-            TA_Provenance = 0;
-            EC_PenalType = 0;
+            EC_Norme = (short)0;
+            TA_Provenance = (short)0;
+            EC_PenalType = (short)0;
             // The three dunning and reconciliation dates reset to the smalldatetime minimum like
             // the other dates.
             EC_DatePenal = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             EC_DateRelance = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             EC_DateRappro = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             EC_Reference = null;
-            EC_StatusRegle = 0;
+            EC_StatusRegle = (short)0;
             // The settled amount resets to 0 alongside EC_StatusRegle 0 and the minimum
             // EC_DateRegle.
             EC_MontantRegle = 0M;
@@ -281,7 +281,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             EC_RIB = 0;
             EC_DateOp = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             EC_NoCloture = 0;
-            EC_ExportRappro = 0;
+            EC_ExportRappro = (short)0;
             // This is the only non-string column reset to null.
             EC_FactureGUID = null;
             // cbCreateur resets to null.

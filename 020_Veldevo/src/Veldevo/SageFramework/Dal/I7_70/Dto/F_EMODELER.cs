@@ -274,16 +274,16 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             MR_No = 0;
 			// Defaults are zero, not null, so a reset record never reports null for these numeric
 			// fields.
-			N_Reglement = 0;
-			ER_Condition = 0;
-			ER_NbJour = 0;
-			ER_JourTb01 = 0;
-			ER_JourTb02 = 0;
-			ER_JourTb03 = 0;
-			ER_JourTb04 = 0;
-			ER_JourTb05 = 0;
-			ER_JourTb06 = 0;
-			ER_TRepart = 0;
+			N_Reglement = (short)0;
+			ER_Condition = (short)0;
+			ER_NbJour = (short)0;
+			ER_JourTb01 = (short)0;
+			ER_JourTb02 = (short)0;
+			ER_JourTb03 = (short)0;
+			ER_JourTb04 = (short)0;
+			ER_JourTb05 = (short)0;
+			ER_JourTb06 = (short)0;
+			ER_TRepart = (short)0;
 			ER_VRepart = 0m;
 			cbCreateur = null;
 			// Uses the smallest small-datetime value rather than null, so the field holds a value

@@ -103,7 +103,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         /// </summary>
         public override void Initialize()
         {
-            EC_Champ = 0;
+            EC_Champ = (short)0;
 			EC_Enumere = null;
 			EC_Quantite = 0m;
 			cbCreateur = null;

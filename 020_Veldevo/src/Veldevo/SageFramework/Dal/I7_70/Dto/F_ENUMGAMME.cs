@@ -121,8 +121,8 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         /// </summary>
         public override void Initialize()
         {
-            EG_Champ = 0;
-			EG_Ligne = 0;
+            EG_Champ = (short)0;
+			EG_Ligne = (short)0;
 			EG_Enumere = null;
 			EG_BorneSup = 0m;
 			cbCreateur = null;

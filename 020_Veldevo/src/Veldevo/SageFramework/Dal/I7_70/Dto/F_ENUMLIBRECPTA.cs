@@ -103,8 +103,8 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         /// </summary>
         public override void Initialize()
         {
-            N_Info = 0;
-			N_File = 0;
+            N_Info = (short)0;
+			N_File = (short)0;
 			EL_Intitule = null;
 			cbCreateur = null;
 			// Reset date is the smallest small-datetime value rather than null.

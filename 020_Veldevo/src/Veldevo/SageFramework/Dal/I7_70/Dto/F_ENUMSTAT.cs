@@ -83,7 +83,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         /// </summary>
         public override void Initialize()
         {
-            N_Statistique = 0;
+            N_Statistique = (short)0;
 			ES_Intitule = null;
 			cbCreateur = null;
 			// Like the other records, this one resets to SqlSmallDateTime.MinValue, which stays

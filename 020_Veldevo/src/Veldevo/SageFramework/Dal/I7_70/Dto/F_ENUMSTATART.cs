@@ -83,7 +83,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
 
         public override void Initialize()
         {
-            SA_Champ = 0;
+            SA_Champ = (short)0;
 			// The only record here that resets its text field to empty instead of null.
 			SA_Enumere = string.Empty;
 			cbCreateur = null;

@@ -1155,14 +1155,14 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
 			FA_CodeFamille = string.Empty;
 			// Short, int and decimal fields are reset to 0, not null, so every one of them has
 			// HasValue true after Initialize. Null only comes back if a caller sets it explicitly.
-			FA_Type = 0;
+			FA_Type = (short)0;
 			FA_Intitule = null;
-			FA_UniteVen = 0;
+			FA_UniteVen = (short)0;
 			// The literal 0 is an int and converts implicitly to decimal?, giving 0m. The same
 			// conversion applies to the nine discount value fields below.
 			FA_Coef = 0;
-			FA_SuiviStock = 0;
-			FA_Garantie = 0;
+			FA_SuiviStock = (short)0;
+			FA_Garantie = (short)0;
 			FA_Central = null;
 			FA_Stat01 = null;
 			FA_Stat02 = null;
@@ -1171,39 +1171,39 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
 			FA_Stat05 = null;
 			FA_CodeFiscal = null;
 			FA_Pays = null;
-			FA_UnitePoids = 0;
-			FA_Escompte = 0;
-			FA_Delai = 0;
-			FA_HorsStat = 0;
-			FA_VteDebit = 0;
-			FA_NotImp = 0;
+			FA_UnitePoids = (short)0;
+			FA_Escompte = (short)0;
+			FA_Delai = (short)0;
+			FA_HorsStat = (short)0;
+			FA_VteDebit = (short)0;
+			FA_NotImp = (short)0;
 			// The denomination of each cost line goes back to null while its values go back to 0,
 			// so a reset line is not entirely null.
 			FA_Frais01FR_Denomination = null;
 			FA_Frais01FR_Rem01REM_Valeur = 0;
-			FA_Frais01FR_Rem01REM_Type = 0;
+			FA_Frais01FR_Rem01REM_Type = (short)0;
 			FA_Frais01FR_Rem02REM_Valeur = 0;
-			FA_Frais01FR_Rem02REM_Type = 0;
+			FA_Frais01FR_Rem02REM_Type = (short)0;
 			FA_Frais01FR_Rem03REM_Valeur = 0;
-			FA_Frais01FR_Rem03REM_Type = 0;
+			FA_Frais01FR_Rem03REM_Type = (short)0;
 			FA_Frais02FR_Denomination = null;
 			FA_Frais02FR_Rem01REM_Valeur = 0;
-			FA_Frais02FR_Rem01REM_Type = 0;
+			FA_Frais02FR_Rem01REM_Type = (short)0;
 			FA_Frais02FR_Rem02REM_Valeur = 0;
-			FA_Frais02FR_Rem02REM_Type = 0;
+			FA_Frais02FR_Rem02REM_Type = (short)0;
 			FA_Frais02FR_Rem03REM_Valeur = 0;
-			FA_Frais02FR_Rem03REM_Type = 0;
+			FA_Frais02FR_Rem03REM_Type = (short)0;
 			FA_Frais03FR_Denomination = null;
 			FA_Frais03FR_Rem01REM_Valeur = 0;
-			FA_Frais03FR_Rem01REM_Type = 0;
+			FA_Frais03FR_Rem01REM_Type = (short)0;
 			FA_Frais03FR_Rem02REM_Valeur = 0;
-			FA_Frais03FR_Rem02REM_Type = 0;
+			FA_Frais03FR_Rem02REM_Type = (short)0;
 			FA_Frais03FR_Rem03REM_Valeur = 0;
-			FA_Frais03FR_Rem03REM_Type = 0;
-			FA_Contremarque = 0;
-			FA_FactPoids = 0;
-			FA_FactForfait = 0;
-			FA_Publie = 0;
+			FA_Frais03FR_Rem03REM_Type = (short)0;
+			FA_Contremarque = (short)0;
+			FA_FactPoids = (short)0;
+			FA_FactForfait = (short)0;
+			FA_Publie = (short)0;
 			FA_RacineRef = null;
 			FA_RacineCB = null;
 			// These four fields are reset to 0 like the short flags, although they are declared as
@@ -1212,10 +1212,10 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
 			CL_No2 = 0;
 			CL_No3 = 0;
 			CL_No4 = 0;
-			FA_Nature = 0;
-			FA_NbColis = 0;
-			FA_SousTraitance = 0;
-			FA_Fictif = 0;
+			FA_Nature = (short)0;
+			FA_NbColis = (short)0;
+			FA_SousTraitance = (short)0;
+			FA_Fictif = (short)0;
 			// The creator is reset to null, while the modification time beside it gets a concrete
 			// value below.
 			cbCreateur = null;

@@ -274,22 +274,22 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             this.FA_CodeFamille = string.Empty;
             // The Int16 casts keep the constant typed as Int16. A literal 0 would also convert
             // implicitly, so the casts do not change the value.
-            this.FT_Categorie = 0;
+            this.FT_Categorie = (Int16)0;
             // The integer 0 converts implicitly to decimal 0, with no fractional digits.
             this.FT_Coef = 0;
-            this.FT_PrixTTC = 0;
-            this.FT_Arrondi = 0;
-            this.FT_QteMont = 0;
-            this.EG_Champ = 0;
-            this.FT_Devise = 0;
+            this.FT_PrixTTC = (Int16)0;
+            this.FT_Arrondi = (Int16)0;
+            this.FT_QteMont = (Int16)0;
+            this.EG_Champ = (Int16)0;
+            this.FT_Devise = (Int16)0;
             this.FT_Remise = 0;
-            this.FT_Calcul = 0;
-            this.FT_TypeRem = 0;
+            this.FT_Calcul = (Int16)0;
+            this.FT_TypeRem = (Int16)0;
             // The creator stays null rather than empty, unlike the family code.
             this.cbCreateur = null;
             // The modification date starts at the smallest SQL smalldatetime rather than null, so
             // it always holds a value that fits that column type.
-            this.cbModification = SqlSmallDateTime.MinValue;
+            this.cbModification = (DateTime)(SqlSmallDateTime.MinValue);
         }
         #endregion
     }

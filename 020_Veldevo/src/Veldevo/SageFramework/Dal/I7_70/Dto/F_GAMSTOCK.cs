@@ -385,7 +385,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             this.cbCreateur = null;
             // Starts at the smallest smalldatetime value, which is never null, so the column's
             // date range is always respected.
-            this.cbModification = SqlSmallDateTime.MinValue;
+            this.cbModification = (DateTime)(SqlSmallDateTime.MinValue);
         }
         #endregion
     }

@@ -221,7 +221,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             this.GE_QteAControler = 0;
             this.cbCreateur = null;
             // Starts at the smallest smalldatetime value rather than null.
-            this.cbModification = SqlSmallDateTime.MinValue;
+            this.cbModification = (DateTime)(SqlSmallDateTime.MinValue);
         }
         #endregion
     }

@@ -194,18 +194,18 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         public override void Initialize()
         {
             this.GL_No = 0;
-            this.GL_Domaine = 0;
+            this.GL_Domaine = (Int16)0;
             // The label, shortcut and text stay null here, where the stock records use an empty
             // string for their reference.
             this.GL_Intitule = null;
             this.GL_Raccourci = null;
             // Both period bounds start at the same smallest smalldatetime value, so a fresh entry
             // has a start equal to its end rather than an open period.
-            this.GL_PeriodeDeb = SqlSmallDateTime.MinValue;
-            this.GL_PeriodeFin = SqlSmallDateTime.MinValue;
+            this.GL_PeriodeDeb = (DateTime)(SqlSmallDateTime.MinValue);
+            this.GL_PeriodeFin = (DateTime)(SqlSmallDateTime.MinValue);
             this.GL_Text = null;
             this.cbCreateur = null;
-            this.cbModification = SqlSmallDateTime.MinValue;
+            this.cbModification = (DateTime)(SqlSmallDateTime.MinValue);
         }
         #endregion
     }

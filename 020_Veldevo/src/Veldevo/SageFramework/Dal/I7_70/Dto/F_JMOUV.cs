@@ -114,8 +114,8 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             // Empty string rather than null, unlike cbCreateur below.
             this.JO_Num = string.Empty;
             this.JM_Date = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
-            this.JM_Cloture = 0;
-            this.JM_Impression = 0;
+            this.JM_Cloture = (short)0;
+            this.JM_Impression = (short)0;
             this.JM_DateCloture = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             this.cbCreateur = null;
             this.cbModification = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;

@@ -247,7 +247,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         /// </summary>
         public override void Initialize()
         {
-            this.LI_No = 0;
+            this.LI_No = (int)0;
             this.CT_Num = string.Empty;
             this.LI_Intitule = null;
             this.LI_Adresse = null;
@@ -259,9 +259,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             this.LI_Contact = null;
             // Set to 0, not left null. Lines 344 to 346 follow the same rule for all three
             // nullable shorts.
-            this.N_Expedition = 0;
-            this.N_Condition = 0;
-            this.LI_Principal = 0;
+            this.N_Expedition = (short)0;
+            this.N_Condition = (short)0;
+            this.LI_Principal = (short)0;
             this.LI_Telephone = null;
             this.LI_Telecopie = null;
             this.LI_EMail = null;

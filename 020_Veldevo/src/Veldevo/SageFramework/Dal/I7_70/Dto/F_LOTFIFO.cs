@@ -191,15 +191,15 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         public override void Initialize()
         {
             this.AR_Ref = string.Empty;
-            this.AG_No1 = 0;
-            this.AG_No2 = 0;
+            this.AG_No1 = (int)0;
+            this.AG_No2 = (int)0;
             this.LF_Qte = decimal.Zero;
             this.LF_QteRestant = decimal.Zero;
-            this.LF_LotEpuise = 0;
-            this.DE_No = 0;
-            this.DL_NoIn = 0;
-            this.DL_NoOut = 0;
-            this.LF_MvtStock = 0;
+            this.LF_LotEpuise = (short)0;
+            this.DE_No = (int)0;
+            this.DL_NoIn = (int)0;
+            this.DL_NoOut = (int)0;
+            this.LF_MvtStock = (short)0;
             // The delivery note date starts at SqlSmallDateTime.MinValue, not null.
             this.LF_DateBL = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             this.cbCreateur = null;

@@ -224,11 +224,11 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             this.LS_Qte = decimal.Zero;
             this.LS_QteRestant = decimal.Zero;
             this.LS_QteRes = decimal.Zero;
-            this.LS_LotEpuise = 0;
-            this.DE_No = 0;
-            this.DL_NoIn = 0;
-            this.DL_NoOut = 0;
-            this.LS_MvtStock = 0;
+            this.LS_LotEpuise = (short)0;
+            this.DE_No = (int)0;
+            this.DL_NoIn = (int)0;
+            this.DL_NoOut = (int)0;
+            this.LS_MvtStock = (short)0;
             this.LS_Complement = null;
             this.cbCreateur = null;
             this.cbModification = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;

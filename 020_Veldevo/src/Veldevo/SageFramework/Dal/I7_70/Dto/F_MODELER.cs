@@ -65,7 +65,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         /// </summary>
         public override void Initialize()
         {
-            this.MR_No = 0;
+            this.MR_No = (int)0;
             this.MR_Intitule = null;
             this.cbCreateur = null;
             this.cbModification = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;

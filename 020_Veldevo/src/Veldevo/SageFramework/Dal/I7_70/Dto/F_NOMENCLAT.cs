@@ -259,15 +259,15 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             NO_Qte = decimal.Zero;
             AG_No1 = 0;
             AG_No2 = 0;
-            NO_Type = 0;
+            NO_Type = (short)0;
             NO_Repartition = decimal.Zero;
             NO_Operation = null;
             NO_Commentaire = null;
             DE_No = 0;
-            NO_Ordre = 0;
+            NO_Ordre = (short)0;
             AG_No1Comp = 0;
             AG_No2Comp = 0;
-            NO_SousTraitance = 0;
+            NO_SousTraitance = (short)0;
             cbCreateur = null;
             // The minimum comes from SqlSmallDateTime rather than DateTime.MinValue, so the
             // default stays inside the smaller date range of that column type.

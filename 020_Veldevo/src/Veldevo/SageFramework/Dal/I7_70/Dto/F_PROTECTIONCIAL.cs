@@ -266,11 +266,11 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             PROT_User = string.Empty;
             PROT_Pwd = null;
             PROT_Description = null;
-            PROT_Right = 0;
+            PROT_Right = (short)0;
             PROT_No = 0;
             PROT_EMail = null;
             PROT_UserProfil = 0;
-            PROT_Administrator = 0;
+            PROT_Administrator = (short)0;
             // SqlSmallDateTime.MinValue is used in place of null for the password, creation and
             // last-login dates. Code that checks whether one of these events has happened should
             // compare against this value.
@@ -278,8 +278,8 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             PROT_DateCreate = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             PROT_LastLoginDate = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             PROT_LastLoginTime = null;
-            PROT_PwdStatus = 0;
-            PROT_Disabled = 0;
+            PROT_PwdStatus = (short)0;
+            PROT_Disabled = (short)0;
             PROT_ApplicationRight = 0;
             cbCreateur = null;
             cbModification = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;

@@ -264,19 +264,19 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             PROT_User = string.Empty;
             PROT_Pwd = null;
             PROT_Description = null;
-            PROT_Right = 0;
+            PROT_Right = (short)0;
             PROT_No = 0;
             PROT_EMail = null;
             PROT_UserProfil = 0;
-            PROT_Administrator = 0;
+            PROT_Administrator = (short)0;
             // The password, creation and last-login dates all default to SqlSmallDateTime.MinValue
             // rather than null. A test for "never set" must compare against that value.
             PROT_DatePwd = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             PROT_DateCreate = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             PROT_LastLoginDate = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
             PROT_LastLoginTime = null;
-            PROT_PwdStatus = 0;
-            PROT_Disabled = 0;
+            PROT_PwdStatus = (short)0;
+            PROT_Disabled = (short)0;
             PROT_ApplicationRight = 0;
             cbCreateur = null;
             cbModification = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;

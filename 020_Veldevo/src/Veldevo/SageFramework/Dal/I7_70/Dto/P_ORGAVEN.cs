@@ -176,12 +176,12 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
                 // when nothing changed, so every assignment made during initialization reaches
                 // listeners. Outside initialization, assigning the value a property already holds
                 // does nothing at all.
-                if (!(d_valide == value) || IsInitializing)
+                if (!(d_valide == (System.Nullable<short>)value) || IsInitializing)
                 {
                     // The cast is an identity conversion, since value already has this type. There
                     // is no range check, so any short from -32768 to 32767 is stored as given,
                     // including values other than 0 and 1, and null is accepted too.
-                    d_valide = value;
+                    d_valide = (System.Nullable<short>)value;
                     // The notice is raised after the field is written, so anything that reads
                     // D_Valide while handling it gets the new value. The notice name is a literal
                     // string and must match the property name exactly, including case. If the
@@ -209,9 +209,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche01 == value) || IsInitializing)
+                if (!(d_coche01 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche01 = value;
+                    d_coche01 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche01");
                 }
             }
@@ -225,9 +225,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche02 == value) || IsInitializing)
+                if (!(d_coche02 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche02 = value;
+                    d_coche02 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche02");
                 }
             }
@@ -241,9 +241,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche03 == value) || IsInitializing)
+                if (!(d_coche03 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche03 = value;
+                    d_coche03 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche03");
                 }
             }
@@ -257,9 +257,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche04 == value) || IsInitializing)
+                if (!(d_coche04 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche04 = value;
+                    d_coche04 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche04");
                 }
             }
@@ -273,9 +273,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche05 == value) || IsInitializing)
+                if (!(d_coche05 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche05 = value;
+                    d_coche05 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche05");
                 }
             }
@@ -289,9 +289,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche06 == value) || IsInitializing)
+                if (!(d_coche06 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche06 = value;
+                    d_coche06 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche06");
                 }
             }
@@ -305,9 +305,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche07 == value) || IsInitializing)
+                if (!(d_coche07 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche07 = value;
+                    d_coche07 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche07");
                 }
             }
@@ -321,9 +321,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche08 == value) || IsInitializing)
+                if (!(d_coche08 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche08 = value;
+                    d_coche08 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche08");
                 }
             }
@@ -337,9 +337,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche09 == value) || IsInitializing)
+                if (!(d_coche09 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche09 = value;
+                    d_coche09 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche09");
                 }
             }
@@ -353,9 +353,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche10 == value) || IsInitializing)
+                if (!(d_coche10 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche10 = value;
+                    d_coche10 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche10");
                 }
             }
@@ -369,9 +369,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche11 == value) || IsInitializing)
+                if (!(d_coche11 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche11 = value;
+                    d_coche11 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche11");
                 }
             }
@@ -385,9 +385,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche12 == value) || IsInitializing)
+                if (!(d_coche12 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche12 = value;
+                    d_coche12 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche12");
                 }
             }
@@ -401,9 +401,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche13 == value) || IsInitializing)
+                if (!(d_coche13 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche13 = value;
+                    d_coche13 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche13");
                 }
             }
@@ -417,9 +417,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche14 == value) || IsInitializing)
+                if (!(d_coche14 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche14 = value;
+                    d_coche14 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche14");
                 }
             }
@@ -433,9 +433,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche15 == value) || IsInitializing)
+                if (!(d_coche15 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche15 = value;
+                    d_coche15 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche15");
                 }
             }
@@ -449,9 +449,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche16 == value) || IsInitializing)
+                if (!(d_coche16 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche16 = value;
+                    d_coche16 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche16");
                 }
             }
@@ -465,9 +465,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche17 == value) || IsInitializing)
+                if (!(d_coche17 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche17 = value;
+                    d_coche17 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche17");
                 }
             }
@@ -481,9 +481,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche18 == value) || IsInitializing)
+                if (!(d_coche18 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche18 = value;
+                    d_coche18 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche18");
                 }
             }
@@ -497,9 +497,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche19 == value) || IsInitializing)
+                if (!(d_coche19 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche19 = value;
+                    d_coche19 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche19");
                 }
             }
@@ -513,9 +513,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche20 == value) || IsInitializing)
+                if (!(d_coche20 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche20 = value;
+                    d_coche20 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche20");
                 }
             }
@@ -529,9 +529,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche21 == value) || IsInitializing)
+                if (!(d_coche21 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche21 = value;
+                    d_coche21 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche21");
                 }
             }
@@ -545,9 +545,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche22 == value) || IsInitializing)
+                if (!(d_coche22 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche22 = value;
+                    d_coche22 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche22");
                 }
             }
@@ -561,9 +561,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche23 == value) || IsInitializing)
+                if (!(d_coche23 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche23 = value;
+                    d_coche23 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche23");
                 }
             }
@@ -577,9 +577,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche24 == value) || IsInitializing)
+                if (!(d_coche24 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche24 = value;
+                    d_coche24 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche24");
                 }
             }
@@ -593,9 +593,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche25 == value) || IsInitializing)
+                if (!(d_coche25 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche25 = value;
+                    d_coche25 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche25");
                 }
             }
@@ -609,9 +609,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche26 == value) || IsInitializing)
+                if (!(d_coche26 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche26 = value;
+                    d_coche26 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche26");
                 }
             }
@@ -625,9 +625,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche27 == value) || IsInitializing)
+                if (!(d_coche27 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche27 = value;
+                    d_coche27 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche27");
                 }
             }
@@ -641,9 +641,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche28 == value) || IsInitializing)
+                if (!(d_coche28 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche28 = value;
+                    d_coche28 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche28");
                 }
             }
@@ -657,9 +657,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche29 == value) || IsInitializing)
+                if (!(d_coche29 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche29 = value;
+                    d_coche29 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche29");
                 }
             }
@@ -673,9 +673,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche30 == value) || IsInitializing)
+                if (!(d_coche30 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche30 = value;
+                    d_coche30 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche30");
                 }
             }
@@ -689,9 +689,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche31 == value) || IsInitializing)
+                if (!(d_coche31 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche31 = value;
+                    d_coche31 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche31");
                 }
             }
@@ -705,9 +705,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche32 == value) || IsInitializing)
+                if (!(d_coche32 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche32 = value;
+                    d_coche32 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche32");
                 }
             }
@@ -721,9 +721,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche33 == value) || IsInitializing)
+                if (!(d_coche33 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche33 = value;
+                    d_coche33 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche33");
                 }
             }
@@ -737,9 +737,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche34 == value) || IsInitializing)
+                if (!(d_coche34 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche34 = value;
+                    d_coche34 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche34");
                 }
             }
@@ -753,9 +753,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche35 == value) || IsInitializing)
+                if (!(d_coche35 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche35 = value;
+                    d_coche35 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche35");
                 }
             }
@@ -769,9 +769,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche36 == value) || IsInitializing)
+                if (!(d_coche36 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche36 = value;
+                    d_coche36 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche36");
                 }
             }
@@ -785,9 +785,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche37 == value) || IsInitializing)
+                if (!(d_coche37 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche37 = value;
+                    d_coche37 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche37");
                 }
             }
@@ -801,9 +801,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche38 == value) || IsInitializing)
+                if (!(d_coche38 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche38 = value;
+                    d_coche38 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche38");
                 }
             }
@@ -817,9 +817,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche39 == value) || IsInitializing)
+                if (!(d_coche39 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche39 = value;
+                    d_coche39 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche39");
                 }
             }
@@ -833,9 +833,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche40 == value) || IsInitializing)
+                if (!(d_coche40 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche40 = value;
+                    d_coche40 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche40");
                 }
             }
@@ -849,9 +849,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche41 == value) || IsInitializing)
+                if (!(d_coche41 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche41 = value;
+                    d_coche41 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche41");
                 }
             }
@@ -865,9 +865,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche42 == value) || IsInitializing)
+                if (!(d_coche42 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche42 = value;
+                    d_coche42 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche42");
                 }
             }
@@ -881,9 +881,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche43 == value) || IsInitializing)
+                if (!(d_coche43 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche43 = value;
+                    d_coche43 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche43");
                 }
             }
@@ -897,9 +897,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche44 == value) || IsInitializing)
+                if (!(d_coche44 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche44 = value;
+                    d_coche44 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche44");
                 }
             }
@@ -913,9 +913,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche45 == value) || IsInitializing)
+                if (!(d_coche45 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche45 = value;
+                    d_coche45 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche45");
                 }
             }
@@ -929,9 +929,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche46 == value) || IsInitializing)
+                if (!(d_coche46 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche46 = value;
+                    d_coche46 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche46");
                 }
             }
@@ -945,9 +945,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche47 == value) || IsInitializing)
+                if (!(d_coche47 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche47 = value;
+                    d_coche47 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche47");
                 }
             }
@@ -961,9 +961,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche48 == value) || IsInitializing)
+                if (!(d_coche48 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche48 = value;
+                    d_coche48 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche48");
                 }
             }
@@ -977,9 +977,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche49 == value) || IsInitializing)
+                if (!(d_coche49 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche49 = value;
+                    d_coche49 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche49");
                 }
             }
@@ -993,9 +993,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche50 == value) || IsInitializing)
+                if (!(d_coche50 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche50 = value;
+                    d_coche50 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche50");
                 }
             }
@@ -1009,9 +1009,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche51 == value) || IsInitializing)
+                if (!(d_coche51 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche51 = value;
+                    d_coche51 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche51");
                 }
             }
@@ -1025,9 +1025,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche52 == value) || IsInitializing)
+                if (!(d_coche52 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche52 = value;
+                    d_coche52 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche52");
                 }
             }
@@ -1041,9 +1041,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche53 == value) || IsInitializing)
+                if (!(d_coche53 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche53 = value;
+                    d_coche53 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche53");
                 }
             }
@@ -1057,9 +1057,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche54 == value) || IsInitializing)
+                if (!(d_coche54 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche54 = value;
+                    d_coche54 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche54");
                 }
             }
@@ -1073,9 +1073,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche55 == value) || IsInitializing)
+                if (!(d_coche55 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche55 = value;
+                    d_coche55 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche55");
                 }
             }
@@ -1089,9 +1089,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche56 == value) || IsInitializing)
+                if (!(d_coche56 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche56 = value;
+                    d_coche56 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche56");
                 }
             }
@@ -1105,9 +1105,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche57 == value) || IsInitializing)
+                if (!(d_coche57 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche57 = value;
+                    d_coche57 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche57");
                 }
             }
@@ -1121,9 +1121,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche58 == value) || IsInitializing)
+                if (!(d_coche58 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche58 = value;
+                    d_coche58 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche58");
                 }
             }
@@ -1137,9 +1137,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche59 == value) || IsInitializing)
+                if (!(d_coche59 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche59 = value;
+                    d_coche59 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche59");
                 }
             }
@@ -1153,9 +1153,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche60 == value) || IsInitializing)
+                if (!(d_coche60 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche60 = value;
+                    d_coche60 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche60");
                 }
             }
@@ -1169,9 +1169,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche61 == value) || IsInitializing)
+                if (!(d_coche61 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche61 = value;
+                    d_coche61 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche61");
                 }
             }
@@ -1185,9 +1185,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche62 == value) || IsInitializing)
+                if (!(d_coche62 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche62 = value;
+                    d_coche62 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche62");
                 }
             }
@@ -1201,9 +1201,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche63 == value) || IsInitializing)
+                if (!(d_coche63 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche63 = value;
+                    d_coche63 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche63");
                 }
             }
@@ -1217,9 +1217,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche64 == value) || IsInitializing)
+                if (!(d_coche64 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche64 = value;
+                    d_coche64 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche64");
                 }
             }
@@ -1233,9 +1233,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche65 == value) || IsInitializing)
+                if (!(d_coche65 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche65 = value;
+                    d_coche65 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche65");
                 }
             }
@@ -1249,9 +1249,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche66 == value) || IsInitializing)
+                if (!(d_coche66 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche66 = value;
+                    d_coche66 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche66");
                 }
             }
@@ -1265,9 +1265,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche67 == value) || IsInitializing)
+                if (!(d_coche67 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche67 = value;
+                    d_coche67 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche67");
                 }
             }
@@ -1281,9 +1281,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche68 == value) || IsInitializing)
+                if (!(d_coche68 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche68 = value;
+                    d_coche68 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche68");
                 }
             }
@@ -1297,9 +1297,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche69 == value) || IsInitializing)
+                if (!(d_coche69 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche69 = value;
+                    d_coche69 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche69");
                 }
             }
@@ -1313,9 +1313,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche70 == value) || IsInitializing)
+                if (!(d_coche70 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche70 = value;
+                    d_coche70 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche70");
                 }
             }
@@ -1329,9 +1329,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche71 == value) || IsInitializing)
+                if (!(d_coche71 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche71 = value;
+                    d_coche71 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche71");
                 }
             }
@@ -1345,9 +1345,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche72 == value) || IsInitializing)
+                if (!(d_coche72 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche72 = value;
+                    d_coche72 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche72");
                 }
             }
@@ -1361,9 +1361,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche73 == value) || IsInitializing)
+                if (!(d_coche73 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche73 = value;
+                    d_coche73 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche73");
                 }
             }
@@ -1377,9 +1377,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche74 == value) || IsInitializing)
+                if (!(d_coche74 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche74 = value;
+                    d_coche74 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche74");
                 }
             }
@@ -1393,9 +1393,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche75 == value) || IsInitializing)
+                if (!(d_coche75 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche75 = value;
+                    d_coche75 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche75");
                 }
             }
@@ -1409,9 +1409,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche76 == value) || IsInitializing)
+                if (!(d_coche76 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche76 = value;
+                    d_coche76 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche76");
                 }
             }
@@ -1425,9 +1425,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche77 == value) || IsInitializing)
+                if (!(d_coche77 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche77 = value;
+                    d_coche77 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche77");
                 }
             }
@@ -1441,9 +1441,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche78 == value) || IsInitializing)
+                if (!(d_coche78 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche78 = value;
+                    d_coche78 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche78");
                 }
             }
@@ -1457,9 +1457,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche79 == value) || IsInitializing)
+                if (!(d_coche79 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche79 = value;
+                    d_coche79 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche79");
                 }
             }
@@ -1473,9 +1473,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche80 == value) || IsInitializing)
+                if (!(d_coche80 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche80 = value;
+                    d_coche80 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche80");
                 }
             }
@@ -1489,9 +1489,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche81 == value) || IsInitializing)
+                if (!(d_coche81 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche81 = value;
+                    d_coche81 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche81");
                 }
             }
@@ -1505,9 +1505,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche82 == value) || IsInitializing)
+                if (!(d_coche82 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche82 = value;
+                    d_coche82 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche82");
                 }
             }
@@ -1521,9 +1521,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche83 == value) || IsInitializing)
+                if (!(d_coche83 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche83 = value;
+                    d_coche83 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche83");
                 }
             }
@@ -1537,9 +1537,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche84 == value) || IsInitializing)
+                if (!(d_coche84 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche84 = value;
+                    d_coche84 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche84");
                 }
             }
@@ -1553,9 +1553,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche85 == value) || IsInitializing)
+                if (!(d_coche85 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche85 = value;
+                    d_coche85 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche85");
                 }
             }
@@ -1569,9 +1569,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche86 == value) || IsInitializing)
+                if (!(d_coche86 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche86 = value;
+                    d_coche86 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche86");
                 }
             }
@@ -1585,9 +1585,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche87 == value) || IsInitializing)
+                if (!(d_coche87 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche87 = value;
+                    d_coche87 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche87");
                 }
             }
@@ -1601,9 +1601,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche88 == value) || IsInitializing)
+                if (!(d_coche88 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche88 = value;
+                    d_coche88 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche88");
                 }
             }
@@ -1617,9 +1617,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche89 == value) || IsInitializing)
+                if (!(d_coche89 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche89 = value;
+                    d_coche89 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche89");
                 }
             }
@@ -1633,9 +1633,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche90 == value) || IsInitializing)
+                if (!(d_coche90 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche90 = value;
+                    d_coche90 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche90");
                 }
             }
@@ -1649,9 +1649,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche91 == value) || IsInitializing)
+                if (!(d_coche91 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche91 = value;
+                    d_coche91 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche91");
                 }
             }
@@ -1665,9 +1665,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche92 == value) || IsInitializing)
+                if (!(d_coche92 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche92 = value;
+                    d_coche92 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche92");
                 }
             }
@@ -1681,9 +1681,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche93 == value) || IsInitializing)
+                if (!(d_coche93 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche93 = value;
+                    d_coche93 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche93");
                 }
             }
@@ -1697,9 +1697,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche94 == value) || IsInitializing)
+                if (!(d_coche94 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche94 = value;
+                    d_coche94 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche94");
                 }
             }
@@ -1713,9 +1713,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche95 == value) || IsInitializing)
+                if (!(d_coche95 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche95 = value;
+                    d_coche95 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche95");
                 }
             }
@@ -1729,9 +1729,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche96 == value) || IsInitializing)
+                if (!(d_coche96 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche96 = value;
+                    d_coche96 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche96");
                 }
             }
@@ -1745,9 +1745,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche97 == value) || IsInitializing)
+                if (!(d_coche97 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche97 = value;
+                    d_coche97 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche97");
                 }
             }
@@ -1761,9 +1761,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche98 == value) || IsInitializing)
+                if (!(d_coche98 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche98 = value;
+                    d_coche98 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche98");
                 }
             }
@@ -1777,9 +1777,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche99 == value) || IsInitializing)
+                if (!(d_coche99 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche99 = value;
+                    d_coche99 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche99");
                 }
             }
@@ -1793,9 +1793,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche100 == value) || IsInitializing)
+                if (!(d_coche100 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche100 = value;
+                    d_coche100 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche100");
                 }
             }
@@ -1809,9 +1809,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche101 == value) || IsInitializing)
+                if (!(d_coche101 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche101 = value;
+                    d_coche101 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche101");
                 }
             }
@@ -1825,9 +1825,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche102 == value) || IsInitializing)
+                if (!(d_coche102 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche102 = value;
+                    d_coche102 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche102");
                 }
             }
@@ -1841,9 +1841,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche103 == value) || IsInitializing)
+                if (!(d_coche103 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche103 = value;
+                    d_coche103 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche103");
                 }
             }
@@ -1857,9 +1857,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche104 == value) || IsInitializing)
+                if (!(d_coche104 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche104 = value;
+                    d_coche104 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche104");
                 }
             }
@@ -1873,9 +1873,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche105 == value) || IsInitializing)
+                if (!(d_coche105 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche105 = value;
+                    d_coche105 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche105");
                 }
             }
@@ -1889,9 +1889,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche106 == value) || IsInitializing)
+                if (!(d_coche106 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche106 = value;
+                    d_coche106 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche106");
                 }
             }
@@ -1905,9 +1905,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche107 == value) || IsInitializing)
+                if (!(d_coche107 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche107 = value;
+                    d_coche107 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche107");
                 }
             }
@@ -1921,9 +1921,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche108 == value) || IsInitializing)
+                if (!(d_coche108 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche108 = value;
+                    d_coche108 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche108");
                 }
             }
@@ -1937,9 +1937,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche109 == value) || IsInitializing)
+                if (!(d_coche109 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche109 = value;
+                    d_coche109 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche109");
                 }
             }
@@ -1953,9 +1953,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche110 == value) || IsInitializing)
+                if (!(d_coche110 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche110 = value;
+                    d_coche110 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche110");
                 }
             }
@@ -1969,9 +1969,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche111 == value) || IsInitializing)
+                if (!(d_coche111 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche111 = value;
+                    d_coche111 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche111");
                 }
             }
@@ -1985,9 +1985,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche112 == value) || IsInitializing)
+                if (!(d_coche112 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche112 = value;
+                    d_coche112 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche112");
                 }
             }
@@ -2001,9 +2001,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche113 == value) || IsInitializing)
+                if (!(d_coche113 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche113 = value;
+                    d_coche113 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche113");
                 }
             }
@@ -2017,9 +2017,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche114 == value) || IsInitializing)
+                if (!(d_coche114 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche114 = value;
+                    d_coche114 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche114");
                 }
             }
@@ -2033,9 +2033,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche115 == value) || IsInitializing)
+                if (!(d_coche115 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche115 = value;
+                    d_coche115 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche115");
                 }
             }
@@ -2049,9 +2049,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche116 == value) || IsInitializing)
+                if (!(d_coche116 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche116 = value;
+                    d_coche116 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche116");
                 }
             }
@@ -2065,9 +2065,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche117 == value) || IsInitializing)
+                if (!(d_coche117 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche117 = value;
+                    d_coche117 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche117");
                 }
             }
@@ -2081,9 +2081,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche118 == value) || IsInitializing)
+                if (!(d_coche118 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche118 = value;
+                    d_coche118 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche118");
                 }
             }
@@ -2097,9 +2097,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche119 == value) || IsInitializing)
+                if (!(d_coche119 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche119 = value;
+                    d_coche119 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche119");
                 }
             }
@@ -2113,9 +2113,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche120 == value) || IsInitializing)
+                if (!(d_coche120 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche120 = value;
+                    d_coche120 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche120");
                 }
             }
@@ -2129,9 +2129,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche121 == value) || IsInitializing)
+                if (!(d_coche121 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche121 = value;
+                    d_coche121 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche121");
                 }
             }
@@ -2145,9 +2145,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche122 == value) || IsInitializing)
+                if (!(d_coche122 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche122 = value;
+                    d_coche122 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche122");
                 }
             }
@@ -2161,9 +2161,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche123 == value) || IsInitializing)
+                if (!(d_coche123 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche123 = value;
+                    d_coche123 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche123");
                 }
             }
@@ -2177,9 +2177,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche124 == value) || IsInitializing)
+                if (!(d_coche124 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche124 = value;
+                    d_coche124 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche124");
                 }
             }
@@ -2193,9 +2193,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche125 == value) || IsInitializing)
+                if (!(d_coche125 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche125 = value;
+                    d_coche125 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche125");
                 }
             }
@@ -2209,9 +2209,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche126 == value) || IsInitializing)
+                if (!(d_coche126 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche126 = value;
+                    d_coche126 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche126");
                 }
             }
@@ -2225,9 +2225,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche127 == value) || IsInitializing)
+                if (!(d_coche127 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche127 = value;
+                    d_coche127 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche127");
                 }
             }
@@ -2241,9 +2241,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche128 == value) || IsInitializing)
+                if (!(d_coche128 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche128 = value;
+                    d_coche128 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche128");
                 }
             }
@@ -2262,9 +2262,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_coche129 == value) || IsInitializing)
+                if (!(d_coche129 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_coche129 = value;
+                    d_coche129 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Coche129");
                 }
             }
@@ -2282,9 +2282,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_saisie == value) || IsInitializing)
+                if (!(d_saisie == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_saisie = value;
+                    d_saisie = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Saisie");
                 }
             }
@@ -2302,9 +2302,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_confirme == value) || IsInitializing)
+                if (!(d_confirme == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_confirme = value;
+                    d_confirme = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Confirme");
                 }
             }
@@ -2321,9 +2321,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_defaut == value) || IsInitializing)
+                if (!(d_defaut == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_defaut = value;
+                    d_defaut = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Defaut");
                 }
             }
@@ -2342,9 +2342,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_nombre01 == value) || IsInitializing)
+                if (!(d_nombre01 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_nombre01 = value;
+                    d_nombre01 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Nombre01");
                 }
             }
@@ -2358,9 +2358,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_nombre02 == value) || IsInitializing)
+                if (!(d_nombre02 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_nombre02 = value;
+                    d_nombre02 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Nombre02");
                 }
             }
@@ -2374,9 +2374,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_nombre03 == value) || IsInitializing)
+                if (!(d_nombre03 == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    d_nombre03 = value;
+                    d_nombre03 = (System.Nullable<short>)value;
                     OnPropertyChanged("D_Nombre03");
                 }
             }
@@ -2398,9 +2398,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
                 // The cast is an identity conversion. The comparison is by content, so a caller
                 // can pass a freshly built string without triggering a notice when the text is
                 // unchanged.
-                if (!(d_libellesaisie == value) || IsInitializing)
+                if (!(d_libellesaisie == (string)value) || IsInitializing)
                 {
-                    d_libellesaisie = value;
+                    d_libellesaisie = (string)value;
                     OnPropertyChanged("D_LibelleSaisie");
                 }
             }
@@ -2418,9 +2418,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_libelleconfirme == value) || IsInitializing)
+                if (!(d_libelleconfirme == (string)value) || IsInitializing)
                 {
-                    d_libelleconfirme = value;
+                    d_libelleconfirme = (string)value;
                     OnPropertyChanged("D_LibelleConfirme");
                 }
             }
@@ -2438,9 +2438,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(d_libellevalide == value) || IsInitializing)
+                if (!(d_libellevalide == (string)value) || IsInitializing)
                 {
-                    d_libellevalide = value;
+                    d_libellevalide = (string)value;
                     OnPropertyChanged("D_LibelleValide");
                 }
             }
@@ -2460,9 +2460,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
         {
             set
             {
-                if (!(cbindice == value) || IsInitializing)
+                if (!(cbindice == (System.Nullable<short>)value) || IsInitializing)
                 {
-                    cbindice = value;
+                    cbindice = (System.Nullable<short>)value;
                     // The notice name keeps the lower-case "cb" of the property name. Changing the
                     // case on either side alone makes the two differ.
                     OnPropertyChanged("cbIndice");
@@ -2490,150 +2490,150 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             // "D_Valide" is raised. If it already holds 0, it raises nothing unless IsInitializing
             // is true. How many notices one call produces therefore depends on the values held
             // beforehand.
-            D_Valide = 0;
+            D_Valide = (short)0;
             // The checkboxes are reset one at a time in numeric order, so any notices arrive in
             // that order. Each notice is raised before the next property is written. Any code that
             // OnPropertyChanged runs during this method sees the later checkboxes, the flags, the
             // counters and the labels still holding their earlier values.
-            D_Coche01 = 0;
-            D_Coche02 = 0;
-            D_Coche03 = 0;
-            D_Coche04 = 0;
-            D_Coche05 = 0;
-            D_Coche06 = 0;
-            D_Coche07 = 0;
-            D_Coche08 = 0;
-            D_Coche09 = 0;
-            D_Coche10 = 0;
-            D_Coche11 = 0;
-            D_Coche12 = 0;
-            D_Coche13 = 0;
-            D_Coche14 = 0;
-            D_Coche15 = 0;
-            D_Coche16 = 0;
-            D_Coche17 = 0;
-            D_Coche18 = 0;
-            D_Coche19 = 0;
-            D_Coche20 = 0;
-            D_Coche21 = 0;
-            D_Coche22 = 0;
-            D_Coche23 = 0;
-            D_Coche24 = 0;
-            D_Coche25 = 0;
-            D_Coche26 = 0;
-            D_Coche27 = 0;
-            D_Coche28 = 0;
-            D_Coche29 = 0;
-            D_Coche30 = 0;
-            D_Coche31 = 0;
-            D_Coche32 = 0;
-            D_Coche33 = 0;
-            D_Coche34 = 0;
-            D_Coche35 = 0;
-            D_Coche36 = 0;
-            D_Coche37 = 0;
-            D_Coche38 = 0;
-            D_Coche39 = 0;
-            D_Coche40 = 0;
-            D_Coche41 = 0;
-            D_Coche42 = 0;
-            D_Coche43 = 0;
-            D_Coche44 = 0;
-            D_Coche45 = 0;
-            D_Coche46 = 0;
-            D_Coche47 = 0;
-            D_Coche48 = 0;
-            D_Coche49 = 0;
-            D_Coche50 = 0;
-            D_Coche51 = 0;
-            D_Coche52 = 0;
-            D_Coche53 = 0;
-            D_Coche54 = 0;
-            D_Coche55 = 0;
-            D_Coche56 = 0;
-            D_Coche57 = 0;
-            D_Coche58 = 0;
-            D_Coche59 = 0;
-            D_Coche60 = 0;
-            D_Coche61 = 0;
-            D_Coche62 = 0;
-            D_Coche63 = 0;
-            D_Coche64 = 0;
-            D_Coche65 = 0;
-            D_Coche66 = 0;
-            D_Coche67 = 0;
-            D_Coche68 = 0;
-            D_Coche69 = 0;
-            D_Coche70 = 0;
-            D_Coche71 = 0;
-            D_Coche72 = 0;
-            D_Coche73 = 0;
-            D_Coche74 = 0;
-            D_Coche75 = 0;
-            D_Coche76 = 0;
-            D_Coche77 = 0;
-            D_Coche78 = 0;
-            D_Coche79 = 0;
-            D_Coche80 = 0;
-            D_Coche81 = 0;
-            D_Coche82 = 0;
-            D_Coche83 = 0;
-            D_Coche84 = 0;
-            D_Coche85 = 0;
-            D_Coche86 = 0;
-            D_Coche87 = 0;
-            D_Coche88 = 0;
-            D_Coche89 = 0;
-            D_Coche90 = 0;
-            D_Coche91 = 0;
-            D_Coche92 = 0;
-            D_Coche93 = 0;
-            D_Coche94 = 0;
-            D_Coche95 = 0;
-            D_Coche96 = 0;
-            D_Coche97 = 0;
-            D_Coche98 = 0;
-            D_Coche99 = 0;
-            D_Coche100 = 0;
-            D_Coche101 = 0;
-            D_Coche102 = 0;
-            D_Coche103 = 0;
-            D_Coche104 = 0;
-            D_Coche105 = 0;
-            D_Coche106 = 0;
-            D_Coche107 = 0;
-            D_Coche108 = 0;
-            D_Coche109 = 0;
-            D_Coche110 = 0;
-            D_Coche111 = 0;
-            D_Coche112 = 0;
-            D_Coche113 = 0;
-            D_Coche114 = 0;
-            D_Coche115 = 0;
-            D_Coche116 = 0;
-            D_Coche117 = 0;
-            D_Coche118 = 0;
-            D_Coche119 = 0;
-            D_Coche120 = 0;
-            D_Coche121 = 0;
-            D_Coche122 = 0;
-            D_Coche123 = 0;
-            D_Coche124 = 0;
-            D_Coche125 = 0;
-            D_Coche126 = 0;
-            D_Coche127 = 0;
-            D_Coche128 = 0;
-            D_Coche129 = 0;
+            D_Coche01 = (short)0;
+            D_Coche02 = (short)0;
+            D_Coche03 = (short)0;
+            D_Coche04 = (short)0;
+            D_Coche05 = (short)0;
+            D_Coche06 = (short)0;
+            D_Coche07 = (short)0;
+            D_Coche08 = (short)0;
+            D_Coche09 = (short)0;
+            D_Coche10 = (short)0;
+            D_Coche11 = (short)0;
+            D_Coche12 = (short)0;
+            D_Coche13 = (short)0;
+            D_Coche14 = (short)0;
+            D_Coche15 = (short)0;
+            D_Coche16 = (short)0;
+            D_Coche17 = (short)0;
+            D_Coche18 = (short)0;
+            D_Coche19 = (short)0;
+            D_Coche20 = (short)0;
+            D_Coche21 = (short)0;
+            D_Coche22 = (short)0;
+            D_Coche23 = (short)0;
+            D_Coche24 = (short)0;
+            D_Coche25 = (short)0;
+            D_Coche26 = (short)0;
+            D_Coche27 = (short)0;
+            D_Coche28 = (short)0;
+            D_Coche29 = (short)0;
+            D_Coche30 = (short)0;
+            D_Coche31 = (short)0;
+            D_Coche32 = (short)0;
+            D_Coche33 = (short)0;
+            D_Coche34 = (short)0;
+            D_Coche35 = (short)0;
+            D_Coche36 = (short)0;
+            D_Coche37 = (short)0;
+            D_Coche38 = (short)0;
+            D_Coche39 = (short)0;
+            D_Coche40 = (short)0;
+            D_Coche41 = (short)0;
+            D_Coche42 = (short)0;
+            D_Coche43 = (short)0;
+            D_Coche44 = (short)0;
+            D_Coche45 = (short)0;
+            D_Coche46 = (short)0;
+            D_Coche47 = (short)0;
+            D_Coche48 = (short)0;
+            D_Coche49 = (short)0;
+            D_Coche50 = (short)0;
+            D_Coche51 = (short)0;
+            D_Coche52 = (short)0;
+            D_Coche53 = (short)0;
+            D_Coche54 = (short)0;
+            D_Coche55 = (short)0;
+            D_Coche56 = (short)0;
+            D_Coche57 = (short)0;
+            D_Coche58 = (short)0;
+            D_Coche59 = (short)0;
+            D_Coche60 = (short)0;
+            D_Coche61 = (short)0;
+            D_Coche62 = (short)0;
+            D_Coche63 = (short)0;
+            D_Coche64 = (short)0;
+            D_Coche65 = (short)0;
+            D_Coche66 = (short)0;
+            D_Coche67 = (short)0;
+            D_Coche68 = (short)0;
+            D_Coche69 = (short)0;
+            D_Coche70 = (short)0;
+            D_Coche71 = (short)0;
+            D_Coche72 = (short)0;
+            D_Coche73 = (short)0;
+            D_Coche74 = (short)0;
+            D_Coche75 = (short)0;
+            D_Coche76 = (short)0;
+            D_Coche77 = (short)0;
+            D_Coche78 = (short)0;
+            D_Coche79 = (short)0;
+            D_Coche80 = (short)0;
+            D_Coche81 = (short)0;
+            D_Coche82 = (short)0;
+            D_Coche83 = (short)0;
+            D_Coche84 = (short)0;
+            D_Coche85 = (short)0;
+            D_Coche86 = (short)0;
+            D_Coche87 = (short)0;
+            D_Coche88 = (short)0;
+            D_Coche89 = (short)0;
+            D_Coche90 = (short)0;
+            D_Coche91 = (short)0;
+            D_Coche92 = (short)0;
+            D_Coche93 = (short)0;
+            D_Coche94 = (short)0;
+            D_Coche95 = (short)0;
+            D_Coche96 = (short)0;
+            D_Coche97 = (short)0;
+            D_Coche98 = (short)0;
+            D_Coche99 = (short)0;
+            D_Coche100 = (short)0;
+            D_Coche101 = (short)0;
+            D_Coche102 = (short)0;
+            D_Coche103 = (short)0;
+            D_Coche104 = (short)0;
+            D_Coche105 = (short)0;
+            D_Coche106 = (short)0;
+            D_Coche107 = (short)0;
+            D_Coche108 = (short)0;
+            D_Coche109 = (short)0;
+            D_Coche110 = (short)0;
+            D_Coche111 = (short)0;
+            D_Coche112 = (short)0;
+            D_Coche113 = (short)0;
+            D_Coche114 = (short)0;
+            D_Coche115 = (short)0;
+            D_Coche116 = (short)0;
+            D_Coche117 = (short)0;
+            D_Coche118 = (short)0;
+            D_Coche119 = (short)0;
+            D_Coche120 = (short)0;
+            D_Coche121 = (short)0;
+            D_Coche122 = (short)0;
+            D_Coche123 = (short)0;
+            D_Coche124 = (short)0;
+            D_Coche125 = (short)0;
+            D_Coche126 = (short)0;
+            D_Coche127 = (short)0;
+            D_Coche128 = (short)0;
+            D_Coche129 = (short)0;
             // The entry, confirmation and default flags are reset to 0 like the checkboxes. Each
             // raises its notice only if its value actually changes or IsInitializing is true.
-            D_Saisie = 0;
-            D_Confirme = 0;
-            D_Defaut = 0;
+            D_Saisie = (short)0;
+            D_Confirme = (short)0;
+            D_Defaut = (short)0;
             // The counters are reset to 0, not null, so HasValue is true for each of them once
             // this method has run.
-            D_Nombre01 = 0;
-            D_Nombre02 = 0;
-            D_Nombre03 = 0;
+            D_Nombre01 = (short)0;
+            D_Nombre02 = (short)0;
+            D_Nombre03 = (short)0;
             // The labels are the only members reset to null rather than to a value. A label that
             // is already null raises no notice here unless IsInitializing is true, because two
             // null strings compare equal.
@@ -2643,7 +2643,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             // This method lists every property by hand. A property added to the class is not reset
             // unless a line is added here for it as well. cbIndice is reset last, to 0 like the
             // other numeric members, so any notice it raises comes after all the others.
-            cbIndice = 0;
+            cbIndice = (short)0;
  }
 	}
 }

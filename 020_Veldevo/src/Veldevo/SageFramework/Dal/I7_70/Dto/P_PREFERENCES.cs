@@ -814,58 +814,58 @@ namespace Veldevo.SageFramework.Dal.I7_70.Dto
             // Numeric fields reset to zero rather than null, so after Initialize none of the
             // short?, int? or decimal? properties reads as null; code that tests HasValue to
             // detect an unset option will see every option as set to 0.
-            this.PR_AlerteAg = 0;
-            this.PR_DelaiPreAlert = 0;
-            this.PR_Confirmation = 0;
-            this.PR_ChoixRemise = 0;
-            this.PR_UnitePoids = 0;
-            this.PR_Marge = 0;
-            this.PR_CodeEAN = 0;
-            this.PR_Prefixe20 = 0;
-            this.PR_UnitePrix = 0;
-            this.PR_Poids = 0;
-            this.PR_ModifImport = 0;
-            this.PR_StockNeg = 0;
-            this.PR_DelaiLivr = 0;
+            this.PR_AlerteAg = ((short?)(0));
+            this.PR_DelaiPreAlert = ((short?)(0));
+            this.PR_Confirmation = ((short?)(0));
+            this.PR_ChoixRemise = ((short?)(0));
+            this.PR_UnitePoids = ((short?)(0));
+            this.PR_Marge = ((short?)(0));
+            this.PR_CodeEAN = ((short?)(0));
+            this.PR_Prefixe20 = ((short?)(0));
+            this.PR_UnitePrix = ((short?)(0));
+            this.PR_Poids = ((short?)(0));
+            this.PR_ModifImport = ((short?)(0));
+            this.PR_StockNeg = ((short?)(0));
+            this.PR_DelaiLivr = ((short?)(0));
             this.PR_RefTaxeNP = default(string);
             this.CG_NumCli = default(string);
             this.CG_NumFrs = default(string);
             this.CT_Num = default(string);
-            this.PR_LignesAfficheur = 0;
-            this.PR_ColonnesAfficheur = 0;
-            this.PR_IdentifCaissier = 0;
-            this.PR_PrixTTC = 0;
+            this.PR_LignesAfficheur = ((short?)(0));
+            this.PR_ColonnesAfficheur = ((short?)(0));
+            this.PR_IdentifCaissier = ((short?)(0));
+            this.PR_PrixTTC = ((short?)(0));
             this.CG_NumVirement = default(string);
-            this.PR_Souche = 0;
-            this.PR_RegroupTicket = 0;
-            this.PR_RegroupRglt = 0;
+            this.PR_Souche = ((short?)(0));
+            this.PR_RegroupTicket = ((short?)(0));
+            this.PR_RegroupRglt = ((short?)(0));
             this.PR_EMail = default(string);
             // DE_No and CD_No are int? rather than short?, and like the other numeric fields they
             // reset to 0 instead of null.
-            this.DE_No = 0;
-            this.PR_ArtNonLivre = 0;
-            this.PR_RecalculModele = 0;
-            this.PR_MajPAFrs = 0;
-            this.PR_CreeFrs = 0;
-            this.N_Reglement = 0;
-            this.PR_DateFact = 0;
-            this.PR_CliCaisse = 0;
+            this.DE_No = ((int?)(0));
+            this.PR_ArtNonLivre = ((short?)(0));
+            this.PR_RecalculModele = ((short?)(0));
+            this.PR_MajPAFrs = ((short?)(0));
+            this.PR_CreeFrs = ((short?)(0));
+            this.N_Reglement = ((short?)(0));
+            this.PR_DateFact = ((short?)(0));
+            this.PR_CliCaisse = ((short?)(0));
             this.CG_NumComptoirDebit = default(string);
             this.CG_NumComptoirCredit = default(string);
-            this.PR_FondCaisse = 0;
-            this.PR_Integration = 0;
-            this.PR_ComptaBonAchat = 0;
+            this.PR_FondCaisse = ((short?)(0));
+            this.PR_Integration = ((short?)(0));
+            this.PR_ComptaBonAchat = ((short?)(0));
             // The amount resets to a decimal zero; this is the only decimal field of the record.
-            this.PR_MontantMaxTicket = 0;
-            this.CD_No = 0;
-            this.PR_FormatFacture = 0;
+            this.PR_MontantMaxTicket = ((decimal?)(0));
+            this.CD_No = ((int?)(0));
+            this.PR_FormatFacture = ((short?)(0));
             this.PR_Certificat = default(string);
-            this.PR_CreeArticle = 0;
-            this.PR_CreeTiers = 0;
-            this.PR_CreeAffaire = 0;
+            this.PR_CreeArticle = ((short?)(0));
+            this.PR_CreeTiers = ((short?)(0));
+            this.PR_CreeAffaire = ((short?)(0));
             // This is the last field reset; a field added to the class needs its own line here,
             // otherwise Initialize leaves its previous value and raises no notification for it.
-            this.PR_EFacture = 0;
+            this.PR_EFacture = ((short?)(0));
         }
     }
 }

@@ -69,10 +69,10 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 			item.AB_Type = dataRow["AB_Type"] != DBNull.Value ? (short?)dataRow["AB_Type"] : null;
 			// String columns are cast directly; a NULL becomes null and an empty string stays
 			// empty, so the two remain distinguishable after load.
-			item.CT_Num = dataRow["CT_Num"] != DBNull.Value ? (string)dataRow["CT_Num"] : null;
-			item.AB_Modele = dataRow["AB_Modele"] != DBNull.Value ? (string)dataRow["AB_Modele"] : null;
-			item.AB_Intitule = dataRow["AB_Intitule"] != DBNull.Value ? (string)dataRow["AB_Intitule"] : null;
-			item.AB_Contrat = dataRow["AB_Contrat"] != DBNull.Value ? (string)dataRow["AB_Contrat"] : null;
+			item.CT_Num = dataRow["CT_Num"] != DBNull.Value ? (string)dataRow["CT_Num"] : (string)null;
+			item.AB_Modele = dataRow["AB_Modele"] != DBNull.Value ? (string)dataRow["AB_Modele"] : (string)null;
+			item.AB_Intitule = dataRow["AB_Intitule"] != DBNull.Value ? (string)dataRow["AB_Intitule"] : (string)null;
+			item.AB_Contrat = dataRow["AB_Contrat"] != DBNull.Value ? (string)dataRow["AB_Contrat"] : (string)null;
 			item.AB_Periodicite = dataRow["AB_Periodicite"] != DBNull.Value ? (short?)dataRow["AB_Periodicite"] : null;
 			item.AB_TypePeriod = dataRow["AB_TypePeriod"] != DBNull.Value ? (short?)dataRow["AB_TypePeriod"] : null;
 			item.AB_Duree = dataRow["AB_Duree"] != DBNull.Value ? (short?)dataRow["AB_Duree"] : null;
@@ -119,7 +119,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 			item.AB_Echeance = dataRow["AB_Echeance"] != DBNull.Value ? (short?)dataRow["AB_Echeance"] : null;
 			item.AB_Contact = dataRow["AB_Contact"] != DBNull.Value ? (short?)dataRow["AB_Contact"] : null;
 			// The cb columns are mapped like the rest; this method does not treat them specially.
-			item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
+			item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : (string)null;
 			item.cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null;
 			// Clear the flag only after every field is set, so the returned item leaves the method
 			// with IsInitializing false.

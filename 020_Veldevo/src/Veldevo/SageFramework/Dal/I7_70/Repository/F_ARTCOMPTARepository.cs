@@ -36,22 +36,22 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 	            IsInitializing = true,
 	
 	        	AR_Ref = (string)dataRow["AR_Ref"],
-	        	ACP_Type = (dataRow["ACP_Type"] == DBNull.Value ? null : (short)dataRow["ACP_Type"]),
-	        	ACP_Champ = (dataRow["ACP_Champ"] == DBNull.Value ? null : (short)dataRow["ACP_Champ"]),
+	        	ACP_Type = (dataRow["ACP_Type"] == DBNull.Value ? (short?)null : (short)dataRow["ACP_Type"]),
+	        	ACP_Champ = (dataRow["ACP_Champ"] == DBNull.Value ? (short?)null : (short)dataRow["ACP_Champ"]),
 	        	ACP_ComptaCPT_CompteG = dataRow["ACP_ComptaCPT_CompteG"] == DBNull.Value ? null : (string)dataRow["ACP_ComptaCPT_CompteG"],
 	        	ACP_ComptaCPT_CompteA = dataRow["ACP_ComptaCPT_CompteA"] == DBNull.Value ? null : (string)dataRow["ACP_ComptaCPT_CompteA"],
 	        	ACP_ComptaCPT_Taxe1 = dataRow["ACP_ComptaCPT_Taxe1"] == DBNull.Value ? null : (string)dataRow["ACP_ComptaCPT_Taxe1"],
 	        	ACP_ComptaCPT_Taxe2 = dataRow["ACP_ComptaCPT_Taxe2"] == DBNull.Value ? null : (string)dataRow["ACP_ComptaCPT_Taxe2"],
 	        	ACP_ComptaCPT_Taxe3 = dataRow["ACP_ComptaCPT_Taxe3"] == DBNull.Value ? null : (string)dataRow["ACP_ComptaCPT_Taxe3"],
-	        	ACP_ComptaCPT_Date1 = (dataRow["ACP_ComptaCPT_Date1"] == DBNull.Value ? null : (DateTime)dataRow["ACP_ComptaCPT_Date1"]),
-	        	ACP_ComptaCPT_Date2 = (dataRow["ACP_ComptaCPT_Date2"] == DBNull.Value ? null : (DateTime)dataRow["ACP_ComptaCPT_Date2"]),
-	        	ACP_ComptaCPT_Date3 = (dataRow["ACP_ComptaCPT_Date3"] == DBNull.Value ? null : (DateTime)dataRow["ACP_ComptaCPT_Date3"]),
+	        	ACP_ComptaCPT_Date1 = (dataRow["ACP_ComptaCPT_Date1"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["ACP_ComptaCPT_Date1"]),
+	        	ACP_ComptaCPT_Date2 = (dataRow["ACP_ComptaCPT_Date2"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["ACP_ComptaCPT_Date2"]),
+	        	ACP_ComptaCPT_Date3 = (dataRow["ACP_ComptaCPT_Date3"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["ACP_ComptaCPT_Date3"]),
 	        	ACP_ComptaCPT_TaxeAnc1 = dataRow["ACP_ComptaCPT_TaxeAnc1"] == DBNull.Value ? null : (string)dataRow["ACP_ComptaCPT_TaxeAnc1"],
 	        	ACP_ComptaCPT_TaxeAnc2 = dataRow["ACP_ComptaCPT_TaxeAnc2"] == DBNull.Value ? null : (string)dataRow["ACP_ComptaCPT_TaxeAnc2"],
 	        	ACP_ComptaCPT_TaxeAnc3 = dataRow["ACP_ComptaCPT_TaxeAnc3"] == DBNull.Value ? null : (string)dataRow["ACP_ComptaCPT_TaxeAnc3"],
-	        	ACP_TypeFacture = (dataRow["ACP_TypeFacture"] == DBNull.Value ? null : (short)dataRow["ACP_TypeFacture"]),
+	        	ACP_TypeFacture = (dataRow["ACP_TypeFacture"] == DBNull.Value ? (short?)null : (short)dataRow["ACP_TypeFacture"]),
 	        	cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-	        	cbModification = (dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"])
+	        	cbModification = (dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"])
 	        };
 	        obj.IsInitializing = false;
 	        return obj;

@@ -32,9 +32,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 IsInitializing = true,
                 AR_Ref = (string)dataRow["AR_Ref"],
                 GL_No = (int)dataRow["GL_No"],
-                AGL_Num = dataRow["AGL_Num"] == DBNull.Value ? null : (short)dataRow["AGL_Num"],
+                AGL_Num = dataRow["AGL_Num"] == DBNull.Value ? (short?)null : (short)dataRow["AGL_Num"],
                 cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"]
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"]
             };
             obj.IsInitializing = false;
 

@@ -34,7 +34,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 ME_Commentaire = dataRow["ME_Commentaire"] == DBNull.Value ? null : (string)dataRow["ME_Commentaire"],
                 ME_Fichier = dataRow["ME_Fichier"] == DBNull.Value ? null : (string)dataRow["ME_Fichier"],
                 cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"]
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"]
             };
             obj.IsInitializing = false;
 

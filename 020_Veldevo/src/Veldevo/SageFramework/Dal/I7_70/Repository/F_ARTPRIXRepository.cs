@@ -45,7 +45,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 AG_No2 = dataRow["AG_No2"] == DBNull.Value ? null : (int?)dataRow["AG_No2"],
                 AR_PUNet = dataRow["AR_PUNet"] == DBNull.Value ? null : (decimal?)dataRow["AR_PUNet"],
                 AR_CoutStd = dataRow["AR_CoutStd"] == DBNull.Value ? null : (decimal?)dataRow["AR_CoutStd"],
-                cbCreateur = (dataRow["cbCreateur"] == DBNull.Value) ? null : (string)dataRow["cbCreateur"],
+                cbCreateur = (dataRow["cbCreateur"] == DBNull.Value) ? (string)null : (string)dataRow["cbCreateur"],
                 cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]}
 // AR_Ref is cast without a DBNull check, so a null in that column throws InvalidCastException.
 // Each nullable cast unboxes, so the column's runtime type must be exactly int, decimal or

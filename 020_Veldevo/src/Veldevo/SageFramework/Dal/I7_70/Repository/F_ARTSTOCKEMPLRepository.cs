@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 AE_QteSto = dataRow["AE_QteSto"] == DBNull.Value ? null : (decimal?)dataRow["AE_QteSto"],
                 AE_QtePrepa = dataRow["AE_QtePrepa"] == DBNull.Value ? null : (decimal?)dataRow["AE_QtePrepa"],
                 AE_QteAControler = dataRow["AE_QteAControler"] == DBNull.Value ? null : (decimal?)dataRow["AE_QteAControler"],
-                cbCreateur = (dataRow["cbCreateur"] == DBNull.Value) ? null : (string)dataRow["cbCreateur"],
+                cbCreateur = (dataRow["cbCreateur"] == DBNull.Value) ? (string)null : (string)dataRow["cbCreateur"],
                 cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]}
 // AR_Ref, DE_No and DP_No are cast without a DBNull check, so a null in any of them throws
 // InvalidCastException. The nullable casts unbox and need the exact runtime type, for example int

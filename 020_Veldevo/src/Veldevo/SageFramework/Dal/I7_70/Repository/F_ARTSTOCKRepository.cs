@@ -55,7 +55,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 DP_NoPrincipal = dataRow["DP_NoPrincipal"] == DBNull.Value ? null : (int?)dataRow["DP_NoPrincipal"],
                 DP_NoControle = dataRow["DP_NoControle"] == DBNull.Value ? null : (int?)dataRow["DP_NoControle"],
                 AS_QteAControler = dataRow["AS_QteAControler"] == DBNull.Value ? null : (decimal?)dataRow["AS_QteAControler"],
-                cbCreateur = (dataRow["cbCreateur"] == DBNull.Value) ? null : (string)dataRow["cbCreateur"],
+                cbCreateur = (dataRow["cbCreateur"] == DBNull.Value) ? (string)null : (string)dataRow["cbCreateur"],
                 cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]}
 // AR_Ref and DE_No are cast directly and throw InvalidCastException on DBNull. Each nullable cast
 // unboxes and needs the exact stored type: AS_Principal must come back as short (smallint), so an

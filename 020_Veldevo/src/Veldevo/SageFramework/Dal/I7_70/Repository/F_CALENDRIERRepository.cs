@@ -115,176 +115,176 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 				// Written as is, with no DBNull substitution. If CAL_Intitule is null, the
 				// parameter's Value is null rather than DBNull, unlike every nullable column
 				// below.
-				sqlParameter.Value = item.CAL_Intitule;
+				sqlParameter.Value = (object)item.CAL_Intitule;
 				break;
 			case "CAL_No":
 				sqlParameter.SqlDbType = SqlDbType.Int;
 				// An empty int? is sent as DBNull.Value. Assigning the empty nullable itself would
 				// box to null, which is not the same as DBNull.Value for a SqlParameter.
-				sqlParameter.Value = (!item.CAL_No.HasValue) ? DBNull.Value : item.CAL_No;
+				sqlParameter.Value = (object)((!item.CAL_No.HasValue) ? ((object)DBNull.Value) : ((object)item.CAL_No));
 				break;
 			case "CAL_FirstWeekDay":
 				sqlParameter.SqlDbType = SqlDbType.SmallInt;
-				sqlParameter.Value = (!item.CAL_FirstWeekDay.HasValue) ? DBNull.Value : item.CAL_FirstWeekDay;
+				sqlParameter.Value = (object)((!item.CAL_FirstWeekDay.HasValue) ? ((object)DBNull.Value) : ((object)item.CAL_FirstWeekDay));
 				break;
 			case "CAL_FirstWeek":
 				sqlParameter.SqlDbType = SqlDbType.SmallInt;
-				sqlParameter.Value = (!item.CAL_FirstWeek.HasValue) ? DBNull.Value : item.CAL_FirstWeek;
+				sqlParameter.Value = (object)((!item.CAL_FirstWeek.HasValue) ? ((object)DBNull.Value) : ((object)item.CAL_FirstWeek));
 				break;
 			case "CAL_Ouvre01":
 				sqlParameter.SqlDbType = SqlDbType.SmallInt;
-				sqlParameter.Value = (!item.CAL_Ouvre01.HasValue) ? DBNull.Value : item.CAL_Ouvre01;
+				sqlParameter.Value = (object)((!item.CAL_Ouvre01.HasValue) ? ((object)DBNull.Value) : ((object)item.CAL_Ouvre01));
 				break;
 			case "CAL_Ouvre02":
 				sqlParameter.SqlDbType = SqlDbType.SmallInt;
-				sqlParameter.Value = (!item.CAL_Ouvre02.HasValue) ? DBNull.Value : item.CAL_Ouvre02;
+				sqlParameter.Value = (object)((!item.CAL_Ouvre02.HasValue) ? ((object)DBNull.Value) : ((object)item.CAL_Ouvre02));
 				break;
 			case "CAL_Ouvre03":
 				sqlParameter.SqlDbType = SqlDbType.SmallInt;
-				sqlParameter.Value = (!item.CAL_Ouvre03.HasValue) ? DBNull.Value : item.CAL_Ouvre03;
+				sqlParameter.Value = (object)((!item.CAL_Ouvre03.HasValue) ? ((object)DBNull.Value) : ((object)item.CAL_Ouvre03));
 				break;
 			case "CAL_Ouvre04":
 				sqlParameter.SqlDbType = SqlDbType.SmallInt;
-				sqlParameter.Value = (!item.CAL_Ouvre04.HasValue) ? DBNull.Value : item.CAL_Ouvre04;
+				sqlParameter.Value = (object)((!item.CAL_Ouvre04.HasValue) ? ((object)DBNull.Value) : ((object)item.CAL_Ouvre04));
 				break;
 			case "CAL_Ouvre05":
 				sqlParameter.SqlDbType = SqlDbType.SmallInt;
-				sqlParameter.Value = (!item.CAL_Ouvre05.HasValue) ? DBNull.Value : item.CAL_Ouvre05;
+				sqlParameter.Value = (object)((!item.CAL_Ouvre05.HasValue) ? ((object)DBNull.Value) : ((object)item.CAL_Ouvre05));
 				break;
 			case "CAL_Ouvre06":
 				sqlParameter.SqlDbType = SqlDbType.SmallInt;
-				sqlParameter.Value = (!item.CAL_Ouvre06.HasValue) ? DBNull.Value : item.CAL_Ouvre06;
+				sqlParameter.Value = (object)((!item.CAL_Ouvre06.HasValue) ? ((object)DBNull.Value) : ((object)item.CAL_Ouvre06));
 				break;
 			case "CAL_Ouvre07":
 				sqlParameter.SqlDbType = SqlDbType.SmallInt;
-				sqlParameter.Value = (!item.CAL_Ouvre07.HasValue) ? DBNull.Value : item.CAL_Ouvre07;
+				sqlParameter.Value = (object)((!item.CAL_Ouvre07.HasValue) ? ((object)DBNull.Value) : ((object)item.CAL_Ouvre07));
 				break;
 			case "CAL_Horaire0101CAL_PlageDebut":
 				// SqlDbType.Char is fixed-length. No Size is set here, so the length sent is left
 				// to SqlClient, and the read side casts whatever string comes back without
 				// trimming.
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0101CAL_PlageDebut != null) ? item.CAL_Horaire0101CAL_PlageDebut : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0101CAL_PlageDebut != null) ? ((object)item.CAL_Horaire0101CAL_PlageDebut) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0101CAL_PlageFin":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0101CAL_PlageFin != null) ? item.CAL_Horaire0101CAL_PlageFin : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0101CAL_PlageFin != null) ? ((object)item.CAL_Horaire0101CAL_PlageFin) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0102CAL_PlageDebut":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0102CAL_PlageDebut != null) ? item.CAL_Horaire0102CAL_PlageDebut : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0102CAL_PlageDebut != null) ? ((object)item.CAL_Horaire0102CAL_PlageDebut) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0102CAL_PlageFin":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0102CAL_PlageFin != null) ? item.CAL_Horaire0102CAL_PlageFin : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0102CAL_PlageFin != null) ? ((object)item.CAL_Horaire0102CAL_PlageFin) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0201CAL_PlageDebut":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0201CAL_PlageDebut != null) ? item.CAL_Horaire0201CAL_PlageDebut : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0201CAL_PlageDebut != null) ? ((object)item.CAL_Horaire0201CAL_PlageDebut) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0201CAL_PlageFin":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0201CAL_PlageFin != null) ? item.CAL_Horaire0201CAL_PlageFin : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0201CAL_PlageFin != null) ? ((object)item.CAL_Horaire0201CAL_PlageFin) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0202CAL_PlageDebut":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0202CAL_PlageDebut != null) ? item.CAL_Horaire0202CAL_PlageDebut : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0202CAL_PlageDebut != null) ? ((object)item.CAL_Horaire0202CAL_PlageDebut) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0202CAL_PlageFin":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0202CAL_PlageFin != null) ? item.CAL_Horaire0202CAL_PlageFin : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0202CAL_PlageFin != null) ? ((object)item.CAL_Horaire0202CAL_PlageFin) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0301CAL_PlageDebut":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0301CAL_PlageDebut != null) ? item.CAL_Horaire0301CAL_PlageDebut : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0301CAL_PlageDebut != null) ? ((object)item.CAL_Horaire0301CAL_PlageDebut) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0301CAL_PlageFin":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0301CAL_PlageFin != null) ? item.CAL_Horaire0301CAL_PlageFin : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0301CAL_PlageFin != null) ? ((object)item.CAL_Horaire0301CAL_PlageFin) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0302CAL_PlageDebut":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0302CAL_PlageDebut != null) ? item.CAL_Horaire0302CAL_PlageDebut : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0302CAL_PlageDebut != null) ? ((object)item.CAL_Horaire0302CAL_PlageDebut) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0302CAL_PlageFin":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0302CAL_PlageFin != null) ? item.CAL_Horaire0302CAL_PlageFin : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0302CAL_PlageFin != null) ? ((object)item.CAL_Horaire0302CAL_PlageFin) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0401CAL_PlageDebut":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0401CAL_PlageDebut != null) ? item.CAL_Horaire0401CAL_PlageDebut : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0401CAL_PlageDebut != null) ? ((object)item.CAL_Horaire0401CAL_PlageDebut) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0401CAL_PlageFin":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0401CAL_PlageFin != null) ? item.CAL_Horaire0401CAL_PlageFin : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0401CAL_PlageFin != null) ? ((object)item.CAL_Horaire0401CAL_PlageFin) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0402CAL_PlageDebut":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0402CAL_PlageDebut != null) ? item.CAL_Horaire0402CAL_PlageDebut : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0402CAL_PlageDebut != null) ? ((object)item.CAL_Horaire0402CAL_PlageDebut) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0402CAL_PlageFin":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0402CAL_PlageFin != null) ? item.CAL_Horaire0402CAL_PlageFin : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0402CAL_PlageFin != null) ? ((object)item.CAL_Horaire0402CAL_PlageFin) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0501CAL_PlageDebut":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0501CAL_PlageDebut != null) ? item.CAL_Horaire0501CAL_PlageDebut : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0501CAL_PlageDebut != null) ? ((object)item.CAL_Horaire0501CAL_PlageDebut) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0501CAL_PlageFin":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0501CAL_PlageFin != null) ? item.CAL_Horaire0501CAL_PlageFin : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0501CAL_PlageFin != null) ? ((object)item.CAL_Horaire0501CAL_PlageFin) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0502CAL_PlageDebut":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0502CAL_PlageDebut != null) ? item.CAL_Horaire0502CAL_PlageDebut : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0502CAL_PlageDebut != null) ? ((object)item.CAL_Horaire0502CAL_PlageDebut) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0502CAL_PlageFin":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0502CAL_PlageFin != null) ? item.CAL_Horaire0502CAL_PlageFin : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0502CAL_PlageFin != null) ? ((object)item.CAL_Horaire0502CAL_PlageFin) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0601CAL_PlageDebut":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0601CAL_PlageDebut != null) ? item.CAL_Horaire0601CAL_PlageDebut : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0601CAL_PlageDebut != null) ? ((object)item.CAL_Horaire0601CAL_PlageDebut) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0601CAL_PlageFin":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0601CAL_PlageFin != null) ? item.CAL_Horaire0601CAL_PlageFin : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0601CAL_PlageFin != null) ? ((object)item.CAL_Horaire0601CAL_PlageFin) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0602CAL_PlageDebut":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0602CAL_PlageDebut != null) ? item.CAL_Horaire0602CAL_PlageDebut : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0602CAL_PlageDebut != null) ? ((object)item.CAL_Horaire0602CAL_PlageDebut) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0602CAL_PlageFin":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0602CAL_PlageFin != null) ? item.CAL_Horaire0602CAL_PlageFin : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0602CAL_PlageFin != null) ? ((object)item.CAL_Horaire0602CAL_PlageFin) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0701CAL_PlageDebut":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0701CAL_PlageDebut != null) ? item.CAL_Horaire0701CAL_PlageDebut : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0701CAL_PlageDebut != null) ? ((object)item.CAL_Horaire0701CAL_PlageDebut) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0701CAL_PlageFin":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0701CAL_PlageFin != null) ? item.CAL_Horaire0701CAL_PlageFin : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0701CAL_PlageFin != null) ? ((object)item.CAL_Horaire0701CAL_PlageFin) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0702CAL_PlageDebut":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0702CAL_PlageDebut != null) ? item.CAL_Horaire0702CAL_PlageDebut : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0702CAL_PlageDebut != null) ? ((object)item.CAL_Horaire0702CAL_PlageDebut) : ((object)DBNull.Value));
 				break;
 			case "CAL_Horaire0702CAL_PlageFin":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.CAL_Horaire0702CAL_PlageFin != null) ? item.CAL_Horaire0702CAL_PlageFin : DBNull.Value;
+				sqlParameter.Value = (object)((item.CAL_Horaire0702CAL_PlageFin != null) ? ((object)item.CAL_Horaire0702CAL_PlageFin) : ((object)DBNull.Value));
 				break;
 			case "cbCreateur":
 				// cbCreateur is typed Char here, while CAL_Intitule uses VarChar. Keep this in
 				// step with the column's declared type in the table.
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.cbCreateur != null) ? item.cbCreateur : DBNull.Value;
+				sqlParameter.Value = (object)((item.cbCreateur != null) ? ((object)item.cbCreateur) : ((object)DBNull.Value));
 				break;
 			case "cbModification":
 				// SmallDateTime holds a narrower range and coarser precision than DateTime. A
 				// value outside that range is rejected when the command runs, not here.
 				sqlParameter.SqlDbType = SqlDbType.SmallDateTime;
-				sqlParameter.Value = (!item.cbModification.HasValue) ? DBNull.Value : item.cbModification;
+				sqlParameter.Value = (object)((!item.cbModification.HasValue) ? ((object)DBNull.Value) : ((object)item.cbModification));
 				break;
 			// Unknown names return before sqlParameter is used, so the partly built parameter is
 			// dropped.

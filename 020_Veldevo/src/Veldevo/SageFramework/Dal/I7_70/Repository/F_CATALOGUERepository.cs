@@ -60,38 +60,38 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 			{
 			case "CL_No":
 				sqlParameter.SqlDbType = SqlDbType.Int;
-				sqlParameter.Value = (!item.CL_No.HasValue) ? DBNull.Value : item.CL_No;
+				sqlParameter.Value = (object)((!item.CL_No.HasValue) ? ((object)DBNull.Value) : ((object)item.CL_No));
 				break;
 			case "CL_Intitule":
 				sqlParameter.SqlDbType = SqlDbType.VarChar;
 				// Assigned without DBNull substitution, so a null CL_Intitule leaves Value null
 				// instead of DBNull.Value.
-				sqlParameter.Value = item.CL_Intitule;
+				sqlParameter.Value = (object)item.CL_Intitule;
 				break;
 			case "CL_Code":
 				sqlParameter.SqlDbType = SqlDbType.VarChar;
-				sqlParameter.Value = (item.CL_Code != null) ? item.CL_Code : DBNull.Value;
+				sqlParameter.Value = (object)((item.CL_Code != null) ? ((object)item.CL_Code) : ((object)DBNull.Value));
 				break;
 			case "CL_Stock":
 				sqlParameter.SqlDbType = SqlDbType.SmallInt;
-				sqlParameter.Value = (!item.CL_Stock.HasValue) ? DBNull.Value : item.CL_Stock;
+				sqlParameter.Value = (object)((!item.CL_Stock.HasValue) ? ((object)DBNull.Value) : ((object)item.CL_Stock));
 				break;
 			case "CL_NoParent":
 				sqlParameter.SqlDbType = SqlDbType.Int;
-				sqlParameter.Value = (!item.CL_NoParent.HasValue) ? DBNull.Value : item.CL_NoParent;
+				sqlParameter.Value = (object)((!item.CL_NoParent.HasValue) ? ((object)DBNull.Value) : ((object)item.CL_NoParent));
 				break;
 			case "CL_Niveau":
 				sqlParameter.SqlDbType = SqlDbType.SmallInt;
-				sqlParameter.Value = (!item.CL_Niveau.HasValue) ? DBNull.Value : item.CL_Niveau;
+				sqlParameter.Value = (object)((!item.CL_Niveau.HasValue) ? ((object)DBNull.Value) : ((object)item.CL_Niveau));
 				break;
 			case "cbCreateur":
 				sqlParameter.SqlDbType = SqlDbType.Char;
-				sqlParameter.Value = (item.cbCreateur != null) ? item.cbCreateur : DBNull.Value;
+				sqlParameter.Value = (object)((item.cbCreateur != null) ? ((object)item.cbCreateur) : ((object)DBNull.Value));
 				break;
 			case "cbModification":
 				// Values outside the SmallDateTime range fail when the command executes.
 				sqlParameter.SqlDbType = SqlDbType.SmallDateTime;
-				sqlParameter.Value = (!item.cbModification.HasValue) ? DBNull.Value : item.cbModification;
+				sqlParameter.Value = (object)((!item.cbModification.HasValue) ? ((object)DBNull.Value) : ((object)item.cbModification));
 				break;
 			default:
 				return null;

@@ -34,7 +34,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
             // The direct casts unbox, so the column's runtime type must match exactly: an int
             // column for the int? fields, smallint for the short? fields and datetime for
             // cbModification; any other type throws InvalidCastException.
-            item.DE_No = (dataRow["DE_No"] == DBNull.Value ? null : (int?)dataRow["DE_No"]);
+            item.DE_No = (dataRow["DE_No"] == DBNull.Value ? (int?)null : (int?)dataRow["DE_No"]);
                         // DE_Intitule is the only column read without a null check, so a DBNull
                         // here throws InvalidCastException instead of producing null.
                         item.DE_Intitule = (string)dataRow["DE_Intitule"];
@@ -43,19 +43,19 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                         item.DE_CodePostal = dataRow["DE_CodePostal"] != DBNull.Value ? (string)dataRow["DE_CodePostal"] : null;
                         item.DE_Ville = dataRow["DE_Ville"] != DBNull.Value ? (string)dataRow["DE_Ville"] : null;
                         item.DE_Contact = dataRow["DE_Contact"] != DBNull.Value ? (string)dataRow["DE_Contact"] : null;
-                        item.DE_Principal = (dataRow["DE_Principal"] == DBNull.Value ? null : (short?)dataRow["DE_Principal"]);
-                        item.DE_CatCompta = (dataRow["DE_CatCompta"] == DBNull.Value ? null : (short?)dataRow["DE_CatCompta"]);
+                        item.DE_Principal = (dataRow["DE_Principal"] == DBNull.Value ? (short?)null : (short?)dataRow["DE_Principal"]);
+                        item.DE_CatCompta = (dataRow["DE_CatCompta"] == DBNull.Value ? (short?)null : (short?)dataRow["DE_CatCompta"]);
                         item.DE_Region = dataRow["DE_Region"] != DBNull.Value ? (string)dataRow["DE_Region"] : null;
                         item.DE_Pays = dataRow["DE_Pays"] != DBNull.Value ? (string)dataRow["DE_Pays"] : null;
                         item.DE_EMail = dataRow["DE_EMail"] != DBNull.Value ? (string)dataRow["DE_EMail"] : null;
                         item.DE_Code = dataRow["DE_Code"] != DBNull.Value ? (string)dataRow["DE_Code"] : null;
                         item.DE_Telephone = dataRow["DE_Telephone"] != DBNull.Value ? (string)dataRow["DE_Telephone"] : null;
                         item.DE_Telecopie = dataRow["DE_Telecopie"] != DBNull.Value ? (string)dataRow["DE_Telecopie"] : null;
-            item.DE_Replication = (dataRow["DE_Replication"] == DBNull.Value ? null : (int?)dataRow["DE_Replication"]);
-            item.DP_NoDefaut = (dataRow["DP_NoDefaut"] == DBNull.Value ? null : (int?)dataRow["DP_NoDefaut"]);
-            item.DE_Exclure = (dataRow["DE_Exclure"] == DBNull.Value ? null : (short?)dataRow["DE_Exclure"]);
+            item.DE_Replication = (dataRow["DE_Replication"] == DBNull.Value ? (int?)null : (int?)dataRow["DE_Replication"]);
+            item.DP_NoDefaut = (dataRow["DP_NoDefaut"] == DBNull.Value ? (int?)null : (int?)dataRow["DP_NoDefaut"]);
+            item.DE_Exclure = (dataRow["DE_Exclure"] == DBNull.Value ? (short?)null : (short?)dataRow["DE_Exclure"]);
                         item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-            item.cbModification = (dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]);
+            item.cbModification = (dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"]);
             
             // IsInitializing is true only while the row is being copied in and is cleared just
             // before the object is returned.

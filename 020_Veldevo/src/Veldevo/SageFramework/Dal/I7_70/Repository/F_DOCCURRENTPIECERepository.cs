@@ -33,12 +33,12 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 { IsInitializing = true };
             // DC_Domaine, DC_IdCol and DC_Souche are unboxed straight to short?, so each column
             // must be smallint or the cast throws.
-            item.DC_Domaine = (dataRow["DC_Domaine"] == DBNull.Value ? null : (short?)dataRow["DC_Domaine"]);
-            item.DC_IdCol = (dataRow["DC_IdCol"] == DBNull.Value ? null : (short?)dataRow["DC_IdCol"]);
-            item.DC_Souche = (dataRow["DC_Souche"] == DBNull.Value ? null : (short?)dataRow["DC_Souche"]);
+            item.DC_Domaine = (dataRow["DC_Domaine"] == DBNull.Value ? (short?)null : (short?)dataRow["DC_Domaine"]);
+            item.DC_IdCol = (dataRow["DC_IdCol"] == DBNull.Value ? (short?)null : (short?)dataRow["DC_IdCol"]);
+            item.DC_Souche = (dataRow["DC_Souche"] == DBNull.Value ? (short?)null : (short?)dataRow["DC_Souche"]);
                         item.DC_Piece = dataRow["DC_Piece"] != DBNull.Value ? (string)dataRow["DC_Piece"] : null;
                         item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-            item.cbModification = (dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]);
+            item.cbModification = (dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"]);
             
             // The flag is set during construction and cleared only after all six fields are
             // copied.

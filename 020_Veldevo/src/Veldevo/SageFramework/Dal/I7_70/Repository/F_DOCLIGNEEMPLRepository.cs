@@ -24,10 +24,10 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
             var item = new F_DOCLIGNEEMPL { IsInitializing = true
 				, DL_No = (int)dataRow["DL_No"]
 				, DP_No = (int)dataRow["DP_No"]
-				, DL_Qte = dataRow["DL_Qte"] == DBNull.Value ? null : (decimal)dataRow["DL_Qte"]
-				, DL_QteAControler = dataRow["DL_QteAControler"] == DBNull.Value ? null : (decimal)dataRow["DL_QteAControler"]
+				, DL_Qte = dataRow["DL_Qte"] == DBNull.Value ? (decimal?)null : (decimal)dataRow["DL_Qte"]
+				, DL_QteAControler = dataRow["DL_QteAControler"] == DBNull.Value ? (decimal?)null : (decimal)dataRow["DL_QteAControler"]
 				, cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null
-				, cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"]
+				, cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"]
 				 };
             item.IsInitializing = false;
             return item;

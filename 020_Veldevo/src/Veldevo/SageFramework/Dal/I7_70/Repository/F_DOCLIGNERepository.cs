@@ -50,9 +50,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 			item.DL_PieceBL = dataRow["DL_PieceBL"] == DBNull.Value ? null : (string)dataRow["DL_PieceBL"];
 			// Dates come back as DateTime because the parameters below send them as SmallDateTime.
 			// Any time part is kept as stored, which means whole minutes.
-			item.DO_Date = dataRow["DO_Date"] == DBNull.Value ? null : (DateTime?)dataRow["DO_Date"];
-			item.DL_DateBC = dataRow["DL_DateBC"] == DBNull.Value ? null : (DateTime?)dataRow["DL_DateBC"];
-			item.DL_DateBL = dataRow["DL_DateBL"] == DBNull.Value ? null : (DateTime?)dataRow["DL_DateBL"];
+			item.DO_Date = dataRow["DO_Date"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["DO_Date"];
+			item.DL_DateBC = dataRow["DL_DateBC"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["DL_DateBC"];
+			item.DL_DateBL = dataRow["DL_DateBL"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["DL_DateBL"];
 			// DL_Ligne is mapped as int?, unlike the short? flags around it. Changing it to short?
 			// would make every row throw on the unboxing cast.
 			item.DL_Ligne = dataRow["DL_Ligne"] == DBNull.Value ? null : (int?)dataRow["DL_Ligne"];
@@ -64,66 +64,66 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 			item.DL_Design = dataRow["DL_Design"] == DBNull.Value ? null : (string)dataRow["DL_Design"];
 			// Quantities, weights, prices and amounts are all decimal?. A float or real column
 			// would arrive as double and fail this cast.
-			item.DL_Qte = dataRow["DL_Qte"] == DBNull.Value ? null : (decimal?)dataRow["DL_Qte"];
-			item.DL_QteBC = dataRow["DL_QteBC"] == DBNull.Value ? null : (decimal?)dataRow["DL_QteBC"];
-			item.DL_QteBL = dataRow["DL_QteBL"] == DBNull.Value ? null : (decimal?)dataRow["DL_QteBL"];
-			item.DL_PoidsNet = dataRow["DL_PoidsNet"] == DBNull.Value ? null : (decimal?)dataRow["DL_PoidsNet"];
-			item.DL_PoidsBrut = dataRow["DL_PoidsBrut"] == DBNull.Value ? null : (decimal?)dataRow["DL_PoidsBrut"];
-			item.DL_Remise01REM_Valeur = dataRow["DL_Remise01REM_Valeur"] == DBNull.Value ? null : (decimal?)dataRow["DL_Remise01REM_Valeur"];
+			item.DL_Qte = dataRow["DL_Qte"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Qte"];
+			item.DL_QteBC = dataRow["DL_QteBC"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_QteBC"];
+			item.DL_QteBL = dataRow["DL_QteBL"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_QteBL"];
+			item.DL_PoidsNet = dataRow["DL_PoidsNet"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_PoidsNet"];
+			item.DL_PoidsBrut = dataRow["DL_PoidsBrut"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_PoidsBrut"];
+			item.DL_Remise01REM_Valeur = dataRow["DL_Remise01REM_Valeur"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Remise01REM_Valeur"];
 			item.DL_Remise01REM_Type = dataRow["DL_Remise01REM_Type"] == DBNull.Value ? null : (short?)dataRow["DL_Remise01REM_Type"];
-			item.DL_Remise02REM_Valeur = dataRow["DL_Remise02REM_Valeur"] == DBNull.Value ? null : (decimal?)dataRow["DL_Remise02REM_Valeur"];
+			item.DL_Remise02REM_Valeur = dataRow["DL_Remise02REM_Valeur"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Remise02REM_Valeur"];
 			item.DL_Remise02REM_Type = dataRow["DL_Remise02REM_Type"] == DBNull.Value ? null : (short?)dataRow["DL_Remise02REM_Type"];
-			item.DL_Remise03REM_Valeur = dataRow["DL_Remise03REM_Valeur"] == DBNull.Value ? null : (decimal?)dataRow["DL_Remise03REM_Valeur"];
+			item.DL_Remise03REM_Valeur = dataRow["DL_Remise03REM_Valeur"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Remise03REM_Valeur"];
 			item.DL_Remise03REM_Type = dataRow["DL_Remise03REM_Type"] == DBNull.Value ? null : (short?)dataRow["DL_Remise03REM_Type"];
-			item.DL_PrixUnitaire = dataRow["DL_PrixUnitaire"] == DBNull.Value ? null : (decimal?)dataRow["DL_PrixUnitaire"];
-			item.DL_PUBC = dataRow["DL_PUBC"] == DBNull.Value ? null : (decimal?)dataRow["DL_PUBC"];
-			item.DL_Taxe1 = dataRow["DL_Taxe1"] == DBNull.Value ? null : (decimal?)dataRow["DL_Taxe1"];
+			item.DL_PrixUnitaire = dataRow["DL_PrixUnitaire"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_PrixUnitaire"];
+			item.DL_PUBC = dataRow["DL_PUBC"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_PUBC"];
+			item.DL_Taxe1 = dataRow["DL_Taxe1"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Taxe1"];
 			item.DL_TypeTaux1 = dataRow["DL_TypeTaux1"] == DBNull.Value ? null : (short?)dataRow["DL_TypeTaux1"];
 			item.DL_TypeTaxe1 = dataRow["DL_TypeTaxe1"] == DBNull.Value ? null : (short?)dataRow["DL_TypeTaxe1"];
-			item.DL_Taxe2 = dataRow["DL_Taxe2"] == DBNull.Value ? null : (decimal?)dataRow["DL_Taxe2"];
+			item.DL_Taxe2 = dataRow["DL_Taxe2"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Taxe2"];
 			item.DL_TypeTaux2 = dataRow["DL_TypeTaux2"] == DBNull.Value ? null : (short?)dataRow["DL_TypeTaux2"];
 			item.DL_TypeTaxe2 = dataRow["DL_TypeTaxe2"] == DBNull.Value ? null : (short?)dataRow["DL_TypeTaxe2"];
 			item.CO_No = dataRow["CO_No"] == DBNull.Value ? null : (int?)dataRow["CO_No"];
 			item.AG_No1 = dataRow["AG_No1"] == DBNull.Value ? null : (int?)dataRow["AG_No1"];
 			item.AG_No2 = dataRow["AG_No2"] == DBNull.Value ? null : (int?)dataRow["AG_No2"];
-			item.DL_PrixRU = dataRow["DL_PrixRU"] == DBNull.Value ? null : (decimal?)dataRow["DL_PrixRU"];
-			item.DL_CMUP = dataRow["DL_CMUP"] == DBNull.Value ? null : (decimal?)dataRow["DL_CMUP"];
+			item.DL_PrixRU = dataRow["DL_PrixRU"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_PrixRU"];
+			item.DL_CMUP = dataRow["DL_CMUP"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_CMUP"];
 			item.DL_MvtStock = dataRow["DL_MvtStock"] == DBNull.Value ? null : (short?)dataRow["DL_MvtStock"];
 			item.DT_No = dataRow["DT_No"] == DBNull.Value ? null : (int?)dataRow["DT_No"];
 			item.AF_RefFourniss = dataRow["AF_RefFourniss"] == DBNull.Value ? null : (string)dataRow["AF_RefFourniss"];
 			item.EU_Enumere = dataRow["EU_Enumere"] == DBNull.Value ? null : (string)dataRow["EU_Enumere"];
-			item.EU_Qte = dataRow["EU_Qte"] == DBNull.Value ? null : (decimal?)dataRow["EU_Qte"];
+			item.EU_Qte = dataRow["EU_Qte"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["EU_Qte"];
 			item.DL_TTC = dataRow["DL_TTC"] == DBNull.Value ? null : (short?)dataRow["DL_TTC"];
 			item.DE_No = dataRow["DE_No"] == DBNull.Value ? null : (int?)dataRow["DE_No"];
 			item.DL_NoRef = dataRow["DL_NoRef"] == DBNull.Value ? null : (short?)dataRow["DL_NoRef"];
 			item.DL_TypePL = dataRow["DL_TypePL"] == DBNull.Value ? null : (short?)dataRow["DL_TypePL"];
-			item.DL_PUDevise = dataRow["DL_PUDevise"] == DBNull.Value ? null : (decimal?)dataRow["DL_PUDevise"];
-			item.DL_PUTTC = dataRow["DL_PUTTC"] == DBNull.Value ? null : (decimal?)dataRow["DL_PUTTC"];
+			item.DL_PUDevise = dataRow["DL_PUDevise"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_PUDevise"];
+			item.DL_PUTTC = dataRow["DL_PUTTC"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_PUTTC"];
 			item.DL_No = dataRow["DL_No"] == DBNull.Value ? null : (int?)dataRow["DL_No"];
-			item.DO_DateLivr = dataRow["DO_DateLivr"] == DBNull.Value ? null : (DateTime?)dataRow["DO_DateLivr"];
+			item.DO_DateLivr = dataRow["DO_DateLivr"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["DO_DateLivr"];
 			item.CA_Num = dataRow["CA_Num"] == DBNull.Value ? null : (string)dataRow["CA_Num"];
-			item.DL_Taxe3 = dataRow["DL_Taxe3"] == DBNull.Value ? null : (decimal?)dataRow["DL_Taxe3"];
+			item.DL_Taxe3 = dataRow["DL_Taxe3"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Taxe3"];
 			item.DL_TypeTaux3 = dataRow["DL_TypeTaux3"] == DBNull.Value ? null : (short?)dataRow["DL_TypeTaux3"];
 			item.DL_TypeTaxe3 = dataRow["DL_TypeTaxe3"] == DBNull.Value ? null : (short?)dataRow["DL_TypeTaxe3"];
-			item.DL_Frais = dataRow["DL_Frais"] == DBNull.Value ? null : (decimal?)dataRow["DL_Frais"];
+			item.DL_Frais = dataRow["DL_Frais"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Frais"];
 			item.DL_Valorise = dataRow["DL_Valorise"] == DBNull.Value ? null : (short?)dataRow["DL_Valorise"];
 			item.AR_RefCompose = dataRow["AR_RefCompose"] == DBNull.Value ? null : (string)dataRow["AR_RefCompose"];
 			item.DL_NonLivre = dataRow["DL_NonLivre"] == DBNull.Value ? null : (short?)dataRow["DL_NonLivre"];
 			item.AC_RefClient = dataRow["AC_RefClient"] == DBNull.Value ? null : (string)dataRow["AC_RefClient"];
-			item.DL_MontantHT = dataRow["DL_MontantHT"] == DBNull.Value ? null : (decimal?)dataRow["DL_MontantHT"];
-			item.DL_MontantTTC = dataRow["DL_MontantTTC"] == DBNull.Value ? null : (decimal?)dataRow["DL_MontantTTC"];
+			item.DL_MontantHT = dataRow["DL_MontantHT"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_MontantHT"];
+			item.DL_MontantTTC = dataRow["DL_MontantTTC"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_MontantTTC"];
 			item.DL_FactPoids = dataRow["DL_FactPoids"] == DBNull.Value ? null : (short?)dataRow["DL_FactPoids"];
 			item.DL_Escompte = dataRow["DL_Escompte"] == DBNull.Value ? null : (short?)dataRow["DL_Escompte"];
 			item.DL_PiecePL = dataRow["DL_PiecePL"] == DBNull.Value ? null : (string)dataRow["DL_PiecePL"];
-			item.DL_DatePL = dataRow["DL_DatePL"] == DBNull.Value ? null : (DateTime?)dataRow["DL_DatePL"];
-			item.DL_QtePL = dataRow["DL_QtePL"] == DBNull.Value ? null : (decimal?)dataRow["DL_QtePL"];
+			item.DL_DatePL = dataRow["DL_DatePL"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["DL_DatePL"];
+			item.DL_QtePL = dataRow["DL_QtePL"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_QtePL"];
 			item.DL_NoColis = dataRow["DL_NoColis"] == DBNull.Value ? null : (string)dataRow["DL_NoColis"];
 			item.DL_NoLink = dataRow["DL_NoLink"] == DBNull.Value ? null : (int?)dataRow["DL_NoLink"];
 			item.RP_Code = dataRow["RP_Code"] == DBNull.Value ? null : (string)dataRow["RP_Code"];
 			// DL_QteRessource is an int, not a decimal like the other quantities. Its parameter on
 			// line 896 is sent as Int to match.
 			item.DL_QteRessource = dataRow["DL_QteRessource"] == DBNull.Value ? null : (int?)dataRow["DL_QteRessource"];
-			item.DL_DateAvancement = dataRow["DL_DateAvancement"] == DBNull.Value ? null : (DateTime?)dataRow["DL_DateAvancement"];
+			item.DL_DateAvancement = dataRow["DL_DateAvancement"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["DL_DateAvancement"];
 			// PF_Num is read without a DBNull check, like DO_Type and DO_Piece. A NULL here
 			// throws.
 			item.PF_Num = (string)dataRow["PF_Num"];
@@ -135,7 +135,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 			// server may pad shorter values with trailing spaces, so a value read back can differ
 			// from the one written.
 			item.cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"];
-			item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
+			item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
 			// Cleared only after every column is assigned. Code that checks the flag sees a fully
 			// populated object once it is false.
 			item.IsInitializing = false;

@@ -45,9 +45,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 EB_Cle = dataRow["EB_Cle"] != DBNull.Value ? (string)dataRow["EB_Cle"] : null,
                 EB_Commentaire = dataRow["EB_Commentaire"] != DBNull.Value ? (string)dataRow["EB_Commentaire"] : null,
                 JO_Num = dataRow["JO_Num"] != DBNull.Value ? (string)dataRow["JO_Num"] : null,
-                EB_Struct = dataRow["EB_Struct"] != DBNull.Value ? (short?)dataRow["EB_Struct"] : null,
-                N_Devise = dataRow["N_Devise"] != DBNull.Value ? (short?)dataRow["N_Devise"] : null,
-                EB_No = dataRow["EB_No"] != DBNull.Value ? (int?)dataRow["EB_No"] : null,
+                EB_Struct = dataRow["EB_Struct"] != DBNull.Value ? (short?)dataRow["EB_Struct"] : (short?)null,
+                N_Devise = dataRow["N_Devise"] != DBNull.Value ? (short?)dataRow["N_Devise"] : (short?)null,
+                EB_No = dataRow["EB_No"] != DBNull.Value ? (int?)dataRow["EB_No"] : (int?)null,
                 EB_Abrege = dataRow["EB_Abrege"] != DBNull.Value ? (string)dataRow["EB_Abrege"] : null,
                 EB_Emetteur01 = dataRow["EB_Emetteur01"] != DBNull.Value ? (string)dataRow["EB_Emetteur01"] : null,
                 EB_Emetteur02 = dataRow["EB_Emetteur02"] != DBNull.Value ? (string)dataRow["EB_Emetteur02"] : null,
@@ -59,11 +59,11 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 EB_Pays = dataRow["EB_Pays"] != DBNull.Value ? (string)dataRow["EB_Pays"] : null,
                 EB_BIC = dataRow["EB_BIC"] != DBNull.Value ? (string)dataRow["EB_BIC"] : null,
                 EB_IBAN = dataRow["EB_IBAN"] != DBNull.Value ? (string)dataRow["EB_IBAN"] : null,
-                EB_CalculIBAN = dataRow["EB_CalculIBAN"] != DBNull.Value ? (short?)dataRow["EB_CalculIBAN"] : null,
+                EB_CalculIBAN = dataRow["EB_CalculIBAN"] != DBNull.Value ? (short?)dataRow["EB_CalculIBAN"] : (short?)null,
                 EB_NomAgence = dataRow["EB_NomAgence"] != DBNull.Value ? (string)dataRow["EB_NomAgence"] : null,
                 JO_NumEscompte = dataRow["JO_NumEscompte"] != DBNull.Value ? (string)dataRow["JO_NumEscompte"] : null,
                 JO_NumEncaiss = dataRow["JO_NumEncaiss"] != DBNull.Value ? (string)dataRow["JO_NumEncaiss"] : null,
-                EB_IntraGroupe = dataRow["EB_IntraGroupe"] != DBNull.Value ? (short?)dataRow["EB_IntraGroupe"] : null,
+                EB_IntraGroupe = dataRow["EB_IntraGroupe"] != DBNull.Value ? (short?)dataRow["EB_IntraGroupe"] : (short?)null,
                 EB_RaisonSocBenef = dataRow["EB_RaisonSocBenef"] != DBNull.Value ? (string)dataRow["EB_RaisonSocBenef"] : null,
                 EB_AdresseBenef = dataRow["EB_AdresseBenef"] != DBNull.Value ? (string)dataRow["EB_AdresseBenef"] : null,
                 EB_ComplementBenef = dataRow["EB_ComplementBenef"] != DBNull.Value ? (string)dataRow["EB_ComplementBenef"] : null,
@@ -75,7 +75,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 EB_CodeRegion = dataRow["EB_CodeRegion"] != DBNull.Value ? (string)dataRow["EB_CodeRegion"] : null,
                 EB_PaysAgence = dataRow["EB_PaysAgence"] != DBNull.Value ? (string)dataRow["EB_PaysAgence"] : null,
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null
+                cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : (DateTime?)null
             };
 
             // IsInitializing stays true while every initializer above runs. It is cleared only

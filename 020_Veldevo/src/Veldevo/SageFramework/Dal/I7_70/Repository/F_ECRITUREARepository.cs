@@ -38,12 +38,12 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 IsInitializing = true,
                 EC_No = (int)dataRow["EC_No"],
                 N_Analytique = (short)dataRow["N_Analytique"],
-                EA_Ligne = dataRow["EA_Ligne"] != DBNull.Value ? (short?)dataRow["EA_Ligne"] : null,
+                EA_Ligne = dataRow["EA_Ligne"] != DBNull.Value ? (short?)dataRow["EA_Ligne"] : (short?)null,
                 CA_Num = (string)dataRow["CA_Num"],
-                EA_Montant = dataRow["EA_Montant"] != DBNull.Value ? (decimal?)dataRow["EA_Montant"] : null,
-                EA_Quantite = dataRow["EA_Quantite"] != DBNull.Value ? (decimal?)dataRow["EA_Quantite"] : null,
+                EA_Montant = dataRow["EA_Montant"] != DBNull.Value ? (decimal?)dataRow["EA_Montant"] : (decimal?)null,
+                EA_Quantite = dataRow["EA_Quantite"] != DBNull.Value ? (decimal?)dataRow["EA_Quantite"] : (decimal?)null,
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null
+                cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : (DateTime?)null
             };
 
             // The flag is cleared only once every field has been assigned.

@@ -38,23 +38,23 @@ using System.Data.SqlClient;
          // MR_No is unboxed with no DBNull check, so a null in this column throws
          // InvalidCastException.
          item.MR_No = (int)dataRow["MR_No"];
-         item.N_Reglement = dataRow["N_Reglement"] == DBNull.Value ? null : (short)dataRow["N_Reglement"];
-         item.ER_Condition = dataRow["ER_Condition"] == DBNull.Value ? null : (short)dataRow["ER_Condition"];
-         item.ER_NbJour = dataRow["ER_NbJour"] == DBNull.Value ? null : (short)dataRow["ER_NbJour"];
-         item.ER_JourTb01 = dataRow["ER_JourTb01"] == DBNull.Value ? null : (short)dataRow["ER_JourTb01"];
-         item.ER_JourTb02 = dataRow["ER_JourTb02"] == DBNull.Value ? null : (short)dataRow["ER_JourTb02"];
-         item.ER_JourTb03 = dataRow["ER_JourTb03"] == DBNull.Value ? null : (short)dataRow["ER_JourTb03"];
-         item.ER_JourTb04 = dataRow["ER_JourTb04"] == DBNull.Value ? null : (short)dataRow["ER_JourTb04"];
-         item.ER_JourTb05 = dataRow["ER_JourTb05"] == DBNull.Value ? null : (short)dataRow["ER_JourTb05"];
-         item.ER_JourTb06 = dataRow["ER_JourTb06"] == DBNull.Value ? null : (short)dataRow["ER_JourTb06"];
-         item.ER_TRepart = dataRow["ER_TRepart"] == DBNull.Value ? null : (short)dataRow["ER_TRepart"];
+         item.N_Reglement = dataRow["N_Reglement"] == DBNull.Value ? (short?)null : (short)dataRow["N_Reglement"];
+         item.ER_Condition = dataRow["ER_Condition"] == DBNull.Value ? (short?)null : (short)dataRow["ER_Condition"];
+         item.ER_NbJour = dataRow["ER_NbJour"] == DBNull.Value ? (short?)null : (short)dataRow["ER_NbJour"];
+         item.ER_JourTb01 = dataRow["ER_JourTb01"] == DBNull.Value ? (short?)null : (short)dataRow["ER_JourTb01"];
+         item.ER_JourTb02 = dataRow["ER_JourTb02"] == DBNull.Value ? (short?)null : (short)dataRow["ER_JourTb02"];
+         item.ER_JourTb03 = dataRow["ER_JourTb03"] == DBNull.Value ? (short?)null : (short)dataRow["ER_JourTb03"];
+         item.ER_JourTb04 = dataRow["ER_JourTb04"] == DBNull.Value ? (short?)null : (short)dataRow["ER_JourTb04"];
+         item.ER_JourTb05 = dataRow["ER_JourTb05"] == DBNull.Value ? (short?)null : (short)dataRow["ER_JourTb05"];
+         item.ER_JourTb06 = dataRow["ER_JourTb06"] == DBNull.Value ? (short?)null : (short)dataRow["ER_JourTb06"];
+         item.ER_TRepart = dataRow["ER_TRepart"] == DBNull.Value ? (short?)null : (short)dataRow["ER_TRepart"];
          // The cell must already be a boxed decimal; a cell of another numeric type fails the
          // direct unboxing cast even when its value would fit.
-         item.ER_VRepart = dataRow["ER_VRepart"] == DBNull.Value ? null : (decimal)dataRow["ER_VRepart"];
+         item.ER_VRepart = dataRow["ER_VRepart"] == DBNull.Value ? (decimal?)null : (decimal)dataRow["ER_VRepart"];
          // A string column is tested with != and read only when present, the reverse of the
          // value-type lines, with the same result of null on DBNull.
          item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-         item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"];
+         item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"];
 
          
          item.IsInitializing = false;

@@ -33,12 +33,12 @@ using System.Data.SqlClient;
       {
          var item = new F_ENUMCOND { IsInitializing = true };
 
-         item.EC_Champ = dataRow["EC_Champ"] == DBNull.Value ? null : (short)dataRow["EC_Champ"];
+         item.EC_Champ = dataRow["EC_Champ"] == DBNull.Value ? (short?)null : (short)dataRow["EC_Champ"];
          item.EC_Enumere = dataRow["EC_Enumere"] != DBNull.Value ? (string)dataRow["EC_Enumere"] : null;
          // The direct unboxing cast needs the cell to hold a decimal; another numeric type throws.
-         item.EC_Quantite = dataRow["EC_Quantite"] == DBNull.Value ? null : (decimal)dataRow["EC_Quantite"];
+         item.EC_Quantite = dataRow["EC_Quantite"] == DBNull.Value ? (decimal?)null : (decimal)dataRow["EC_Quantite"];
          item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-         item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"];
+         item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"];
 
          
          item.IsInitializing = false;

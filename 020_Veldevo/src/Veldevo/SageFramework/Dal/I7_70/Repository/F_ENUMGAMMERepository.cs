@@ -33,14 +33,14 @@ using System.Data.SqlClient;
       {
          var item = new F_ENUMGAMME { IsInitializing = true };
 
-         item.EG_Champ = dataRow["EG_Champ"] == DBNull.Value ? null : (short)dataRow["EG_Champ"];
-         item.EG_Ligne = dataRow["EG_Ligne"] == DBNull.Value ? null : (short)dataRow["EG_Ligne"];
+         item.EG_Champ = dataRow["EG_Champ"] == DBNull.Value ? (short?)null : (short)dataRow["EG_Champ"];
+         item.EG_Ligne = dataRow["EG_Ligne"] == DBNull.Value ? (short?)null : (short)dataRow["EG_Ligne"];
          item.EG_Enumere = dataRow["EG_Enumere"] != DBNull.Value ? (string)dataRow["EG_Enumere"] : null;
          // EG_BorneSup must come back as a boxed decimal; another numeric cell type throws on the
          // cast even when the value would fit.
-         item.EG_BorneSup = dataRow["EG_BorneSup"] == DBNull.Value ? null : (decimal)dataRow["EG_BorneSup"];
+         item.EG_BorneSup = dataRow["EG_BorneSup"] == DBNull.Value ? (decimal?)null : (decimal)dataRow["EG_BorneSup"];
          item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-         item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"];
+         item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"];
 
          
          item.IsInitializing = false;

@@ -33,11 +33,11 @@ using System.Data.SqlClient;
       {
          var item = new F_ENUMLIBRECIAL { IsInitializing = true };
 
-         item.N_Info = dataRow["N_Info"] == DBNull.Value ? null : (short)dataRow["N_Info"];
-         item.N_File = dataRow["N_File"] == DBNull.Value ? null : (short)dataRow["N_File"];
+         item.N_Info = dataRow["N_Info"] == DBNull.Value ? (short?)null : (short)dataRow["N_Info"];
+         item.N_File = dataRow["N_File"] == DBNull.Value ? (short?)null : (short)dataRow["N_File"];
          item.EL_Intitule = dataRow["EL_Intitule"] != DBNull.Value ? (string)dataRow["EL_Intitule"] : null;
          item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-         item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"];
+         item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"];
 
          
          item.IsInitializing = false;

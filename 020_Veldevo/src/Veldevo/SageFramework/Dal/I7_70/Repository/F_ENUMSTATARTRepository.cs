@@ -41,7 +41,7 @@ using System.Data.SqlClient;
          // of becoming null.
          item.SA_Enumere =(string) dataRow["SA_Enumere"];
          item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-         item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"];
+         item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"];
 
          
          item.IsInitializing = false;

@@ -25,10 +25,10 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
             // IsInitializing stays true while properties are filled. Setting it back to false must
             // remain the last step before returning.
             F_ENUMSTAT obj = new F_ENUMSTAT() { IsInitializing = true };
-            obj.N_Statistique = dataRow["N_Statistique"] == System.DBNull.Value ? null : (short?)dataRow["N_Statistique"];
+            obj.N_Statistique = dataRow["N_Statistique"] == System.DBNull.Value ? (short?)null : (short?)dataRow["N_Statistique"];
             obj.ES_Intitule = dataRow["ES_Intitule"] == System.DBNull.Value ? null : (string)dataRow["ES_Intitule"];
             obj.cbCreateur = dataRow["cbCreateur"] == System.DBNull.Value ? null : (string)dataRow["cbCreateur"];
-            obj.cbModification = dataRow["cbModification"] == System.DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
+            obj.cbModification = dataRow["cbModification"] == System.DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
             obj.IsInitializing = false;
             return obj;
         }

@@ -27,9 +27,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
             F_FAMCLIENT obj = new F_FAMCLIENT() { IsInitializing = true };
             obj.FA_CodeFamille = (string)dataRow["FA_CodeFamille"];
             obj.CT_Num = (string)dataRow["CT_Num"];
-            obj.FC_Remise = dataRow["FC_Remise"] == System.DBNull.Value ? null : (decimal?)dataRow["FC_Remise"];
+            obj.FC_Remise = dataRow["FC_Remise"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["FC_Remise"];
             obj.cbCreateur = dataRow["cbCreateur"] == System.DBNull.Value ? null : (string)dataRow["cbCreateur"];
-            obj.cbModification = dataRow["cbModification"] == System.DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
+            obj.cbModification = dataRow["cbModification"] == System.DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
             obj.IsInitializing = false;
             return obj;
         }

@@ -25,8 +25,8 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
             // Setters see IsInitializing as true until every column below has been copied.
             F_FAMCOMPTA obj = new F_FAMCOMPTA() { IsInitializing = true };
             obj.FA_CodeFamille = (string)dataRow["FA_CodeFamille"];
-            obj.FCP_Type = dataRow["FCP_Type"] == System.DBNull.Value ? null : (short?)dataRow["FCP_Type"];
-            obj.FCP_Champ = dataRow["FCP_Champ"] == System.DBNull.Value ? null : (short?)dataRow["FCP_Champ"];
+            obj.FCP_Type = dataRow["FCP_Type"] == System.DBNull.Value ? (short?)null : (short?)dataRow["FCP_Type"];
+            obj.FCP_Champ = dataRow["FCP_Champ"] == System.DBNull.Value ? (short?)null : (short?)dataRow["FCP_Champ"];
             obj.FCP_ComptaCPT_CompteG = dataRow["FCP_ComptaCPT_CompteG"] == System.DBNull.Value ? null : (string)dataRow["FCP_ComptaCPT_CompteG"];
             obj.FCP_ComptaCPT_CompteA = dataRow["FCP_ComptaCPT_CompteA"] == System.DBNull.Value ? null : (string)dataRow["FCP_ComptaCPT_CompteA"];
             obj.FCP_ComptaCPT_Taxe1 = dataRow["FCP_ComptaCPT_Taxe1"] == System.DBNull.Value ? null : (string)dataRow["FCP_ComptaCPT_Taxe1"];
@@ -34,16 +34,16 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
             obj.FCP_ComptaCPT_Taxe3 = dataRow["FCP_ComptaCPT_Taxe3"] == System.DBNull.Value ? null : (string)dataRow["FCP_ComptaCPT_Taxe3"];
             // The three date columns are read as DateTime? and written back as SmallDateTime, so
             // any seconds are lost on a round trip.
-            obj.FCP_ComptaCPT_Date1 = dataRow["FCP_ComptaCPT_Date1"] == System.DBNull.Value ? null : (DateTime?)dataRow["FCP_ComptaCPT_Date1"];
-            obj.FCP_ComptaCPT_Date2 = dataRow["FCP_ComptaCPT_Date2"] == System.DBNull.Value ? null : (DateTime?)dataRow["FCP_ComptaCPT_Date2"];
-            obj.FCP_ComptaCPT_Date3 = dataRow["FCP_ComptaCPT_Date3"] == System.DBNull.Value ? null : (DateTime?)dataRow["FCP_ComptaCPT_Date3"];
+            obj.FCP_ComptaCPT_Date1 = dataRow["FCP_ComptaCPT_Date1"] == System.DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["FCP_ComptaCPT_Date1"];
+            obj.FCP_ComptaCPT_Date2 = dataRow["FCP_ComptaCPT_Date2"] == System.DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["FCP_ComptaCPT_Date2"];
+            obj.FCP_ComptaCPT_Date3 = dataRow["FCP_ComptaCPT_Date3"] == System.DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["FCP_ComptaCPT_Date3"];
             // The TaxeAnc columns are independent strings, each null when its column is null.
             obj.FCP_ComptaCPT_TaxeAnc1 = dataRow["FCP_ComptaCPT_TaxeAnc1"] == System.DBNull.Value ? null : (string)dataRow["FCP_ComptaCPT_TaxeAnc1"];
             obj.FCP_ComptaCPT_TaxeAnc2 = dataRow["FCP_ComptaCPT_TaxeAnc2"] == System.DBNull.Value ? null : (string)dataRow["FCP_ComptaCPT_TaxeAnc2"];
             obj.FCP_ComptaCPT_TaxeAnc3 = dataRow["FCP_ComptaCPT_TaxeAnc3"] == System.DBNull.Value ? null : (string)dataRow["FCP_ComptaCPT_TaxeAnc3"];
-            obj.FCP_TypeFacture = dataRow["FCP_TypeFacture"] == System.DBNull.Value ? null : (short?)dataRow["FCP_TypeFacture"];
+            obj.FCP_TypeFacture = dataRow["FCP_TypeFacture"] == System.DBNull.Value ? (short?)null : (short?)dataRow["FCP_TypeFacture"];
             obj.cbCreateur = dataRow["cbCreateur"] == System.DBNull.Value ? null : (string)dataRow["cbCreateur"];
-            obj.cbModification = dataRow["cbModification"] == System.DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
+            obj.cbModification = dataRow["cbModification"] == System.DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
             obj.IsInitializing = false;
             return obj;
         }

@@ -28,23 +28,23 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
             obj.CT_Num = (string)dataRow["CT_Num"];
             // Short columns must come back from the database as smallint. Unboxing an int or a
             // tinyint to short? throws.
-            obj.FF_Unite = dataRow["FF_Unite"] == System.DBNull.Value ? null : (short?)dataRow["FF_Unite"];
+            obj.FF_Unite = dataRow["FF_Unite"] == System.DBNull.Value ? (short?)null : (short?)dataRow["FF_Unite"];
             // Decimal columns must come back as decimal. A float or money column typed differently
             // would fail the unboxing cast.
-            obj.FF_Conversion = dataRow["FF_Conversion"] == System.DBNull.Value ? null : (decimal?)dataRow["FF_Conversion"];
-            obj.FF_DelaiAppro = dataRow["FF_DelaiAppro"] == System.DBNull.Value ? null : (short?)dataRow["FF_DelaiAppro"];
-            obj.FF_Garantie = dataRow["FF_Garantie"] == System.DBNull.Value ? null : (short?)dataRow["FF_Garantie"];
-            obj.FF_Colisage = dataRow["FF_Colisage"] == System.DBNull.Value ? null : (decimal?)dataRow["FF_Colisage"];
-            obj.FF_QteMini = dataRow["FF_QteMini"] == System.DBNull.Value ? null : (decimal?)dataRow["FF_QteMini"];
-            obj.FF_QteMont = dataRow["FF_QteMont"] == System.DBNull.Value ? null : (short?)dataRow["FF_QteMont"];
-            obj.EG_Champ = dataRow["EG_Champ"] == System.DBNull.Value ? null : (short?)dataRow["EG_Champ"];
-            obj.FF_Principal = dataRow["FF_Principal"] == System.DBNull.Value ? null : (short?)dataRow["FF_Principal"];
-            obj.FF_Devise = dataRow["FF_Devise"] == System.DBNull.Value ? null : (short?)dataRow["FF_Devise"];
-            obj.FF_Remise = dataRow["FF_Remise"] == System.DBNull.Value ? null : (decimal?)dataRow["FF_Remise"];
-            obj.FF_ConvDiv = dataRow["FF_ConvDiv"] == System.DBNull.Value ? null : (decimal?)dataRow["FF_ConvDiv"];
-            obj.FF_TypeRem = dataRow["FF_TypeRem"] == System.DBNull.Value ? null : (short?)dataRow["FF_TypeRem"];
+            obj.FF_Conversion = dataRow["FF_Conversion"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["FF_Conversion"];
+            obj.FF_DelaiAppro = dataRow["FF_DelaiAppro"] == System.DBNull.Value ? (short?)null : (short?)dataRow["FF_DelaiAppro"];
+            obj.FF_Garantie = dataRow["FF_Garantie"] == System.DBNull.Value ? (short?)null : (short?)dataRow["FF_Garantie"];
+            obj.FF_Colisage = dataRow["FF_Colisage"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["FF_Colisage"];
+            obj.FF_QteMini = dataRow["FF_QteMini"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["FF_QteMini"];
+            obj.FF_QteMont = dataRow["FF_QteMont"] == System.DBNull.Value ? (short?)null : (short?)dataRow["FF_QteMont"];
+            obj.EG_Champ = dataRow["EG_Champ"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EG_Champ"];
+            obj.FF_Principal = dataRow["FF_Principal"] == System.DBNull.Value ? (short?)null : (short?)dataRow["FF_Principal"];
+            obj.FF_Devise = dataRow["FF_Devise"] == System.DBNull.Value ? (short?)null : (short?)dataRow["FF_Devise"];
+            obj.FF_Remise = dataRow["FF_Remise"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["FF_Remise"];
+            obj.FF_ConvDiv = dataRow["FF_ConvDiv"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["FF_ConvDiv"];
+            obj.FF_TypeRem = dataRow["FF_TypeRem"] == System.DBNull.Value ? (short?)null : (short?)dataRow["FF_TypeRem"];
             obj.cbCreateur = dataRow["cbCreateur"] == System.DBNull.Value ? null : (string)dataRow["cbCreateur"];
-            obj.cbModification = dataRow["cbModification"] == System.DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
+            obj.cbModification = dataRow["cbModification"] == System.DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
             obj.IsInitializing = false;
             return obj;
         }

@@ -72,45 +72,45 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     pParam.SqlDbType = SqlDbType.VarChar;
                     // A null property is sent as DBNull.Value, so the column is written as SQL
                     // NULL rather than the parameter being left unset.
-                    pParam.Value = (item.FQ_RefCF == null) ? DBNull.Value : item.FQ_RefCF;
+                    pParam.Value = (item.FQ_RefCF == null) ? DBNull.Value : (object)item.FQ_RefCF;
                     break;
                 case "FQ_BorneSup":
                     pParam.SqlDbType = SqlDbType.Decimal;
-                    pParam.Value = (item.FQ_BorneSup == null) ? DBNull.Value : item.FQ_BorneSup;
+                    pParam.Value = (item.FQ_BorneSup == null) ? DBNull.Value : (object)item.FQ_BorneSup;
                     break;
                 case "FQ_Remise01REM_Valeur":
                     pParam.SqlDbType = SqlDbType.Decimal;
-                    pParam.Value = (item.FQ_Remise01REM_Valeur == null) ? DBNull.Value : item.FQ_Remise01REM_Valeur;
+                    pParam.Value = (item.FQ_Remise01REM_Valeur == null) ? DBNull.Value : (object)item.FQ_Remise01REM_Valeur;
                     break;
                 case "FQ_Remise01REM_Type":
                     pParam.SqlDbType = SqlDbType.SmallInt;
-                    pParam.Value = (item.FQ_Remise01REM_Type == null) ? DBNull.Value : item.FQ_Remise01REM_Type;
+                    pParam.Value = (item.FQ_Remise01REM_Type == null) ? DBNull.Value : (object)item.FQ_Remise01REM_Type;
                     break;
                 case "FQ_Remise02REM_Valeur":
                     pParam.SqlDbType = SqlDbType.Decimal;
-                    pParam.Value = (item.FQ_Remise02REM_Valeur == null) ? DBNull.Value : item.FQ_Remise02REM_Valeur;
+                    pParam.Value = (item.FQ_Remise02REM_Valeur == null) ? DBNull.Value : (object)item.FQ_Remise02REM_Valeur;
                     break;
                 case "FQ_Remise02REM_Type":
                     pParam.SqlDbType = SqlDbType.SmallInt;
-                    pParam.Value = (item.FQ_Remise02REM_Type == null) ? DBNull.Value : item.FQ_Remise02REM_Type;
+                    pParam.Value = (item.FQ_Remise02REM_Type == null) ? DBNull.Value : (object)item.FQ_Remise02REM_Type;
                     break;
                 case "FQ_Remise03REM_Valeur":
                     pParam.SqlDbType = SqlDbType.Decimal;
-                    pParam.Value = (item.FQ_Remise03REM_Valeur == null) ? DBNull.Value : item.FQ_Remise03REM_Valeur;
+                    pParam.Value = (item.FQ_Remise03REM_Valeur == null) ? DBNull.Value : (object)item.FQ_Remise03REM_Valeur;
                     break;
                 case "FQ_Remise03REM_Type":
                     pParam.SqlDbType = SqlDbType.SmallInt;
-                    pParam.Value = (item.FQ_Remise03REM_Type == null) ? DBNull.Value : item.FQ_Remise03REM_Type;
+                    pParam.Value = (item.FQ_Remise03REM_Type == null) ? DBNull.Value : (object)item.FQ_Remise03REM_Type;
                     break;
                 case "cbCreateur":
                     pParam.SqlDbType = SqlDbType.Char;
-                    pParam.Value = (item.cbCreateur == null) ? DBNull.Value : item.cbCreateur;
+                    pParam.Value = (item.cbCreateur == null) ? DBNull.Value : (object)item.cbCreateur;
                     break;
                 case "cbModification":
                     // SmallDateTime holds minutes only and covers a narrower range than DateTime,
                     // so seconds are lost on save.
                     pParam.SqlDbType = SqlDbType.SmallDateTime;
-                    pParam.Value = (item.cbModification == null) ? DBNull.Value : item.cbModification;
+                    pParam.Value = (item.cbModification == null) ? DBNull.Value : (object)item.cbModification;
                     break;
                 default:
                     return null;

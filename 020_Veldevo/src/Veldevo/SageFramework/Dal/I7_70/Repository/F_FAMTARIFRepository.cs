@@ -37,18 +37,18 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 IsInitializing = true,
                 FA_CodeFamille = (string)dataRow["FA_CodeFamille"],
 
-                FT_Categorie = (dataRow["FT_Categorie"] == System.DBNull.Value) ? null : (short?)dataRow["FT_Categorie"],
-                FT_Coef = (dataRow["FT_Coef"] == System.DBNull.Value) ? null : (decimal?)dataRow["FT_Coef"],
-                FT_PrixTTC = (dataRow["FT_PrixTTC"] == System.DBNull.Value) ? null : (short?)dataRow["FT_PrixTTC"],
-                FT_Arrondi = (dataRow["FT_Arrondi"] == System.DBNull.Value) ? null : (short?)dataRow["FT_Arrondi"],
-                FT_QteMont = (dataRow["FT_QteMont"] == System.DBNull.Value) ? null : (short?)dataRow["FT_QteMont"],
-                EG_Champ = (dataRow["EG_Champ"] == System.DBNull.Value) ? null : (short?)dataRow["EG_Champ"],
-                FT_Devise = (dataRow["FT_Devise"] == System.DBNull.Value) ? null : (short?)dataRow["FT_Devise"],
-                FT_Remise = (dataRow["FT_Remise"] == System.DBNull.Value) ? null : (decimal?)dataRow["FT_Remise"],
-                FT_Calcul = (dataRow["FT_Calcul"] == System.DBNull.Value) ? null : (short?)dataRow["FT_Calcul"],
-                FT_TypeRem = (dataRow["FT_TypeRem"] == System.DBNull.Value) ? null : (short?)dataRow["FT_TypeRem"],
+                FT_Categorie = (dataRow["FT_Categorie"] == System.DBNull.Value) ? (short?)null : (short?)dataRow["FT_Categorie"],
+                FT_Coef = (dataRow["FT_Coef"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["FT_Coef"],
+                FT_PrixTTC = (dataRow["FT_PrixTTC"] == System.DBNull.Value) ? (short?)null : (short?)dataRow["FT_PrixTTC"],
+                FT_Arrondi = (dataRow["FT_Arrondi"] == System.DBNull.Value) ? (short?)null : (short?)dataRow["FT_Arrondi"],
+                FT_QteMont = (dataRow["FT_QteMont"] == System.DBNull.Value) ? (short?)null : (short?)dataRow["FT_QteMont"],
+                EG_Champ = (dataRow["EG_Champ"] == System.DBNull.Value) ? (short?)null : (short?)dataRow["EG_Champ"],
+                FT_Devise = (dataRow["FT_Devise"] == System.DBNull.Value) ? (short?)null : (short?)dataRow["FT_Devise"],
+                FT_Remise = (dataRow["FT_Remise"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["FT_Remise"],
+                FT_Calcul = (dataRow["FT_Calcul"] == System.DBNull.Value) ? (short?)null : (short?)dataRow["FT_Calcul"],
+                FT_TypeRem = (dataRow["FT_TypeRem"] == System.DBNull.Value) ? (short?)null : (short?)dataRow["FT_TypeRem"],
                 cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value) ? null : (string)dataRow["cbCreateur"],
-                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? null : (System.DateTime?)dataRow["cbModification"],
+                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"],
             };
             // Cleared only after every column is copied, so anything keyed on IsInitializing sees
             // the object as fully loaded from this point on.
@@ -76,7 +76,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     // No DBNull substitution here: a null FA_CodeFamille is passed as a plain null
                     // value rather than DBNull.Value.
                     result.SqlDbType = System.Data.SqlDbType.VarChar;
-                    result.Value = item.FA_CodeFamille;
+                    result.Value = (object)item.FA_CodeFamille;
                     break;
                 case "FT_Categorie":
                     result.SqlDbType = System.Data.SqlDbType.SmallInt;
@@ -88,7 +88,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.FT_Categorie;
+                        result.Value = (object)item.FT_Categorie;
                     }
                     break;
                 case "FT_Coef":
@@ -101,7 +101,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.FT_Coef;
+                        result.Value = (object)item.FT_Coef;
                     }
                     break;
                 case "FT_PrixTTC":
@@ -112,7 +112,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.FT_PrixTTC;
+                        result.Value = (object)item.FT_PrixTTC;
                     }
                     break;
                 case "FT_Arrondi":
@@ -123,7 +123,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.FT_Arrondi;
+                        result.Value = (object)item.FT_Arrondi;
                     }
                     break;
                 case "FT_QteMont":
@@ -134,7 +134,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.FT_QteMont;
+                        result.Value = (object)item.FT_QteMont;
                     }
                     break;
                 case "EG_Champ":
@@ -145,7 +145,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.EG_Champ;
+                        result.Value = (object)item.EG_Champ;
                     }
                     break;
                 case "FT_Devise":
@@ -156,7 +156,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.FT_Devise;
+                        result.Value = (object)item.FT_Devise;
                     }
                     break;
                 case "FT_Remise":
@@ -167,7 +167,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.FT_Remise;
+                        result.Value = (object)item.FT_Remise;
                     }
                     break;
                 case "FT_Calcul":
@@ -178,7 +178,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.FT_Calcul;
+                        result.Value = (object)item.FT_Calcul;
                     }
                     break;
                 case "FT_TypeRem":
@@ -189,7 +189,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.FT_TypeRem;
+                        result.Value = (object)item.FT_TypeRem;
                     }
                     break;
                 case "cbCreateur":
@@ -202,7 +202,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.cbCreateur;
+                        result.Value = (object)item.cbCreateur;
                     }
                     break;
                 case "cbModification":
@@ -215,7 +215,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.cbModification;
+                        result.Value = (object)item.cbModification;
                     }
                     break;
                 // Unknown field names produce no parameter at all; nothing is thrown here.

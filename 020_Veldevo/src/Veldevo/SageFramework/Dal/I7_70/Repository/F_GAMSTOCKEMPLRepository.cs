@@ -36,15 +36,15 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 IsInitializing = true,
                 AR_Ref = (string)dataRow["AR_Ref"],
 
-                AG_No1 = (dataRow["AG_No1"] == System.DBNull.Value) ? null : (int?)dataRow["AG_No1"],
-                AG_No2 = (dataRow["AG_No2"] == System.DBNull.Value) ? null : (int?)dataRow["AG_No2"],
+                AG_No1 = (dataRow["AG_No1"] == System.DBNull.Value) ? (int?)null : (int?)dataRow["AG_No1"],
+                AG_No2 = (dataRow["AG_No2"] == System.DBNull.Value) ? (int?)null : (int?)dataRow["AG_No2"],
                 DE_No = (int)dataRow["DE_No"],
                 DP_No = (int)dataRow["DP_No"],
-                GE_QteSto = (dataRow["GE_QteSto"] == System.DBNull.Value) ? null : (decimal?)dataRow["GE_QteSto"],
-                GE_QtePrepa = (dataRow["GE_QtePrepa"] == System.DBNull.Value) ? null : (decimal?)dataRow["GE_QtePrepa"],
-                GE_QteAControler = (dataRow["GE_QteAControler"] == System.DBNull.Value) ? null : (decimal?)dataRow["GE_QteAControler"],
+                GE_QteSto = (dataRow["GE_QteSto"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["GE_QteSto"],
+                GE_QtePrepa = (dataRow["GE_QtePrepa"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["GE_QtePrepa"],
+                GE_QteAControler = (dataRow["GE_QteAControler"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["GE_QteAControler"],
                 cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value) ? null : (string)dataRow["cbCreateur"],
-                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? null : (System.DateTime?)dataRow["cbModification"],
+                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"],
             };
             // Cleared only after all columns are copied, marking the object as fully loaded.
             result.IsInitializing = false;
@@ -64,7 +64,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 case "AR_Ref":
                     result.SqlDbType = System.Data.SqlDbType.VarChar;
                     // A null AR_Ref is passed as a plain null value, not DBNull.Value.
-                    result.Value = item.AR_Ref;
+                    result.Value = (object)item.AR_Ref;
                     break;
                 case "AG_No1":
                     result.SqlDbType = System.Data.SqlDbType.Int;
@@ -76,7 +76,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.AG_No1;
+                        result.Value = (object)item.AG_No1;
                     }
                     break;
                 case "AG_No2":
@@ -87,18 +87,18 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.AG_No2;
+                        result.Value = (object)item.AG_No2;
                     }
                     break;
                 case "DE_No":
                     result.SqlDbType = System.Data.SqlDbType.Int;
                     // DE_No and DP_No are non-nullable ints, so they always carry a value, 0 when
                     // never set.
-                    result.Value = item.DE_No;
+                    result.Value = (object)item.DE_No;
                     break;
                 case "DP_No":
                     result.SqlDbType = System.Data.SqlDbType.Int;
-                    result.Value = item.DP_No;
+                    result.Value = (object)item.DP_No;
                     break;
                 case "GE_QteSto":
                     result.SqlDbType = System.Data.SqlDbType.Decimal;
@@ -108,7 +108,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.GE_QteSto;
+                        result.Value = (object)item.GE_QteSto;
                     }
                     break;
                 case "GE_QtePrepa":
@@ -119,7 +119,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.GE_QtePrepa;
+                        result.Value = (object)item.GE_QtePrepa;
                     }
                     break;
                 case "GE_QteAControler":
@@ -130,7 +130,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.GE_QteAControler;
+                        result.Value = (object)item.GE_QteAControler;
                     }
                     break;
                 case "cbCreateur":
@@ -142,7 +142,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.cbCreateur;
+                        result.Value = (object)item.cbCreateur;
                     }
                     break;
                 case "cbModification":
@@ -154,7 +154,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.cbModification;
+                        result.Value = (object)item.cbModification;
                     }
                     break;
                 default:

@@ -37,23 +37,23 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 IsInitializing = true,
                 AR_Ref = (string)dataRow["AR_Ref"],
 
-                AG_No1 = (dataRow["AG_No1"] == System.DBNull.Value) ? null : (int?)dataRow["AG_No1"],
-                AG_No2 = (dataRow["AG_No2"] == System.DBNull.Value) ? null : (int?)dataRow["AG_No2"],
+                AG_No1 = (dataRow["AG_No1"] == System.DBNull.Value) ? (int?)null : (int?)dataRow["AG_No1"],
+                AG_No2 = (dataRow["AG_No2"] == System.DBNull.Value) ? (int?)null : (int?)dataRow["AG_No2"],
                 DE_No = (int)dataRow["DE_No"],
-                GS_MontSto = (dataRow["GS_MontSto"] == System.DBNull.Value) ? null : (decimal?)dataRow["GS_MontSto"],
-                GS_QteSto = (dataRow["GS_QteSto"] == System.DBNull.Value) ? null : (decimal?)dataRow["GS_QteSto"],
-                GS_QteRes = (dataRow["GS_QteRes"] == System.DBNull.Value) ? null : (decimal?)dataRow["GS_QteRes"],
-                GS_QteCom = (dataRow["GS_QteCom"] == System.DBNull.Value) ? null : (decimal?)dataRow["GS_QteCom"],
-                GS_QteResCM = (dataRow["GS_QteResCM"] == System.DBNull.Value) ? null : (decimal?)dataRow["GS_QteResCM"],
-                GS_QteComCM = (dataRow["GS_QteComCM"] == System.DBNull.Value) ? null : (decimal?)dataRow["GS_QteComCM"],
-                GS_QteMini = (dataRow["GS_QteMini"] == System.DBNull.Value) ? null : (decimal?)dataRow["GS_QteMini"],
-                GS_QteMaxi = (dataRow["GS_QteMaxi"] == System.DBNull.Value) ? null : (decimal?)dataRow["GS_QteMaxi"],
-                GS_QtePrepa = (dataRow["GS_QtePrepa"] == System.DBNull.Value) ? null : (decimal?)dataRow["GS_QtePrepa"],
-                DP_NoPrincipal = (dataRow["DP_NoPrincipal"] == System.DBNull.Value) ? null : (int?)dataRow["DP_NoPrincipal"],
-                DP_NoControle = (dataRow["DP_NoControle"] == System.DBNull.Value) ? null : (int?)dataRow["DP_NoControle"],
-                GS_QteAControler = (dataRow["GS_QteAControler"] == System.DBNull.Value) ? null : (decimal?)dataRow["GS_QteAControler"],
+                GS_MontSto = (dataRow["GS_MontSto"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["GS_MontSto"],
+                GS_QteSto = (dataRow["GS_QteSto"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["GS_QteSto"],
+                GS_QteRes = (dataRow["GS_QteRes"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["GS_QteRes"],
+                GS_QteCom = (dataRow["GS_QteCom"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["GS_QteCom"],
+                GS_QteResCM = (dataRow["GS_QteResCM"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["GS_QteResCM"],
+                GS_QteComCM = (dataRow["GS_QteComCM"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["GS_QteComCM"],
+                GS_QteMini = (dataRow["GS_QteMini"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["GS_QteMini"],
+                GS_QteMaxi = (dataRow["GS_QteMaxi"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["GS_QteMaxi"],
+                GS_QtePrepa = (dataRow["GS_QtePrepa"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["GS_QtePrepa"],
+                DP_NoPrincipal = (dataRow["DP_NoPrincipal"] == System.DBNull.Value) ? (int?)null : (int?)dataRow["DP_NoPrincipal"],
+                DP_NoControle = (dataRow["DP_NoControle"] == System.DBNull.Value) ? (int?)null : (int?)dataRow["DP_NoControle"],
+                GS_QteAControler = (dataRow["GS_QteAControler"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["GS_QteAControler"],
                 cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value) ? null : (string)dataRow["cbCreateur"],
-                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? null : (System.DateTime?)dataRow["cbModification"],
+                cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"],
             };
             // Cleared after the last column is copied, so the object counts as loaded only from
             // here.
@@ -77,7 +77,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 case "AR_Ref":
                     result.SqlDbType = System.Data.SqlDbType.VarChar;
                     // A null AR_Ref goes out as a plain null value rather than DBNull.Value.
-                    result.Value = item.AR_Ref;
+                    result.Value = (object)item.AR_Ref;
                     break;
                 case "AG_No1":
                     result.SqlDbType = System.Data.SqlDbType.Int;
@@ -89,7 +89,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.AG_No1;
+                        result.Value = (object)item.AG_No1;
                     }
                     break;
                 case "AG_No2":
@@ -100,13 +100,13 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.AG_No2;
+                        result.Value = (object)item.AG_No2;
                     }
                     break;
                 case "DE_No":
                     result.SqlDbType = System.Data.SqlDbType.Int;
                     // DE_No is a non-nullable int, so it is always sent, as 0 when never set.
-                    result.Value = item.DE_No;
+                    result.Value = (object)item.DE_No;
                     break;
                 case "GS_MontSto":
                     // No precision or scale is set on Decimal parameters; they come from the value
@@ -118,7 +118,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.GS_MontSto;
+                        result.Value = (object)item.GS_MontSto;
                     }
                     break;
                 case "GS_QteSto":
@@ -129,7 +129,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.GS_QteSto;
+                        result.Value = (object)item.GS_QteSto;
                     }
                     break;
                 case "GS_QteRes":
@@ -140,7 +140,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.GS_QteRes;
+                        result.Value = (object)item.GS_QteRes;
                     }
                     break;
                 case "GS_QteCom":
@@ -151,7 +151,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.GS_QteCom;
+                        result.Value = (object)item.GS_QteCom;
                     }
                     break;
                 case "GS_QteResCM":
@@ -162,7 +162,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.GS_QteResCM;
+                        result.Value = (object)item.GS_QteResCM;
                     }
                     break;
                 case "GS_QteComCM":
@@ -173,7 +173,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.GS_QteComCM;
+                        result.Value = (object)item.GS_QteComCM;
                     }
                     break;
                 case "GS_QteMini":
@@ -184,7 +184,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.GS_QteMini;
+                        result.Value = (object)item.GS_QteMini;
                     }
                     break;
                 case "GS_QteMaxi":
@@ -195,7 +195,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.GS_QteMaxi;
+                        result.Value = (object)item.GS_QteMaxi;
                     }
                     break;
                 case "GS_QtePrepa":
@@ -206,7 +206,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.GS_QtePrepa;
+                        result.Value = (object)item.GS_QtePrepa;
                     }
                     break;
                 case "DP_NoPrincipal":
@@ -219,7 +219,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.DP_NoPrincipal;
+                        result.Value = (object)item.DP_NoPrincipal;
                     }
                     break;
                 case "DP_NoControle":
@@ -230,7 +230,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.DP_NoControle;
+                        result.Value = (object)item.DP_NoControle;
                     }
                     break;
                 case "GS_QteAControler":
@@ -241,7 +241,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.GS_QteAControler;
+                        result.Value = (object)item.GS_QteAControler;
                     }
                     break;
                 case "cbCreateur":
@@ -253,7 +253,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.cbCreateur;
+                        result.Value = (object)item.cbCreateur;
                     }
                     break;
                 case "cbModification":
@@ -265,7 +265,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     }
                     else
                     {
-                        result.Value = item.cbModification;
+                        result.Value = (object)item.cbModification;
                     }
                     break;
                 default:

@@ -26,15 +26,15 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
         public override F_GLOSSAIRE GetObjectFromDataRow(DataRow dataRow) { var item = new F_GLOSSAIRE
             {
                 IsInitializing = true,
-                GL_No = dataRow["GL_No"] == System.DBNull.Value ? null : (int?)dataRow["GL_No"],
-                GL_Domaine = dataRow["GL_Domaine"] == System.DBNull.Value ? null : (short?)dataRow["GL_Domaine"],
+                GL_No = dataRow["GL_No"] == System.DBNull.Value ? (int?)null : (int?)dataRow["GL_No"],
+                GL_Domaine = dataRow["GL_Domaine"] == System.DBNull.Value ? (short?)null : (short?)dataRow["GL_Domaine"],
                 GL_Intitule = dataRow["GL_Intitule"] != System.DBNull.Value ? (string)dataRow["GL_Intitule"] : null,
                 GL_Raccourci = dataRow["GL_Raccourci"] != System.DBNull.Value ? (string)dataRow["GL_Raccourci"] : null,
-                GL_PeriodeDeb = dataRow["GL_PeriodeDeb"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["GL_PeriodeDeb"],
-                GL_PeriodeFin = dataRow["GL_PeriodeFin"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["GL_PeriodeFin"],
+                GL_PeriodeDeb = dataRow["GL_PeriodeDeb"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["GL_PeriodeDeb"],
+                GL_PeriodeFin = dataRow["GL_PeriodeFin"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["GL_PeriodeFin"],
                 GL_Text = dataRow["GL_Text"] != System.DBNull.Value ? (string)dataRow["GL_Text"] : null,
                 cbCreateur = dataRow["cbCreateur"] != System.DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["cbModification"]
+                cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"]
             }; item.IsInitializing = false; return item; }
 
         /// <summary>

@@ -26,11 +26,11 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 IsInitializing = true,
                 JO_Num = (string)dataRow["JO_Num"],
                 JM_Date = (System.DateTime)dataRow["JM_Date"],
-                JM_Cloture = dataRow["JM_Cloture"] == System.DBNull.Value ? null : (short?)dataRow["JM_Cloture"],
-                JM_Impression = dataRow["JM_Impression"] == System.DBNull.Value ? null : (short?)dataRow["JM_Impression"],
-                JM_DateCloture = dataRow["JM_DateCloture"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["JM_DateCloture"],
+                JM_Cloture = dataRow["JM_Cloture"] == System.DBNull.Value ? (short?)null : (short?)dataRow["JM_Cloture"],
+                JM_Impression = dataRow["JM_Impression"] == System.DBNull.Value ? (short?)null : (short?)dataRow["JM_Impression"],
+                JM_DateCloture = dataRow["JM_DateCloture"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["JM_DateCloture"],
                 cbCreateur = dataRow["cbCreateur"] != System.DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["cbModification"]
+                cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"]
             }; item.IsInitializing = false; return item; }
 
         public override SqlParameter GetSqlParameter(string fieldName, F_JMOUV item)

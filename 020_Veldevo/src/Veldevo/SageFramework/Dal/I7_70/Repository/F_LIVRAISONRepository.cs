@@ -36,14 +36,14 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 LI_CodeRegion = dataRow["LI_CodeRegion"] != System.DBNull.Value ? (string)dataRow["LI_CodeRegion"] : null,
                 LI_Pays = dataRow["LI_Pays"] != System.DBNull.Value ? (string)dataRow["LI_Pays"] : null,
                 LI_Contact = dataRow["LI_Contact"] != System.DBNull.Value ? (string)dataRow["LI_Contact"] : null,
-                N_Expedition = dataRow["N_Expedition"] == System.DBNull.Value ? null : (short?)dataRow["N_Expedition"],
-                N_Condition = dataRow["N_Condition"] == System.DBNull.Value ? null : (short?)dataRow["N_Condition"],
-                LI_Principal = dataRow["LI_Principal"] == System.DBNull.Value ? null : (short?)dataRow["LI_Principal"],
+                N_Expedition = dataRow["N_Expedition"] == System.DBNull.Value ? (short?)null : (short?)dataRow["N_Expedition"],
+                N_Condition = dataRow["N_Condition"] == System.DBNull.Value ? (short?)null : (short?)dataRow["N_Condition"],
+                LI_Principal = dataRow["LI_Principal"] == System.DBNull.Value ? (short?)null : (short?)dataRow["LI_Principal"],
                 LI_Telephone = dataRow["LI_Telephone"] != System.DBNull.Value ? (string)dataRow["LI_Telephone"] : null,
                 LI_Telecopie = dataRow["LI_Telecopie"] != System.DBNull.Value ? (string)dataRow["LI_Telecopie"] : null,
                 LI_EMail = dataRow["LI_EMail"] != System.DBNull.Value ? (string)dataRow["LI_EMail"] : null,
                 cbCreateur = dataRow["cbCreateur"] != System.DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["cbModification"]
+                cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"]
             }; item.IsInitializing = false; return item; }
 
         /// <summary>

@@ -25,18 +25,18 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
             {
                 IsInitializing = true,
                 AR_Ref = (string)dataRow["AR_Ref"],
-                AG_No1 = dataRow["AG_No1"] == System.DBNull.Value ? null : (int?)dataRow["AG_No1"],
-                AG_No2 = dataRow["AG_No2"] == System.DBNull.Value ? null : (int?)dataRow["AG_No2"],
-                LF_Qte = dataRow["LF_Qte"] == System.DBNull.Value ? null : (decimal?)dataRow["LF_Qte"],
-                LF_QteRestant = dataRow["LF_QteRestant"] == System.DBNull.Value ? null : (decimal?)dataRow["LF_QteRestant"],
-                LF_LotEpuise = dataRow["LF_LotEpuise"] == System.DBNull.Value ? null : (short?)dataRow["LF_LotEpuise"],
+                AG_No1 = dataRow["AG_No1"] == System.DBNull.Value ? (int?)null : (int?)dataRow["AG_No1"],
+                AG_No2 = dataRow["AG_No2"] == System.DBNull.Value ? (int?)null : (int?)dataRow["AG_No2"],
+                LF_Qte = dataRow["LF_Qte"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["LF_Qte"],
+                LF_QteRestant = dataRow["LF_QteRestant"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["LF_QteRestant"],
+                LF_LotEpuise = dataRow["LF_LotEpuise"] == System.DBNull.Value ? (short?)null : (short?)dataRow["LF_LotEpuise"],
                 DE_No = (int)dataRow["DE_No"],
-                DL_NoIn = dataRow["DL_NoIn"] == System.DBNull.Value ? null : (int?)dataRow["DL_NoIn"],
-                DL_NoOut = dataRow["DL_NoOut"] == System.DBNull.Value ? null : (int?)dataRow["DL_NoOut"],
-                LF_MvtStock = dataRow["LF_MvtStock"] == System.DBNull.Value ? null : (short?)dataRow["LF_MvtStock"],
-                LF_DateBL = dataRow["LF_DateBL"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["LF_DateBL"],
+                DL_NoIn = dataRow["DL_NoIn"] == System.DBNull.Value ? (int?)null : (int?)dataRow["DL_NoIn"],
+                DL_NoOut = dataRow["DL_NoOut"] == System.DBNull.Value ? (int?)null : (int?)dataRow["DL_NoOut"],
+                LF_MvtStock = dataRow["LF_MvtStock"] == System.DBNull.Value ? (short?)null : (short?)dataRow["LF_MvtStock"],
+                LF_DateBL = dataRow["LF_DateBL"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["LF_DateBL"],
                 cbCreateur = dataRow["cbCreateur"] != System.DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["cbModification"]
+                cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"]
             }; item.IsInitializing = false; return item; }
 
         /// <summary>

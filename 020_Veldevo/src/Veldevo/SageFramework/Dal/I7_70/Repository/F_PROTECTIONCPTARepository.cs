@@ -26,20 +26,20 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 			PROT_User = (string)dataRow["PROT_User"],
 			PROT_Pwd = (dataRow["PROT_Pwd"] == DBNull.Value) ? null : (string)dataRow["PROT_Pwd"],
 			PROT_Description = (dataRow["PROT_Description"] == DBNull.Value) ? null : (string)dataRow["PROT_Description"],
-			PROT_Right = (dataRow["PROT_Right"] == DBNull.Value) ? null : (short?)dataRow["PROT_Right"],
-			PROT_No = (dataRow["PROT_No"] == DBNull.Value) ? null : (int?)dataRow["PROT_No"],
+			PROT_Right = (dataRow["PROT_Right"] == DBNull.Value) ? (short?)null : (short?)dataRow["PROT_Right"],
+			PROT_No = (dataRow["PROT_No"] == DBNull.Value) ? (int?)null : (int?)dataRow["PROT_No"],
 			PROT_EMail = (dataRow["PROT_EMail"] == DBNull.Value) ? null : (string)dataRow["PROT_EMail"],
-			PROT_UserProfil = (dataRow["PROT_UserProfil"] == DBNull.Value) ? null : (int?)dataRow["PROT_UserProfil"],
-			PROT_Administrator = (dataRow["PROT_Administrator"] == DBNull.Value) ? null : (short?)dataRow["PROT_Administrator"],
-			PROT_DatePwd = (dataRow["PROT_DatePwd"] == DBNull.Value) ? null : (DateTime?)dataRow["PROT_DatePwd"],
-			PROT_DateCreate = (dataRow["PROT_DateCreate"] == DBNull.Value) ? null : (DateTime?)dataRow["PROT_DateCreate"],
-			PROT_LastLoginDate = (dataRow["PROT_LastLoginDate"] == DBNull.Value) ? null : (DateTime?)dataRow["PROT_LastLoginDate"],
+			PROT_UserProfil = (dataRow["PROT_UserProfil"] == DBNull.Value) ? (int?)null : (int?)dataRow["PROT_UserProfil"],
+			PROT_Administrator = (dataRow["PROT_Administrator"] == DBNull.Value) ? (short?)null : (short?)dataRow["PROT_Administrator"],
+			PROT_DatePwd = (dataRow["PROT_DatePwd"] == DBNull.Value) ? (DateTime?)null : (DateTime?)dataRow["PROT_DatePwd"],
+			PROT_DateCreate = (dataRow["PROT_DateCreate"] == DBNull.Value) ? (DateTime?)null : (DateTime?)dataRow["PROT_DateCreate"],
+			PROT_LastLoginDate = (dataRow["PROT_LastLoginDate"] == DBNull.Value) ? (DateTime?)null : (DateTime?)dataRow["PROT_LastLoginDate"],
 			PROT_LastLoginTime = (dataRow["PROT_LastLoginTime"] == DBNull.Value) ? null : (string)dataRow["PROT_LastLoginTime"],
-			PROT_PwdStatus = (dataRow["PROT_PwdStatus"] == DBNull.Value) ? null : (short?)dataRow["PROT_PwdStatus"],
-			PROT_Disabled = (dataRow["PROT_Disabled"] == DBNull.Value) ? null : (short?)dataRow["PROT_Disabled"],
-			PROT_ApplicationRight = (dataRow["PROT_ApplicationRight"] == DBNull.Value) ? null : (int?)dataRow["PROT_ApplicationRight"],
+			PROT_PwdStatus = (dataRow["PROT_PwdStatus"] == DBNull.Value) ? (short?)null : (short?)dataRow["PROT_PwdStatus"],
+			PROT_Disabled = (dataRow["PROT_Disabled"] == DBNull.Value) ? (short?)null : (short?)dataRow["PROT_Disabled"],
+			PROT_ApplicationRight = (dataRow["PROT_ApplicationRight"] == DBNull.Value) ? (int?)null : (int?)dataRow["PROT_ApplicationRight"],
 			cbCreateur = (dataRow["cbCreateur"] == DBNull.Value) ? null : (string)dataRow["cbCreateur"],
-			cbModification = (dataRow["cbModification"] == DBNull.Value) ? null : (DateTime?)dataRow["cbModification"]
+			cbModification = (dataRow["cbModification"] == DBNull.Value) ? (DateTime?)null : (DateTime?)dataRow["cbModification"]
 		};
 		// Reset only once every column is copied; moving this earlier would let the load register
 		// as changes.
@@ -67,69 +67,69 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 			break;
 		case "PROT_Pwd":
 			param.SqlDbType = SqlDbType.VarChar;
-			param.Value = (item.PROT_Pwd == null) ? DBNull.Value : item.PROT_Pwd;
+			param.Value = (item.PROT_Pwd == null) ? DBNull.Value : (object)item.PROT_Pwd;
 			break;
 		case "PROT_Description":
 			param.SqlDbType = SqlDbType.VarChar;
-			param.Value = (item.PROT_Description == null) ? DBNull.Value : item.PROT_Description;
+			param.Value = (item.PROT_Description == null) ? DBNull.Value : (object)item.PROT_Description;
 			break;
 		case "PROT_Right":
 			param.SqlDbType = SqlDbType.SmallInt;
-			param.Value = (item.PROT_Right == null) ? DBNull.Value : item.PROT_Right;
+			param.Value = (item.PROT_Right == null) ? DBNull.Value : (object)item.PROT_Right;
 			break;
 		case "PROT_No":
 			param.SqlDbType = SqlDbType.Int;
-			param.Value = (item.PROT_No == null) ? DBNull.Value : item.PROT_No;
+			param.Value = (item.PROT_No == null) ? DBNull.Value : (object)item.PROT_No;
 			break;
 		case "PROT_EMail":
 			param.SqlDbType = SqlDbType.VarChar;
-			param.Value = (item.PROT_EMail == null) ? DBNull.Value : item.PROT_EMail;
+			param.Value = (item.PROT_EMail == null) ? DBNull.Value : (object)item.PROT_EMail;
 			break;
 		case "PROT_UserProfil":
 			param.SqlDbType = SqlDbType.Int;
-			param.Value = (item.PROT_UserProfil == null) ? DBNull.Value : item.PROT_UserProfil;
+			param.Value = (item.PROT_UserProfil == null) ? DBNull.Value : (object)item.PROT_UserProfil;
 			break;
 		case "PROT_Administrator":
 			param.SqlDbType = SqlDbType.SmallInt;
-			param.Value = (item.PROT_Administrator == null) ? DBNull.Value : item.PROT_Administrator;
+			param.Value = (item.PROT_Administrator == null) ? DBNull.Value : (object)item.PROT_Administrator;
 			break;
 		case "PROT_DatePwd":
 			// SmallDateTime keeps minute precision, so seconds in these dates are not kept by the
 			// database.
 			param.SqlDbType = SqlDbType.SmallDateTime;
-			param.Value = (item.PROT_DatePwd == null) ? DBNull.Value : item.PROT_DatePwd;
+			param.Value = (item.PROT_DatePwd == null) ? DBNull.Value : (object)item.PROT_DatePwd;
 			break;
 		case "PROT_DateCreate":
 			param.SqlDbType = SqlDbType.SmallDateTime;
-			param.Value = (item.PROT_DateCreate == null) ? DBNull.Value : item.PROT_DateCreate;
+			param.Value = (item.PROT_DateCreate == null) ? DBNull.Value : (object)item.PROT_DateCreate;
 			break;
 		case "PROT_LastLoginDate":
 			param.SqlDbType = SqlDbType.SmallDateTime;
-			param.Value = (item.PROT_LastLoginDate == null) ? DBNull.Value : item.PROT_LastLoginDate;
+			param.Value = (item.PROT_LastLoginDate == null) ? DBNull.Value : (object)item.PROT_LastLoginDate;
 			break;
 		case "PROT_LastLoginTime":
 			param.SqlDbType = SqlDbType.Char;
-			param.Value = (item.PROT_LastLoginTime == null) ? DBNull.Value : item.PROT_LastLoginTime;
+			param.Value = (item.PROT_LastLoginTime == null) ? DBNull.Value : (object)item.PROT_LastLoginTime;
 			break;
 		case "PROT_PwdStatus":
 			param.SqlDbType = SqlDbType.SmallInt;
-			param.Value = (item.PROT_PwdStatus == null) ? DBNull.Value : item.PROT_PwdStatus;
+			param.Value = (item.PROT_PwdStatus == null) ? DBNull.Value : (object)item.PROT_PwdStatus;
 			break;
 		case "PROT_Disabled":
 			param.SqlDbType = SqlDbType.SmallInt;
-			param.Value = (item.PROT_Disabled == null) ? DBNull.Value : item.PROT_Disabled;
+			param.Value = (item.PROT_Disabled == null) ? DBNull.Value : (object)item.PROT_Disabled;
 			break;
 		case "PROT_ApplicationRight":
 			param.SqlDbType = SqlDbType.Int;
-			param.Value = (item.PROT_ApplicationRight == null) ? DBNull.Value : item.PROT_ApplicationRight;
+			param.Value = (item.PROT_ApplicationRight == null) ? DBNull.Value : (object)item.PROT_ApplicationRight;
 			break;
 		case "cbCreateur":
 			param.SqlDbType = SqlDbType.Char;
-			param.Value = (item.cbCreateur == null) ? DBNull.Value : item.cbCreateur;
+			param.Value = (item.cbCreateur == null) ? DBNull.Value : (object)item.cbCreateur;
 			break;
 		case "cbModification":
 			param.SqlDbType = SqlDbType.SmallDateTime;
-			param.Value = (item.cbModification == null) ? DBNull.Value : item.cbModification;
+			param.Value = (item.cbModification == null) ? DBNull.Value : (object)item.cbModification;
 			break;
 		default:
 			return null;

@@ -29,7 +29,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
         {
             // AR_Ref is cast without a DBNull check and throws when the column is null; the
             // remaining columns map DBNull to null.
-            var item = new F_TARIFCOND() { IsInitializing = true, AR_Ref = (string)dataRow["AR_Ref"], TC_RefCF = dataRow["TC_RefCF"] != DBNull.Value ? (string)dataRow["TC_RefCF"] : null, CO_No = dataRow["CO_No"] == DBNull.Value ? null : (int?)dataRow["CO_No"], TC_Prix = dataRow["TC_Prix"] == DBNull.Value ? null : (decimal?)dataRow["TC_Prix"], TC_PrixNouv = dataRow["TC_PrixNouv"] == DBNull.Value ? null : (decimal?)dataRow["TC_PrixNouv"], cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null, cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"] };
+            var item = new F_TARIFCOND() { IsInitializing = true, AR_Ref = (string)dataRow["AR_Ref"], TC_RefCF = dataRow["TC_RefCF"] != DBNull.Value ? (string)dataRow["TC_RefCF"] : null, CO_No = dataRow["CO_No"] == DBNull.Value ? (int?)null : (int?)dataRow["CO_No"], TC_Prix = dataRow["TC_Prix"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["TC_Prix"], TC_PrixNouv = dataRow["TC_PrixNouv"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["TC_PrixNouv"], cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null, cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"] };
             item.IsInitializing = false;
             return item;
         }

@@ -69,53 +69,53 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     break;
                 case "TQ_RefCF":
                     pParam.SqlDbType = SqlDbType.VarChar;
-                    pParam.Value = (item.TQ_RefCF == null) ? DBNull.Value : item.TQ_RefCF;
+                    pParam.Value = (item.TQ_RefCF == null) ? DBNull.Value : (object)item.TQ_RefCF;
                     break;
                 // The parameter is named after the TQ_BorneSup column, but its value comes from
                 // the FQ_BorneSup property, the same pairing used on read.
                 case "TQ_BorneSup":
                     pParam.SqlDbType = SqlDbType.Decimal;
-                    pParam.Value = (item.FQ_BorneSup == null) ? DBNull.Value : item.FQ_BorneSup;
+                    pParam.Value = (item.FQ_BorneSup == null) ? DBNull.Value : (object)item.FQ_BorneSup;
                     break;
                 case "TQ_Remise01REM_Valeur":
                     pParam.SqlDbType = SqlDbType.Decimal;
-                    pParam.Value = (item.TQ_Remise01REM_Valeur == null) ? DBNull.Value : item.TQ_Remise01REM_Valeur;
+                    pParam.Value = (item.TQ_Remise01REM_Valeur == null) ? DBNull.Value : (object)item.TQ_Remise01REM_Valeur;
                     break;
                 case "TQ_Remise01REM_Type":
                     pParam.SqlDbType = SqlDbType.SmallInt;
-                    pParam.Value = (item.TQ_Remise01REM_Type == null) ? DBNull.Value : item.TQ_Remise01REM_Type;
+                    pParam.Value = (item.TQ_Remise01REM_Type == null) ? DBNull.Value : (object)item.TQ_Remise01REM_Type;
                     break;
                 case "TQ_Remise02REM_Valeur":
                     pParam.SqlDbType = SqlDbType.Decimal;
-                    pParam.Value = (item.TQ_Remise02REM_Valeur == null) ? DBNull.Value : item.TQ_Remise02REM_Valeur;
+                    pParam.Value = (item.TQ_Remise02REM_Valeur == null) ? DBNull.Value : (object)item.TQ_Remise02REM_Valeur;
                     break;
                 case "TQ_Remise02REM_Type":
                     pParam.SqlDbType = SqlDbType.SmallInt;
-                    pParam.Value = (item.TQ_Remise02REM_Type == null) ? DBNull.Value : item.TQ_Remise02REM_Type;
+                    pParam.Value = (item.TQ_Remise02REM_Type == null) ? DBNull.Value : (object)item.TQ_Remise02REM_Type;
                     break;
                 case "TQ_Remise03REM_Valeur":
                     pParam.SqlDbType = SqlDbType.Decimal;
-                    pParam.Value = (item.TQ_Remise03REM_Valeur == null) ? DBNull.Value : item.TQ_Remise03REM_Valeur;
+                    pParam.Value = (item.TQ_Remise03REM_Valeur == null) ? DBNull.Value : (object)item.TQ_Remise03REM_Valeur;
                     break;
                 case "TQ_Remise03REM_Type":
                     pParam.SqlDbType = SqlDbType.SmallInt;
-                    pParam.Value = (item.TQ_Remise03REM_Type == null) ? DBNull.Value : item.TQ_Remise03REM_Type;
+                    pParam.Value = (item.TQ_Remise03REM_Type == null) ? DBNull.Value : (object)item.TQ_Remise03REM_Type;
                     break;
                 case "TQ_PrixNet":
                     pParam.SqlDbType = SqlDbType.Decimal;
-                    pParam.Value = (item.TQ_PrixNet == null) ? DBNull.Value : item.TQ_PrixNet;
+                    pParam.Value = (item.TQ_PrixNet == null) ? DBNull.Value : (object)item.TQ_PrixNet;
                     break;
                 case "cbCreateur":
                     // The value is typed as fixed-length Char, so a short value is padded by SQL
                     // Server to the column width.
                     pParam.SqlDbType = SqlDbType.Char;
-                    pParam.Value = (item.cbCreateur == null) ? DBNull.Value : item.cbCreateur;
+                    pParam.Value = (item.cbCreateur == null) ? DBNull.Value : (object)item.cbCreateur;
                     break;
                 case "cbModification":
                     // SmallDateTime rounds to the minute, so a value read back can differ from the
                     // DateTime that was saved.
                     pParam.SqlDbType = SqlDbType.SmallDateTime;
-                    pParam.Value = (item.cbModification == null) ? DBNull.Value : item.cbModification;
+                    pParam.Value = (item.cbModification == null) ? DBNull.Value : (object)item.cbModification;
                     break;
                 default:
                     return null;

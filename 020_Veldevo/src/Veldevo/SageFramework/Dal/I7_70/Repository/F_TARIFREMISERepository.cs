@@ -70,40 +70,40 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     pParam.SqlDbType = SqlDbType.Decimal;
                     // Null nullable values are mapped to DBNull.Value, so they are saved as SQL
                     // NULL.
-                    pParam.Value = (item.TR_BorneSup == null) ? DBNull.Value : item.TR_BorneSup;
+                    pParam.Value = (item.TR_BorneSup == null) ? DBNull.Value : (object)item.TR_BorneSup;
                     break;
                 case "TR_Remise01REM_Valeur":
                     pParam.SqlDbType = SqlDbType.Decimal;
-                    pParam.Value = (item.TR_Remise01REM_Valeur == null) ? DBNull.Value : item.TR_Remise01REM_Valeur;
+                    pParam.Value = (item.TR_Remise01REM_Valeur == null) ? DBNull.Value : (object)item.TR_Remise01REM_Valeur;
                     break;
                 case "TR_Remise01REM_Type":
                     pParam.SqlDbType = SqlDbType.SmallInt;
-                    pParam.Value = (item.TR_Remise01REM_Type == null) ? DBNull.Value : item.TR_Remise01REM_Type;
+                    pParam.Value = (item.TR_Remise01REM_Type == null) ? DBNull.Value : (object)item.TR_Remise01REM_Type;
                     break;
                 case "TR_Remise02REM_Valeur":
                     pParam.SqlDbType = SqlDbType.Decimal;
-                    pParam.Value = (item.TR_Remise02REM_Valeur == null) ? DBNull.Value : item.TR_Remise02REM_Valeur;
+                    pParam.Value = (item.TR_Remise02REM_Valeur == null) ? DBNull.Value : (object)item.TR_Remise02REM_Valeur;
                     break;
                 case "TR_Remise02REM_Type":
                     pParam.SqlDbType = SqlDbType.SmallInt;
-                    pParam.Value = (item.TR_Remise02REM_Type == null) ? DBNull.Value : item.TR_Remise02REM_Type;
+                    pParam.Value = (item.TR_Remise02REM_Type == null) ? DBNull.Value : (object)item.TR_Remise02REM_Type;
                     break;
                 case "TR_Remise03REM_Valeur":
                     pParam.SqlDbType = SqlDbType.Decimal;
-                    pParam.Value = (item.TR_Remise03REM_Valeur == null) ? DBNull.Value : item.TR_Remise03REM_Valeur;
+                    pParam.Value = (item.TR_Remise03REM_Valeur == null) ? DBNull.Value : (object)item.TR_Remise03REM_Valeur;
                     break;
                 case "TR_Remise03REM_Type":
                     pParam.SqlDbType = SqlDbType.SmallInt;
-                    pParam.Value = (item.TR_Remise03REM_Type == null) ? DBNull.Value : item.TR_Remise03REM_Type;
+                    pParam.Value = (item.TR_Remise03REM_Type == null) ? DBNull.Value : (object)item.TR_Remise03REM_Type;
                     break;
                 case "cbCreateur":
                     pParam.SqlDbType = SqlDbType.Char;
-                    pParam.Value = (item.cbCreateur == null) ? DBNull.Value : item.cbCreateur;
+                    pParam.Value = (item.cbCreateur == null) ? DBNull.Value : (object)item.cbCreateur;
                     break;
                 case "cbModification":
                     // SmallDateTime keeps minute precision only.
                     pParam.SqlDbType = SqlDbType.SmallDateTime;
-                    pParam.Value = (item.cbModification == null) ? DBNull.Value : item.cbModification;
+                    pParam.Value = (item.cbModification == null) ? DBNull.Value : (object)item.cbModification;
                     break;
                 default:
                     return null;

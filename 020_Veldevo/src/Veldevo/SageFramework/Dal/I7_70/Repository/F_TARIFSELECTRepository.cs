@@ -24,10 +24,10 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository{
             var returnValue = new F_TARIFSELECT{
                 IsInitializing = true
                 ,TF_No = (Int32)dataRow["TF_No"]
-                ,TS_Interes = dataRow["TS_Interes"] == DBNull.Value ? null : (Int16)dataRow["TS_Interes"]
-                ,TS_Ref = dataRow["TS_Ref"] == DBNull.Value ? null : (String)dataRow["TS_Ref"]
-                ,cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (String)dataRow["cbCreateur"]
-                ,cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"]
+                ,TS_Interes = dataRow["TS_Interes"] == DBNull.Value ? (Nullable<Int16>)null : (Int16)dataRow["TS_Interes"]
+                ,TS_Ref = dataRow["TS_Ref"] == DBNull.Value ? (String)null : (String)dataRow["TS_Ref"]
+                ,cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? (String)null : (String)dataRow["cbCreateur"]
+                ,cbModification = dataRow["cbModification"] == DBNull.Value ? (Nullable<DateTime>)null : (DateTime)dataRow["cbModification"]
             };
             returnValue.IsInitializing = false;
             return returnValue;

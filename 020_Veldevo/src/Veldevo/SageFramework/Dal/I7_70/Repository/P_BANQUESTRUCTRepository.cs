@@ -24,17 +24,17 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository{
         public override P_BANQUESTRUCT GetObjectFromDataRow(global::System.Data.DataRow dataRow){
             var returnValue = new P_BANQUESTRUCT{
                 IsInitializing = true
-                ,B_Edi = dataRow["B_Edi"] == DBNull.Value ? null : (Int16)dataRow["B_Edi"]
-                ,B_LBanque = dataRow["B_LBanque"] == DBNull.Value ? null : (Int16)dataRow["B_LBanque"]
-                ,B_TBanque = dataRow["B_TBanque"] == DBNull.Value ? null : (Int16)dataRow["B_TBanque"]
-                ,B_LGuichet = dataRow["B_LGuichet"] == DBNull.Value ? null : (Int16)dataRow["B_LGuichet"]
-                ,B_TGuichet = dataRow["B_TGuichet"] == DBNull.Value ? null : (Int16)dataRow["B_TGuichet"]
-                ,B_LCompte = dataRow["B_LCompte"] == DBNull.Value ? null : (Int16)dataRow["B_LCompte"]
-                ,B_TCompte = dataRow["B_TCompte"] == DBNull.Value ? null : (Int16)dataRow["B_TCompte"]
-                ,B_LCle = dataRow["B_LCle"] == DBNull.Value ? null : (Int16)dataRow["B_LCle"]
-                ,B_TCle = dataRow["B_TCle"] == DBNull.Value ? null : (Int16)dataRow["B_TCle"]
-                ,B_Controle = dataRow["B_Controle"] == DBNull.Value ? null : (Int16)dataRow["B_Controle"]
-                ,cbIndice = dataRow["cbIndice"] == DBNull.Value ? null : (Int16)dataRow["cbIndice"]
+                ,B_Edi = dataRow["B_Edi"] == DBNull.Value ? (Nullable<Int16>)null : (Int16)dataRow["B_Edi"]
+                ,B_LBanque = dataRow["B_LBanque"] == DBNull.Value ? (Nullable<Int16>)null : (Int16)dataRow["B_LBanque"]
+                ,B_TBanque = dataRow["B_TBanque"] == DBNull.Value ? (Nullable<Int16>)null : (Int16)dataRow["B_TBanque"]
+                ,B_LGuichet = dataRow["B_LGuichet"] == DBNull.Value ? (Nullable<Int16>)null : (Int16)dataRow["B_LGuichet"]
+                ,B_TGuichet = dataRow["B_TGuichet"] == DBNull.Value ? (Nullable<Int16>)null : (Int16)dataRow["B_TGuichet"]
+                ,B_LCompte = dataRow["B_LCompte"] == DBNull.Value ? (Nullable<Int16>)null : (Int16)dataRow["B_LCompte"]
+                ,B_TCompte = dataRow["B_TCompte"] == DBNull.Value ? (Nullable<Int16>)null : (Int16)dataRow["B_TCompte"]
+                ,B_LCle = dataRow["B_LCle"] == DBNull.Value ? (Nullable<Int16>)null : (Int16)dataRow["B_LCle"]
+                ,B_TCle = dataRow["B_TCle"] == DBNull.Value ? (Nullable<Int16>)null : (Int16)dataRow["B_TCle"]
+                ,B_Controle = dataRow["B_Controle"] == DBNull.Value ? (Nullable<Int16>)null : (Int16)dataRow["B_Controle"]
+                ,cbIndice = dataRow["cbIndice"] == DBNull.Value ? (Nullable<Int16>)null : (Int16)dataRow["cbIndice"]
             };
             returnValue.IsInitializing = false;
             return returnValue;

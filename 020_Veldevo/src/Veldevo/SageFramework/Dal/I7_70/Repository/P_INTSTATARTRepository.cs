@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
             {
                 case "P_IntStatArt":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.P_IntStatArt == null ? DBNull.Value : item.P_IntStatArt;
+                    parameter.Value = item.P_IntStatArt == null ? (object)DBNull.Value : item.P_IntStatArt;
                     break;
                 case "cbIndice":
                     parameter.SqlDbType = SqlDbType.SmallInt;

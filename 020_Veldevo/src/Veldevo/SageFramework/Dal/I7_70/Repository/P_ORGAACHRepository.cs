@@ -238,7 +238,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     // DBNull and short? have no conversion between them and the line would not
                     // compile. For example, D_Valide = 1 sets Value to a boxed short 1, and
                     // D_Valide = null sets Value to DBNull.Value.
-                    param.Value = !item.D_Valide.HasValue ? DBNull.Value : item.D_Valide;
+                    param.Value = !item.D_Valide.HasValue ? (object) DBNull.Value : item.D_Valide;
                     break;
 
                 // The D_Coche01 to D_Coche129 cases all follow the same SmallInt and null rule as
@@ -248,642 +248,642 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 // written but is never filled when rows are read.
                 case "D_Coche01":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche01.HasValue ? DBNull.Value : item.D_Coche01;
+                    param.Value = !item.D_Coche01.HasValue ? (object) DBNull.Value : item.D_Coche01;
                     break;
 
                 case "D_Coche02":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche02.HasValue ? DBNull.Value : item.D_Coche02;
+                    param.Value = !item.D_Coche02.HasValue ? (object) DBNull.Value : item.D_Coche02;
                     break;
 
                 case "D_Coche03":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche03.HasValue ? DBNull.Value : item.D_Coche03;
+                    param.Value = !item.D_Coche03.HasValue ? (object) DBNull.Value : item.D_Coche03;
                     break;
 
                 case "D_Coche04":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche04.HasValue ? DBNull.Value : item.D_Coche04;
+                    param.Value = !item.D_Coche04.HasValue ? (object) DBNull.Value : item.D_Coche04;
                     break;
 
                 case "D_Coche05":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche05.HasValue ? DBNull.Value : item.D_Coche05;
+                    param.Value = !item.D_Coche05.HasValue ? (object) DBNull.Value : item.D_Coche05;
                     break;
 
                 case "D_Coche06":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche06.HasValue ? DBNull.Value : item.D_Coche06;
+                    param.Value = !item.D_Coche06.HasValue ? (object) DBNull.Value : item.D_Coche06;
                     break;
 
                 case "D_Coche07":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche07.HasValue ? DBNull.Value : item.D_Coche07;
+                    param.Value = !item.D_Coche07.HasValue ? (object) DBNull.Value : item.D_Coche07;
                     break;
 
                 case "D_Coche08":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche08.HasValue ? DBNull.Value : item.D_Coche08;
+                    param.Value = !item.D_Coche08.HasValue ? (object) DBNull.Value : item.D_Coche08;
                     break;
 
                 case "D_Coche09":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche09.HasValue ? DBNull.Value : item.D_Coche09;
+                    param.Value = !item.D_Coche09.HasValue ? (object) DBNull.Value : item.D_Coche09;
                     break;
 
                 case "D_Coche10":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche10.HasValue ? DBNull.Value : item.D_Coche10;
+                    param.Value = !item.D_Coche10.HasValue ? (object) DBNull.Value : item.D_Coche10;
                     break;
 
                 case "D_Coche11":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche11.HasValue ? DBNull.Value : item.D_Coche11;
+                    param.Value = !item.D_Coche11.HasValue ? (object) DBNull.Value : item.D_Coche11;
                     break;
 
                 case "D_Coche12":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche12.HasValue ? DBNull.Value : item.D_Coche12;
+                    param.Value = !item.D_Coche12.HasValue ? (object) DBNull.Value : item.D_Coche12;
                     break;
 
                 case "D_Coche13":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche13.HasValue ? DBNull.Value : item.D_Coche13;
+                    param.Value = !item.D_Coche13.HasValue ? (object) DBNull.Value : item.D_Coche13;
                     break;
 
                 case "D_Coche14":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche14.HasValue ? DBNull.Value : item.D_Coche14;
+                    param.Value = !item.D_Coche14.HasValue ? (object) DBNull.Value : item.D_Coche14;
                     break;
 
                 case "D_Coche15":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche15.HasValue ? DBNull.Value : item.D_Coche15;
+                    param.Value = !item.D_Coche15.HasValue ? (object) DBNull.Value : item.D_Coche15;
                     break;
 
                 case "D_Coche16":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche16.HasValue ? DBNull.Value : item.D_Coche16;
+                    param.Value = !item.D_Coche16.HasValue ? (object) DBNull.Value : item.D_Coche16;
                     break;
 
                 case "D_Coche17":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche17.HasValue ? DBNull.Value : item.D_Coche17;
+                    param.Value = !item.D_Coche17.HasValue ? (object) DBNull.Value : item.D_Coche17;
                     break;
 
                 case "D_Coche18":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche18.HasValue ? DBNull.Value : item.D_Coche18;
+                    param.Value = !item.D_Coche18.HasValue ? (object) DBNull.Value : item.D_Coche18;
                     break;
 
                 case "D_Coche19":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche19.HasValue ? DBNull.Value : item.D_Coche19;
+                    param.Value = !item.D_Coche19.HasValue ? (object) DBNull.Value : item.D_Coche19;
                     break;
 
                 case "D_Coche20":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche20.HasValue ? DBNull.Value : item.D_Coche20;
+                    param.Value = !item.D_Coche20.HasValue ? (object) DBNull.Value : item.D_Coche20;
                     break;
 
                 case "D_Coche21":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche21.HasValue ? DBNull.Value : item.D_Coche21;
+                    param.Value = !item.D_Coche21.HasValue ? (object) DBNull.Value : item.D_Coche21;
                     break;
 
                 case "D_Coche22":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche22.HasValue ? DBNull.Value : item.D_Coche22;
+                    param.Value = !item.D_Coche22.HasValue ? (object) DBNull.Value : item.D_Coche22;
                     break;
 
                 case "D_Coche23":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche23.HasValue ? DBNull.Value : item.D_Coche23;
+                    param.Value = !item.D_Coche23.HasValue ? (object) DBNull.Value : item.D_Coche23;
                     break;
 
                 case "D_Coche24":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche24.HasValue ? DBNull.Value : item.D_Coche24;
+                    param.Value = !item.D_Coche24.HasValue ? (object) DBNull.Value : item.D_Coche24;
                     break;
 
                 case "D_Coche25":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche25.HasValue ? DBNull.Value : item.D_Coche25;
+                    param.Value = !item.D_Coche25.HasValue ? (object) DBNull.Value : item.D_Coche25;
                     break;
 
                 case "D_Coche26":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche26.HasValue ? DBNull.Value : item.D_Coche26;
+                    param.Value = !item.D_Coche26.HasValue ? (object) DBNull.Value : item.D_Coche26;
                     break;
 
                 case "D_Coche27":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche27.HasValue ? DBNull.Value : item.D_Coche27;
+                    param.Value = !item.D_Coche27.HasValue ? (object) DBNull.Value : item.D_Coche27;
                     break;
 
                 case "D_Coche28":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche28.HasValue ? DBNull.Value : item.D_Coche28;
+                    param.Value = !item.D_Coche28.HasValue ? (object) DBNull.Value : item.D_Coche28;
                     break;
 
                 case "D_Coche29":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche29.HasValue ? DBNull.Value : item.D_Coche29;
+                    param.Value = !item.D_Coche29.HasValue ? (object) DBNull.Value : item.D_Coche29;
                     break;
 
                 case "D_Coche30":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche30.HasValue ? DBNull.Value : item.D_Coche30;
+                    param.Value = !item.D_Coche30.HasValue ? (object) DBNull.Value : item.D_Coche30;
                     break;
 
                 case "D_Coche31":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche31.HasValue ? DBNull.Value : item.D_Coche31;
+                    param.Value = !item.D_Coche31.HasValue ? (object) DBNull.Value : item.D_Coche31;
                     break;
 
                 case "D_Coche32":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche32.HasValue ? DBNull.Value : item.D_Coche32;
+                    param.Value = !item.D_Coche32.HasValue ? (object) DBNull.Value : item.D_Coche32;
                     break;
 
                 case "D_Coche33":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche33.HasValue ? DBNull.Value : item.D_Coche33;
+                    param.Value = !item.D_Coche33.HasValue ? (object) DBNull.Value : item.D_Coche33;
                     break;
 
                 case "D_Coche34":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche34.HasValue ? DBNull.Value : item.D_Coche34;
+                    param.Value = !item.D_Coche34.HasValue ? (object) DBNull.Value : item.D_Coche34;
                     break;
 
                 case "D_Coche35":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche35.HasValue ? DBNull.Value : item.D_Coche35;
+                    param.Value = !item.D_Coche35.HasValue ? (object) DBNull.Value : item.D_Coche35;
                     break;
 
                 case "D_Coche36":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche36.HasValue ? DBNull.Value : item.D_Coche36;
+                    param.Value = !item.D_Coche36.HasValue ? (object) DBNull.Value : item.D_Coche36;
                     break;
 
                 case "D_Coche37":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche37.HasValue ? DBNull.Value : item.D_Coche37;
+                    param.Value = !item.D_Coche37.HasValue ? (object) DBNull.Value : item.D_Coche37;
                     break;
 
                 case "D_Coche38":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche38.HasValue ? DBNull.Value : item.D_Coche38;
+                    param.Value = !item.D_Coche38.HasValue ? (object) DBNull.Value : item.D_Coche38;
                     break;
 
                 case "D_Coche39":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche39.HasValue ? DBNull.Value : item.D_Coche39;
+                    param.Value = !item.D_Coche39.HasValue ? (object) DBNull.Value : item.D_Coche39;
                     break;
 
                 case "D_Coche40":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche40.HasValue ? DBNull.Value : item.D_Coche40;
+                    param.Value = !item.D_Coche40.HasValue ? (object) DBNull.Value : item.D_Coche40;
                     break;
 
                 case "D_Coche41":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche41.HasValue ? DBNull.Value : item.D_Coche41;
+                    param.Value = !item.D_Coche41.HasValue ? (object) DBNull.Value : item.D_Coche41;
                     break;
 
                 case "D_Coche42":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche42.HasValue ? DBNull.Value : item.D_Coche42;
+                    param.Value = !item.D_Coche42.HasValue ? (object) DBNull.Value : item.D_Coche42;
                     break;
 
                 case "D_Coche43":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche43.HasValue ? DBNull.Value : item.D_Coche43;
+                    param.Value = !item.D_Coche43.HasValue ? (object) DBNull.Value : item.D_Coche43;
                     break;
 
                 case "D_Coche44":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche44.HasValue ? DBNull.Value : item.D_Coche44;
+                    param.Value = !item.D_Coche44.HasValue ? (object) DBNull.Value : item.D_Coche44;
                     break;
 
                 case "D_Coche45":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche45.HasValue ? DBNull.Value : item.D_Coche45;
+                    param.Value = !item.D_Coche45.HasValue ? (object) DBNull.Value : item.D_Coche45;
                     break;
 
                 case "D_Coche46":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche46.HasValue ? DBNull.Value : item.D_Coche46;
+                    param.Value = !item.D_Coche46.HasValue ? (object) DBNull.Value : item.D_Coche46;
                     break;
 
                 case "D_Coche47":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche47.HasValue ? DBNull.Value : item.D_Coche47;
+                    param.Value = !item.D_Coche47.HasValue ? (object) DBNull.Value : item.D_Coche47;
                     break;
 
                 case "D_Coche48":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche48.HasValue ? DBNull.Value : item.D_Coche48;
+                    param.Value = !item.D_Coche48.HasValue ? (object) DBNull.Value : item.D_Coche48;
                     break;
 
                 case "D_Coche49":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche49.HasValue ? DBNull.Value : item.D_Coche49;
+                    param.Value = !item.D_Coche49.HasValue ? (object) DBNull.Value : item.D_Coche49;
                     break;
 
                 case "D_Coche50":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche50.HasValue ? DBNull.Value : item.D_Coche50;
+                    param.Value = !item.D_Coche50.HasValue ? (object) DBNull.Value : item.D_Coche50;
                     break;
 
                 case "D_Coche51":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche51.HasValue ? DBNull.Value : item.D_Coche51;
+                    param.Value = !item.D_Coche51.HasValue ? (object) DBNull.Value : item.D_Coche51;
                     break;
 
                 case "D_Coche52":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche52.HasValue ? DBNull.Value : item.D_Coche52;
+                    param.Value = !item.D_Coche52.HasValue ? (object) DBNull.Value : item.D_Coche52;
                     break;
 
                 case "D_Coche53":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche53.HasValue ? DBNull.Value : item.D_Coche53;
+                    param.Value = !item.D_Coche53.HasValue ? (object) DBNull.Value : item.D_Coche53;
                     break;
 
                 case "D_Coche54":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche54.HasValue ? DBNull.Value : item.D_Coche54;
+                    param.Value = !item.D_Coche54.HasValue ? (object) DBNull.Value : item.D_Coche54;
                     break;
 
                 case "D_Coche55":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche55.HasValue ? DBNull.Value : item.D_Coche55;
+                    param.Value = !item.D_Coche55.HasValue ? (object) DBNull.Value : item.D_Coche55;
                     break;
 
                 case "D_Coche56":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche56.HasValue ? DBNull.Value : item.D_Coche56;
+                    param.Value = !item.D_Coche56.HasValue ? (object) DBNull.Value : item.D_Coche56;
                     break;
 
                 case "D_Coche57":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche57.HasValue ? DBNull.Value : item.D_Coche57;
+                    param.Value = !item.D_Coche57.HasValue ? (object) DBNull.Value : item.D_Coche57;
                     break;
 
                 case "D_Coche58":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche58.HasValue ? DBNull.Value : item.D_Coche58;
+                    param.Value = !item.D_Coche58.HasValue ? (object) DBNull.Value : item.D_Coche58;
                     break;
 
                 case "D_Coche59":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche59.HasValue ? DBNull.Value : item.D_Coche59;
+                    param.Value = !item.D_Coche59.HasValue ? (object) DBNull.Value : item.D_Coche59;
                     break;
 
                 case "D_Coche60":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche60.HasValue ? DBNull.Value : item.D_Coche60;
+                    param.Value = !item.D_Coche60.HasValue ? (object) DBNull.Value : item.D_Coche60;
                     break;
 
                 case "D_Coche61":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche61.HasValue ? DBNull.Value : item.D_Coche61;
+                    param.Value = !item.D_Coche61.HasValue ? (object) DBNull.Value : item.D_Coche61;
                     break;
 
                 case "D_Coche62":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche62.HasValue ? DBNull.Value : item.D_Coche62;
+                    param.Value = !item.D_Coche62.HasValue ? (object) DBNull.Value : item.D_Coche62;
                     break;
 
                 case "D_Coche63":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche63.HasValue ? DBNull.Value : item.D_Coche63;
+                    param.Value = !item.D_Coche63.HasValue ? (object) DBNull.Value : item.D_Coche63;
                     break;
 
                 case "D_Coche64":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche64.HasValue ? DBNull.Value : item.D_Coche64;
+                    param.Value = !item.D_Coche64.HasValue ? (object) DBNull.Value : item.D_Coche64;
                     break;
 
                 case "D_Coche65":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche65.HasValue ? DBNull.Value : item.D_Coche65;
+                    param.Value = !item.D_Coche65.HasValue ? (object) DBNull.Value : item.D_Coche65;
                     break;
 
                 case "D_Coche66":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche66.HasValue ? DBNull.Value : item.D_Coche66;
+                    param.Value = !item.D_Coche66.HasValue ? (object) DBNull.Value : item.D_Coche66;
                     break;
 
                 case "D_Coche67":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche67.HasValue ? DBNull.Value : item.D_Coche67;
+                    param.Value = !item.D_Coche67.HasValue ? (object) DBNull.Value : item.D_Coche67;
                     break;
 
                 case "D_Coche68":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche68.HasValue ? DBNull.Value : item.D_Coche68;
+                    param.Value = !item.D_Coche68.HasValue ? (object) DBNull.Value : item.D_Coche68;
                     break;
 
                 case "D_Coche69":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche69.HasValue ? DBNull.Value : item.D_Coche69;
+                    param.Value = !item.D_Coche69.HasValue ? (object) DBNull.Value : item.D_Coche69;
                     break;
 
                 case "D_Coche70":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche70.HasValue ? DBNull.Value : item.D_Coche70;
+                    param.Value = !item.D_Coche70.HasValue ? (object) DBNull.Value : item.D_Coche70;
                     break;
 
                 case "D_Coche71":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche71.HasValue ? DBNull.Value : item.D_Coche71;
+                    param.Value = !item.D_Coche71.HasValue ? (object) DBNull.Value : item.D_Coche71;
                     break;
 
                 case "D_Coche72":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche72.HasValue ? DBNull.Value : item.D_Coche72;
+                    param.Value = !item.D_Coche72.HasValue ? (object) DBNull.Value : item.D_Coche72;
                     break;
 
                 case "D_Coche73":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche73.HasValue ? DBNull.Value : item.D_Coche73;
+                    param.Value = !item.D_Coche73.HasValue ? (object) DBNull.Value : item.D_Coche73;
                     break;
 
                 case "D_Coche74":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche74.HasValue ? DBNull.Value : item.D_Coche74;
+                    param.Value = !item.D_Coche74.HasValue ? (object) DBNull.Value : item.D_Coche74;
                     break;
 
                 case "D_Coche75":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche75.HasValue ? DBNull.Value : item.D_Coche75;
+                    param.Value = !item.D_Coche75.HasValue ? (object) DBNull.Value : item.D_Coche75;
                     break;
 
                 case "D_Coche76":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche76.HasValue ? DBNull.Value : item.D_Coche76;
+                    param.Value = !item.D_Coche76.HasValue ? (object) DBNull.Value : item.D_Coche76;
                     break;
 
                 case "D_Coche77":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche77.HasValue ? DBNull.Value : item.D_Coche77;
+                    param.Value = !item.D_Coche77.HasValue ? (object) DBNull.Value : item.D_Coche77;
                     break;
 
                 case "D_Coche78":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche78.HasValue ? DBNull.Value : item.D_Coche78;
+                    param.Value = !item.D_Coche78.HasValue ? (object) DBNull.Value : item.D_Coche78;
                     break;
 
                 case "D_Coche79":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche79.HasValue ? DBNull.Value : item.D_Coche79;
+                    param.Value = !item.D_Coche79.HasValue ? (object) DBNull.Value : item.D_Coche79;
                     break;
 
                 case "D_Coche80":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche80.HasValue ? DBNull.Value : item.D_Coche80;
+                    param.Value = !item.D_Coche80.HasValue ? (object) DBNull.Value : item.D_Coche80;
                     break;
 
                 case "D_Coche81":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche81.HasValue ? DBNull.Value : item.D_Coche81;
+                    param.Value = !item.D_Coche81.HasValue ? (object) DBNull.Value : item.D_Coche81;
                     break;
 
                 case "D_Coche82":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche82.HasValue ? DBNull.Value : item.D_Coche82;
+                    param.Value = !item.D_Coche82.HasValue ? (object) DBNull.Value : item.D_Coche82;
                     break;
 
                 case "D_Coche83":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche83.HasValue ? DBNull.Value : item.D_Coche83;
+                    param.Value = !item.D_Coche83.HasValue ? (object) DBNull.Value : item.D_Coche83;
                     break;
 
                 case "D_Coche84":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche84.HasValue ? DBNull.Value : item.D_Coche84;
+                    param.Value = !item.D_Coche84.HasValue ? (object) DBNull.Value : item.D_Coche84;
                     break;
 
                 case "D_Coche85":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche85.HasValue ? DBNull.Value : item.D_Coche85;
+                    param.Value = !item.D_Coche85.HasValue ? (object) DBNull.Value : item.D_Coche85;
                     break;
 
                 case "D_Coche86":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche86.HasValue ? DBNull.Value : item.D_Coche86;
+                    param.Value = !item.D_Coche86.HasValue ? (object) DBNull.Value : item.D_Coche86;
                     break;
 
                 case "D_Coche87":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche87.HasValue ? DBNull.Value : item.D_Coche87;
+                    param.Value = !item.D_Coche87.HasValue ? (object) DBNull.Value : item.D_Coche87;
                     break;
 
                 case "D_Coche88":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche88.HasValue ? DBNull.Value : item.D_Coche88;
+                    param.Value = !item.D_Coche88.HasValue ? (object) DBNull.Value : item.D_Coche88;
                     break;
 
                 case "D_Coche89":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche89.HasValue ? DBNull.Value : item.D_Coche89;
+                    param.Value = !item.D_Coche89.HasValue ? (object) DBNull.Value : item.D_Coche89;
                     break;
 
                 case "D_Coche90":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche90.HasValue ? DBNull.Value : item.D_Coche90;
+                    param.Value = !item.D_Coche90.HasValue ? (object) DBNull.Value : item.D_Coche90;
                     break;
 
                 case "D_Coche91":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche91.HasValue ? DBNull.Value : item.D_Coche91;
+                    param.Value = !item.D_Coche91.HasValue ? (object) DBNull.Value : item.D_Coche91;
                     break;
 
                 case "D_Coche92":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche92.HasValue ? DBNull.Value : item.D_Coche92;
+                    param.Value = !item.D_Coche92.HasValue ? (object) DBNull.Value : item.D_Coche92;
                     break;
 
                 case "D_Coche93":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche93.HasValue ? DBNull.Value : item.D_Coche93;
+                    param.Value = !item.D_Coche93.HasValue ? (object) DBNull.Value : item.D_Coche93;
                     break;
 
                 case "D_Coche94":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche94.HasValue ? DBNull.Value : item.D_Coche94;
+                    param.Value = !item.D_Coche94.HasValue ? (object) DBNull.Value : item.D_Coche94;
                     break;
 
                 case "D_Coche95":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche95.HasValue ? DBNull.Value : item.D_Coche95;
+                    param.Value = !item.D_Coche95.HasValue ? (object) DBNull.Value : item.D_Coche95;
                     break;
 
                 case "D_Coche96":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche96.HasValue ? DBNull.Value : item.D_Coche96;
+                    param.Value = !item.D_Coche96.HasValue ? (object) DBNull.Value : item.D_Coche96;
                     break;
 
                 case "D_Coche97":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche97.HasValue ? DBNull.Value : item.D_Coche97;
+                    param.Value = !item.D_Coche97.HasValue ? (object) DBNull.Value : item.D_Coche97;
                     break;
 
                 case "D_Coche98":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche98.HasValue ? DBNull.Value : item.D_Coche98;
+                    param.Value = !item.D_Coche98.HasValue ? (object) DBNull.Value : item.D_Coche98;
                     break;
 
                 case "D_Coche99":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche99.HasValue ? DBNull.Value : item.D_Coche99;
+                    param.Value = !item.D_Coche99.HasValue ? (object) DBNull.Value : item.D_Coche99;
                     break;
 
                 case "D_Coche100":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche100.HasValue ? DBNull.Value : item.D_Coche100;
+                    param.Value = !item.D_Coche100.HasValue ? (object) DBNull.Value : item.D_Coche100;
                     break;
 
                 case "D_Coche101":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche101.HasValue ? DBNull.Value : item.D_Coche101;
+                    param.Value = !item.D_Coche101.HasValue ? (object) DBNull.Value : item.D_Coche101;
                     break;
 
                 case "D_Coche102":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche102.HasValue ? DBNull.Value : item.D_Coche102;
+                    param.Value = !item.D_Coche102.HasValue ? (object) DBNull.Value : item.D_Coche102;
                     break;
 
                 case "D_Coche103":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche103.HasValue ? DBNull.Value : item.D_Coche103;
+                    param.Value = !item.D_Coche103.HasValue ? (object) DBNull.Value : item.D_Coche103;
                     break;
 
                 case "D_Coche104":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche104.HasValue ? DBNull.Value : item.D_Coche104;
+                    param.Value = !item.D_Coche104.HasValue ? (object) DBNull.Value : item.D_Coche104;
                     break;
 
                 case "D_Coche105":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche105.HasValue ? DBNull.Value : item.D_Coche105;
+                    param.Value = !item.D_Coche105.HasValue ? (object) DBNull.Value : item.D_Coche105;
                     break;
 
                 case "D_Coche106":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche106.HasValue ? DBNull.Value : item.D_Coche106;
+                    param.Value = !item.D_Coche106.HasValue ? (object) DBNull.Value : item.D_Coche106;
                     break;
 
                 case "D_Coche107":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche107.HasValue ? DBNull.Value : item.D_Coche107;
+                    param.Value = !item.D_Coche107.HasValue ? (object) DBNull.Value : item.D_Coche107;
                     break;
 
                 case "D_Coche108":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche108.HasValue ? DBNull.Value : item.D_Coche108;
+                    param.Value = !item.D_Coche108.HasValue ? (object) DBNull.Value : item.D_Coche108;
                     break;
 
                 case "D_Coche109":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche109.HasValue ? DBNull.Value : item.D_Coche109;
+                    param.Value = !item.D_Coche109.HasValue ? (object) DBNull.Value : item.D_Coche109;
                     break;
 
                 case "D_Coche110":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche110.HasValue ? DBNull.Value : item.D_Coche110;
+                    param.Value = !item.D_Coche110.HasValue ? (object) DBNull.Value : item.D_Coche110;
                     break;
 
                 case "D_Coche111":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche111.HasValue ? DBNull.Value : item.D_Coche111;
+                    param.Value = !item.D_Coche111.HasValue ? (object) DBNull.Value : item.D_Coche111;
                     break;
 
                 case "D_Coche112":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche112.HasValue ? DBNull.Value : item.D_Coche112;
+                    param.Value = !item.D_Coche112.HasValue ? (object) DBNull.Value : item.D_Coche112;
                     break;
 
                 case "D_Coche113":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche113.HasValue ? DBNull.Value : item.D_Coche113;
+                    param.Value = !item.D_Coche113.HasValue ? (object) DBNull.Value : item.D_Coche113;
                     break;
 
                 case "D_Coche114":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche114.HasValue ? DBNull.Value : item.D_Coche114;
+                    param.Value = !item.D_Coche114.HasValue ? (object) DBNull.Value : item.D_Coche114;
                     break;
 
                 case "D_Coche115":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche115.HasValue ? DBNull.Value : item.D_Coche115;
+                    param.Value = !item.D_Coche115.HasValue ? (object) DBNull.Value : item.D_Coche115;
                     break;
 
                 case "D_Coche116":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche116.HasValue ? DBNull.Value : item.D_Coche116;
+                    param.Value = !item.D_Coche116.HasValue ? (object) DBNull.Value : item.D_Coche116;
                     break;
 
                 case "D_Coche117":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche117.HasValue ? DBNull.Value : item.D_Coche117;
+                    param.Value = !item.D_Coche117.HasValue ? (object) DBNull.Value : item.D_Coche117;
                     break;
 
                 case "D_Coche118":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche118.HasValue ? DBNull.Value : item.D_Coche118;
+                    param.Value = !item.D_Coche118.HasValue ? (object) DBNull.Value : item.D_Coche118;
                     break;
 
                 case "D_Coche119":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche119.HasValue ? DBNull.Value : item.D_Coche119;
+                    param.Value = !item.D_Coche119.HasValue ? (object) DBNull.Value : item.D_Coche119;
                     break;
 
                 case "D_Coche120":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche120.HasValue ? DBNull.Value : item.D_Coche120;
+                    param.Value = !item.D_Coche120.HasValue ? (object) DBNull.Value : item.D_Coche120;
                     break;
 
                 case "D_Coche121":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche121.HasValue ? DBNull.Value : item.D_Coche121;
+                    param.Value = !item.D_Coche121.HasValue ? (object) DBNull.Value : item.D_Coche121;
                     break;
 
                 case "D_Coche122":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche122.HasValue ? DBNull.Value : item.D_Coche122;
+                    param.Value = !item.D_Coche122.HasValue ? (object) DBNull.Value : item.D_Coche122;
                     break;
 
                 case "D_Coche123":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche123.HasValue ? DBNull.Value : item.D_Coche123;
+                    param.Value = !item.D_Coche123.HasValue ? (object) DBNull.Value : item.D_Coche123;
                     break;
 
                 case "D_Coche124":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche124.HasValue ? DBNull.Value : item.D_Coche124;
+                    param.Value = !item.D_Coche124.HasValue ? (object) DBNull.Value : item.D_Coche124;
                     break;
 
                 case "D_Coche125":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche125.HasValue ? DBNull.Value : item.D_Coche125;
+                    param.Value = !item.D_Coche125.HasValue ? (object) DBNull.Value : item.D_Coche125;
                     break;
 
                 case "D_Coche126":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche126.HasValue ? DBNull.Value : item.D_Coche126;
+                    param.Value = !item.D_Coche126.HasValue ? (object) DBNull.Value : item.D_Coche126;
                     break;
 
                 case "D_Coche127":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche127.HasValue ? DBNull.Value : item.D_Coche127;
+                    param.Value = !item.D_Coche127.HasValue ? (object) DBNull.Value : item.D_Coche127;
                     break;
 
                 case "D_Coche128":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche128.HasValue ? DBNull.Value : item.D_Coche128;
+                    param.Value = !item.D_Coche128.HasValue ? (object) DBNull.Value : item.D_Coche128;
                     break;
 
                 // This is the last check column, and the numbering runs without gaps from 01 to
@@ -892,41 +892,41 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 // "D_Coche129", with no extra leading zero from 100 onward.
                 case "D_Coche129":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Coche129.HasValue ? DBNull.Value : item.D_Coche129;
+                    param.Value = !item.D_Coche129.HasValue ? (object) DBNull.Value : item.D_Coche129;
                     break;
 
                 // D_Saisie, D_Confirme and D_Defaut are SmallInt like the check columns and also
                 // map null to DBNull.Value. An unset value is stored as NULL, not 0.
                 case "D_Saisie":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Saisie.HasValue ? DBNull.Value : item.D_Saisie;
+                    param.Value = !item.D_Saisie.HasValue ? (object) DBNull.Value : item.D_Saisie;
                     break;
 
                 case "D_Confirme":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Confirme.HasValue ? DBNull.Value : item.D_Confirme;
+                    param.Value = !item.D_Confirme.HasValue ? (object) DBNull.Value : item.D_Confirme;
                     break;
 
                 case "D_Defaut":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Defaut.HasValue ? DBNull.Value : item.D_Defaut;
+                    param.Value = !item.D_Defaut.HasValue ? (object) DBNull.Value : item.D_Defaut;
                     break;
 
                 // D_Nombre01 to D_Nombre03 are SmallInt as well. A count above 32,767 cannot be
                 // held by the short? property, so it can never reach this parameter.
                 case "D_Nombre01":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Nombre01.HasValue ? DBNull.Value : item.D_Nombre01;
+                    param.Value = !item.D_Nombre01.HasValue ? (object) DBNull.Value : item.D_Nombre01;
                     break;
 
                 case "D_Nombre02":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Nombre02.HasValue ? DBNull.Value : item.D_Nombre02;
+                    param.Value = !item.D_Nombre02.HasValue ? (object) DBNull.Value : item.D_Nombre02;
                     break;
 
                 case "D_Nombre03":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.D_Nombre03.HasValue ? DBNull.Value : item.D_Nombre03;
+                    param.Value = !item.D_Nombre03.HasValue ? (object) DBNull.Value : item.D_Nombre03;
                     break;
 
                 // Labels are sent as VarChar, not NVarChar, so SQL Server converts the .NET string
@@ -938,17 +938,17 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                     // Strings are tested with == null rather than HasValue because string is a
                     // reference type. An empty string is not null and is sent as an empty VarChar,
                     // so "" and NULL stay distinct in the table.
-                    param.Value = item.D_LibelleSaisie == null ? DBNull.Value : item.D_LibelleSaisie;
+                    param.Value = item.D_LibelleSaisie == null ? (object) DBNull.Value : item.D_LibelleSaisie;
                     break;
 
                 case "D_LibelleConfirme":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = item.D_LibelleConfirme == null ? DBNull.Value : item.D_LibelleConfirme;
+                    param.Value = item.D_LibelleConfirme == null ? (object) DBNull.Value : item.D_LibelleConfirme;
                     break;
 
                 case "D_LibelleValide":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = item.D_LibelleValide == null ? DBNull.Value : item.D_LibelleValide;
+                    param.Value = item.D_LibelleValide == null ? (object) DBNull.Value : item.D_LibelleValide;
                     break;
 
                 // cbIndice is read and written like the other smallint columns. This method gives
@@ -956,7 +956,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
                 // asking for it by name.
                 case "cbIndice":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = !item.cbIndice.HasValue ? DBNull.Value : item.cbIndice;
+                    param.Value = !item.cbIndice.HasValue ? (object) DBNull.Value : item.cbIndice;
                     break;
 
                 // Any name not listed above ends here, including one that differs only in case.

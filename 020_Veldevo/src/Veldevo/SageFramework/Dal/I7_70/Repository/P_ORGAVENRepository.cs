@@ -50,301 +50,301 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository {
                // number would fit in 16 bits, so the column must be typed smallint on the way in.
                // Comparing with == is a reference comparison, and it works because DBNull.Value is
                // a single shared instance.
-               result.D_Valide = (dataRow["D_Valide"] == DBNull.Value ? null : (Int16?)dataRow["D_Valide"]);
+               result.D_Valide = (dataRow["D_Valide"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Valide"]);
             
                // D_Coche01 to D_Coche129 form a contiguous run with two-digit numbers up to 99.
                // Each is read exactly like D_Valide: nullable, unboxed as Int16, with DBNull
                // giving null. Because the DataRow indexer throws for a missing column, a table
                // that lacks any single number in the run fails the whole read.
-               result.D_Coche01 = (dataRow["D_Coche01"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche01"]);
+               result.D_Coche01 = (dataRow["D_Coche01"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche01"]);
             
-               result.D_Coche02 = (dataRow["D_Coche02"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche02"]);
+               result.D_Coche02 = (dataRow["D_Coche02"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche02"]);
             
-               result.D_Coche03 = (dataRow["D_Coche03"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche03"]);
+               result.D_Coche03 = (dataRow["D_Coche03"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche03"]);
             
-               result.D_Coche04 = (dataRow["D_Coche04"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche04"]);
+               result.D_Coche04 = (dataRow["D_Coche04"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche04"]);
             
-               result.D_Coche05 = (dataRow["D_Coche05"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche05"]);
+               result.D_Coche05 = (dataRow["D_Coche05"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche05"]);
             
-               result.D_Coche06 = (dataRow["D_Coche06"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche06"]);
+               result.D_Coche06 = (dataRow["D_Coche06"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche06"]);
             
-               result.D_Coche07 = (dataRow["D_Coche07"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche07"]);
+               result.D_Coche07 = (dataRow["D_Coche07"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche07"]);
             
-               result.D_Coche08 = (dataRow["D_Coche08"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche08"]);
+               result.D_Coche08 = (dataRow["D_Coche08"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche08"]);
             
-               result.D_Coche09 = (dataRow["D_Coche09"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche09"]);
+               result.D_Coche09 = (dataRow["D_Coche09"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche09"]);
             
-               result.D_Coche10 = (dataRow["D_Coche10"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche10"]);
+               result.D_Coche10 = (dataRow["D_Coche10"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche10"]);
             
-               result.D_Coche11 = (dataRow["D_Coche11"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche11"]);
+               result.D_Coche11 = (dataRow["D_Coche11"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche11"]);
             
-               result.D_Coche12 = (dataRow["D_Coche12"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche12"]);
+               result.D_Coche12 = (dataRow["D_Coche12"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche12"]);
             
-               result.D_Coche13 = (dataRow["D_Coche13"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche13"]);
+               result.D_Coche13 = (dataRow["D_Coche13"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche13"]);
             
-               result.D_Coche14 = (dataRow["D_Coche14"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche14"]);
+               result.D_Coche14 = (dataRow["D_Coche14"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche14"]);
             
-               result.D_Coche15 = (dataRow["D_Coche15"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche15"]);
+               result.D_Coche15 = (dataRow["D_Coche15"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche15"]);
             
-               result.D_Coche16 = (dataRow["D_Coche16"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche16"]);
+               result.D_Coche16 = (dataRow["D_Coche16"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche16"]);
             
-               result.D_Coche17 = (dataRow["D_Coche17"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche17"]);
+               result.D_Coche17 = (dataRow["D_Coche17"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche17"]);
             
-               result.D_Coche18 = (dataRow["D_Coche18"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche18"]);
+               result.D_Coche18 = (dataRow["D_Coche18"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche18"]);
             
-               result.D_Coche19 = (dataRow["D_Coche19"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche19"]);
+               result.D_Coche19 = (dataRow["D_Coche19"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche19"]);
             
-               result.D_Coche20 = (dataRow["D_Coche20"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche20"]);
+               result.D_Coche20 = (dataRow["D_Coche20"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche20"]);
             
-               result.D_Coche21 = (dataRow["D_Coche21"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche21"]);
+               result.D_Coche21 = (dataRow["D_Coche21"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche21"]);
             
-               result.D_Coche22 = (dataRow["D_Coche22"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche22"]);
+               result.D_Coche22 = (dataRow["D_Coche22"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche22"]);
             
-               result.D_Coche23 = (dataRow["D_Coche23"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche23"]);
+               result.D_Coche23 = (dataRow["D_Coche23"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche23"]);
             
-               result.D_Coche24 = (dataRow["D_Coche24"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche24"]);
+               result.D_Coche24 = (dataRow["D_Coche24"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche24"]);
             
-               result.D_Coche25 = (dataRow["D_Coche25"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche25"]);
+               result.D_Coche25 = (dataRow["D_Coche25"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche25"]);
             
-               result.D_Coche26 = (dataRow["D_Coche26"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche26"]);
+               result.D_Coche26 = (dataRow["D_Coche26"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche26"]);
             
-               result.D_Coche27 = (dataRow["D_Coche27"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche27"]);
+               result.D_Coche27 = (dataRow["D_Coche27"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche27"]);
             
-               result.D_Coche28 = (dataRow["D_Coche28"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche28"]);
+               result.D_Coche28 = (dataRow["D_Coche28"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche28"]);
             
-               result.D_Coche29 = (dataRow["D_Coche29"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche29"]);
+               result.D_Coche29 = (dataRow["D_Coche29"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche29"]);
             
-               result.D_Coche30 = (dataRow["D_Coche30"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche30"]);
+               result.D_Coche30 = (dataRow["D_Coche30"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche30"]);
             
-               result.D_Coche31 = (dataRow["D_Coche31"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche31"]);
+               result.D_Coche31 = (dataRow["D_Coche31"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche31"]);
             
-               result.D_Coche32 = (dataRow["D_Coche32"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche32"]);
+               result.D_Coche32 = (dataRow["D_Coche32"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche32"]);
             
-               result.D_Coche33 = (dataRow["D_Coche33"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche33"]);
+               result.D_Coche33 = (dataRow["D_Coche33"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche33"]);
             
-               result.D_Coche34 = (dataRow["D_Coche34"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche34"]);
+               result.D_Coche34 = (dataRow["D_Coche34"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche34"]);
             
-               result.D_Coche35 = (dataRow["D_Coche35"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche35"]);
+               result.D_Coche35 = (dataRow["D_Coche35"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche35"]);
             
-               result.D_Coche36 = (dataRow["D_Coche36"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche36"]);
+               result.D_Coche36 = (dataRow["D_Coche36"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche36"]);
             
-               result.D_Coche37 = (dataRow["D_Coche37"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche37"]);
+               result.D_Coche37 = (dataRow["D_Coche37"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche37"]);
             
-               result.D_Coche38 = (dataRow["D_Coche38"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche38"]);
+               result.D_Coche38 = (dataRow["D_Coche38"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche38"]);
             
-               result.D_Coche39 = (dataRow["D_Coche39"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche39"]);
+               result.D_Coche39 = (dataRow["D_Coche39"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche39"]);
             
-               result.D_Coche40 = (dataRow["D_Coche40"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche40"]);
+               result.D_Coche40 = (dataRow["D_Coche40"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche40"]);
             
-               result.D_Coche41 = (dataRow["D_Coche41"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche41"]);
+               result.D_Coche41 = (dataRow["D_Coche41"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche41"]);
             
-               result.D_Coche42 = (dataRow["D_Coche42"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche42"]);
+               result.D_Coche42 = (dataRow["D_Coche42"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche42"]);
             
-               result.D_Coche43 = (dataRow["D_Coche43"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche43"]);
+               result.D_Coche43 = (dataRow["D_Coche43"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche43"]);
             
-               result.D_Coche44 = (dataRow["D_Coche44"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche44"]);
+               result.D_Coche44 = (dataRow["D_Coche44"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche44"]);
             
-               result.D_Coche45 = (dataRow["D_Coche45"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche45"]);
+               result.D_Coche45 = (dataRow["D_Coche45"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche45"]);
             
-               result.D_Coche46 = (dataRow["D_Coche46"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche46"]);
+               result.D_Coche46 = (dataRow["D_Coche46"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche46"]);
             
-               result.D_Coche47 = (dataRow["D_Coche47"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche47"]);
+               result.D_Coche47 = (dataRow["D_Coche47"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche47"]);
             
-               result.D_Coche48 = (dataRow["D_Coche48"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche48"]);
+               result.D_Coche48 = (dataRow["D_Coche48"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche48"]);
             
-               result.D_Coche49 = (dataRow["D_Coche49"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche49"]);
+               result.D_Coche49 = (dataRow["D_Coche49"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche49"]);
             
-               result.D_Coche50 = (dataRow["D_Coche50"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche50"]);
+               result.D_Coche50 = (dataRow["D_Coche50"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche50"]);
             
-               result.D_Coche51 = (dataRow["D_Coche51"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche51"]);
+               result.D_Coche51 = (dataRow["D_Coche51"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche51"]);
             
-               result.D_Coche52 = (dataRow["D_Coche52"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche52"]);
+               result.D_Coche52 = (dataRow["D_Coche52"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche52"]);
             
-               result.D_Coche53 = (dataRow["D_Coche53"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche53"]);
+               result.D_Coche53 = (dataRow["D_Coche53"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche53"]);
             
-               result.D_Coche54 = (dataRow["D_Coche54"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche54"]);
+               result.D_Coche54 = (dataRow["D_Coche54"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche54"]);
             
-               result.D_Coche55 = (dataRow["D_Coche55"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche55"]);
+               result.D_Coche55 = (dataRow["D_Coche55"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche55"]);
             
-               result.D_Coche56 = (dataRow["D_Coche56"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche56"]);
+               result.D_Coche56 = (dataRow["D_Coche56"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche56"]);
             
-               result.D_Coche57 = (dataRow["D_Coche57"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche57"]);
+               result.D_Coche57 = (dataRow["D_Coche57"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche57"]);
             
-               result.D_Coche58 = (dataRow["D_Coche58"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche58"]);
+               result.D_Coche58 = (dataRow["D_Coche58"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche58"]);
             
-               result.D_Coche59 = (dataRow["D_Coche59"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche59"]);
+               result.D_Coche59 = (dataRow["D_Coche59"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche59"]);
             
-               result.D_Coche60 = (dataRow["D_Coche60"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche60"]);
+               result.D_Coche60 = (dataRow["D_Coche60"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche60"]);
             
-               result.D_Coche61 = (dataRow["D_Coche61"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche61"]);
+               result.D_Coche61 = (dataRow["D_Coche61"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche61"]);
             
-               result.D_Coche62 = (dataRow["D_Coche62"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche62"]);
+               result.D_Coche62 = (dataRow["D_Coche62"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche62"]);
             
-               result.D_Coche63 = (dataRow["D_Coche63"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche63"]);
+               result.D_Coche63 = (dataRow["D_Coche63"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche63"]);
             
-               result.D_Coche64 = (dataRow["D_Coche64"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche64"]);
+               result.D_Coche64 = (dataRow["D_Coche64"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche64"]);
             
-               result.D_Coche65 = (dataRow["D_Coche65"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche65"]);
+               result.D_Coche65 = (dataRow["D_Coche65"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche65"]);
             
-               result.D_Coche66 = (dataRow["D_Coche66"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche66"]);
+               result.D_Coche66 = (dataRow["D_Coche66"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche66"]);
             
-               result.D_Coche67 = (dataRow["D_Coche67"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche67"]);
+               result.D_Coche67 = (dataRow["D_Coche67"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche67"]);
             
-               result.D_Coche68 = (dataRow["D_Coche68"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche68"]);
+               result.D_Coche68 = (dataRow["D_Coche68"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche68"]);
             
-               result.D_Coche69 = (dataRow["D_Coche69"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche69"]);
+               result.D_Coche69 = (dataRow["D_Coche69"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche69"]);
             
-               result.D_Coche70 = (dataRow["D_Coche70"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche70"]);
+               result.D_Coche70 = (dataRow["D_Coche70"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche70"]);
             
-               result.D_Coche71 = (dataRow["D_Coche71"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche71"]);
+               result.D_Coche71 = (dataRow["D_Coche71"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche71"]);
             
-               result.D_Coche72 = (dataRow["D_Coche72"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche72"]);
+               result.D_Coche72 = (dataRow["D_Coche72"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche72"]);
             
-               result.D_Coche73 = (dataRow["D_Coche73"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche73"]);
+               result.D_Coche73 = (dataRow["D_Coche73"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche73"]);
             
-               result.D_Coche74 = (dataRow["D_Coche74"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche74"]);
+               result.D_Coche74 = (dataRow["D_Coche74"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche74"]);
             
-               result.D_Coche75 = (dataRow["D_Coche75"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche75"]);
+               result.D_Coche75 = (dataRow["D_Coche75"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche75"]);
             
-               result.D_Coche76 = (dataRow["D_Coche76"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche76"]);
+               result.D_Coche76 = (dataRow["D_Coche76"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche76"]);
             
-               result.D_Coche77 = (dataRow["D_Coche77"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche77"]);
+               result.D_Coche77 = (dataRow["D_Coche77"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche77"]);
             
-               result.D_Coche78 = (dataRow["D_Coche78"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche78"]);
+               result.D_Coche78 = (dataRow["D_Coche78"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche78"]);
             
-               result.D_Coche79 = (dataRow["D_Coche79"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche79"]);
+               result.D_Coche79 = (dataRow["D_Coche79"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche79"]);
             
-               result.D_Coche80 = (dataRow["D_Coche80"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche80"]);
+               result.D_Coche80 = (dataRow["D_Coche80"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche80"]);
             
-               result.D_Coche81 = (dataRow["D_Coche81"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche81"]);
+               result.D_Coche81 = (dataRow["D_Coche81"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche81"]);
             
-               result.D_Coche82 = (dataRow["D_Coche82"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche82"]);
+               result.D_Coche82 = (dataRow["D_Coche82"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche82"]);
             
-               result.D_Coche83 = (dataRow["D_Coche83"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche83"]);
+               result.D_Coche83 = (dataRow["D_Coche83"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche83"]);
             
-               result.D_Coche84 = (dataRow["D_Coche84"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche84"]);
+               result.D_Coche84 = (dataRow["D_Coche84"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche84"]);
             
-               result.D_Coche85 = (dataRow["D_Coche85"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche85"]);
+               result.D_Coche85 = (dataRow["D_Coche85"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche85"]);
             
-               result.D_Coche86 = (dataRow["D_Coche86"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche86"]);
+               result.D_Coche86 = (dataRow["D_Coche86"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche86"]);
             
-               result.D_Coche87 = (dataRow["D_Coche87"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche87"]);
+               result.D_Coche87 = (dataRow["D_Coche87"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche87"]);
             
-               result.D_Coche88 = (dataRow["D_Coche88"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche88"]);
+               result.D_Coche88 = (dataRow["D_Coche88"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche88"]);
             
-               result.D_Coche89 = (dataRow["D_Coche89"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche89"]);
+               result.D_Coche89 = (dataRow["D_Coche89"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche89"]);
             
-               result.D_Coche90 = (dataRow["D_Coche90"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche90"]);
+               result.D_Coche90 = (dataRow["D_Coche90"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche90"]);
             
-               result.D_Coche91 = (dataRow["D_Coche91"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche91"]);
+               result.D_Coche91 = (dataRow["D_Coche91"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche91"]);
             
-               result.D_Coche92 = (dataRow["D_Coche92"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche92"]);
+               result.D_Coche92 = (dataRow["D_Coche92"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche92"]);
             
-               result.D_Coche93 = (dataRow["D_Coche93"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche93"]);
+               result.D_Coche93 = (dataRow["D_Coche93"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche93"]);
             
-               result.D_Coche94 = (dataRow["D_Coche94"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche94"]);
+               result.D_Coche94 = (dataRow["D_Coche94"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche94"]);
             
-               result.D_Coche95 = (dataRow["D_Coche95"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche95"]);
+               result.D_Coche95 = (dataRow["D_Coche95"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche95"]);
             
-               result.D_Coche96 = (dataRow["D_Coche96"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche96"]);
+               result.D_Coche96 = (dataRow["D_Coche96"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche96"]);
             
-               result.D_Coche97 = (dataRow["D_Coche97"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche97"]);
+               result.D_Coche97 = (dataRow["D_Coche97"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche97"]);
             
-               result.D_Coche98 = (dataRow["D_Coche98"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche98"]);
+               result.D_Coche98 = (dataRow["D_Coche98"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche98"]);
             
-               result.D_Coche99 = (dataRow["D_Coche99"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche99"]);
+               result.D_Coche99 = (dataRow["D_Coche99"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche99"]);
             
-               result.D_Coche100 = (dataRow["D_Coche100"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche100"]);
+               result.D_Coche100 = (dataRow["D_Coche100"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche100"]);
             
-               result.D_Coche101 = (dataRow["D_Coche101"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche101"]);
+               result.D_Coche101 = (dataRow["D_Coche101"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche101"]);
             
-               result.D_Coche102 = (dataRow["D_Coche102"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche102"]);
+               result.D_Coche102 = (dataRow["D_Coche102"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche102"]);
             
-               result.D_Coche103 = (dataRow["D_Coche103"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche103"]);
+               result.D_Coche103 = (dataRow["D_Coche103"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche103"]);
             
-               result.D_Coche104 = (dataRow["D_Coche104"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche104"]);
+               result.D_Coche104 = (dataRow["D_Coche104"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche104"]);
             
-               result.D_Coche105 = (dataRow["D_Coche105"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche105"]);
+               result.D_Coche105 = (dataRow["D_Coche105"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche105"]);
             
-               result.D_Coche106 = (dataRow["D_Coche106"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche106"]);
+               result.D_Coche106 = (dataRow["D_Coche106"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche106"]);
             
-               result.D_Coche107 = (dataRow["D_Coche107"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche107"]);
+               result.D_Coche107 = (dataRow["D_Coche107"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche107"]);
             
-               result.D_Coche108 = (dataRow["D_Coche108"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche108"]);
+               result.D_Coche108 = (dataRow["D_Coche108"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche108"]);
             
-               result.D_Coche109 = (dataRow["D_Coche109"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche109"]);
+               result.D_Coche109 = (dataRow["D_Coche109"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche109"]);
             
-               result.D_Coche110 = (dataRow["D_Coche110"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche110"]);
+               result.D_Coche110 = (dataRow["D_Coche110"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche110"]);
             
-               result.D_Coche111 = (dataRow["D_Coche111"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche111"]);
+               result.D_Coche111 = (dataRow["D_Coche111"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche111"]);
             
-               result.D_Coche112 = (dataRow["D_Coche112"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche112"]);
+               result.D_Coche112 = (dataRow["D_Coche112"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche112"]);
             
-               result.D_Coche113 = (dataRow["D_Coche113"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche113"]);
+               result.D_Coche113 = (dataRow["D_Coche113"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche113"]);
             
-               result.D_Coche114 = (dataRow["D_Coche114"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche114"]);
+               result.D_Coche114 = (dataRow["D_Coche114"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche114"]);
             
-               result.D_Coche115 = (dataRow["D_Coche115"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche115"]);
+               result.D_Coche115 = (dataRow["D_Coche115"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche115"]);
             
-               result.D_Coche116 = (dataRow["D_Coche116"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche116"]);
+               result.D_Coche116 = (dataRow["D_Coche116"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche116"]);
             
-               result.D_Coche117 = (dataRow["D_Coche117"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche117"]);
+               result.D_Coche117 = (dataRow["D_Coche117"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche117"]);
             
-               result.D_Coche118 = (dataRow["D_Coche118"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche118"]);
+               result.D_Coche118 = (dataRow["D_Coche118"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche118"]);
             
-               result.D_Coche119 = (dataRow["D_Coche119"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche119"]);
+               result.D_Coche119 = (dataRow["D_Coche119"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche119"]);
             
-               result.D_Coche120 = (dataRow["D_Coche120"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche120"]);
+               result.D_Coche120 = (dataRow["D_Coche120"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche120"]);
             
-               result.D_Coche121 = (dataRow["D_Coche121"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche121"]);
+               result.D_Coche121 = (dataRow["D_Coche121"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche121"]);
             
-               result.D_Coche122 = (dataRow["D_Coche122"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche122"]);
+               result.D_Coche122 = (dataRow["D_Coche122"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche122"]);
             
-               result.D_Coche123 = (dataRow["D_Coche123"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche123"]);
+               result.D_Coche123 = (dataRow["D_Coche123"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche123"]);
             
-               result.D_Coche124 = (dataRow["D_Coche124"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche124"]);
+               result.D_Coche124 = (dataRow["D_Coche124"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche124"]);
             
-               result.D_Coche125 = (dataRow["D_Coche125"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche125"]);
+               result.D_Coche125 = (dataRow["D_Coche125"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche125"]);
             
-               result.D_Coche126 = (dataRow["D_Coche126"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche126"]);
+               result.D_Coche126 = (dataRow["D_Coche126"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche126"]);
             
-               result.D_Coche127 = (dataRow["D_Coche127"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche127"]);
+               result.D_Coche127 = (dataRow["D_Coche127"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche127"]);
             
-               result.D_Coche128 = (dataRow["D_Coche128"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche128"]);
+               result.D_Coche128 = (dataRow["D_Coche128"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche128"]);
             
-               result.D_Coche129 = (dataRow["D_Coche129"] == DBNull.Value ? null : (Int16?)dataRow["D_Coche129"]);
+               result.D_Coche129 = (dataRow["D_Coche129"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Coche129"]);
             
                // D_Saisie, D_Confirme and D_Defaut use the same nullable smallint read as the
                // D_Coche fields, so the same InvalidCastException applies if the column comes back
                // under a wider numeric type.
-               result.D_Saisie = (dataRow["D_Saisie"] == DBNull.Value ? null : (Int16?)dataRow["D_Saisie"]);
+               result.D_Saisie = (dataRow["D_Saisie"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Saisie"]);
             
-               result.D_Confirme = (dataRow["D_Confirme"] == DBNull.Value ? null : (Int16?)dataRow["D_Confirme"]);
+               result.D_Confirme = (dataRow["D_Confirme"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Confirme"]);
             
-               result.D_Defaut = (dataRow["D_Defaut"] == DBNull.Value ? null : (Int16?)dataRow["D_Defaut"]);
+               result.D_Defaut = (dataRow["D_Defaut"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Defaut"]);
             
                // D_Nombre01 to D_Nombre03 are also 16-bit. Counts are limited to -32768 through
                // 32767, and nothing here checks or clamps them, so whatever the column holds is
                // copied unchanged, including zero and negative values.
-               result.D_Nombre01 = (dataRow["D_Nombre01"] == DBNull.Value ? null : (Int16?)dataRow["D_Nombre01"]);
+               result.D_Nombre01 = (dataRow["D_Nombre01"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Nombre01"]);
             
-               result.D_Nombre02 = (dataRow["D_Nombre02"] == DBNull.Value ? null : (Int16?)dataRow["D_Nombre02"]);
+               result.D_Nombre02 = (dataRow["D_Nombre02"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Nombre02"]);
             
-               result.D_Nombre03 = (dataRow["D_Nombre03"] == DBNull.Value ? null : (Int16?)dataRow["D_Nombre03"]);
+               result.D_Nombre03 = (dataRow["D_Nombre03"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_Nombre03"]);
             
                // Text columns: DBNull becomes null, and any other value must already be a String
                // or the inner cast throws InvalidCastException. The outer (string) cast has no
                // effect on the result. The text is taken as stored, with no trimming, so an empty
                // string in the database stays an empty string on the object.
-               result.D_LibelleSaisie = dataRow["D_LibelleSaisie"] != DBNull.Value ? (String)dataRow["D_LibelleSaisie"] : null ;
+               result.D_LibelleSaisie = (string)(dataRow["D_LibelleSaisie"] != DBNull.Value ? (String)dataRow["D_LibelleSaisie"] : null );
             
-               result.D_LibelleConfirme = dataRow["D_LibelleConfirme"] != DBNull.Value ? (String)dataRow["D_LibelleConfirme"] : null ;
+               result.D_LibelleConfirme = (string)(dataRow["D_LibelleConfirme"] != DBNull.Value ? (String)dataRow["D_LibelleConfirme"] : null );
             
-               result.D_LibelleValide = dataRow["D_LibelleValide"] != DBNull.Value ? (String)dataRow["D_LibelleValide"] : null ;
+               result.D_LibelleValide = (string)(dataRow["D_LibelleValide"] != DBNull.Value ? (String)dataRow["D_LibelleValide"] : null );
             
                // cbIndice is read like the other numeric fields: nullable, with DBNull giving
                // null, and it has to arrive as a boxed Int16.
-               result.cbIndice = (dataRow["cbIndice"] == DBNull.Value ? null : (Int16?)dataRow["cbIndice"]);
+               result.cbIndice = (dataRow["cbIndice"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["cbIndice"]);
             
                 // This line comes after every field, including cbIndice, has been copied. A field
                 // added to the mapping has to go above it to be assigned while the flag is still

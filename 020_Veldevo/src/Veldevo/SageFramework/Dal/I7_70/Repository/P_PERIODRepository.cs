@@ -36,9 +36,9 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository {
                 case "P_Period":
                     // A null reference is stored as database NULL. An empty string stays an empty
                     // string.
-                    parameter.SqlDbType = SqlDbType.VarChar; parameter.Value = item.P_Period is null ? DBNull.Value : item.P_Period; break;
+                    parameter.SqlDbType = SqlDbType.VarChar; parameter.Value = item.P_Period is null ? (object)DBNull.Value : (object)item.P_Period; break;
                 case "cbIndice":
-                    parameter.SqlDbType = SqlDbType.SmallInt; parameter.Value = item.cbIndice.HasValue ? item.cbIndice : DBNull.Value; break;
+                    parameter.SqlDbType = SqlDbType.SmallInt; parameter.Value = item.cbIndice.HasValue ? (object)item.cbIndice : (object)DBNull.Value; break;
                 default: 
                     // Any field without a case gets no parameter, and the caller receives null
                     // rather than an exception.

@@ -35,15 +35,15 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 			item.R_Code = (dataRow["R_Code"] != DBNull.Value) ? (string)dataRow["R_Code"] : null;
 			// The column must hold a boxed Int16; an Int32 or decimal value will not unbox to
 			// Int16? and throws.
-			item.R_ModePaieDebit = (dataRow["R_ModePaieDebit"] != DBNull.Value) ? (Int16?)dataRow["R_ModePaieDebit"] : null;
-			item.R_ModePaieCredit = (dataRow["R_ModePaieCredit"] != DBNull.Value) ? (Int16?)dataRow["R_ModePaieCredit"] : null;
+			item.R_ModePaieDebit = (dataRow["R_ModePaieDebit"] != DBNull.Value) ? (Int16?)dataRow["R_ModePaieDebit"] : (Int16?)null;
+			item.R_ModePaieCredit = (dataRow["R_ModePaieCredit"] != DBNull.Value) ? (Int16?)dataRow["R_ModePaieCredit"] : (Int16?)null;
 			item.IB_AFBDecaissPrinc = (dataRow["IB_AFBDecaissPrinc"] != DBNull.Value) ? (string)dataRow["IB_AFBDecaissPrinc"] : null;
 			item.IB_AFBEncaissPrinc = (dataRow["IB_AFBEncaissPrinc"] != DBNull.Value) ? (string)dataRow["IB_AFBEncaissPrinc"] : null;
 			// These two columns unbox as Int32, unlike the Int16 columns of this table.
-			item.EB_NoDecaiss = (dataRow["EB_NoDecaiss"] != DBNull.Value) ? (Int32?)dataRow["EB_NoDecaiss"] : null;
-			item.EB_NoEncaiss = (dataRow["EB_NoEncaiss"] != DBNull.Value) ? (Int32?)dataRow["EB_NoEncaiss"] : null;
+			item.EB_NoDecaiss = (dataRow["EB_NoDecaiss"] != DBNull.Value) ? (Int32?)dataRow["EB_NoDecaiss"] : (Int32?)null;
+			item.EB_NoEncaiss = (dataRow["EB_NoEncaiss"] != DBNull.Value) ? (Int32?)dataRow["EB_NoEncaiss"] : (Int32?)null;
 			item.R_EdiCode = (dataRow["R_EdiCode"] != DBNull.Value) ? (string)dataRow["R_EdiCode"] : null;
-			item.cbIndice = (dataRow["cbIndice"] != DBNull.Value) ? (Int16?)dataRow["cbIndice"] : null;
+			item.cbIndice = (dataRow["cbIndice"] != DBNull.Value) ? (Int16?)dataRow["cbIndice"] : (Int16?)null;
 			item.IsInitializing = false;
 
 			return item;

@@ -31,7 +31,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 			item = new P_RESILIATION { IsInitializing = true };
 			// DBNull becomes null; a non-string value throws InvalidCastException.
 			item.R_Resiliation = (dataRow["R_Resiliation"] != DBNull.Value) ? (string)dataRow["R_Resiliation"] : null;
-			item.cbIndice = (dataRow["cbIndice"] != DBNull.Value) ? (Int16?)dataRow["cbIndice"] : null;
+			item.cbIndice = (dataRow["cbIndice"] != DBNull.Value) ? (Int16?)dataRow["cbIndice"] : (Int16?)null;
 			item.IsInitializing = false;
 
 			return item;

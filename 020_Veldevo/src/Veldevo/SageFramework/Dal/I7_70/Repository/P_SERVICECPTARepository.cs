@@ -32,7 +32,7 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 			item.S_Intitule = (dataRow["S_Intitule"] != DBNull.Value) ? (string)dataRow["S_Intitule"] : null;
 			item.S_Abrege = (dataRow["S_Abrege"] != DBNull.Value) ? (string)dataRow["S_Abrege"] : null;
 			// cbIndice must hold an Int16; a wider integer type fails to unbox.
-			item.cbIndice = (dataRow["cbIndice"] != DBNull.Value) ? (Int16?)dataRow["cbIndice"] : null;
+			item.cbIndice = (dataRow["cbIndice"] != DBNull.Value) ? (Int16?)dataRow["cbIndice"] : (Int16?)null;
 			item.IsInitializing = false;
 
 			return item;

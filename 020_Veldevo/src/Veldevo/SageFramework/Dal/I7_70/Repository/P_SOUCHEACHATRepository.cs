@@ -32,12 +32,12 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 			item.S_Intitule = (dataRow["S_Intitule"] != DBNull.Value) ? (string)dataRow["S_Intitule"] : null;
 			// S_Valide unboxes as Int16, so it must stay paired with SqlDbType.SmallInt in
 			// GetSqlParameter.
-			item.S_Valide = (dataRow["S_Valide"] != DBNull.Value) ? (Int16?)dataRow["S_Valide"] : null;
+			item.S_Valide = (dataRow["S_Valide"] != DBNull.Value) ? (Int16?)dataRow["S_Valide"] : (Int16?)null;
 			item.JO_Num = (dataRow["JO_Num"] != DBNull.Value) ? (string)dataRow["JO_Num"] : null;
 			// A DBNull column becomes null and any non-string value throws, the same as for
 			// JO_Num.
 			item.JO_NumSituation = (dataRow["JO_NumSituation"] != DBNull.Value) ? (string)dataRow["JO_NumSituation"] : null;
-			item.cbIndice = (dataRow["cbIndice"] != DBNull.Value) ? (Int16?)dataRow["cbIndice"] : null;
+			item.cbIndice = (dataRow["cbIndice"] != DBNull.Value) ? (Int16?)dataRow["cbIndice"] : (Int16?)null;
 			item.IsInitializing = false;
 
 			return item;

@@ -31,8 +31,8 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 			item = new P_SOUCHEINTERNE { IsInitializing = true };
 			item.S_Intitule = (dataRow["S_Intitule"] != DBNull.Value) ? (string)dataRow["S_Intitule"] : null;
 			// S_Valide must be Int16 in the row; another integer type fails to unbox.
-			item.S_Valide = (dataRow["S_Valide"] != DBNull.Value) ? (Int16?)dataRow["S_Valide"] : null;
-			item.cbIndice = (dataRow["cbIndice"] != DBNull.Value) ? (Int16?)dataRow["cbIndice"] : null;
+			item.S_Valide = (dataRow["S_Valide"] != DBNull.Value) ? (Int16?)dataRow["S_Valide"] : (Int16?)null;
+			item.cbIndice = (dataRow["cbIndice"] != DBNull.Value) ? (Int16?)dataRow["cbIndice"] : (Int16?)null;
 			item.IsInitializing = false;
 
 			return item;

@@ -44,46 +44,46 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 			// The (short) cast unboxes, so the column must arrive as Int16. A column typed int or
 			// tinyint throws InvalidCastException instead of converting. A column missing from the
 			// row throws ArgumentException.
-			newItem.T_Principal = dataRow["T_Principal"] == DBNull.Value ? null :  (short)dataRow["T_Principal"];
+			newItem.T_Principal = dataRow["T_Principal"] == DBNull.Value ? (short?)null :  (short)dataRow["T_Principal"];
 			// Reference-type columns map DBNull to null, not to an empty string. Value-type
 			// columns need the (short?)null cast so both branches of the conditional share one
 			// type.
 			newItem.T_Val01T_Intitule = dataRow["T_Val01T_Intitule"] == DBNull.Value ? null :  (string)dataRow["T_Val01T_Intitule"];
-			newItem.T_Val01T_TCompte = dataRow["T_Val01T_TCompte"] == DBNull.Value ? null :  (short)dataRow["T_Val01T_TCompte"];
+			newItem.T_Val01T_TCompte = dataRow["T_Val01T_TCompte"] == DBNull.Value ? (short?)null :  (short)dataRow["T_Val01T_TCompte"];
 			newItem.T_Val01T_Compte = dataRow["T_Val01T_Compte"] == DBNull.Value ? null :  (string)dataRow["T_Val01T_Compte"];
 			newItem.T_Val02T_Intitule = dataRow["T_Val02T_Intitule"] == DBNull.Value ? null :  (string)dataRow["T_Val02T_Intitule"];
-			newItem.T_Val02T_TCompte = dataRow["T_Val02T_TCompte"] == DBNull.Value ? null :  (short)dataRow["T_Val02T_TCompte"];
+			newItem.T_Val02T_TCompte = dataRow["T_Val02T_TCompte"] == DBNull.Value ? (short?)null :  (short)dataRow["T_Val02T_TCompte"];
 			newItem.T_Val02T_Compte = dataRow["T_Val02T_Compte"] == DBNull.Value ? null :  (string)dataRow["T_Val02T_Compte"];
 			newItem.T_Val03T_Intitule = dataRow["T_Val03T_Intitule"] == DBNull.Value ? null :  (string)dataRow["T_Val03T_Intitule"];
-			newItem.T_Val03T_TCompte = dataRow["T_Val03T_TCompte"] == DBNull.Value ? null :  (short)dataRow["T_Val03T_TCompte"];
+			newItem.T_Val03T_TCompte = dataRow["T_Val03T_TCompte"] == DBNull.Value ? (short?)null :  (short)dataRow["T_Val03T_TCompte"];
 			newItem.T_Val03T_Compte = dataRow["T_Val03T_Compte"] == DBNull.Value ? null :  (string)dataRow["T_Val03T_Compte"];
 			newItem.T_Val04T_Intitule = dataRow["T_Val04T_Intitule"] == DBNull.Value ? null :  (string)dataRow["T_Val04T_Intitule"];
-			newItem.T_Val04T_TCompte = dataRow["T_Val04T_TCompte"] == DBNull.Value ? null :  (short)dataRow["T_Val04T_TCompte"];
+			newItem.T_Val04T_TCompte = dataRow["T_Val04T_TCompte"] == DBNull.Value ? (short?)null :  (short)dataRow["T_Val04T_TCompte"];
 			newItem.T_Val04T_Compte = dataRow["T_Val04T_Compte"] == DBNull.Value ? null :  (string)dataRow["T_Val04T_Compte"];
 			newItem.T_Val05T_Intitule = dataRow["T_Val05T_Intitule"] == DBNull.Value ? null :  (string)dataRow["T_Val05T_Intitule"];
-			newItem.T_Val05T_TCompte = dataRow["T_Val05T_TCompte"] == DBNull.Value ? null :  (short)dataRow["T_Val05T_TCompte"];
+			newItem.T_Val05T_TCompte = dataRow["T_Val05T_TCompte"] == DBNull.Value ? (short?)null :  (short)dataRow["T_Val05T_TCompte"];
 			newItem.T_Val05T_Compte = dataRow["T_Val05T_Compte"] == DBNull.Value ? null :  (string)dataRow["T_Val05T_Compte"];
 			newItem.T_Val06T_Intitule = dataRow["T_Val06T_Intitule"] == DBNull.Value ? null :  (string)dataRow["T_Val06T_Intitule"];
-			newItem.T_Val06T_TCompte = dataRow["T_Val06T_TCompte"] == DBNull.Value ? null :  (short)dataRow["T_Val06T_TCompte"];
+			newItem.T_Val06T_TCompte = dataRow["T_Val06T_TCompte"] == DBNull.Value ? (short?)null :  (short)dataRow["T_Val06T_TCompte"];
 			newItem.T_Val06T_Compte = dataRow["T_Val06T_Compte"] == DBNull.Value ? null :  (string)dataRow["T_Val06T_Compte"];
 			newItem.T_Val07T_Intitule = dataRow["T_Val07T_Intitule"] == DBNull.Value ? null :  (string)dataRow["T_Val07T_Intitule"];
-			newItem.T_Val07T_TCompte = dataRow["T_Val07T_TCompte"] == DBNull.Value ? null :  (short)dataRow["T_Val07T_TCompte"];
+			newItem.T_Val07T_TCompte = dataRow["T_Val07T_TCompte"] == DBNull.Value ? (short?)null :  (short)dataRow["T_Val07T_TCompte"];
 			newItem.T_Val07T_Compte = dataRow["T_Val07T_Compte"] == DBNull.Value ? null :  (string)dataRow["T_Val07T_Compte"];
 			newItem.T_Val08T_Intitule = dataRow["T_Val08T_Intitule"] == DBNull.Value ? null :  (string)dataRow["T_Val08T_Intitule"];
-			newItem.T_Val08T_TCompte = dataRow["T_Val08T_TCompte"] == DBNull.Value ? null :  (short)dataRow["T_Val08T_TCompte"];
+			newItem.T_Val08T_TCompte = dataRow["T_Val08T_TCompte"] == DBNull.Value ? (short?)null :  (short)dataRow["T_Val08T_TCompte"];
 			newItem.T_Val08T_Compte = dataRow["T_Val08T_Compte"] == DBNull.Value ? null :  (string)dataRow["T_Val08T_Compte"];
 			newItem.T_Val09T_Intitule = dataRow["T_Val09T_Intitule"] == DBNull.Value ? null :  (string)dataRow["T_Val09T_Intitule"];
-			newItem.T_Val09T_TCompte = dataRow["T_Val09T_TCompte"] == DBNull.Value ? null :  (short)dataRow["T_Val09T_TCompte"];
+			newItem.T_Val09T_TCompte = dataRow["T_Val09T_TCompte"] == DBNull.Value ? (short?)null :  (short)dataRow["T_Val09T_TCompte"];
 			newItem.T_Val09T_Compte = dataRow["T_Val09T_Compte"] == DBNull.Value ? null :  (string)dataRow["T_Val09T_Compte"];
 			newItem.T_Val10T_Intitule = dataRow["T_Val10T_Intitule"] == DBNull.Value ? null :  (string)dataRow["T_Val10T_Intitule"];
-			newItem.T_Val10T_TCompte = dataRow["T_Val10T_TCompte"] == DBNull.Value ? null :  (short)dataRow["T_Val10T_TCompte"];
+			newItem.T_Val10T_TCompte = dataRow["T_Val10T_TCompte"] == DBNull.Value ? (short?)null :  (short)dataRow["T_Val10T_TCompte"];
 			newItem.T_Val10T_Compte = dataRow["T_Val10T_Compte"] == DBNull.Value ? null :  (string)dataRow["T_Val10T_Compte"];
 			// These last columns follow the same rule as the numbered blocks: SQL NULL becomes a
 			// null property, and a non-null value must be of the exact CLR type cast here.
-			newItem.T_Numerotation = dataRow["T_Numerotation"] == DBNull.Value ? null :  (short)dataRow["T_Numerotation"];
-			newItem.T_Lg = dataRow["T_Lg"] == DBNull.Value ? null :  (short)dataRow["T_Lg"];
+			newItem.T_Numerotation = dataRow["T_Numerotation"] == DBNull.Value ? (short?)null :  (short)dataRow["T_Numerotation"];
+			newItem.T_Lg = dataRow["T_Lg"] == DBNull.Value ? (short?)null :  (short)dataRow["T_Lg"];
 			newItem.T_Racine = dataRow["T_Racine"] == DBNull.Value ? null :  (string)dataRow["T_Racine"];
-			newItem.cbIndice = dataRow["cbIndice"] == DBNull.Value ? null :  (short)dataRow["cbIndice"];
+			newItem.cbIndice = dataRow["cbIndice"] == DBNull.Value ? (short?)null :  (short)dataRow["cbIndice"];
             // Clear the flag only after every property is set. Assigning a property after this
             // line happens outside initialization.
             newItem.IsInitializing = false;

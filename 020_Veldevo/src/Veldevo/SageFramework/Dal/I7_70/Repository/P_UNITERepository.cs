@@ -39,11 +39,11 @@ namespace Veldevo.SageFramework.Dal.I7_70.Repository
 			newItem.U_Intitule = dataRow["U_Intitule"] == DBNull.Value ? null :  (string)dataRow["U_Intitule"];
 			// This unboxes straight to short, so the column must be Int16. Any other integer type
 			// throws InvalidCastException, and SQL NULL becomes a null property.
-			newItem.U_Correspondance = dataRow["U_Correspondance"] == DBNull.Value ? null :  (short)dataRow["U_Correspondance"];
-			newItem.U_NbUnite = dataRow["U_NbUnite"] == DBNull.Value ? null :  (short)dataRow["U_NbUnite"];
-			newItem.U_UniteTemps = dataRow["U_UniteTemps"] == DBNull.Value ? null :  (short)dataRow["U_UniteTemps"];
+			newItem.U_Correspondance = dataRow["U_Correspondance"] == DBNull.Value ? (short?)null :  (short)dataRow["U_Correspondance"];
+			newItem.U_NbUnite = dataRow["U_NbUnite"] == DBNull.Value ? (short?)null :  (short)dataRow["U_NbUnite"];
+			newItem.U_UniteTemps = dataRow["U_UniteTemps"] == DBNull.Value ? (short?)null :  (short)dataRow["U_UniteTemps"];
 			newItem.U_EdiCode = dataRow["U_EdiCode"] == DBNull.Value ? null :  (string)dataRow["U_EdiCode"];
-			newItem.cbIndice = dataRow["cbIndice"] == DBNull.Value ? null :  (short)dataRow["cbIndice"];
+			newItem.cbIndice = dataRow["cbIndice"] == DBNull.Value ? (short?)null :  (short)dataRow["cbIndice"];
             newItem.IsInitializing = false;
             return newItem;
 		}

@@ -446,15 +446,15 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
         {
             // CT_Num is the only text field reset to empty rather than null.
             this.CT_Num = string.Empty;
-            this.BT_Num = 0;
+            this.BT_Num = ((short)(0));
             this.BT_Intitule = null;
             this.BT_Banque = null;
             this.BT_Guichet = null;
             this.BT_Compte = null;
             this.BT_Cle = null;
             this.BT_Commentaire = null;
-            this.BT_Struct = 0;
-            this.N_Devise = 0;
+            this.BT_Struct = ((short)(0));
+            this.N_Devise = ((short)(0));
             this.BT_Adresse = null;
             this.BT_Complement = null;
             this.BT_CodePostal = null;
@@ -462,11 +462,11 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             this.BT_Pays = null;
             this.BT_BIC = null;
             this.BT_IBAN = null;
-            this.BT_CalculIBAN = 0;
+            this.BT_CalculIBAN = ((short)(0));
             this.BT_NomAgence = null;
             this.BT_CodeRegion = null;
             this.BT_PaysAgence = null;
-            this.MD_No = 0;
+            this.MD_No = ((int)(0));
             this.cbCreateur = null;
             // Reset to the SqlSmallDateTime minimum instead of null or DateTime.MinValue, so the
             // date holds a value that type treats as its lowest.

@@ -162,16 +162,16 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
         /// </summary>
         public override void Initialize()
         {
-            this.CL_No = 0;
+            this.CL_No = ((int)(0));
             // CL_Intitule is reset to empty while CL_Code is reset to null; the two defaults are
             // not the same.
             this.CL_Intitule = string.Empty;
             this.CL_Code = null;
-            this.CL_Stock = 0;
+            this.CL_Stock = ((short)(0));
             // Reset to 0 along with CL_No and CL_Niveau, so a reset record shows no parent as 0
             // rather than null.
-            this.CL_NoParent = 0;
-            this.CL_Niveau = 0;
+            this.CL_NoParent = ((int)(0));
+            this.CL_Niveau = ((short)(0));
             this.cbCreateur = null;
             // Uses the small-datetime minimum, as in the other records.
             this.cbModification = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;

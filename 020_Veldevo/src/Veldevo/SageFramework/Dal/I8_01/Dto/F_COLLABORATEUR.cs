@@ -492,7 +492,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
         /// </summary>
         public override void Initialize()
         {
-            this.CO_No = 0;
+            this.CO_No = ((int)(0));
             this.CO_Nom = null;
             this.CO_Prenom = null;
             this.CO_Fonction = null;
@@ -503,23 +503,23 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             this.CO_CodeRegion = null;
             this.CO_Pays = null;
             this.CO_Service = null;
-            this.CO_Vendeur = 0;
-            this.CO_Caissier = 0;
+            this.CO_Vendeur = ((short)(0));
+            this.CO_Caissier = ((short)(0));
             // The creation date is reset to the SqlSmallDateTime minimum like cbModification,
             // never to null, so a reset record always carries a date.
             this.CO_DateCreation = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
-            this.CO_Acheteur = 0;
+            this.CO_Acheteur = ((short)(0));
             this.CO_Telephone = null;
             this.CO_Telecopie = null;
             this.CO_EMail = null;
-            this.CO_Receptionnaire = 0;
+            this.CO_Receptionnaire = ((short)(0));
             // Reset to 0 rather than null, like the other numeric fields.
-            this.PROT_No = 0;
+            this.PROT_No = ((int)(0));
             this.CO_TelPortable = null;
-            this.CO_ChargeRecouvr = 0;
+            this.CO_ChargeRecouvr = ((short)(0));
             this.CO_Matricule = null;
-            this.CO_Financier = 0;
-            this.CO_Transmission = 0;
+            this.CO_Financier = ((short)(0));
+            this.CO_Transmission = ((short)(0));
             this.cbCreateur = null;
             // Same small-datetime minimum as CO_DateCreation, so both dates reset to one value.
             this.cbModification = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;

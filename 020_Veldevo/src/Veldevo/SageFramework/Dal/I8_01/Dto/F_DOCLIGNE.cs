@@ -755,8 +755,8 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             // The explicit cast turns literal 0 into a non-null short. A new line therefore
             // carries domain 0 rather than an unset domain, and a later check for null will not
             // find it.
-            this.DO_Domaine = 0;
-            this.DO_Type = 0;
+            this.DO_Domaine = ((global::System.Nullable<global::System.Int16>)0);
+            this.DO_Type = ((global::System.Int16)0);
             this.CT_Num = default(string);
             // string.Empty here, unlike default(string) on the surrounding lines, gives the piece
             // number a non-null starting value. Code that concatenates or trims it needs no null
@@ -771,77 +771,77 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             this.DO_Date = ((global::System.Nullable<global::System.DateTime>)global::Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue);
             this.DL_DateBC = ((global::System.Nullable<global::System.DateTime>)global::Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue);
             this.DL_DateBL = ((global::System.Nullable<global::System.DateTime>)global::Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue);
-            this.DL_Ligne = 0;
+            this.DL_Ligne = ((global::System.Nullable<global::System.Int32>)0);
             this.DO_Ref = default(string);
-            this.DL_TNomencl = 0;
-            this.DL_TRemPied = 0;
-            this.DL_TRemExep = 0;
+            this.DL_TNomencl = ((global::System.Nullable<global::System.Int16>)0);
+            this.DL_TRemPied = ((global::System.Nullable<global::System.Int16>)0);
+            this.DL_TRemExep = ((global::System.Nullable<global::System.Int16>)0);
             this.AR_Ref = default(string);
             this.DL_Design = default(string);
             // Every quantity starts at 0 rather than null. Arithmetic on a fresh line's quantities
             // yields numbers, not nulls; for example, 0 multiplied by any price gives 0.
-            this.DL_Qte = 0;
-            this.DL_QteBC = 0;
-            this.DL_QteBL = 0;
-            this.DL_PoidsNet = 0;
-            this.DL_PoidsBrut = 0;
-            this.DL_Remise01REM_Valeur = 0;
-            this.DL_Remise01REM_Type = 0;
-            this.DL_Remise02REM_Valeur = 0;
-            this.DL_Remise02REM_Type = 0;
-            this.DL_Remise03REM_Valeur = 0;
-            this.DL_Remise03REM_Type = 0;
-            this.DL_PrixUnitaire = 0;
-            this.DL_PUBC = 0;
-            this.DL_Taxe1 = 0;
-            this.DL_TypeTaux1 = 0;
-            this.DL_TypeTaxe1 = 0;
-            this.DL_Taxe2 = 0;
-            this.DL_TypeTaux2 = 0;
-            this.DL_TypeTaxe2 = 0;
-            this.CO_No = 0;
-            this.AG_No1 = 0;
-            this.AG_No2 = 0;
-            this.DL_PrixRU = 0;
-            this.DL_CMUP = 0;
-            this.DL_MvtStock = 0;
-            this.DT_No = 0;
+            this.DL_Qte = ((global::System.Nullable<decimal>)0);
+            this.DL_QteBC = ((global::System.Nullable<decimal>)0);
+            this.DL_QteBL = ((global::System.Nullable<decimal>)0);
+            this.DL_PoidsNet = ((global::System.Nullable<decimal>)0);
+            this.DL_PoidsBrut = ((global::System.Nullable<decimal>)0);
+            this.DL_Remise01REM_Valeur = ((global::System.Nullable<decimal>)0);
+            this.DL_Remise01REM_Type = ((global::System.Nullable<global::System.Int16>)0);
+            this.DL_Remise02REM_Valeur = ((global::System.Nullable<decimal>)0);
+            this.DL_Remise02REM_Type = ((global::System.Nullable<global::System.Int16>)0);
+            this.DL_Remise03REM_Valeur = ((global::System.Nullable<decimal>)0);
+            this.DL_Remise03REM_Type = ((global::System.Nullable<global::System.Int16>)0);
+            this.DL_PrixUnitaire = ((global::System.Nullable<decimal>)0);
+            this.DL_PUBC = ((global::System.Nullable<decimal>)0);
+            this.DL_Taxe1 = ((global::System.Nullable<decimal>)0);
+            this.DL_TypeTaux1 = ((global::System.Nullable<global::System.Int16>)0);
+            this.DL_TypeTaxe1 = ((global::System.Nullable<global::System.Int16>)0);
+            this.DL_Taxe2 = ((global::System.Nullable<decimal>)0);
+            this.DL_TypeTaux2 = ((global::System.Nullable<global::System.Int16>)0);
+            this.DL_TypeTaxe2 = ((global::System.Nullable<global::System.Int16>)0);
+            this.CO_No = ((global::System.Nullable<global::System.Int32>)0);
+            this.AG_No1 = ((global::System.Nullable<global::System.Int32>)0);
+            this.AG_No2 = ((global::System.Nullable<global::System.Int32>)0);
+            this.DL_PrixRU = ((global::System.Nullable<decimal>)0);
+            this.DL_CMUP = ((global::System.Nullable<decimal>)0);
+            this.DL_MvtStock = ((global::System.Nullable<global::System.Int16>)0);
+            this.DT_No = ((global::System.Nullable<global::System.Int32>)0);
             this.AF_RefFourniss = default(string);
             this.EU_Enumere = default(string);
-            this.EU_Qte = 0;
-            this.DL_TTC = 0;
-            this.DE_No = 0;
-            this.DL_NoRef = 0;
-            this.DL_TypePL = 0;
-            this.DL_PUDevise = 0;
-            this.DL_PUTTC = 0;
-            this.DL_No = 0;
+            this.EU_Qte = ((global::System.Nullable<decimal>)0);
+            this.DL_TTC = ((global::System.Nullable<global::System.Int16>)0);
+            this.DE_No = ((global::System.Nullable<global::System.Int32>)0);
+            this.DL_NoRef = ((global::System.Nullable<global::System.Int16>)0);
+            this.DL_TypePL = ((global::System.Nullable<global::System.Int16>)0);
+            this.DL_PUDevise = ((global::System.Nullable<decimal>)0);
+            this.DL_PUTTC = ((global::System.Nullable<decimal>)0);
+            this.DL_No = ((global::System.Nullable<global::System.Int32>)0);
             // The delivery date gets the same minimum-date default as the other dates. A line with
             // no delivery date therefore shows that minimum value, not null, and a null check will
             // not detect it.
             this.DO_DateLivr = ((global::System.Nullable<global::System.DateTime>)global::Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue);
             this.CA_Num = default(string);
-            this.DL_Taxe3 = 0;
-            this.DL_TypeTaux3 = 0;
-            this.DL_TypeTaxe3 = 0;
-            this.DL_Frais = 0;
-            this.DL_Valorise = 0;
+            this.DL_Taxe3 = ((global::System.Nullable<decimal>)0);
+            this.DL_TypeTaux3 = ((global::System.Nullable<global::System.Int16>)0);
+            this.DL_TypeTaxe3 = ((global::System.Nullable<global::System.Int16>)0);
+            this.DL_Frais = ((global::System.Nullable<decimal>)0);
+            this.DL_Valorise = ((global::System.Nullable<global::System.Int16>)0);
             this.AR_RefCompose = default(string);
-            this.DL_NonLivre = 0;
+            this.DL_NonLivre = ((global::System.Nullable<global::System.Int16>)0);
             this.AC_RefClient = default(string);
             // Both totals start at 0. They are not derived from the 0 quantity and 0 price above;
             // they are assigned independently.
-            this.DL_MontantHT = 0;
-            this.DL_MontantTTC = 0;
-            this.DL_FactPoids = 0;
-            this.DL_Escompte = 0;
+            this.DL_MontantHT = ((global::System.Nullable<decimal>)0);
+            this.DL_MontantTTC = ((global::System.Nullable<decimal>)0);
+            this.DL_FactPoids = ((global::System.Nullable<global::System.Int16>)0);
+            this.DL_Escompte = ((global::System.Nullable<global::System.Int16>)0);
             this.DL_PiecePL = default(string);
             this.DL_DatePL = ((global::System.Nullable<global::System.DateTime>)global::Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue);
-            this.DL_QtePL = 0;
+            this.DL_QtePL = ((global::System.Nullable<decimal>)0);
             this.DL_NoColis = default(string);
-            this.DL_NoLink = 0;
+            this.DL_NoLink = ((global::System.Nullable<global::System.Int32>)0);
             this.RP_Code = default(string);
-            this.DL_QteRessource = 0;
+            this.DL_QteRessource = ((global::System.Nullable<global::System.Int32>)0);
             this.DL_DateAvancement = ((global::System.Nullable<global::System.DateTime>)global::Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue);
             // PF_Num receives string.Empty for the same reason as DO_Piece: a non-null starting
             // value, while the neighbouring strings stay null.
@@ -849,10 +849,10 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             this.DL_CodeTaxe1 = default(string);
             this.DL_CodeTaxe2 = default(string);
             this.DL_CodeTaxe3 = default(string);
-            this.DL_PieceOFProd = 0;
+            this.DL_PieceOFProd = ((global::System.Nullable<global::System.Int32>)0);
             this.DL_PieceDE = default(string);
             this.DL_DateDE = ((global::System.Nullable<global::System.DateTime>)global::Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue);
-            this.DL_QteDE = 0;
+            this.DL_QteDE = ((global::System.Nullable<decimal>)0);
             this.DL_Operation = default(string);
             this.cbCreateur = default(string);
             // cbModification is reset to the minimum date along with the other dates. A freshly

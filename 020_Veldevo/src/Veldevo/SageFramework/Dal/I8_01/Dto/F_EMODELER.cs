@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    {
 				// Lifted comparison on Nullable: null against 0 counts as different, so changing 0
 				// to null raises a notice.
-				if (this.n_reglement != value || IsInitializing)
+				if ((System.Nullable<short> )this.n_reglement != value || IsInitializing)
 				{
 				    this.n_reglement = value;
 					OnPropertyChanged("N_Reglement");
@@ -59,7 +59,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    get { return this.er_condition; }
 		    set
 		    {
-				if (this.er_condition != value || IsInitializing)
+				if ((System.Nullable<short> )this.er_condition != value || IsInitializing)
 				{
 				    this.er_condition = value;
 					OnPropertyChanged("ER_Condition");
@@ -72,7 +72,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    get { return this.er_nbjour; }
 		    set
 		    {
-				if (this.er_nbjour != value || IsInitializing)
+				if ((System.Nullable<short> )this.er_nbjour != value || IsInitializing)
 				{
 				    this.er_nbjour = value;
 					OnPropertyChanged("ER_NbJour");
@@ -85,7 +85,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    get { return this.er_jourtb01; }
 		    set
 		    {
-				if (this.er_jourtb01 != value || IsInitializing)
+				if ((System.Nullable<short> )this.er_jourtb01 != value || IsInitializing)
 				{
 				    this.er_jourtb01 = value;
 					OnPropertyChanged("ER_JourTb01");
@@ -98,7 +98,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    get { return this.er_jourtb02; }
 		    set
 		    {
-				if (this.er_jourtb02 != value || IsInitializing)
+				if ((System.Nullable<short> )this.er_jourtb02 != value || IsInitializing)
 				{
 				    this.er_jourtb02 = value;
 					OnPropertyChanged("ER_JourTb02");
@@ -111,7 +111,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    get { return this.er_jourtb03; }
 		    set
 		    {
-				if (this.er_jourtb03 != value || IsInitializing)
+				if ((System.Nullable<short> )this.er_jourtb03 != value || IsInitializing)
 				{
 				    this.er_jourtb03 = value;
 					OnPropertyChanged("ER_JourTb03");
@@ -124,7 +124,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    get { return this.er_jourtb04; }
 		    set
 		    {
-				if (this.er_jourtb04 != value || IsInitializing)
+				if ((System.Nullable<short> )this.er_jourtb04 != value || IsInitializing)
 				{
 				    this.er_jourtb04 = value;
 					OnPropertyChanged("ER_JourTb04");
@@ -137,7 +137,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    get { return this.er_jourtb05; }
 		    set
 		    {
-				if (this.er_jourtb05 != value || IsInitializing)
+				if ((System.Nullable<short> )this.er_jourtb05 != value || IsInitializing)
 				{
 				    this.er_jourtb05 = value;
 					OnPropertyChanged("ER_JourTb05");
@@ -150,7 +150,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    get { return this.er_jourtb06; }
 		    set
 		    {
-				if (this.er_jourtb06 != value || IsInitializing)
+				if ((System.Nullable<short> )this.er_jourtb06 != value || IsInitializing)
 				{
 				    this.er_jourtb06 = value;
 					OnPropertyChanged("ER_JourTb06");
@@ -167,7 +167,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    get { return this.er_trepart; }
 		    set
 		    {
-				if (this.er_trepart != value || IsInitializing)
+				if ((System.Nullable<short> )this.er_trepart != value || IsInitializing)
 				{
 				    this.er_trepart = value;
 					OnPropertyChanged("ER_TRepart");
@@ -180,7 +180,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    get { return this.er_vrepart; }
 		    set
 		    {
-				if (this.er_vrepart != value || IsInitializing)
+				if ((System.Nullable<decimal> )this.er_vrepart != value || IsInitializing)
 				{
 				    this.er_vrepart = value;
 					OnPropertyChanged("ER_VRepart");

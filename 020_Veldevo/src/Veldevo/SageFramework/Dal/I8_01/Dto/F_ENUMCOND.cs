@@ -22,7 +22,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    set
 		    {
 				// Null and 0 compare as different here, so clearing the value raises a notice.
-				if (this.ec_champ != value || IsInitializing)
+				if ((System.Nullable<short> )this.ec_champ != value || IsInitializing)
 				{
 				    this.ec_champ = value;
 					OnPropertyChanged("EC_Champ");
@@ -50,7 +50,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    get { return this.ec_quantite; }
 		    set
 		    {
-				if (this.ec_quantite != value || IsInitializing)
+				if ((System.Nullable<decimal> )this.ec_quantite != value || IsInitializing)
 				{
 				    this.ec_quantite = value;
 					OnPropertyChanged("EC_Quantite");

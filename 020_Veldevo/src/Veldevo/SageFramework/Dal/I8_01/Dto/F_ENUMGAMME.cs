@@ -21,7 +21,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    get { return this.eg_champ; }
 		    set
 		    {
-				if (this.eg_champ != value || IsInitializing)
+				if ((System.Nullable<short> )this.eg_champ != value || IsInitializing)
 				{
 				    this.eg_champ = value;
 					OnPropertyChanged("EG_Champ");
@@ -34,7 +34,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    get { return this.eg_ligne; }
 		    set
 		    {
-				if (this.eg_ligne != value || IsInitializing)
+				if ((System.Nullable<short> )this.eg_ligne != value || IsInitializing)
 				{
 				    this.eg_ligne = value;
 					OnPropertyChanged("EG_Ligne");
@@ -62,7 +62,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    {
 				// Decimal comparison is by numeric value, so 1.0 and 1.00 count as equal and raise
 				// no notice.
-				if (this.eg_bornesup != value || IsInitializing)
+				if ((System.Nullable<decimal> )this.eg_bornesup != value || IsInitializing)
 				{
 				    this.eg_bornesup = value;
 					OnPropertyChanged("EG_BorneSup");

@@ -21,7 +21,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    set
 		    {
 				// Lifted comparison: null against 0 counts as different and raises a notice.
-				if (this.n_info != value || IsInitializing)
+				if ((System.Nullable<short> )this.n_info != value || IsInitializing)
 				{
 				    this.n_info = value;
 					OnPropertyChanged("N_Info");
@@ -34,7 +34,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    get { return this.n_file; }
 		    set
 		    {
-				if (this.n_file != value || IsInitializing)
+				if ((System.Nullable<short> )this.n_file != value || IsInitializing)
 				{
 				    this.n_file = value;
 					OnPropertyChanged("N_File");

@@ -18,7 +18,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    get { return this.sa_champ; }
 		    set
 		    {
-				if (this.sa_champ != value || IsInitializing)
+				if ((System.Nullable<short> )this.sa_champ != value || IsInitializing)
 				{
 				    this.sa_champ = value;
 					OnPropertyChanged("SA_Champ");

@@ -50,7 +50,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		    {
 				// Decimal comparison is by numeric value, so 5.0 and 5.00 count as equal and raise
 				// no notice.
-				if (this.fc_remise != value || IsInitializing)
+				if ((System.Nullable<decimal> )this.fc_remise != value || IsInitializing)
 				{
 				    this.fc_remise = value;
 					OnPropertyChanged("FC_Remise");

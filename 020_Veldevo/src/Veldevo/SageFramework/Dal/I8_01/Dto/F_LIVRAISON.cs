@@ -271,23 +271,23 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             // CT_Num starts empty rather than null, while the text fields after it start null;
             // code reading them must allow for both.
             CT_Num = string.Empty;
-            LI_Intitule = null;
-            LI_Adresse = null;
-            LI_Complement = null;
-            LI_CodePostal = null;
-            LI_Ville = null;
-            LI_CodeRegion = null;
-            LI_Pays = null;
-            LI_Contact = null;
+            LI_Intitule = (string)null;
+            LI_Adresse = (string)null;
+            LI_Complement = (string)null;
+            LI_CodePostal = (string)null;
+            LI_Ville = (string)null;
+            LI_CodeRegion = (string)null;
+            LI_Pays = (string)null;
+            LI_Contact = (string)null;
             // The three short fields start at 0, not null, so a fresh record never reports them as
             // unset.
             N_Expedition = 0;
             N_Condition = 0;
             LI_Principal = 0;
-            LI_Telephone = null;
-            LI_Telecopie = null;
-            LI_EMail = null;
-            cbCreateur = null;
+            LI_Telephone = (string)null;
+            LI_Telecopie = (string)null;
+            LI_EMail = (string)null;
+            cbCreateur = (string)null;
             // Uses the small-datetime floor so a fresh record fits the column before a real
             // modification time is set.
             cbModification = SqlSmallDateTime.MinValue;

@@ -239,7 +239,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
         public override void Initialize()
         {
             AR_Ref = string.Empty;
-            LS_NoSerie = null;
+            LS_NoSerie = (string)null;
             // Both dates take the floor value, which stays inside the small-datetime range when
             // written back.
             LS_Peremption = SqlSmallDateTime.MinValue;
@@ -253,8 +253,8 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             DL_NoIn = 0;
             DL_NoOut = 0;
             LS_MvtStock = 0;
-            LS_Complement = null;
-            cbCreateur = null;
+            LS_Complement = (string)null;
+            cbCreateur = (string)null;
             cbModification = SqlSmallDateTime.MinValue;
         }
     }

@@ -77,8 +77,8 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
         {
             MR_No = 0;
             // The title starts null, so display code must allow a model with no title.
-            MR_Intitule = null;
-            cbCreateur = null;
+            MR_Intitule = (string)null;
+            cbCreateur = (string)null;
             // The small-datetime floor marks a record not yet modified, keeping the value inside
             // that column's range.
             cbModification = SqlSmallDateTime.MinValue;

@@ -230,11 +230,11 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
           TQ_RefCF = default(string);
           FQ_BorneSup = 0m;
           TQ_Remise01REM_Valeur = 0m;
-          TQ_Remise01REM_Type = 0;
+          TQ_Remise01REM_Type = ((short)(0));
           TQ_Remise02REM_Valeur = 0m;
-          TQ_Remise02REM_Type = 0;
+          TQ_Remise02REM_Type = ((short)(0));
           TQ_Remise03REM_Valeur = 0m;
-          TQ_Remise03REM_Type = 0;
+          TQ_Remise03REM_Type = ((short)(0));
           TQ_PrixNet = 0m;
           cbCreateur = default(string);
           // The smallest date a small date-time column can hold stands in for "not set", because

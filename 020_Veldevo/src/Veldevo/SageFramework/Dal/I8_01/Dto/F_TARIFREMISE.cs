@@ -196,11 +196,11 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
           TF_No = 0;
           TR_BorneSup = 0m;
           TR_Remise01REM_Valeur = 0m;
-          TR_Remise01REM_Type = 0;
+          TR_Remise01REM_Type = ((short)(0));
           TR_Remise02REM_Valeur = 0m;
-          TR_Remise02REM_Type = 0;
+          TR_Remise02REM_Type = ((short)(0));
           TR_Remise03REM_Valeur = 0m;
-          TR_Remise03REM_Type = 0;
+          TR_Remise03REM_Type = ((short)(0));
           cbCreateur = default(string);
           // The smallest storable small date-time marks a record that has not been modified.
           cbModification = SqlSmallDateTime.MinValue;

@@ -103,7 +103,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
         public override void Initialize()
         {
           TF_No = 0;
-          TS_Interes = 0;
+          TS_Interes = ((short)(0));
           TS_Ref = default(string);
           cbCreateur = default(string);
           cbModification = SqlSmallDateTime.MinValue;

@@ -330,15 +330,15 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
         {
           TA_Intitule = default(string);
           // All short-coded fields start at zero. Which zero value means what is not defined here.
-          TA_TTaux = 0;
+          TA_TTaux = ((short)(0));
           TA_Taux = 0m;
-          TA_Type = 0;
+          TA_Type = ((short)(0));
           CG_Num = string.Empty;
           TA_No = 0;
           TA_Code = string.Empty;
-          TA_NP = 0;
-          TA_Sens = 0;
-          TA_Provenance = 0;
+          TA_NP = ((short)(0));
+          TA_Sens = ((short)(0));
+          TA_Provenance = ((short)(0));
           TA_Regroup = default(string);
           TA_Assujet = 0m;
           TA_GrilleBase = default(string);

@@ -27,7 +27,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
                 // because the overload dispatches to the string's own Equals override. The
                 // comparison is ordinal and case-sensitive, so a change that only alters letter
                 // case raises a notification.
-                if (!String.Equals(this.d_raisonsoc, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_raisonsoc, (object)value) || this.IsInitializing)
                 {
                     this.d_raisonsoc = value;
                     // The name passed here must match the property name exactly. Listeners that
@@ -43,7 +43,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_profession;
             set
             {
-                if (!String.Equals(this.d_profession, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_profession, (object)value) || this.IsInitializing)
                 {
                     this.d_profession = value;
                     OnPropertyChanged("D_Profession");
@@ -56,7 +56,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_adresse;
             set
             {
-                if (!String.Equals(this.d_adresse, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_adresse, (object)value) || this.IsInitializing)
                 {
                     this.d_adresse = value;
                     OnPropertyChanged("D_Adresse");
@@ -69,7 +69,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_complement;
             set
             {
-                if (!String.Equals(this.d_complement, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_complement, (object)value) || this.IsInitializing)
                 {
                     this.d_complement = value;
                     OnPropertyChanged("D_Complement");
@@ -82,7 +82,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_codepostal;
             set
             {
-                if (!String.Equals(this.d_codepostal, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_codepostal, (object)value) || this.IsInitializing)
                 {
                     this.d_codepostal = value;
                     OnPropertyChanged("D_CodePostal");
@@ -95,7 +95,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_ville;
             set
             {
-                if (!String.Equals(this.d_ville, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_ville, (object)value) || this.IsInitializing)
                 {
                     this.d_ville = value;
                     OnPropertyChanged("D_Ville");
@@ -108,7 +108,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_coderegion;
             set
             {
-                if (!String.Equals(this.d_coderegion, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_coderegion, (object)value) || this.IsInitializing)
                 {
                     this.d_coderegion = value;
                     OnPropertyChanged("D_CodeRegion");
@@ -121,7 +121,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_pays;
             set
             {
-                if (!String.Equals(this.d_pays, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_pays, (object)value) || this.IsInitializing)
                 {
                     this.d_pays = value;
                     OnPropertyChanged("D_Pays");
@@ -134,7 +134,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_commentaire;
             set
             {
-                if (!String.Equals(this.d_commentaire, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_commentaire, (object)value) || this.IsInitializing)
                 {
                     this.d_commentaire = value;
                     OnPropertyChanged("D_Commentaire");
@@ -147,7 +147,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_siret;
             set
             {
-                if (!String.Equals(this.d_siret, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_siret, (object)value) || this.IsInitializing)
                 {
                     this.d_siret = value;
                     OnPropertyChanged("D_Siret");
@@ -160,7 +160,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_ape;
             set
             {
-                if (!String.Equals(this.d_ape, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_ape, (object)value) || this.IsInitializing)
                 {
                     this.d_ape = value;
                     OnPropertyChanged("D_Ape");
@@ -173,7 +173,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_identifiant;
             set
             {
-                if (!String.Equals(this.d_identifiant, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_identifiant, (object)value) || this.IsInitializing)
                 {
                     this.d_identifiant = value;
                     OnPropertyChanged("D_Identifiant");
@@ -328,7 +328,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
                 // would give the same result, because widening never changes a value and null
                 // stays null. A maintainer can drop the casts without changing behaviour. Going
                 // the other way, they are not needed to avoid overflow.
-                if (this.d_lgcg != value || this.IsInitializing)
+                if ((Int32?)this.d_lgcg != (Int32?)value || this.IsInitializing)
                 {
                     this.d_lgcg = value;
                     OnPropertyChanged("D_LgCg");
@@ -341,7 +341,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_lgan;
             set
             {
-                if (this.d_lgan != value || this.IsInitializing)
+                if ((Int32?)this.d_lgan != (Int32?)value || this.IsInitializing)
                 {
                     this.d_lgan = value;
                     OnPropertyChanged("D_LgAn");
@@ -354,7 +354,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_formatqtes;
             set
             {
-                if (!String.Equals(this.d_formatqtes, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_formatqtes, (object)value) || this.IsInitializing)
                 {
                     this.d_formatqtes = value;
                     OnPropertyChanged("D_FormatQtes");
@@ -367,7 +367,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_codetrait;
             set
             {
-                if (this.d_codetrait != value || this.IsInitializing)
+                if ((Int32?)this.d_codetrait != (Int32?)value || this.IsInitializing)
                 {
                     this.d_codetrait = value;
                     OnPropertyChanged("D_CodeTrait");
@@ -380,7 +380,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_confsupp;
             set
             {
-                if (this.d_confsupp != value || this.IsInitializing)
+                if ((Int32?)this.d_confsupp != (Int32?)value || this.IsInitializing)
                 {
                     this.d_confsupp = value;
                     OnPropertyChanged("D_ConfSupp");
@@ -393,7 +393,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_analysegl01;
             set
             {
-                if (this.d_analysegl01 != value || this.IsInitializing)
+                if ((Int32?)this.d_analysegl01 != (Int32?)value || this.IsInitializing)
                 {
                     this.d_analysegl01 = value;
                     OnPropertyChanged("D_AnalyseGL01");
@@ -406,7 +406,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_analysegl02;
             set
             {
-                if (this.d_analysegl02 != value || this.IsInitializing)
+                if ((Int32?)this.d_analysegl02 != (Int32?)value || this.IsInitializing)
                 {
                     this.d_analysegl02 = value;
                     OnPropertyChanged("D_AnalyseGL02");
@@ -419,7 +419,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_analysegl03;
             set
             {
-                if (this.d_analysegl03 != value || this.IsInitializing)
+                if ((Int32?)this.d_analysegl03 != (Int32?)value || this.IsInitializing)
                 {
                     this.d_analysegl03 = value;
                     OnPropertyChanged("D_AnalyseGL03");
@@ -432,7 +432,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_delai;
             set
             {
-                if (this.d_delai != value || this.IsInitializing)
+                if ((Int32?)this.d_delai != (Int32?)value || this.IsInitializing)
                 {
                     this.d_delai = value;
                     OnPropertyChanged("D_Delai");
@@ -445,7 +445,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_ouvcompte;
             set
             {
-                if (this.d_ouvcompte != value || this.IsInitializing)
+                if ((Int32?)this.d_ouvcompte != (Int32?)value || this.IsInitializing)
                 {
                     this.d_ouvcompte = value;
                     OnPropertyChanged("D_OuvCompte");
@@ -458,7 +458,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_budget;
             set
             {
-                if (this.d_budget != value || this.IsInitializing)
+                if ((Int32?)this.d_budget != (Int32?)value || this.IsInitializing)
                 {
                     this.d_budget = value;
                     OnPropertyChanged("D_Budget");
@@ -471,7 +471,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_suppec;
             set
             {
-                if (this.d_suppec != value || this.IsInitializing)
+                if ((Int32?)this.d_suppec != (Int32?)value || this.IsInitializing)
                 {
                     this.d_suppec = value;
                     OnPropertyChanged("D_SuppEc");
@@ -484,7 +484,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_regtaxe;
             set
             {
-                if (this.d_regtaxe != value || this.IsInitializing)
+                if ((Int32?)this.d_regtaxe != (Int32?)value || this.IsInitializing)
                 {
                     this.d_regtaxe = value;
                     OnPropertyChanged("D_RegTaxe");
@@ -497,7 +497,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_ventil;
             set
             {
-                if (this.d_ventil != value || this.IsInitializing)
+                if ((Int32?)this.d_ventil != (Int32?)value || this.IsInitializing)
                 {
                     this.d_ventil = value;
                     OnPropertyChanged("D_Ventil");
@@ -510,7 +510,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_edi;
             set
             {
-                if (this.d_edi != value || this.IsInitializing)
+                if ((Int32?)this.d_edi != (Int32?)value || this.IsInitializing)
                 {
                     this.d_edi = value;
                     OnPropertyChanged("D_Edi");
@@ -523,7 +523,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_archivage01;
             set
             {
-                if (this.d_archivage01 != value || this.IsInitializing)
+                if ((Int32?)this.d_archivage01 != (Int32?)value || this.IsInitializing)
                 {
                     this.d_archivage01 = value;
                     OnPropertyChanged("D_Archivage01");
@@ -536,7 +536,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_archivage02;
             set
             {
-                if (this.d_archivage02 != value || this.IsInitializing)
+                if ((Int32?)this.d_archivage02 != (Int32?)value || this.IsInitializing)
                 {
                     this.d_archivage02 = value;
                     OnPropertyChanged("D_Archivage02");
@@ -549,7 +549,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_archivage03;
             set
             {
-                if (this.d_archivage03 != value || this.IsInitializing)
+                if ((Int32?)this.d_archivage03 != (Int32?)value || this.IsInitializing)
                 {
                     this.d_archivage03 = value;
                     OnPropertyChanged("D_Archivage03");
@@ -562,7 +562,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_archivage04;
             set
             {
-                if (this.d_archivage04 != value || this.IsInitializing)
+                if ((Int32?)this.d_archivage04 != (Int32?)value || this.IsInitializing)
                 {
                     this.d_archivage04 = value;
                     OnPropertyChanged("D_Archivage04");
@@ -575,7 +575,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_archivage05;
             set
             {
-                if (this.d_archivage05 != value || this.IsInitializing)
+                if ((Int32?)this.d_archivage05 != (Int32?)value || this.IsInitializing)
                 {
                     this.d_archivage05 = value;
                     OnPropertyChanged("D_Archivage05");
@@ -588,7 +588,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_rbsupp;
             set
             {
-                if (this.d_rbsupp != value || this.IsInitializing)
+                if ((Int32?)this.d_rbsupp != (Int32?)value || this.IsInitializing)
                 {
                     this.d_rbsupp = value;
                     OnPropertyChanged("D_RBSupp");
@@ -601,7 +601,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_majimport;
             set
             {
-                if (this.d_majimport != value || this.IsInitializing)
+                if ((Int32?)this.d_majimport != (Int32?)value || this.IsInitializing)
                 {
                     this.d_majimport = value;
                     OnPropertyChanged("D_MajImport");
@@ -614,7 +614,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_saiscab;
             set
             {
-                if (this.d_saiscab != value || this.IsInitializing)
+                if ((Int32?)this.d_saiscab != (Int32?)value || this.IsInitializing)
                 {
                     this.d_saiscab = value;
                     OnPropertyChanged("D_SaisCab");
@@ -627,7 +627,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_typevalid;
             set
             {
-                if (this.d_typevalid != value || this.IsInitializing)
+                if ((Int32?)this.d_typevalid != (Int32?)value || this.IsInitializing)
                 {
                     this.d_typevalid = value;
                     OnPropertyChanged("D_TypeValid");
@@ -640,7 +640,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_impresszero;
             set
             {
-                if (this.d_impresszero != value || this.IsInitializing)
+                if ((Int32?)this.d_impresszero != (Int32?)value || this.IsInitializing)
                 {
                     this.d_impresszero = value;
                     OnPropertyChanged("D_ImpressZero");
@@ -653,7 +653,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.n_devisecompte;
             set
             {
-                if (this.n_devisecompte != value || this.IsInitializing)
+                if ((Int32?)this.n_devisecompte != (Int32?)value || this.IsInitializing)
                 {
                     this.n_devisecompte = value;
                     OnPropertyChanged("N_DeviseCompte");
@@ -666,7 +666,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.n_deviseequival;
             set
             {
-                if (this.n_deviseequival != value || this.IsInitializing)
+                if ((Int32?)this.n_deviseequival != (Int32?)value || this.IsInitializing)
                 {
                     this.n_deviseequival = value;
                     OnPropertyChanged("N_DeviseEquival");
@@ -679,7 +679,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_ansais;
             set
             {
-                if (this.d_ansais != value || this.IsInitializing)
+                if ((Int32?)this.d_ansais != (Int32?)value || this.IsInitializing)
                 {
                     this.d_ansais = value;
                     OnPropertyChanged("D_ANSais");
@@ -692,7 +692,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.jo_numan;
             set
             {
-                if (!String.Equals(this.jo_numan, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.jo_numan, (object)value) || this.IsInitializing)
                 {
                     this.jo_numan = value;
                     OnPropertyChanged("JO_NumAN");
@@ -705,7 +705,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.cg_numanouv;
             set
             {
-                if (!String.Equals(this.cg_numanouv, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.cg_numanouv, (object)value) || this.IsInitializing)
                 {
                     this.cg_numanouv = value;
                     OnPropertyChanged("CG_NumANOuv");
@@ -718,7 +718,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.cg_numanbenef;
             set
             {
-                if (!String.Equals(this.cg_numanbenef, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.cg_numanbenef, (object)value) || this.IsInitializing)
                 {
                     this.cg_numanbenef = value;
                     OnPropertyChanged("CG_NumANBenef");
@@ -731,7 +731,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.cg_numanperte;
             set
             {
-                if (!String.Equals(this.cg_numanperte, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.cg_numanperte, (object)value) || this.IsInitializing)
                 {
                     this.cg_numanperte = value;
                     OnPropertyChanged("CG_NumANPerte");
@@ -744,7 +744,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_tvaencreg;
             set
             {
-                if (this.d_tvaencreg != value || this.IsInitializing)
+                if ((Int32?)this.d_tvaencreg != (Int32?)value || this.IsInitializing)
                 {
                     this.d_tvaencreg = value;
                     OnPropertyChanged("D_TVAEncReg");
@@ -757,7 +757,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_tvaencaffect;
             set
             {
-                if (this.d_tvaencaffect != value || this.IsInitializing)
+                if ((Int32?)this.d_tvaencaffect != (Int32?)value || this.IsInitializing)
                 {
                     this.d_tvaencaffect = value;
                     OnPropertyChanged("D_TVAEncAffect");
@@ -770,7 +770,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_deviseeq;
             set
             {
-                if (this.d_deviseeq != value || this.IsInitializing)
+                if ((Int32?)this.d_deviseeq != (Int32?)value || this.IsInitializing)
                 {
                     this.d_deviseeq = value;
                     OnPropertyChanged("D_DeviseEq");
@@ -783,7 +783,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_anaffect;
             set
             {
-                if (this.d_anaffect != value || this.IsInitializing)
+                if ((Int32?)this.d_anaffect != (Int32?)value || this.IsInitializing)
                 {
                     this.d_anaffect = value;
                     OnPropertyChanged("D_AnAffect");
@@ -796,7 +796,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_reglpiece;
             set
             {
-                if (this.d_reglpiece != value || this.IsInitializing)
+                if ((Int32?)this.d_reglpiece != (Int32?)value || this.IsInitializing)
                 {
                     this.d_reglpiece = value;
                     OnPropertyChanged("D_ReglPiece");
@@ -809,7 +809,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_extneg;
             set
             {
-                if (this.d_extneg != value || this.IsInitializing)
+                if ((Int32?)this.d_extneg != (Int32?)value || this.IsInitializing)
                 {
                     this.d_extneg = value;
                     OnPropertyChanged("D_ExtNeg");
@@ -822,7 +822,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_rapprodevise;
             set
             {
-                if (this.d_rapprodevise != value || this.IsInitializing)
+                if ((Int32?)this.d_rapprodevise != (Int32?)value || this.IsInitializing)
                 {
                     this.d_rapprodevise = value;
                     OnPropertyChanged("D_RapproDevise");
@@ -835,7 +835,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_importeqjo;
             set
             {
-                if (this.d_importeqjo != value || this.IsInitializing)
+                if ((Int32?)this.d_importeqjo != (Int32?)value || this.IsInitializing)
                 {
                     this.d_importeqjo = value;
                     OnPropertyChanged("D_ImportEqJo");
@@ -848,7 +848,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_importeqan;
             set
             {
-                if (this.d_importeqan != value || this.IsInitializing)
+                if ((Int32?)this.d_importeqan != (Int32?)value || this.IsInitializing)
                 {
                     this.d_importeqan = value;
                     OnPropertyChanged("D_ImportEqAn");
@@ -861,7 +861,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.cg_numimportdebit;
             set
             {
-                if (!String.Equals(this.cg_numimportdebit, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.cg_numimportdebit, (object)value) || this.IsInitializing)
                 {
                     this.cg_numimportdebit = value;
                     OnPropertyChanged("CG_NumImportDebit");
@@ -874,7 +874,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.cg_numimportcredit;
             set
             {
-                if (!String.Equals(this.cg_numimportcredit, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.cg_numimportcredit, (object)value) || this.IsInitializing)
                 {
                     this.cg_numimportcredit = value;
                     OnPropertyChanged("CG_NumImportCredit");
@@ -887,7 +887,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.n_analytique;
             set
             {
-                if (this.n_analytique != value || this.IsInitializing)
+                if ((Int32?)this.n_analytique != (Int32?)value || this.IsInitializing)
                 {
                     this.n_analytique = value;
                     OnPropertyChanged("N_Analytique");
@@ -900,7 +900,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_numdoss;
             set
             {
-                if (!String.Equals(this.d_numdoss, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_numdoss, (object)value) || this.IsInitializing)
                 {
                     this.d_numdoss = value;
                     OnPropertyChanged("D_NumDoss");
@@ -913,7 +913,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_email;
             set
             {
-                if (!String.Equals(this.d_email, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_email, (object)value) || this.IsInitializing)
                 {
                     this.d_email = value;
                     OnPropertyChanged("D_EMail");
@@ -926,7 +926,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_emailexpert;
             set
             {
-                if (!String.Equals(this.d_emailexpert, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_emailexpert, (object)value) || this.IsInitializing)
                 {
                     this.d_emailexpert = value;
                     OnPropertyChanged("D_EMailExpert");
@@ -939,7 +939,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_expert;
             set
             {
-                if (!String.Equals(this.d_expert, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_expert, (object)value) || this.IsInitializing)
                 {
                     this.d_expert = value;
                     OnPropertyChanged("D_Expert");
@@ -952,7 +952,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_telephone;
             set
             {
-                if (!String.Equals(this.d_telephone, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_telephone, (object)value) || this.IsInitializing)
                 {
                     this.d_telephone = value;
                     OnPropertyChanged("D_Telephone");
@@ -965,7 +965,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_telecopie;
             set
             {
-                if (!String.Equals(this.d_telecopie, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_telecopie, (object)value) || this.IsInitializing)
                 {
                     this.d_telecopie = value;
                     OnPropertyChanged("D_Telecopie");
@@ -978,7 +978,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_emailsoc;
             set
             {
-                if (!String.Equals(this.d_emailsoc, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_emailsoc, (object)value) || this.IsInitializing)
                 {
                     this.d_emailsoc = value;
                     OnPropertyChanged("D_EMailSoc");
@@ -991,7 +991,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_site;
             set
             {
-                if (!String.Equals(this.d_site, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_site, (object)value) || this.IsInitializing)
                 {
                     this.d_site = value;
                     OnPropertyChanged("D_Site");
@@ -1004,7 +1004,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_appeltiers;
             set
             {
-                if (this.d_appeltiers != value || this.IsInitializing)
+                if ((Int32?)this.d_appeltiers != (Int32?)value || this.IsInitializing)
                 {
                     this.d_appeltiers = value;
                     OnPropertyChanged("D_AppelTiers");
@@ -1017,7 +1017,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_appelsection;
             set
             {
-                if (this.d_appelsection != value || this.IsInitializing)
+                if ((Int32?)this.d_appelsection != (Int32?)value || this.IsInitializing)
                 {
                     this.d_appelsection = value;
                     OnPropertyChanged("D_AppelSection");
@@ -1030,7 +1030,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_protpiece;
             set
             {
-                if (this.d_protpiece != value || this.IsInitializing)
+                if ((Int32?)this.d_protpiece != (Int32?)value || this.IsInitializing)
                 {
                     this.d_protpiece = value;
                     OnPropertyChanged("D_ProtPiece");
@@ -1043,7 +1043,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_numcont;
             set
             {
-                if (this.d_numcont != value || this.IsInitializing)
+                if ((Int32?)this.d_numcont != (Int32?)value || this.IsInitializing)
                 {
                     this.d_numcont = value;
                     OnPropertyChanged("D_NumCont");
@@ -1069,7 +1069,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_comptegtotal;
             set
             {
-                if (this.d_comptegtotal != value || this.IsInitializing)
+                if ((Int32?)this.d_comptegtotal != (Int32?)value || this.IsInitializing)
                 {
                     this.d_comptegtotal = value;
                     OnPropertyChanged("D_CompteGTotal");
@@ -1082,7 +1082,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_rapprorecherche;
             set
             {
-                if (this.d_rapprorecherche != value || this.IsInitializing)
+                if ((Int32?)this.d_rapprorecherche != (Int32?)value || this.IsInitializing)
                 {
                     this.d_rapprorecherche = value;
                     OnPropertyChanged("D_RapproRecherche");
@@ -1098,7 +1098,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
                 // Decimal equality compares numeric value and ignores trailing zeros. Changing a
                 // value from 1.0 to 1.00 is therefore not a change and raises no notification,
                 // even though the stored scale would differ.
-                if (this.d_rapproecart != value || this.IsInitializing)
+                if ((Decimal?)this.d_rapproecart != (Decimal?)value || this.IsInitializing)
                 {
                     this.d_rapproecart = value;
                     OnPropertyChanged("D_RapproEcart");
@@ -1111,7 +1111,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.cg_numrappro;
             set
             {
-                if (!String.Equals(this.cg_numrappro, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.cg_numrappro, (object)value) || this.IsInitializing)
                 {
                     this.cg_numrappro = value;
                     OnPropertyChanged("CG_NumRappro");
@@ -1124,7 +1124,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_rapprocontrepartie;
             set
             {
-                if (this.d_rapprocontrepartie != value || this.IsInitializing)
+                if ((Int32?)this.d_rapprocontrepartie != (Int32?)value || this.IsInitializing)
                 {
                     this.d_rapprocontrepartie = value;
                     OnPropertyChanged("D_RapproContrepartie");
@@ -1137,7 +1137,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_comsens;
             set
             {
-                if (this.d_comsens != value || this.IsInitializing)
+                if ((Int32?)this.d_comsens != (Int32?)value || this.IsInitializing)
                 {
                     this.d_comsens = value;
                     OnPropertyChanged("D_ComSens");
@@ -1150,7 +1150,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_comtype;
             set
             {
-                if (this.d_comtype != value || this.IsInitializing)
+                if ((Int32?)this.d_comtype != (Int32?)value || this.IsInitializing)
                 {
                     this.d_comtype = value;
                     OnPropertyChanged("D_ComType");
@@ -1163,7 +1163,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_commoyen;
             set
             {
-                if (this.d_commoyen != value || this.IsInitializing)
+                if ((Int32?)this.d_commoyen != (Int32?)value || this.IsInitializing)
                 {
                     this.d_commoyen = value;
                     OnPropertyChanged("D_ComMoyen");
@@ -1176,7 +1176,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_comsoft;
             set
             {
-                if (this.d_comsoft != value || this.IsInitializing)
+                if ((Int32?)this.d_comsoft != (Int32?)value || this.IsInitializing)
                 {
                     this.d_comsoft = value;
                     OnPropertyChanged("D_ComSoft");
@@ -1189,7 +1189,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_comcodeexpert;
             set
             {
-                if (!String.Equals(this.d_comcodeexpert, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_comcodeexpert, (object)value) || this.IsInitializing)
                 {
                     this.d_comcodeexpert = value;
                     OnPropertyChanged("D_ComCodeExpert");
@@ -1230,7 +1230,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_rapprotypeecart;
             set
             {
-                if (this.d_rapprotypeecart != value || this.IsInitializing)
+                if ((Int32?)this.d_rapprotypeecart != (Int32?)value || this.IsInitializing)
                 {
                     this.d_rapprotypeecart = value;
                     OnPropertyChanged("D_RapproTypeEcart");
@@ -1243,7 +1243,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_rapproreport;
             set
             {
-                if (this.d_rapproreport != value || this.IsInitializing)
+                if ((Int32?)this.d_rapproreport != (Int32?)value || this.IsInitializing)
                 {
                     this.d_rapproreport = value;
                     OnPropertyChanged("D_RapproReport");
@@ -1256,7 +1256,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.jo_numrapproesccl;
             set
             {
-                if (!String.Equals(this.jo_numrapproesccl, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.jo_numrapproesccl, (object)value) || this.IsInitializing)
                 {
                     this.jo_numrapproesccl = value;
                     OnPropertyChanged("JO_NumRapproEscCl");
@@ -1273,7 +1273,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.pi_norapproesccl;
             set
             {
-                if (this.pi_norapproesccl != value || this.IsInitializing)
+                if ((Int32?)this.pi_norapproesccl != (Int32?)value || this.IsInitializing)
                 {
                     this.pi_norapproesccl = value;
                     OnPropertyChanged("PI_NoRapproEscCl");
@@ -1286,7 +1286,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.jo_numrapproescfr;
             set
             {
-                if (!String.Equals(this.jo_numrapproescfr, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.jo_numrapproescfr, (object)value) || this.IsInitializing)
                 {
                     this.jo_numrapproescfr = value;
                     OnPropertyChanged("JO_NumRapproEscFr");
@@ -1299,7 +1299,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.pi_norapproescfr;
             set
             {
-                if (this.pi_norapproescfr != value || this.IsInitializing)
+                if ((Int32?)this.pi_norapproescfr != (Int32?)value || this.IsInitializing)
                 {
                     this.pi_norapproescfr = value;
                     OnPropertyChanged("PI_NoRapproEscFr");
@@ -1312,7 +1312,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_gestionifrs;
             set
             {
-                if (this.d_gestionifrs != value || this.IsInitializing)
+                if ((Int32?)this.d_gestionifrs != (Int32?)value || this.IsInitializing)
                 {
                     this.d_gestionifrs = value;
                     OnPropertyChanged("D_GestionIFRS");
@@ -1325,7 +1325,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_saisieifrs;
             set
             {
-                if (this.d_saisieifrs != value || this.IsInitializing)
+                if ((Int32?)this.d_saisieifrs != (Int32?)value || this.IsInitializing)
                 {
                     this.d_saisieifrs = value;
                     OnPropertyChanged("D_SaisieIFRS");
@@ -1338,7 +1338,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.n_analytiqueifrs;
             set
             {
-                if (this.n_analytiqueifrs != value || this.IsInitializing)
+                if ((Int32?)this.n_analytiqueifrs != (Int32?)value || this.IsInitializing)
                 {
                     this.n_analytiqueifrs = value;
                     OnPropertyChanged("N_AnalytiqueIFRS");
@@ -1351,7 +1351,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.ja_numan;
             set
             {
-                if (!String.Equals(this.ja_numan, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.ja_numan, (object)value) || this.IsInitializing)
                 {
                     this.ja_numan = value;
                     OnPropertyChanged("JA_NumAN");
@@ -1364,7 +1364,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.jo_numanifrs;
             set
             {
-                if (!String.Equals(this.jo_numanifrs, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.jo_numanifrs, (object)value) || this.IsInitializing)
                 {
                     this.jo_numanifrs = value;
                     OnPropertyChanged("JO_NumANIFRS");
@@ -1377,7 +1377,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.ja_numanifrs;
             set
             {
-                if (!String.Equals(this.ja_numanifrs, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.ja_numanifrs, (object)value) || this.IsInitializing)
                 {
                     this.ja_numanifrs = value;
                     OnPropertyChanged("JA_NumANIFRS");
@@ -1390,7 +1390,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_rappelsoldemin;
             set
             {
-                if (this.d_rappelsoldemin != value || this.IsInitializing)
+                if ((Decimal?)this.d_rappelsoldemin != (Decimal?)value || this.IsInitializing)
                 {
                     this.d_rappelsoldemin = value;
                     OnPropertyChanged("D_RappelSoldeMin");
@@ -1403,7 +1403,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_importventil;
             set
             {
-                if (this.d_importventil != value || this.IsInitializing)
+                if ((Int32?)this.d_importventil != (Int32?)value || this.IsInitializing)
                 {
                     this.d_importventil = value;
                     OnPropertyChanged("D_ImportVentil");
@@ -1416,7 +1416,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_penaltaux;
             set
             {
-                if (this.d_penaltaux != value || this.IsInitializing)
+                if ((Decimal?)this.d_penaltaux != (Decimal?)value || this.IsInitializing)
                 {
                     this.d_penaltaux = value;
                     OnPropertyChanged("D_PenalTaux");
@@ -1429,7 +1429,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_penalimputation;
             set
             {
-                if (this.d_penalimputation != value || this.IsInitializing)
+                if ((Int32?)this.d_penalimputation != (Int32?)value || this.IsInitializing)
                 {
                     this.d_penalimputation = value;
                     OnPropertyChanged("D_PenalImputation");
@@ -1442,7 +1442,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.jo_numpenal;
             set
             {
-                if (!String.Equals(this.jo_numpenal, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.jo_numpenal, (object)value) || this.IsInitializing)
                 {
                     this.jo_numpenal = value;
                     OnPropertyChanged("JO_NumPenal");
@@ -1455,7 +1455,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.pi_nopenal;
             set
             {
-                if (this.pi_nopenal != value || this.IsInitializing)
+                if ((Int32?)this.pi_nopenal != (Int32?)value || this.IsInitializing)
                 {
                     this.pi_nopenal = value;
                     OnPropertyChanged("PI_NoPenal");
@@ -1468,7 +1468,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.jo_numimpayes;
             set
             {
-                if (!String.Equals(this.jo_numimpayes, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.jo_numimpayes, (object)value) || this.IsInitializing)
                 {
                     this.jo_numimpayes = value;
                     OnPropertyChanged("JO_NumImpayes");
@@ -1481,7 +1481,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.pi_noimpayes;
             set
             {
-                if (this.pi_noimpayes != value || this.IsInitializing)
+                if ((Int32?)this.pi_noimpayes != (Int32?)value || this.IsInitializing)
                 {
                     this.pi_noimpayes = value;
                     OnPropertyChanged("PI_NoImpayes");
@@ -1494,7 +1494,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_impressfactref;
             set
             {
-                if (this.d_impressfactref != value || this.IsInitializing)
+                if ((Int32?)this.d_impressfactref != (Int32?)value || this.IsInitializing)
                 {
                     this.d_impressfactref = value;
                     OnPropertyChanged("D_ImpressFactRef");
@@ -1507,7 +1507,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_seuiltva;
             set
             {
-                if (this.d_seuiltva != value || this.IsInitializing)
+                if ((Decimal?)this.d_seuiltva != (Decimal?)value || this.IsInitializing)
                 {
                     this.d_seuiltva = value;
                     OnPropertyChanged("D_SeuilTVA");
@@ -1520,7 +1520,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_notsaisiesommeil;
             set
             {
-                if (this.d_notsaisiesommeil != value || this.IsInitializing)
+                if ((Int32?)this.d_notsaisiesommeil != (Int32?)value || this.IsInitializing)
                 {
                     this.d_notsaisiesommeil = value;
                     OnPropertyChanged("D_NotSaisieSommeil");
@@ -1533,7 +1533,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_normedgi;
             set
             {
-                if (this.d_normedgi != value || this.IsInitializing)
+                if ((Int32?)this.d_normedgi != (Int32?)value || this.IsInitializing)
                 {
                     this.d_normedgi = value;
                     OnPropertyChanged("D_NormeDGI");
@@ -1559,7 +1559,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_ecnocloture01;
             set
             {
-                if (this.d_ecnocloture01 != value || this.IsInitializing)
+                if ((Int32?)this.d_ecnocloture01 != (Int32?)value || this.IsInitializing)
                 {
                     this.d_ecnocloture01 = value;
                     OnPropertyChanged("D_ECNoCloture01");
@@ -1572,7 +1572,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_ecnocloture02;
             set
             {
-                if (this.d_ecnocloture02 != value || this.IsInitializing)
+                if ((Int32?)this.d_ecnocloture02 != (Int32?)value || this.IsInitializing)
                 {
                     this.d_ecnocloture02 = value;
                     OnPropertyChanged("D_ECNoCloture02");
@@ -1585,7 +1585,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_ecnocloture03;
             set
             {
-                if (this.d_ecnocloture03 != value || this.IsInitializing)
+                if ((Int32?)this.d_ecnocloture03 != (Int32?)value || this.IsInitializing)
                 {
                     this.d_ecnocloture03 = value;
                     OnPropertyChanged("D_ECNoCloture03");
@@ -1598,7 +1598,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_ecnocloture04;
             set
             {
-                if (this.d_ecnocloture04 != value || this.IsInitializing)
+                if ((Int32?)this.d_ecnocloture04 != (Int32?)value || this.IsInitializing)
                 {
                     this.d_ecnocloture04 = value;
                     OnPropertyChanged("D_ECNoCloture04");
@@ -1611,7 +1611,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_ecnocloture05;
             set
             {
-                if (this.d_ecnocloture05 != value || this.IsInitializing)
+                if ((Int32?)this.d_ecnocloture05 != (Int32?)value || this.IsInitializing)
                 {
                     this.d_ecnocloture05 = value;
                     OnPropertyChanged("D_ECNoCloture05");
@@ -1637,7 +1637,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_materialpiece;
             set
             {
-                if (this.d_materialpiece != value || this.IsInitializing)
+                if ((Int32?)this.d_materialpiece != (Int32?)value || this.IsInitializing)
                 {
                     this.d_materialpiece = value;
                     OnPropertyChanged("D_MaterialPiece");
@@ -1650,7 +1650,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_budgetan;
             set
             {
-                if (this.d_budgetan != value || this.IsInitializing)
+                if ((Int32?)this.d_budgetan != (Int32?)value || this.IsInitializing)
                 {
                     this.d_budgetan = value;
                     OnPropertyChanged("D_BudgetAn");
@@ -1663,7 +1663,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_capital;
             set
             {
-                if (this.d_capital != value || this.IsInitializing)
+                if ((Decimal?)this.d_capital != (Decimal?)value || this.IsInitializing)
                 {
                     this.d_capital = value;
                     OnPropertyChanged("D_Capital");
@@ -1676,7 +1676,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_formejuridique;
             set
             {
-                if (!String.Equals(this.d_formejuridique, (object)value) || this.IsInitializing)
+                if (!String.Equals((object)this.d_formejuridique, (object)value) || this.IsInitializing)
                 {
                     this.d_formejuridique = value;
                     OnPropertyChanged("D_FormeJuridique");
@@ -1689,7 +1689,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             get => this.d_forfaitimpayes;
             set
             {
-                if (this.d_forfaitimpayes != value || this.IsInitializing)
+                if ((Decimal?)this.d_forfaitimpayes != (Decimal?)value || this.IsInitializing)
                 {
                     this.d_forfaitimpayes = value;
                     OnPropertyChanged("D_ForfaitImpayes");
@@ -1736,50 +1736,50 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             this.D_FinExo05 = SqlSmallDateTime.MinValue;
             // The Int16? settings reset to 0, never to null. After a reset, HasValue is true for
             // all of them.
-            this.D_LgCg = 0;
-            this.D_LgAn = 0;
+            this.D_LgCg = (Int16?)0;
+            this.D_LgAn = (Int16?)0;
             this.D_FormatQtes = null;
-            this.D_CodeTrait = 0;
-            this.D_ConfSupp = 0;
-            this.D_AnalyseGL01 = 0;
-            this.D_AnalyseGL02 = 0;
-            this.D_AnalyseGL03 = 0;
-            this.D_Delai = 0;
-            this.D_OuvCompte = 0;
-            this.D_Budget = 0;
-            this.D_SuppEc = 0;
-            this.D_RegTaxe = 0;
-            this.D_Ventil = 0;
-            this.D_Edi = 0;
-            this.D_Archivage01 = 0;
-            this.D_Archivage02 = 0;
-            this.D_Archivage03 = 0;
-            this.D_Archivage04 = 0;
-            this.D_Archivage05 = 0;
-            this.D_RBSupp = 0;
-            this.D_MajImport = 0;
-            this.D_SaisCab = 0;
-            this.D_TypeValid = 0;
-            this.D_ImpressZero = 0;
-            this.N_DeviseCompte = 0;
-            this.N_DeviseEquival = 0;
-            this.D_ANSais = 0;
+            this.D_CodeTrait = (Int16?)0;
+            this.D_ConfSupp = (Int16?)0;
+            this.D_AnalyseGL01 = (Int16?)0;
+            this.D_AnalyseGL02 = (Int16?)0;
+            this.D_AnalyseGL03 = (Int16?)0;
+            this.D_Delai = (Int16?)0;
+            this.D_OuvCompte = (Int16?)0;
+            this.D_Budget = (Int16?)0;
+            this.D_SuppEc = (Int16?)0;
+            this.D_RegTaxe = (Int16?)0;
+            this.D_Ventil = (Int16?)0;
+            this.D_Edi = (Int16?)0;
+            this.D_Archivage01 = (Int16?)0;
+            this.D_Archivage02 = (Int16?)0;
+            this.D_Archivage03 = (Int16?)0;
+            this.D_Archivage04 = (Int16?)0;
+            this.D_Archivage05 = (Int16?)0;
+            this.D_RBSupp = (Int16?)0;
+            this.D_MajImport = (Int16?)0;
+            this.D_SaisCab = (Int16?)0;
+            this.D_TypeValid = (Int16?)0;
+            this.D_ImpressZero = (Int16?)0;
+            this.N_DeviseCompte = (Int16?)0;
+            this.N_DeviseEquival = (Int16?)0;
+            this.D_ANSais = (Int16?)0;
             this.JO_NumAN = null;
             this.CG_NumANOuv = null;
             this.CG_NumANBenef = null;
             this.CG_NumANPerte = null;
-            this.D_TVAEncReg = 0;
-            this.D_TVAEncAffect = 0;
-            this.D_DeviseEq = 0;
-            this.D_AnAffect = 0;
-            this.D_ReglPiece = 0;
-            this.D_ExtNeg = 0;
-            this.D_RapproDevise = 0;
-            this.D_ImportEqJo = 0;
-            this.D_ImportEqAn = 0;
+            this.D_TVAEncReg = (Int16?)0;
+            this.D_TVAEncAffect = (Int16?)0;
+            this.D_DeviseEq = (Int16?)0;
+            this.D_AnAffect = (Int16?)0;
+            this.D_ReglPiece = (Int16?)0;
+            this.D_ExtNeg = (Int16?)0;
+            this.D_RapproDevise = (Int16?)0;
+            this.D_ImportEqJo = (Int16?)0;
+            this.D_ImportEqAn = (Int16?)0;
             this.CG_NumImportDebit = null;
             this.CG_NumImportCredit = null;
-            this.N_Analytique = 0;
+            this.N_Analytique = (Int16?)0;
             this.D_NumDoss = null;
             this.D_EMail = null;
             this.D_EMailExpert = null;
@@ -1788,29 +1788,29 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             this.D_Telecopie = null;
             this.D_EMailSoc = null;
             this.D_Site = null;
-            this.D_AppelTiers = 0;
-            this.D_AppelSection = 0;
-            this.D_ProtPiece = 0;
-            this.D_NumCont = 0;
+            this.D_AppelTiers = (Int16?)0;
+            this.D_AppelSection = (Int16?)0;
+            this.D_ProtPiece = (Int16?)0;
+            this.D_NumCont = (Int16?)0;
             this.D_DateClot = SqlSmallDateTime.MinValue;
-            this.D_CompteGTotal = 0;
-            this.D_RapproRecherche = 0;
+            this.D_CompteGTotal = (Int16?)0;
+            this.D_RapproRecherche = (Int16?)0;
             // The Decimal? amounts reset to 0M, not to null. The same rule applies to
             // D_RappelSoldeMin, D_PenalTaux, D_SeuilTVA, D_Capital and D_ForfaitImpayes.
-            this.D_RapproEcart = 0M;
+            this.D_RapproEcart = (Decimal?)0M;
             this.CG_NumRappro = null;
-            this.D_RapproContrepartie = 0;
-            this.D_ComSens = 0;
-            this.D_ComType = 0;
-            this.D_ComMoyen = 0;
-            this.D_ComSoft = 0;
+            this.D_RapproContrepartie = (Int16?)0;
+            this.D_ComSens = (Int16?)0;
+            this.D_ComType = (Int16?)0;
+            this.D_ComMoyen = (Int16?)0;
+            this.D_ComSoft = (Int16?)0;
             this.D_ComCodeExpert = null;
             this.D_ComDateSynchro = SqlSmallDateTime.MinValue;
             // new Guid?() is the null Guid?, not Guid.Empty. This is the only non-string field in
             // the class that resets to null.
             this.D_ComGUID = new Guid?();
-            this.D_RapproTypeEcart = 0;
-            this.D_RapproReport = 0;
+            this.D_RapproTypeEcart = (Int16?)0;
+            this.D_RapproReport = (Int16?)0;
             this.JO_NumRapproEscCl = null;
             // The literal 0 converts implicitly to Int32?, so it needs no cast, unlike the Int16?
             // lines. The result is a 0 with HasValue true, the same kind of default the other
@@ -1818,24 +1818,24 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             this.PI_NoRapproEscCl = 0;
             this.JO_NumRapproEscFr = null;
             this.PI_NoRapproEscFr = 0;
-            this.D_GestionIFRS = 0;
-            this.D_SaisieIFRS = 0;
-            this.N_AnalytiqueIFRS = 0;
+            this.D_GestionIFRS = (Int16?)0;
+            this.D_SaisieIFRS = (Int16?)0;
+            this.N_AnalytiqueIFRS = (Int16?)0;
             this.JA_NumAN = null;
             this.JO_NumANIFRS = null;
             this.JA_NumANIFRS = null;
-            this.D_RappelSoldeMin = 0M;
-            this.D_ImportVentil = 0;
-            this.D_PenalTaux = 0M;
-            this.D_PenalImputation = 0;
+            this.D_RappelSoldeMin = (Decimal?)0M;
+            this.D_ImportVentil = (Int16?)0;
+            this.D_PenalTaux = (Decimal?)0M;
+            this.D_PenalImputation = (Int16?)0;
             this.JO_NumPenal = null;
             this.PI_NoPenal = 0;
             this.JO_NumImpayes = null;
             this.PI_NoImpayes = 0;
-            this.D_ImpressFactRef = 0;
-            this.D_SeuilTVA = 0M;
-            this.D_NotSaisieSommeil = 0;
-            this.D_NormeDGI = 0;
+            this.D_ImpressFactRef = (Int16?)0;
+            this.D_SeuilTVA = (Decimal?)0M;
+            this.D_NotSaisieSommeil = (Int16?)0;
+            this.D_NormeDGI = (Int16?)0;
             this.D_ArchivePeriod = SqlSmallDateTime.MinValue;
             // The D_ECNoCloture fields are Int32?, so plain 0 converts to them without a cast and
             // resets them to 0, not to null.
@@ -1845,11 +1845,11 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
             this.D_ECNoCloture04 = 0;
             this.D_ECNoCloture05 = 0;
             this.D_CloturePeriod = SqlSmallDateTime.MinValue;
-            this.D_MaterialPiece = 0;
-            this.D_BudgetAn = 0;
-            this.D_Capital = 0M;
+            this.D_MaterialPiece = (Int16?)0;
+            this.D_BudgetAn = (Int16?)0;
+            this.D_Capital = (Decimal?)0M;
             this.D_FormeJuridique = null;
-            this.D_ForfaitImpayes = 0M;
+            this.D_ForfaitImpayes = (Decimal?)0M;
         }
     }
 }

@@ -84,16 +84,16 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		{ 
 			this.R_Intitule = null;
 			this.R_Code = null;
-			this.R_ModePaieDebit = 0;
-			this.R_ModePaieCredit = 0;
+			this.R_ModePaieDebit = (System.Int16?)0;
+			this.R_ModePaieCredit = (System.Int16?)0;
 			this.IB_AFBDecaissPrinc = null;
 			this.IB_AFBEncaissPrinc = null;
 			// Int32 fields reset to 0 like the Int16 ones; a caller reading 0 cannot tell it from
 			// a stored zero.
-			this.EB_NoDecaiss = 0;
-			this.EB_NoEncaiss = 0;
+			this.EB_NoDecaiss = (System.Int32?)0;
+			this.EB_NoEncaiss = (System.Int32?)0;
 			this.R_EdiCode = null;
-			this.cbIndice = 0;
+			this.cbIndice = (System.Int16?)0;
 		}
     }
 }

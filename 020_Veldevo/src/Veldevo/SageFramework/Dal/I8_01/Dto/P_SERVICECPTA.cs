@@ -34,7 +34,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 		{ 
 			this.S_Intitule = null;
 			this.S_Abrege = null;
-			this.cbIndice = 0;
+			this.cbIndice = (System.Int16?)0;
 		}
     }
 }

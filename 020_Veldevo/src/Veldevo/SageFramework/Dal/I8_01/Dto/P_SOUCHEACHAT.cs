@@ -47,12 +47,12 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
         public override void Initialize() 
 		{ 
 			this.S_Intitule = null;
-			this.S_Valide = 0;
+			this.S_Valide = (System.Int16?)0;
 			// JO_Num and JO_NumSituation reset to null, not to an empty string, so code reading
 			// them must handle null.
 			this.JO_Num = null;
 			this.JO_NumSituation = null;
-			this.cbIndice = 0;
+			this.cbIndice = (System.Int16?)0;
 		}
     }
 }

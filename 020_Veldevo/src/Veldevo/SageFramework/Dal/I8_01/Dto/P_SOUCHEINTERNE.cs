@@ -35,8 +35,8 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
         public override void Initialize() 
 		{ 
 			this.S_Intitule = null;
-			this.S_Valide = 0;
-			this.cbIndice = 0;
+			this.S_Valide = (System.Int16?)0;
+			this.cbIndice = (System.Int16?)0;
 		}
     }
 }

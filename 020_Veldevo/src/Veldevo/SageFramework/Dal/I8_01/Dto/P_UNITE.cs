@@ -149,12 +149,12 @@ namespace Veldevo.SageFramework.Dal.I8_01.Dto
 			/// </summary>
 			public override void Initialize()
 			{
-									U_Intitule = null;
-					U_Correspondance = 0;
-					U_NbUnite = 0;
-					U_UniteTemps = 0;
-					U_EdiCode = null;
-					cbIndice = 0;
+									U_Intitule = (String)null;
+					U_Correspondance = (Int16)0;
+					U_NbUnite = (Int16)0;
+					U_UniteTemps = (Int16)0;
+					U_EdiCode = (String)null;
+					cbIndice = (Int16)0;
 							}
 
 			#endregion

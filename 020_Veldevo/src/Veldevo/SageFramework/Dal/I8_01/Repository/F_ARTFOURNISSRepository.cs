@@ -92,99 +92,99 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 				param.SqlDbType = System.Data.SqlDbType.VarChar;
 				// A null reference or an empty nullable value is sent as DBNull.Value, because
 				// ADO.NET treats a plain null Value as a missing parameter instead of SQL NULL.
-				param.Value =(item.AF_RefFourniss != null)  ? item.AF_RefFourniss : System.DBNull.Value;
+				param.Value =(item.AF_RefFourniss != null)  ? item.AF_RefFourniss : (object) System.DBNull.Value;
 			break;
 			case "AF_PrixAch":
 				param.SqlDbType = System.Data.SqlDbType.Decimal;
                 // Only Decimal is set, with no Precision or Scale, so these are left to
                 // SqlClient's defaults.
-                param.Value = (item.AF_PrixAch.HasValue) ? item.AF_PrixAch : System.DBNull.Value;
+                param.Value = (item.AF_PrixAch.HasValue) ? item.AF_PrixAch : (object) System.DBNull.Value;
 			break;
 			case "AF_Unite":
 				param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                param.Value = (item.AF_Unite.HasValue)  ? item.AF_Unite : System.DBNull.Value;
+                param.Value = (item.AF_Unite.HasValue)  ? item.AF_Unite : (object) System.DBNull.Value;
 			break;
 			case "AF_Conversion":
 				param.SqlDbType = System.Data.SqlDbType.Decimal;
-                param.Value = (item.AF_Conversion.HasValue) ? item.AF_Conversion : System.DBNull.Value;
+                param.Value = (item.AF_Conversion.HasValue) ? item.AF_Conversion : (object) System.DBNull.Value;
 			break;
 			case "AF_DelaiAppro":
 				param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                param.Value = (item.AF_DelaiAppro.HasValue) ? item.AF_DelaiAppro : System.DBNull.Value;
+                param.Value = (item.AF_DelaiAppro.HasValue) ? item.AF_DelaiAppro : (object) System.DBNull.Value;
 			break;
 			case "AF_Garantie":
 				param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                param.Value = (item.AF_Garantie.HasValue)  ? item.AF_Garantie : System.DBNull.Value;
+                param.Value = (item.AF_Garantie.HasValue)  ? item.AF_Garantie : (object) System.DBNull.Value;
 			break;
 			case "AF_Colisage":
 				param.SqlDbType = System.Data.SqlDbType.Decimal;
-                param.Value = (item.AF_Colisage.HasValue)  ? item.AF_Colisage : System.DBNull.Value;
+                param.Value = (item.AF_Colisage.HasValue)  ? item.AF_Colisage : (object) System.DBNull.Value;
 			break;
 			case "AF_QteMini":
 				param.SqlDbType = System.Data.SqlDbType.Decimal;
-                param.Value = (item.AF_QteMini.HasValue)  ? item.AF_QteMini : System.DBNull.Value;
+                param.Value = (item.AF_QteMini.HasValue)  ? item.AF_QteMini : (object) System.DBNull.Value;
 			break;
 			case "AF_QteMont":
 				param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                param.Value = (item.AF_QteMont.HasValue)  ? item.AF_QteMont : System.DBNull.Value;
+                param.Value = (item.AF_QteMont.HasValue)  ? item.AF_QteMont : (object) System.DBNull.Value;
 			break;
 			case "EG_Champ":
 				param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                param.Value = (item.EG_Champ.HasValue)  ? item.EG_Champ : System.DBNull.Value;
+                param.Value = (item.EG_Champ.HasValue)  ? item.EG_Champ : (object) System.DBNull.Value;
 			break;
 			case "AF_Principal":
 				param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                param.Value = (item.AF_Principal.HasValue)  ? item.AF_Principal : System.DBNull.Value;
+                param.Value = (item.AF_Principal.HasValue)  ? item.AF_Principal : (object) System.DBNull.Value;
 			break;
 			case "AF_PrixDev":
 				param.SqlDbType = System.Data.SqlDbType.Decimal;
-                param.Value = (item.AF_PrixDev.HasValue) ? item.AF_PrixDev : System.DBNull.Value;
+                param.Value = (item.AF_PrixDev.HasValue) ? item.AF_PrixDev : (object) System.DBNull.Value;
 			break;
 			case "AF_Devise":
 				param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                param.Value = (item.AF_Devise.HasValue) ? item.AF_Devise : System.DBNull.Value;
+                param.Value = (item.AF_Devise.HasValue) ? item.AF_Devise : (object) System.DBNull.Value;
 			break;
 			case "AF_Remise":
 				param.SqlDbType = System.Data.SqlDbType.Decimal;
-                param.Value = (item.AF_Remise.HasValue) ? item.AF_Remise : System.DBNull.Value;
+                param.Value = (item.AF_Remise.HasValue) ? item.AF_Remise : (object) System.DBNull.Value;
 			break;
 			case "AF_ConvDiv":
 				param.SqlDbType = System.Data.SqlDbType.Decimal;
-                param.Value = (item.AF_ConvDiv.HasValue) ? item.AF_ConvDiv : System.DBNull.Value;
+                param.Value = (item.AF_ConvDiv.HasValue) ? item.AF_ConvDiv : (object) System.DBNull.Value;
 			break;
 			case "AF_TypeRem":
 				param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                param.Value = (item.AF_TypeRem.HasValue)  ? item.AF_TypeRem : System.DBNull.Value;
+                param.Value = (item.AF_TypeRem.HasValue)  ? item.AF_TypeRem : (object) System.DBNull.Value;
 			break;
 			case "AF_CodeBarre":
 				param.SqlDbType = System.Data.SqlDbType.VarChar;
-				param.Value =(item.AF_CodeBarre != null)  ? item.AF_CodeBarre : System.DBNull.Value;
+				param.Value =(item.AF_CodeBarre != null)  ? item.AF_CodeBarre : (object) System.DBNull.Value;
 			break;
 			case "AF_PrixAchNouv":
 				param.SqlDbType = System.Data.SqlDbType.Decimal;
-                param.Value = (item.AF_PrixAchNouv.HasValue) ? item.AF_PrixAchNouv : System.DBNull.Value;
+                param.Value = (item.AF_PrixAchNouv.HasValue) ? item.AF_PrixAchNouv : (object) System.DBNull.Value;
 			break;
 			case "AF_PrixDevNouv":
 				param.SqlDbType = System.Data.SqlDbType.Decimal;
-                param.Value = (item.AF_PrixDevNouv.HasValue) ? item.AF_PrixDevNouv : System.DBNull.Value;
+                param.Value = (item.AF_PrixDevNouv.HasValue) ? item.AF_PrixDevNouv : (object) System.DBNull.Value;
 			break;
 			case "AF_RemiseNouv":
 				param.SqlDbType = System.Data.SqlDbType.Decimal;
-                param.Value = (item.AF_RemiseNouv.HasValue) ? item.AF_RemiseNouv : System.DBNull.Value;
+                param.Value = (item.AF_RemiseNouv.HasValue) ? item.AF_RemiseNouv : (object) System.DBNull.Value;
 			break;
 			case "AF_DateApplication":
 				param.SqlDbType = System.Data.SqlDbType.SmallDateTime;
-                param.Value = (item.AF_DateApplication.HasValue) ? item.AF_DateApplication : System.DBNull.Value;
+                param.Value = (item.AF_DateApplication.HasValue) ? item.AF_DateApplication : (object) System.DBNull.Value;
 			break;
 			case "cbCreateur":
 				// cbCreateur is sent as fixed-length Char while the other text columns use
 				// VarChar; a shorter value may be padded by the server.
 				param.SqlDbType = System.Data.SqlDbType.Char;
-				param.Value =(item.cbCreateur != null)  ? item.cbCreateur : System.DBNull.Value;
+				param.Value =(item.cbCreateur != null)  ? item.cbCreateur : (object) System.DBNull.Value;
 			break;
 			case "cbModification":
 				param.SqlDbType = System.Data.SqlDbType.SmallDateTime;
-                param.Value = (item.cbModification.HasValue) ? item.cbModification : System.DBNull.Value;
+                param.Value = (item.cbModification.HasValue) ? item.cbModification : (object) System.DBNull.Value;
 			break;
 			default:
 				return null;

@@ -52,23 +52,23 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 				param.SqlDbType = System.Data.SqlDbType.Int;
                 // An empty AG_No is written as DBNull.Value, because a null Value would make the
                 // parameter count as missing.
-                param.Value = (item.AG_No.HasValue)  ? item.AG_No : System.DBNull.Value;
+                param.Value = (item.AG_No.HasValue)  ? item.AG_No : (object) System.DBNull.Value;
 			break;
 			case "EG_Enumere":
 				param.SqlDbType = System.Data.SqlDbType.VarChar;
-				param.Value =(item.EG_Enumere != null)  ? item.EG_Enumere : System.DBNull.Value;
+				param.Value =(item.EG_Enumere != null)  ? item.EG_Enumere : (object) System.DBNull.Value;
 			break;
 			case "AG_Type":
 				param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                param.Value = (item.AG_Type.HasValue) ? item.AG_Type : System.DBNull.Value;
+                param.Value = (item.AG_Type.HasValue) ? item.AG_Type : (object) System.DBNull.Value;
 			break;
 			case "cbCreateur":
 				param.SqlDbType = System.Data.SqlDbType.Char;
-				param.Value =(item.cbCreateur != null)  ? item.cbCreateur : System.DBNull.Value;
+				param.Value =(item.cbCreateur != null)  ? item.cbCreateur : (object) System.DBNull.Value;
 			break;
 			case "cbModification":
 				param.SqlDbType = System.Data.SqlDbType.SmallDateTime;
-                param.Value = (item.cbModification.HasValue) ? item.cbModification : System.DBNull.Value;
+                param.Value = (item.cbModification.HasValue) ? item.cbModification : (object) System.DBNull.Value;
 			break;
 			default:
 				// Any field name not listed returns null; callers must handle that.

@@ -55,15 +55,15 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 				param.SqlDbType = System.Data.SqlDbType.SmallInt;
                 // An empty AGL_Num becomes DBNull.Value so that SQL NULL is stored instead of the
                 // parameter being dropped.
-                param.Value = (item.AGL_Num.HasValue) ? item.AGL_Num : System.DBNull.Value;
+                param.Value = (item.AGL_Num.HasValue) ? item.AGL_Num : (object) System.DBNull.Value;
 			break;
 			case "cbCreateur":
 				param.SqlDbType = System.Data.SqlDbType.Char;
-				param.Value =(item.cbCreateur != null)  ? item.cbCreateur : System.DBNull.Value;
+				param.Value =(item.cbCreateur != null)  ? item.cbCreateur : (object) System.DBNull.Value;
 			break;
 			case "cbModification":
 				param.SqlDbType = System.Data.SqlDbType.SmallDateTime;
-                param.Value = (item.cbModification.HasValue) ? item.cbModification : System.DBNull.Value;
+                param.Value = (item.cbModification.HasValue) ? item.cbModification : (object) System.DBNull.Value;
 			break;
 			default:
 				// Unknown field names return null instead of throwing.

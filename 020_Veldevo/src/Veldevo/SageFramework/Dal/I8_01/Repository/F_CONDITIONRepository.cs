@@ -34,15 +34,15 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
             {
                 IsInitializing = true,
                 AR_Ref = (string)dataRow["AR_Ref"],
-				CO_No = dataRow["CO_No"] == DBNull.Value ? null : (int?)dataRow["CO_No"],
+				CO_No = dataRow["CO_No"] == DBNull.Value ? (int?)null : (int?)dataRow["CO_No"],
 				EC_Enumere = dataRow["EC_Enumere"] == DBNull.Value ? null : (string)dataRow["EC_Enumere"],
-				EC_Quantite = dataRow["EC_Quantite"] == DBNull.Value ? null : (decimal?)dataRow["EC_Quantite"],
+				EC_Quantite = dataRow["EC_Quantite"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["EC_Quantite"],
 				CO_Ref = dataRow["CO_Ref"] == DBNull.Value ? null : (string)dataRow["CO_Ref"],
 				CO_CodeBarre = dataRow["CO_CodeBarre"] == DBNull.Value ? null : (string)dataRow["CO_CodeBarre"],
-				CO_Principal = dataRow["CO_Principal"] == DBNull.Value ? null : (short?)dataRow["CO_Principal"],
+				CO_Principal = dataRow["CO_Principal"] == DBNull.Value ? (short?)null : (short?)dataRow["CO_Principal"],
 				CO_EdiCode = dataRow["CO_EdiCode"] == DBNull.Value ? null : (string)dataRow["CO_EdiCode"],
 				cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-				cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]
+				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"]
             };
             item.IsInitializing = false;
             return item;

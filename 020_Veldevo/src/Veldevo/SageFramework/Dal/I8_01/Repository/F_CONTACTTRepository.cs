@@ -36,17 +36,17 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                 CT_Num = (string)dataRow["CT_Num"],
 				CT_Nom = dataRow["CT_Nom"] == DBNull.Value ? null : (string)dataRow["CT_Nom"],
 				CT_Prenom = dataRow["CT_Prenom"] == DBNull.Value ? null : (string)dataRow["CT_Prenom"],
-				N_Service = dataRow[nameof(F_CONTACTT.N_Service)] == DBNull.Value ? null : (short?)dataRow[nameof(F_CONTACTT.N_Service)],
+				N_Service = dataRow[nameof(F_CONTACTT.N_Service)] == DBNull.Value ? (short?)null : (short?)dataRow[nameof(F_CONTACTT.N_Service)],
 				CT_Fonction = dataRow["CT_Fonction"] == DBNull.Value ? null : (string)dataRow["CT_Fonction"],
 				CT_Telephone = dataRow["CT_Telephone"] == DBNull.Value ? null : (string)dataRow["CT_Telephone"],
 				CT_TelPortable = dataRow["CT_TelPortable"] == DBNull.Value ? null : (string)dataRow["CT_TelPortable"],
 				CT_Telecopie = dataRow["CT_Telecopie"] == DBNull.Value ? null : (string)dataRow["CT_Telecopie"],
 				CT_EMail = dataRow["CT_EMail"] == DBNull.Value ? null : (string)dataRow["CT_EMail"],
-				CT_Civilite = dataRow[nameof(F_CONTACTT.CT_Civilite)] == DBNull.Value ? null : (short?)dataRow[nameof(F_CONTACTT.CT_Civilite)],
-				N_Contact = dataRow[nameof(F_CONTACTT.N_Contact)] == DBNull.Value ? null : (short?)dataRow[nameof(F_CONTACTT.N_Contact)],
-				CT_No = dataRow["CT_No"] == DBNull.Value ? null : (int?)dataRow["CT_No"],
+				CT_Civilite = dataRow[nameof(F_CONTACTT.CT_Civilite)] == DBNull.Value ? (short?)null : (short?)dataRow[nameof(F_CONTACTT.CT_Civilite)],
+				N_Contact = dataRow[nameof(F_CONTACTT.N_Contact)] == DBNull.Value ? (short?)null : (short?)dataRow[nameof(F_CONTACTT.N_Contact)],
+				CT_No = dataRow["CT_No"] == DBNull.Value ? (int?)null : (int?)dataRow["CT_No"],
 				cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-				cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]
+				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"]
             };
             item.IsInitializing = false;
             return item;

@@ -34,13 +34,13 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
             {
                 IsInitializing = true,
                 DE_No = (int)dataRow["DE_No"],
-				DP_No = dataRow["DP_No"] == DBNull.Value ? null : (int?)dataRow["DP_No"],
+				DP_No = dataRow["DP_No"] == DBNull.Value ? (int?)null : (int?)dataRow["DP_No"],
 				DP_Code = dataRow["DP_Code"] == DBNull.Value ? null : (string)dataRow["DP_Code"],
 				DP_Intitule = dataRow["DP_Intitule"] == DBNull.Value ? null : (string)dataRow["DP_Intitule"],
-				DP_Zone = dataRow["DP_Zone"] == DBNull.Value ? null : (short?)dataRow["DP_Zone"],
-				DP_Type = dataRow["DP_Type"] == DBNull.Value ? null : (short?)dataRow["DP_Type"],
+				DP_Zone = dataRow["DP_Zone"] == DBNull.Value ? (short?)null : (short?)dataRow["DP_Zone"],
+				DP_Type = dataRow["DP_Type"] == DBNull.Value ? (short?)null : (short?)dataRow["DP_Type"],
 				cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-				cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]
+				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"]
             };
             item.IsInitializing = false;
             return item;

@@ -33,26 +33,26 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
             var item = new F_DEPOT
             {
                 IsInitializing = true,
-                DE_No = dataRow["DE_No"] == DBNull.Value ? null : (int?)dataRow["DE_No"],
+                DE_No = dataRow["DE_No"] == DBNull.Value ? (int?)null : (int?)dataRow["DE_No"],
 				DE_Intitule = (string)dataRow["DE_Intitule"],
 				DE_Adresse = dataRow["DE_Adresse"] == DBNull.Value ? null : (string)dataRow["DE_Adresse"],
 				DE_Complement = dataRow["DE_Complement"] == DBNull.Value ? null : (string)dataRow["DE_Complement"],
 				DE_CodePostal = dataRow["DE_CodePostal"] == DBNull.Value ? null : (string)dataRow["DE_CodePostal"],
 				DE_Ville = dataRow["DE_Ville"] == DBNull.Value ? null : (string)dataRow["DE_Ville"],
 				DE_Contact = dataRow["DE_Contact"] == DBNull.Value ? null : (string)dataRow["DE_Contact"],
-				DE_Principal = dataRow["DE_Principal"] == DBNull.Value ? null : (short?)dataRow["DE_Principal"],
-				DE_CatCompta = dataRow["DE_CatCompta"] == DBNull.Value ? null : (short?)dataRow["DE_CatCompta"],
+				DE_Principal = dataRow["DE_Principal"] == DBNull.Value ? (short?)null : (short?)dataRow["DE_Principal"],
+				DE_CatCompta = dataRow["DE_CatCompta"] == DBNull.Value ? (short?)null : (short?)dataRow["DE_CatCompta"],
 				DE_Region = dataRow["DE_Region"] == DBNull.Value ? null : (string)dataRow["DE_Region"],
 				DE_Pays = dataRow["DE_Pays"] == DBNull.Value ? null : (string)dataRow["DE_Pays"],
 				DE_EMail = dataRow["DE_EMail"] == DBNull.Value ? null : (string)dataRow["DE_EMail"],
 				DE_Code = dataRow["DE_Code"] == DBNull.Value ? null : (string)dataRow["DE_Code"],
 				DE_Telephone = dataRow["DE_Telephone"] == DBNull.Value ? null : (string)dataRow["DE_Telephone"],
 				DE_Telecopie = dataRow["DE_Telecopie"] == DBNull.Value ? null : (string)dataRow["DE_Telecopie"],
-				DE_Replication = dataRow["DE_Replication"] == DBNull.Value ? null : (int?)dataRow["DE_Replication"],
-				DP_NoDefaut = dataRow["DP_NoDefaut"] == DBNull.Value ? null : (int?)dataRow["DP_NoDefaut"],
-				DE_Exclure = dataRow["DE_Exclure"] == DBNull.Value ? null : (short?)dataRow["DE_Exclure"],
+				DE_Replication = dataRow["DE_Replication"] == DBNull.Value ? (int?)null : (int?)dataRow["DE_Replication"],
+				DP_NoDefaut = dataRow["DP_NoDefaut"] == DBNull.Value ? (int?)null : (int?)dataRow["DP_NoDefaut"],
+				DE_Exclure = dataRow["DE_Exclure"] == DBNull.Value ? (short?)null : (short?)dataRow["DE_Exclure"],
 				cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-				cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]
+				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"]
             };
             item.IsInitializing = false;
             return item;

@@ -52,30 +52,30 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
             switch (fieldName) {
                 case "DC_Domaine":
                     parameter.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    parameter.Value = item.DC_Domaine.HasValue ? item.DC_Domaine : DBNull.Value;
+                    parameter.Value = item.DC_Domaine.HasValue ? (object)item.DC_Domaine : DBNull.Value;
                     break;
                 case "DC_IdCol":
                     parameter.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    parameter.Value = item.DC_IdCol.HasValue ? item.DC_IdCol : DBNull.Value;
+                    parameter.Value = item.DC_IdCol.HasValue ? (object)item.DC_IdCol : DBNull.Value;
                     break;
                 case "DC_Souche":
                     parameter.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    parameter.Value = item.DC_Souche.HasValue ? item.DC_Souche : DBNull.Value;
+                    parameter.Value = item.DC_Souche.HasValue ? (object)item.DC_Souche : DBNull.Value;
                     break;
                 case "DC_Piece":
                     parameter.SqlDbType = System.Data.SqlDbType.VarChar;
-                    parameter.Value = item.DC_Piece != null ? item.DC_Piece : DBNull.Value;
+                    parameter.Value = item.DC_Piece != null ? (object)item.DC_Piece : DBNull.Value;
                     break;
                 case "cbCreateur":
                     parameter.SqlDbType = System.Data.SqlDbType.Char;
-                    parameter.Value = item.cbCreateur != null ? item.cbCreateur : DBNull.Value;
+                    parameter.Value = item.cbCreateur != null ? (object)item.cbCreateur : DBNull.Value;
                     break;
                 case "cbModification":
                     parameter.SqlDbType = System.Data.SqlDbType.SmallDateTime;
                     // A null date becomes DBNull; SmallDateTime only covers 1900-01-01 to
                     // 2079-06-06 and rounds to the minute, so a value outside that range fails
                     // when sent.
-                    parameter.Value = item.cbModification != null ? item.cbModification : DBNull.Value;
+                    parameter.Value = item.cbModification != null ? (object)item.cbModification : DBNull.Value;
                     break;
                 default:
                     return null;

@@ -55,33 +55,33 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                     parameter.SqlDbType = System.Data.SqlDbType.SmallInt;
                     // A value is sent only when HasValue is true, so a missing number is stored as
                     // NULL rather than zero.
-                    parameter.Value = item.DO_Type.HasValue ? item.DO_Type : DBNull.Value;
+                    parameter.Value = item.DO_Type.HasValue ? (object)item.DO_Type : DBNull.Value;
                     break;
                 case "DO_Piece":
                     parameter.SqlDbType = System.Data.SqlDbType.VarChar;
-                    parameter.Value = item.DO_Piece != null ? item.DO_Piece : DBNull.Value;
+                    parameter.Value = item.DO_Piece != null ? (object)item.DO_Piece : DBNull.Value;
                     break;
                 case "DM_Intitule":
                     parameter.SqlDbType = System.Data.SqlDbType.VarChar;
-                    parameter.Value = item.DM_Intitule != null ? item.DM_Intitule : DBNull.Value;
+                    parameter.Value = item.DM_Intitule != null ? (object)item.DM_Intitule : DBNull.Value;
                     break;
                 case "DM_Fichier":
                     parameter.SqlDbType = System.Data.SqlDbType.VarChar;
-                    parameter.Value = item.DM_Fichier != null ? item.DM_Fichier : DBNull.Value;
+                    parameter.Value = item.DM_Fichier != null ? (object)item.DM_Fichier : DBNull.Value;
                     break;
                 case "DM_Transmettre":
                     parameter.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    parameter.Value = item.DM_Transmettre.HasValue ? item.DM_Transmettre : DBNull.Value;
+                    parameter.Value = item.DM_Transmettre.HasValue ? (object)item.DM_Transmettre : DBNull.Value;
                     break;
                 case "cbCreateur":
                     parameter.SqlDbType = System.Data.SqlDbType.Char;
-                    parameter.Value = item.cbCreateur != null ? item.cbCreateur : DBNull.Value;
+                    parameter.Value = item.cbCreateur != null ? (object)item.cbCreateur : DBNull.Value;
                     break;
                 case "cbModification":
                     parameter.SqlDbType = System.Data.SqlDbType.SmallDateTime;
                     // A null date becomes DBNull; SmallDateTime keeps minutes only and covers 1900
                     // to 2079, so seconds are lost and out-of-range dates fail on send.
-                    parameter.Value = item.cbModification != null ? item.cbModification : DBNull.Value;
+                    parameter.Value = item.cbModification != null ? (object)item.cbModification : DBNull.Value;
                     break;
                 default:
                     return null;

@@ -30,10 +30,10 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                 IsInitializing = true,
                 DL_No = (int)dataRow["DL_No"],
                 DP_No = (int)dataRow["DP_No"],
-                DL_Qte = dataRow["DL_Qte"] == System.DBNull.Value ? null : (decimal?)dataRow["DL_Qte"],
-                DL_QteAControler = dataRow["DL_QteAControler"] == System.DBNull.Value ? null : (decimal?)dataRow["DL_QteAControler"],
-                cbCreateur = dataRow["cbCreateur"] == System.DBNull.Value ? null : (string)dataRow["cbCreateur"],
-                cbModification = dataRow["cbModification"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["cbModification"]
+                DL_Qte = dataRow["DL_Qte"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Qte"],
+                DL_QteAControler = dataRow["DL_QteAControler"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_QteAControler"],
+                cbCreateur = dataRow["cbCreateur"] == System.DBNull.Value ? (string)null : (string)dataRow["cbCreateur"],
+                cbModification = dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"]
             };
             obj.IsInitializing = false;
             return obj;

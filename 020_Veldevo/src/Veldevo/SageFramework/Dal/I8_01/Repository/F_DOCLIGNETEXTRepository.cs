@@ -31,10 +31,10 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
             var item = new F_DOCLIGNETEXT { IsInitializing = true };
             // A database null becomes a C# null; any other value must already be the boxed CLR
             // type named in the cast, or the unboxing throws InvalidCastException.
-            item.DT_No = (dataRow["DT_No"] == System.DBNull.Value) ? null : (int?)dataRow["DT_No"];
-            item.DT_Text = (dataRow["DT_Text"] == System.DBNull.Value) ? null : (string)dataRow["DT_Text"];
-            item.cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value) ? null : (string)dataRow["cbCreateur"];
-            item.cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? null : (System.DateTime?)dataRow["cbModification"];
+            item.DT_No = (dataRow["DT_No"] == System.DBNull.Value) ? (int?)null : (int?)dataRow["DT_No"];
+            item.DT_Text = (dataRow["DT_Text"] == System.DBNull.Value) ? (string)null : (string)dataRow["DT_Text"];
+            item.cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value) ? (string)null : (string)dataRow["cbCreateur"];
+            item.cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"];
 
             item.IsInitializing = false;
             return item;
@@ -54,7 +54,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.DT_No == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.DT_No;
+                            parameter.Value = (int?)item.DT_No;
                         break;
                     }
                 case "DT_Text":
@@ -63,7 +63,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.DT_Text == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.DT_Text;
+                            parameter.Value = (string)item.DT_Text;
                         break;
                     }
                 case "cbCreateur":
@@ -74,7 +74,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.cbCreateur == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.cbCreateur;
+                            parameter.Value = (string)item.cbCreateur;
                         break;
                     }
                 case "cbModification":
@@ -83,7 +83,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.cbModification == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.cbModification;
+                            parameter.Value = (System.DateTime?)item.cbModification;
                         break;
                     }
                 default:

@@ -30,26 +30,26 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
             var item = new F_DOCREGL { IsInitializing = true };
             // Each column is checked for DBNull first because unboxing DBNull.Value to a nullable
             // type throws.
-            item.DR_No = (dataRow["DR_No"] == System.DBNull.Value) ? null : (int?)dataRow["DR_No"];
+            item.DR_No = (dataRow["DR_No"] == System.DBNull.Value) ? (int?)null : (int?)dataRow["DR_No"];
             // SmallInt columns arrive boxed as short, so the column type and this cast must stay
             // in step; an int in the row would fail to unbox.
-            item.DO_Domaine = (dataRow["DO_Domaine"] == System.DBNull.Value) ? null : (short?)dataRow["DO_Domaine"];
-            item.DO_Type = (dataRow["DO_Type"] == System.DBNull.Value) ? null : (short?)dataRow["DO_Type"];
-            item.DO_Piece = (dataRow["DO_Piece"] == System.DBNull.Value) ? null : (string)dataRow["DO_Piece"];
-            item.DR_TypeRegl = (dataRow["DR_TypeRegl"] == System.DBNull.Value) ? null : (short?)dataRow["DR_TypeRegl"];
-            item.DR_Date = (dataRow["DR_Date"] == System.DBNull.Value) ? null : (System.DateTime?)dataRow["DR_Date"];
-            item.DR_Libelle = (dataRow["DR_Libelle"] == System.DBNull.Value) ? null : (string)dataRow["DR_Libelle"];
+            item.DO_Domaine = (dataRow["DO_Domaine"] == System.DBNull.Value) ? (short?)null : (short?)dataRow["DO_Domaine"];
+            item.DO_Type = (dataRow["DO_Type"] == System.DBNull.Value) ? (short?)null : (short?)dataRow["DO_Type"];
+            item.DO_Piece = (dataRow["DO_Piece"] == System.DBNull.Value) ? (string)null : (string)dataRow["DO_Piece"];
+            item.DR_TypeRegl = (dataRow["DR_TypeRegl"] == System.DBNull.Value) ? (short?)null : (short?)dataRow["DR_TypeRegl"];
+            item.DR_Date = (dataRow["DR_Date"] == System.DBNull.Value) ? (System.DateTime?)null : (System.DateTime?)dataRow["DR_Date"];
+            item.DR_Libelle = (dataRow["DR_Libelle"] == System.DBNull.Value) ? (string)null : (string)dataRow["DR_Libelle"];
             // Decimal columns unbox only as decimal; a double or float value in the row would
             // throw here.
-            item.DR_Pourcent = (dataRow["DR_Pourcent"] == System.DBNull.Value) ? null : (decimal?)dataRow["DR_Pourcent"];
-            item.DR_Montant = (dataRow["DR_Montant"] == System.DBNull.Value) ? null : (decimal?)dataRow["DR_Montant"];
-            item.DR_MontantDev = (dataRow["DR_MontantDev"] == System.DBNull.Value) ? null : (decimal?)dataRow["DR_MontantDev"];
-            item.DR_Equil = (dataRow["DR_Equil"] == System.DBNull.Value) ? null : (short?)dataRow["DR_Equil"];
-            item.EC_No = (dataRow["EC_No"] == System.DBNull.Value) ? null : (int?)dataRow["EC_No"];
-            item.DR_Regle = (dataRow["DR_Regle"] == System.DBNull.Value) ? null : (short?)dataRow["DR_Regle"];
-            item.N_Reglement = (dataRow["N_Reglement"] == System.DBNull.Value) ? null : (short?)dataRow["N_Reglement"];
-            item.cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value) ? null : (string)dataRow["cbCreateur"];
-            item.cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? null : (System.DateTime?)dataRow["cbModification"];
+            item.DR_Pourcent = (dataRow["DR_Pourcent"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["DR_Pourcent"];
+            item.DR_Montant = (dataRow["DR_Montant"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["DR_Montant"];
+            item.DR_MontantDev = (dataRow["DR_MontantDev"] == System.DBNull.Value) ? (decimal?)null : (decimal?)dataRow["DR_MontantDev"];
+            item.DR_Equil = (dataRow["DR_Equil"] == System.DBNull.Value) ? (short?)null : (short?)dataRow["DR_Equil"];
+            item.EC_No = (dataRow["EC_No"] == System.DBNull.Value) ? (int?)null : (int?)dataRow["EC_No"];
+            item.DR_Regle = (dataRow["DR_Regle"] == System.DBNull.Value) ? (short?)null : (short?)dataRow["DR_Regle"];
+            item.N_Reglement = (dataRow["N_Reglement"] == System.DBNull.Value) ? (short?)null : (short?)dataRow["N_Reglement"];
+            item.cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value) ? (string)null : (string)dataRow["cbCreateur"];
+            item.cbModification = (dataRow["cbModification"] == System.DBNull.Value) ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"];
 
             // Reset only after every field is set, so a failure on any column leaves no
             // half-filled item returned.
@@ -75,7 +75,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.DR_No == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.DR_No;
+                            parameter.Value = (int?)item.DR_No;
                         break;
                     }
                 case "DO_Domaine":
@@ -84,7 +84,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.DO_Domaine == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.DO_Domaine;
+                            parameter.Value = (short?)item.DO_Domaine;
                         break;
                     }
                 case "DO_Type":
@@ -93,7 +93,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.DO_Type == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.DO_Type;
+                            parameter.Value = (short?)item.DO_Type;
                         break;
                     }
                 case "DO_Piece":
@@ -102,7 +102,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.DO_Piece == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.DO_Piece;
+                            parameter.Value = (string)item.DO_Piece;
                         break;
                     }
                 case "DR_TypeRegl":
@@ -111,7 +111,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.DR_TypeRegl == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.DR_TypeRegl;
+                            parameter.Value = (short?)item.DR_TypeRegl;
                         break;
                     }
                 case "DR_Date":
@@ -122,7 +122,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.DR_Date == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.DR_Date;
+                            parameter.Value = (System.DateTime?)item.DR_Date;
                         break;
                     }
                 case "DR_Libelle":
@@ -131,7 +131,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.DR_Libelle == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.DR_Libelle;
+                            parameter.Value = (string)item.DR_Libelle;
                         break;
                     }
                 case "DR_Pourcent":
@@ -142,7 +142,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.DR_Pourcent == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.DR_Pourcent;
+                            parameter.Value = (decimal?)item.DR_Pourcent;
                         break;
                     }
                 case "DR_Montant":
@@ -151,7 +151,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.DR_Montant == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.DR_Montant;
+                            parameter.Value = (decimal?)item.DR_Montant;
                         break;
                     }
                 case "DR_MontantDev":
@@ -160,7 +160,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.DR_MontantDev == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.DR_MontantDev;
+                            parameter.Value = (decimal?)item.DR_MontantDev;
                         break;
                     }
                 case "DR_Equil":
@@ -169,7 +169,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.DR_Equil == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.DR_Equil;
+                            parameter.Value = (short?)item.DR_Equil;
                         break;
                     }
                 case "EC_No":
@@ -178,7 +178,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.EC_No == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.EC_No;
+                            parameter.Value = (int?)item.EC_No;
                         break;
                     }
                 case "DR_Regle":
@@ -187,7 +187,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.DR_Regle == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.DR_Regle;
+                            parameter.Value = (short?)item.DR_Regle;
                         break;
                     }
                 case "N_Reglement":
@@ -196,7 +196,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.N_Reglement == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.N_Reglement;
+                            parameter.Value = (short?)item.N_Reglement;
                         break;
                     }
                 case "cbCreateur":
@@ -207,7 +207,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.cbCreateur == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.cbCreateur;
+                            parameter.Value = (string)item.cbCreateur;
                         break;
                     }
                 case "cbModification":
@@ -216,7 +216,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                         if (item.cbModification == null)
                             parameter.Value = System.DBNull.Value;
                         else
-                            parameter.Value = item.cbModification;
+                            parameter.Value = (System.DateTime?)item.cbModification;
                         break;
                     }
                 default:

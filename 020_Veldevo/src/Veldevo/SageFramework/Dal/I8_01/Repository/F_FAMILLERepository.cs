@@ -32,7 +32,7 @@ switch(fieldName){case "FA_CodeFamille":parameter.SqlDbType=System.Data.SqlDbTyp
 // FA_CodeFamille is the only column passed without a DBNull substitution. This matches the read
 // side, which casts it straight to string with no DBNull check, so the column is treated as always
 // present.
-parameter.Value=item.FA_CodeFamille;
+parameter.Value=(object)item.FA_CodeFamille;
 // Nullable value-type columns follow one rule throughout: when HasValue is false, DBNull.Value is
 // sent so ADO.NET emits SQL NULL. Otherwise the boxed inner value is sent. A default of 0 would be
 // stored as 0, not NULL.
@@ -40,127 +40,127 @@ break;case "FA_Type":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Type.HasValue){
 // ADO.NET sends DBNull.Value as SQL NULL. Leaving the value as a C# null would not have the same
 // effect, so the explicit substitution matters.
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Type;
+parameter.Value=(object)item.FA_Type;
 }
 // String columns test only for null. An empty string is sent as an empty string, not as NULL, so
 // "" and null stay distinct in the database.
 break;case "FA_Intitule":parameter.SqlDbType=System.Data.SqlDbType.VarChar;
 if(item.FA_Intitule==null){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Intitule;
+parameter.Value=(object)item.FA_Intitule;
 }
 break;case "FA_UniteVen":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_UniteVen.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_UniteVen;
+parameter.Value=(object)item.FA_UniteVen;
 }
 // FA_Coef is Decimal with no Precision or Scale set on the parameter. SqlClient then infers both
 // from each value, so the column's own definition decides any rounding on storage.
 break;case "FA_Coef":parameter.SqlDbType=System.Data.SqlDbType.Decimal;
 if(!item.FA_Coef.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Coef;
+parameter.Value=(object)item.FA_Coef;
 }
 break;case "FA_SuiviStock":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_SuiviStock.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_SuiviStock;
+parameter.Value=(object)item.FA_SuiviStock;
 }
 break;case "FA_Garantie":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Garantie.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Garantie;
+parameter.Value=(object)item.FA_Garantie;
 }
 break;case "FA_Central":parameter.SqlDbType=System.Data.SqlDbType.VarChar;
 if(item.FA_Central==null){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Central;
+parameter.Value=(object)item.FA_Central;
 }
 break;case "FA_Stat01":parameter.SqlDbType=System.Data.SqlDbType.VarChar;
 if(item.FA_Stat01==null){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Stat01;
+parameter.Value=(object)item.FA_Stat01;
 }
 break;case "FA_Stat02":parameter.SqlDbType=System.Data.SqlDbType.VarChar;
 if(item.FA_Stat02==null){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Stat02;
+parameter.Value=(object)item.FA_Stat02;
 }
 break;case "FA_Stat03":parameter.SqlDbType=System.Data.SqlDbType.VarChar;
 if(item.FA_Stat03==null){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Stat03;
+parameter.Value=(object)item.FA_Stat03;
 }
 break;case "FA_Stat04":parameter.SqlDbType=System.Data.SqlDbType.VarChar;
 if(item.FA_Stat04==null){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Stat04;
+parameter.Value=(object)item.FA_Stat04;
 }
 break;case "FA_Stat05":parameter.SqlDbType=System.Data.SqlDbType.VarChar;
 if(item.FA_Stat05==null){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Stat05;
+parameter.Value=(object)item.FA_Stat05;
 }
 break;case "FA_CodeFiscal":parameter.SqlDbType=System.Data.SqlDbType.VarChar;
 if(item.FA_CodeFiscal==null){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_CodeFiscal;
+parameter.Value=(object)item.FA_CodeFiscal;
 }
 break;case "FA_Pays":parameter.SqlDbType=System.Data.SqlDbType.VarChar;
 if(item.FA_Pays==null){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Pays;
+parameter.Value=(object)item.FA_Pays;
 }
 break;case "FA_UnitePoids":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_UnitePoids.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_UnitePoids;
+parameter.Value=(object)item.FA_UnitePoids;
 }
 break;case "FA_Escompte":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Escompte.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Escompte;
+parameter.Value=(object)item.FA_Escompte;
 }
 break;case "FA_Delai":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Delai.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Delai;
+parameter.Value=(object)item.FA_Delai;
 }
 break;case "FA_HorsStat":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_HorsStat.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_HorsStat;
+parameter.Value=(object)item.FA_HorsStat;
 }
 break;case "FA_VteDebit":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_VteDebit.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_VteDebit;
+parameter.Value=(object)item.FA_VteDebit;
 }
 break;case "FA_NotImp":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_NotImp.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_NotImp;
+parameter.Value=(object)item.FA_NotImp;
 }
 // Each of the three fee groups (Frais01 to Frais03) has one Denomination and three discount slots
 // (Rem01 to Rem03). Each slot is a pair of a decimal Valeur and a short Type. A pair is written as
@@ -168,246 +168,246 @@ parameter.Value=item.FA_NotImp;
 // the two halves consistent.
 break;case "FA_Frais01FR_Denomination":parameter.SqlDbType=System.Data.SqlDbType.VarChar;
 if(item.FA_Frais01FR_Denomination==null){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais01FR_Denomination;
+parameter.Value=(object)item.FA_Frais01FR_Denomination;
 }
 // Valeur for a fee discount slot. Its Type partner for the same slot is written by the next case
 // and is a separate parameter.
 break;case "FA_Frais01FR_Rem01REM_Valeur":parameter.SqlDbType=System.Data.SqlDbType.Decimal;
 if(!item.FA_Frais01FR_Rem01REM_Valeur.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais01FR_Rem01REM_Valeur;
+parameter.Value=(object)item.FA_Frais01FR_Rem01REM_Valeur;
 }
 // Type for discount slot 1 of fee 1 is SmallInt, matching the short? cast on read.
 break;case "FA_Frais01FR_Rem01REM_Type":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Frais01FR_Rem01REM_Type.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais01FR_Rem01REM_Type;
+parameter.Value=(object)item.FA_Frais01FR_Rem01REM_Type;
 }
 break;case "FA_Frais01FR_Rem02REM_Valeur":parameter.SqlDbType=System.Data.SqlDbType.Decimal;
 if(!item.FA_Frais01FR_Rem02REM_Valeur.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais01FR_Rem02REM_Valeur;
+parameter.Value=(object)item.FA_Frais01FR_Rem02REM_Valeur;
 }
 break;case "FA_Frais01FR_Rem02REM_Type":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Frais01FR_Rem02REM_Type.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais01FR_Rem02REM_Type;
+parameter.Value=(object)item.FA_Frais01FR_Rem02REM_Type;
 }
 break;case "FA_Frais01FR_Rem03REM_Valeur":parameter.SqlDbType=System.Data.SqlDbType.Decimal;
 if(!item.FA_Frais01FR_Rem03REM_Valeur.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais01FR_Rem03REM_Valeur;
+parameter.Value=(object)item.FA_Frais01FR_Rem03REM_Valeur;
 }
 break;case "FA_Frais01FR_Rem03REM_Type":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Frais01FR_Rem03REM_Type.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais01FR_Rem03REM_Type;
+parameter.Value=(object)item.FA_Frais01FR_Rem03REM_Type;
 }
 // The second fee group repeats the layout of the first. It maps Denomination, then Rem01 to Rem03
 // as Valeur/Type pairs.
 break;case "FA_Frais02FR_Denomination":parameter.SqlDbType=System.Data.SqlDbType.VarChar;
 if(item.FA_Frais02FR_Denomination==null){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais02FR_Denomination;
+parameter.Value=(object)item.FA_Frais02FR_Denomination;
 }
 break;case "FA_Frais02FR_Rem01REM_Valeur":parameter.SqlDbType=System.Data.SqlDbType.Decimal;
 if(!item.FA_Frais02FR_Rem01REM_Valeur.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais02FR_Rem01REM_Valeur;
+parameter.Value=(object)item.FA_Frais02FR_Rem01REM_Valeur;
 }
 break;case "FA_Frais02FR_Rem01REM_Type":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Frais02FR_Rem01REM_Type.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais02FR_Rem01REM_Type;
+parameter.Value=(object)item.FA_Frais02FR_Rem01REM_Type;
 }
 break;case "FA_Frais02FR_Rem02REM_Valeur":parameter.SqlDbType=System.Data.SqlDbType.Decimal;
 if(!item.FA_Frais02FR_Rem02REM_Valeur.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais02FR_Rem02REM_Valeur;
+parameter.Value=(object)item.FA_Frais02FR_Rem02REM_Valeur;
 }
 break;case "FA_Frais02FR_Rem02REM_Type":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Frais02FR_Rem02REM_Type.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais02FR_Rem02REM_Type;
+parameter.Value=(object)item.FA_Frais02FR_Rem02REM_Type;
 }
 break;case "FA_Frais02FR_Rem03REM_Valeur":parameter.SqlDbType=System.Data.SqlDbType.Decimal;
 if(!item.FA_Frais02FR_Rem03REM_Valeur.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais02FR_Rem03REM_Valeur;
+parameter.Value=(object)item.FA_Frais02FR_Rem03REM_Valeur;
 }
 break;case "FA_Frais02FR_Rem03REM_Type":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Frais02FR_Rem03REM_Type.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais02FR_Rem03REM_Type;
+parameter.Value=(object)item.FA_Frais02FR_Rem03REM_Type;
 }
 // The third fee group repeats the same layout. Adding a fourth group would need new cases here and
 // new reads in GetObjectFromDataRow, in the same Valeur-then-Type shape.
 break;case "FA_Frais03FR_Denomination":parameter.SqlDbType=System.Data.SqlDbType.VarChar;
 if(item.FA_Frais03FR_Denomination==null){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais03FR_Denomination;
+parameter.Value=(object)item.FA_Frais03FR_Denomination;
 }
 break;case "FA_Frais03FR_Rem01REM_Valeur":parameter.SqlDbType=System.Data.SqlDbType.Decimal;
 if(!item.FA_Frais03FR_Rem01REM_Valeur.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais03FR_Rem01REM_Valeur;
+parameter.Value=(object)item.FA_Frais03FR_Rem01REM_Valeur;
 }
 break;case "FA_Frais03FR_Rem01REM_Type":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Frais03FR_Rem01REM_Type.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais03FR_Rem01REM_Type;
+parameter.Value=(object)item.FA_Frais03FR_Rem01REM_Type;
 }
 break;case "FA_Frais03FR_Rem02REM_Valeur":parameter.SqlDbType=System.Data.SqlDbType.Decimal;
 if(!item.FA_Frais03FR_Rem02REM_Valeur.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais03FR_Rem02REM_Valeur;
+parameter.Value=(object)item.FA_Frais03FR_Rem02REM_Valeur;
 }
 break;case "FA_Frais03FR_Rem02REM_Type":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Frais03FR_Rem02REM_Type.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais03FR_Rem02REM_Type;
+parameter.Value=(object)item.FA_Frais03FR_Rem02REM_Type;
 }
 break;case "FA_Frais03FR_Rem03REM_Valeur":parameter.SqlDbType=System.Data.SqlDbType.Decimal;
 if(!item.FA_Frais03FR_Rem03REM_Valeur.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais03FR_Rem03REM_Valeur;
+parameter.Value=(object)item.FA_Frais03FR_Rem03REM_Valeur;
 }
 break;case "FA_Frais03FR_Rem03REM_Type":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Frais03FR_Rem03REM_Type.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Frais03FR_Rem03REM_Type;
+parameter.Value=(object)item.FA_Frais03FR_Rem03REM_Type;
 }
 break;case "FA_Contremarque":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Contremarque.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Contremarque;
+parameter.Value=(object)item.FA_Contremarque;
 }
 break;case "FA_FactPoids":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_FactPoids.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_FactPoids;
+parameter.Value=(object)item.FA_FactPoids;
 }
 break;case "FA_FactForfait":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_FactForfait.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_FactForfait;
+parameter.Value=(object)item.FA_FactForfait;
 }
 break;case "FA_Publie":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Publie.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Publie;
+parameter.Value=(object)item.FA_Publie;
 }
 break;case "FA_RacineRef":parameter.SqlDbType=System.Data.SqlDbType.VarChar;
 if(item.FA_RacineRef==null){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_RacineRef;
+parameter.Value=(object)item.FA_RacineRef;
 }
 break;case "FA_RacineCB":parameter.SqlDbType=System.Data.SqlDbType.VarChar;
 if(item.FA_RacineCB==null){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_RacineCB;
+parameter.Value=(object)item.FA_RacineCB;
 }
 // The CL_No columns are the only Int columns. They are read as int?, so a SmallInt here would
 // disagree with the read cast.
 break;case "CL_No1":parameter.SqlDbType=System.Data.SqlDbType.Int;
 if(!item.CL_No1.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.CL_No1;
+parameter.Value=(object)item.CL_No1;
 }
 break;case "CL_No2":parameter.SqlDbType=System.Data.SqlDbType.Int;
 if(!item.CL_No2.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.CL_No2;
+parameter.Value=(object)item.CL_No2;
 }
 break;case "CL_No3":parameter.SqlDbType=System.Data.SqlDbType.Int;
 if(!item.CL_No3.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.CL_No3;
+parameter.Value=(object)item.CL_No3;
 }
 break;case "CL_No4":parameter.SqlDbType=System.Data.SqlDbType.Int;
 if(!item.CL_No4.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.CL_No4;
+parameter.Value=(object)item.CL_No4;
 }
 break;case "FA_Nature":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Nature.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Nature;
+parameter.Value=(object)item.FA_Nature;
 }
 break;case "FA_NbColis":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_NbColis.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_NbColis;
+parameter.Value=(object)item.FA_NbColis;
 }
 break;case "FA_SousTraitance":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_SousTraitance.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_SousTraitance;
+parameter.Value=(object)item.FA_SousTraitance;
 }
 break;case "FA_Fictif":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Fictif.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Fictif;
+parameter.Value=(object)item.FA_Fictif;
 }
 break;case "FA_Criticite":parameter.SqlDbType=System.Data.SqlDbType.SmallInt;
 if(!item.FA_Criticite.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.FA_Criticite;
+parameter.Value=(object)item.FA_Criticite;
 }
 // cbCreateur is sent as Char rather than VarChar, unlike every other string column. If a value is
 // shorter than the column, SQL Server pads it with spaces, so a value read back may not equal the
 // string written.
 break;case "cbCreateur":parameter.SqlDbType=System.Data.SqlDbType.Char;
 if(item.cbCreateur==null){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.cbCreateur;
+parameter.Value=(object)item.cbCreateur;
 }
 // SmallDateTime stores values rounded to the nearest minute and accepts only dates from 1900-01-01
 // to 2079-06-06. A DateTime outside that range fails when the command runs, not when the parameter
 // is built. Seconds are lost, so a value read back can differ from the one written.
 break;case "cbModification":parameter.SqlDbType=System.Data.SqlDbType.SmallDateTime;
 if(!item.cbModification.HasValue){
-parameter.Value=System.DBNull.Value;
+parameter.Value=(object)System.DBNull.Value;
 }else{
-parameter.Value=item.cbModification;
+parameter.Value=(object)item.cbModification;
 }
 break;default:
 return null;

@@ -44,19 +44,19 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 				IsInitializing = true, 
 				AR_Ref = (string)dataRow["AR_Ref"],
 				LS_NoSerie = dataRow["LS_NoSerie"] != DBNull.Value ? (string)dataRow["LS_NoSerie"] : null, 
-				LS_Peremption = dataRow["LS_Peremption"] == DBNull.Value ? null : (DateTime?)dataRow["LS_Peremption"], 
-				LS_Fabrication = dataRow["LS_Fabrication"] == DBNull.Value ? null : (DateTime?)dataRow["LS_Fabrication"], 
-				LS_Qte = dataRow["LS_Qte"] == DBNull.Value ? null : (decimal?)dataRow["LS_Qte"], 
-				LS_QteRestant = dataRow["LS_QteRestant"] == DBNull.Value ? null : (decimal?)dataRow["LS_QteRestant"], 
-				LS_QteRes = dataRow["LS_QteRes"] == DBNull.Value ? null : (decimal?)dataRow["LS_QteRes"], 
-				LS_LotEpuise = dataRow["LS_LotEpuise"] == DBNull.Value ? null : (short?)dataRow["LS_LotEpuise"], 
+				LS_Peremption = dataRow["LS_Peremption"] == DBNull.Value ? (DateTime?) null : (DateTime?)dataRow["LS_Peremption"], 
+				LS_Fabrication = dataRow["LS_Fabrication"] == DBNull.Value ? (DateTime?) null : (DateTime?)dataRow["LS_Fabrication"], 
+				LS_Qte = dataRow["LS_Qte"] == DBNull.Value ? (decimal?) null : (decimal?)dataRow["LS_Qte"], 
+				LS_QteRestant = dataRow["LS_QteRestant"] == DBNull.Value ? (decimal?) null : (decimal?)dataRow["LS_QteRestant"], 
+				LS_QteRes = dataRow["LS_QteRes"] == DBNull.Value ? (decimal?) null : (decimal?)dataRow["LS_QteRes"], 
+				LS_LotEpuise = dataRow["LS_LotEpuise"] == DBNull.Value ? (short?) null : (short?)dataRow["LS_LotEpuise"], 
 				DE_No = (int)dataRow["DE_No"], 
-				DL_NoIn = dataRow["DL_NoIn"] == DBNull.Value ? null : (int?)dataRow["DL_NoIn"], 
-				DL_NoOut = dataRow["DL_NoOut"] == DBNull.Value ? null : (int?)dataRow["DL_NoOut"], 
-				LS_MvtStock = dataRow["LS_MvtStock"] == DBNull.Value ? null : (short?)dataRow["LS_MvtStock"], 
+				DL_NoIn = dataRow["DL_NoIn"] == DBNull.Value ? (int?) null : (int?)dataRow["DL_NoIn"], 
+				DL_NoOut = dataRow["DL_NoOut"] == DBNull.Value ? (int?) null : (int?)dataRow["DL_NoOut"], 
+				LS_MvtStock = dataRow["LS_MvtStock"] == DBNull.Value ? (short?) null : (short?)dataRow["LS_MvtStock"], 
 				LS_Complement = dataRow["LS_Complement"] != DBNull.Value ? (string)dataRow["LS_Complement"] : null, 
 				cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null, 
-				cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]};
+				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?) null : (DateTime?)dataRow["cbModification"]};
 			// Reset only after every column is assigned; moving this earlier would make the loaded
 			// values look like user changes.
 			dto.IsInitializing = false;

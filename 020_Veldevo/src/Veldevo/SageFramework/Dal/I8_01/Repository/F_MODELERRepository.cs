@@ -40,7 +40,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 				MR_No = (int)dataRow["MR_No"],
 				MR_Intitule = dataRow["MR_Intitule"] != DBNull.Value ? (string)dataRow["MR_Intitule"] : null, 
 				cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null, 
-				cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]};
+				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?) null : (DateTime?)dataRow["cbModification"]};
 			dto.IsInitializing = false;
 			return dto;
 		}

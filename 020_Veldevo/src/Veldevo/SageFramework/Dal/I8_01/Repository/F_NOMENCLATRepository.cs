@@ -40,20 +40,20 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 				IsInitializing = true, 
 				AR_Ref = (string)dataRow["AR_Ref"],
 				NO_RefDet = (string)dataRow["NO_RefDet"],
-				NO_Qte = dataRow["NO_Qte"] == DBNull.Value ? null : (decimal?)dataRow["NO_Qte"], 
-				AG_No1 = dataRow["AG_No1"] == DBNull.Value ? null : (int?)dataRow["AG_No1"], 
-				AG_No2 = dataRow["AG_No2"] == DBNull.Value ? null : (int?)dataRow["AG_No2"], 
-				NO_Type = dataRow["NO_Type"] == DBNull.Value ? null : (short?)dataRow["NO_Type"], 
-				NO_Repartition = dataRow["NO_Repartition"] == DBNull.Value ? null : (decimal?)dataRow["NO_Repartition"], 
+				NO_Qte = dataRow["NO_Qte"] == DBNull.Value ? (decimal?) null : (decimal?)dataRow["NO_Qte"], 
+				AG_No1 = dataRow["AG_No1"] == DBNull.Value ? (int?) null : (int?)dataRow["AG_No1"], 
+				AG_No2 = dataRow["AG_No2"] == DBNull.Value ? (int?) null : (int?)dataRow["AG_No2"], 
+				NO_Type = dataRow["NO_Type"] == DBNull.Value ? (short?) null : (short?)dataRow["NO_Type"], 
+				NO_Repartition = dataRow["NO_Repartition"] == DBNull.Value ? (decimal?) null : (decimal?)dataRow["NO_Repartition"], 
 				NO_Operation = dataRow["NO_Operation"] != DBNull.Value ? (string)dataRow["NO_Operation"] : null, 
 				NO_Commentaire = dataRow["NO_Commentaire"] != DBNull.Value ? (string)dataRow["NO_Commentaire"] : null, 
-				DE_No = dataRow["DE_No"] == DBNull.Value ? null : (int?)dataRow["DE_No"], 
-				NO_Ordre = dataRow["NO_Ordre"] == DBNull.Value ? null : (short?)dataRow["NO_Ordre"], 
-				AG_No1Comp = dataRow["AG_No1Comp"] == DBNull.Value ? null : (int?)dataRow["AG_No1Comp"], 
-				AG_No2Comp = dataRow["AG_No2Comp"] == DBNull.Value ? null : (int?)dataRow["AG_No2Comp"], 
-				NO_SousTraitance = dataRow["NO_SousTraitance"] == DBNull.Value ? null : (short?)dataRow["NO_SousTraitance"], 
+				DE_No = dataRow["DE_No"] == DBNull.Value ? (int?) null : (int?)dataRow["DE_No"], 
+				NO_Ordre = dataRow["NO_Ordre"] == DBNull.Value ? (short?) null : (short?)dataRow["NO_Ordre"], 
+				AG_No1Comp = dataRow["AG_No1Comp"] == DBNull.Value ? (int?) null : (int?)dataRow["AG_No1Comp"], 
+				AG_No2Comp = dataRow["AG_No2Comp"] == DBNull.Value ? (int?) null : (int?)dataRow["AG_No2Comp"], 
+				NO_SousTraitance = dataRow["NO_SousTraitance"] == DBNull.Value ? (short?) null : (short?)dataRow["NO_SousTraitance"], 
 				cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null, 
-				cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]};
+				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?) null : (DateTime?)dataRow["cbModification"]};
 			// Reset only after all seventeen columns are set, so none of them count as changes.
 			dto.IsInitializing = false;
 			return dto;

@@ -41,13 +41,13 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 				PA_Intitule = dataRow["PA_Intitule"] != DBNull.Value ? (string)dataRow["PA_Intitule"] : null, 
 				PA_Code = dataRow["PA_Code"] != DBNull.Value ? (string)dataRow["PA_Code"] : null, 
 				PA_CodeEdi = dataRow["PA_CodeEdi"] != DBNull.Value ? (string)dataRow["PA_CodeEdi"] : null, 
-				PA_Assurance = dataRow["PA_Assurance"] == DBNull.Value ? null : (decimal?)dataRow["PA_Assurance"], 
-				PA_Transport = dataRow["PA_Transport"] == DBNull.Value ? null : (decimal?)dataRow["PA_Transport"], 
+				PA_Assurance = dataRow["PA_Assurance"] == DBNull.Value ? (decimal?) null : (decimal?)dataRow["PA_Assurance"], 
+				PA_Transport = dataRow["PA_Transport"] == DBNull.Value ? (decimal?) null : (decimal?)dataRow["PA_Transport"], 
 				PA_CodeISO2 = dataRow["PA_CodeISO2"] != DBNull.Value ? (string)dataRow["PA_CodeISO2"] : null, 
-				PA_SEPA = dataRow["PA_SEPA"] == DBNull.Value ? null : (short?)dataRow["PA_SEPA"], 
-				PA_No = dataRow["PA_No"] == DBNull.Value ? null : (int?)dataRow["PA_No"], 
+				PA_SEPA = dataRow["PA_SEPA"] == DBNull.Value ? (short?) null : (short?)dataRow["PA_SEPA"], 
+				PA_No = dataRow["PA_No"] == DBNull.Value ? (int?) null : (int?)dataRow["PA_No"], 
 				cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null, 
-				cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]};
+				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?) null : (DateTime?)dataRow["cbModification"]};
 			// Reset only after all columns are assigned, so the loaded values do not count as
 			// changes.
 			dto.IsInitializing = false;

@@ -85,11 +85,11 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                     break;
                 case "PROT_Right":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.PROT_Right.HasValue ? item.PROT_Right : DBNull.Value;
+                    parameter.Value = item.PROT_Right.HasValue ? (object)item.PROT_Right : DBNull.Value;
                     break;
                 case "PROT_No":
                     parameter.SqlDbType = SqlDbType.Int;
-                    parameter.Value = item.PROT_No.HasValue ? item.PROT_No : DBNull.Value;
+                    parameter.Value = item.PROT_No.HasValue ? (object)item.PROT_No : DBNull.Value;
                     break;
                 case "PROT_EMail":
                     parameter.SqlDbType = SqlDbType.VarChar;
@@ -101,25 +101,25 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                     break;
                 case "PROT_UserProfil":
                     parameter.SqlDbType = SqlDbType.Int;
-                    parameter.Value = item.PROT_UserProfil.HasValue ? item.PROT_UserProfil : DBNull.Value;
+                    parameter.Value = item.PROT_UserProfil.HasValue ? (object)item.PROT_UserProfil : DBNull.Value;
                     break;
                 case "PROT_Administrator":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.PROT_Administrator.HasValue ? item.PROT_Administrator : DBNull.Value;
+                    parameter.Value = item.PROT_Administrator.HasValue ? (object)item.PROT_Administrator : DBNull.Value;
                     break;
                 case "PROT_DatePwd":
                     // SmallDateTime only holds minute precision, so seconds in the DateTime value
                     // do not survive the round trip.
                     parameter.SqlDbType = SqlDbType.SmallDateTime;
-                    parameter.Value = item.PROT_DatePwd.HasValue ? item.PROT_DatePwd : DBNull.Value;
+                    parameter.Value = item.PROT_DatePwd.HasValue ? (object)item.PROT_DatePwd : DBNull.Value;
                     break;
                 case "PROT_DateCreate":
                     parameter.SqlDbType = SqlDbType.SmallDateTime;
-                    parameter.Value = item.PROT_DateCreate.HasValue ? item.PROT_DateCreate : DBNull.Value;
+                    parameter.Value = item.PROT_DateCreate.HasValue ? (object)item.PROT_DateCreate : DBNull.Value;
                     break;
                 case "PROT_LastLoginDate":
                     parameter.SqlDbType = SqlDbType.SmallDateTime;
-                    parameter.Value = item.PROT_LastLoginDate.HasValue ? item.PROT_LastLoginDate : DBNull.Value;
+                    parameter.Value = item.PROT_LastLoginDate.HasValue ? (object)item.PROT_LastLoginDate : DBNull.Value;
                     break;
                 case "PROT_LastLoginTime":
                     // Char is fixed-length, so a value read back may carry trailing padding that
@@ -129,15 +129,15 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                     break;
                 case "PROT_PwdStatus":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.PROT_PwdStatus.HasValue ? item.PROT_PwdStatus : DBNull.Value;
+                    parameter.Value = item.PROT_PwdStatus.HasValue ? (object)item.PROT_PwdStatus : DBNull.Value;
                     break;
                 case "PROT_Disabled":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.PROT_Disabled.HasValue ? item.PROT_Disabled : DBNull.Value;
+                    parameter.Value = item.PROT_Disabled.HasValue ? (object)item.PROT_Disabled : DBNull.Value;
                     break;
                 case "PROT_ApplicationRight":
                     parameter.SqlDbType = SqlDbType.Int;
-                    parameter.Value = item.PROT_ApplicationRight.HasValue ? item.PROT_ApplicationRight : DBNull.Value;
+                    parameter.Value = item.PROT_ApplicationRight.HasValue ? (object)item.PROT_ApplicationRight : DBNull.Value;
                     break;
                 case "cbCreateur":
                     parameter.SqlDbType = SqlDbType.Char;
@@ -145,7 +145,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                     break;
                 case "cbModification":
                     parameter.SqlDbType = SqlDbType.SmallDateTime;
-                    parameter.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+                    parameter.Value = item.cbModification.HasValue ? (object)item.cbModification : DBNull.Value;
                     break;
                 default:
                     return null;

@@ -65,17 +65,17 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                     break;
                 case "CO_No":
                     parameter.SqlDbType = SqlDbType.Int;
-                    parameter.Value = item.CO_No.HasValue ? item.CO_No : DBNull.Value;
+                    parameter.Value = item.CO_No.HasValue ? (object)item.CO_No : DBNull.Value;
                     break;
                 case "TC_Prix":
                     // No Precision or Scale is set on the Decimal parameter, so ADO.NET infers
                     // them from the value being sent.
                     parameter.SqlDbType = SqlDbType.Decimal;
-                    parameter.Value = item.TC_Prix.HasValue ? item.TC_Prix : DBNull.Value;
+                    parameter.Value = item.TC_Prix.HasValue ? (object)item.TC_Prix : DBNull.Value;
                     break;
                 case "TC_PrixNouv":
                     parameter.SqlDbType = SqlDbType.Decimal;
-                    parameter.Value = item.TC_PrixNouv.HasValue ? item.TC_PrixNouv : DBNull.Value;
+                    parameter.Value = item.TC_PrixNouv.HasValue ? (object)item.TC_PrixNouv : DBNull.Value;
                     break;
                 case "cbCreateur":
                     parameter.SqlDbType = SqlDbType.Char;
@@ -83,7 +83,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                     break;
                 case "cbModification":
                     parameter.SqlDbType = SqlDbType.SmallDateTime;
-                    parameter.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+                    parameter.Value = item.cbModification.HasValue ? (object)item.cbModification : DBNull.Value;
                     break;
                 default:
                     // Any field not listed returns null, so the caller must skip it.

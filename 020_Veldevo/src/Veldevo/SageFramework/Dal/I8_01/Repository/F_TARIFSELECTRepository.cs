@@ -26,10 +26,10 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         {
             var item = new Dto.F_TARIFSELECT{IsInitializing = true,
                                                                 TF_No = (int)dataRow["TF_No"],
-                                                                TS_Interes = dataRow["TS_Interes"] == DBNull.Value ? null : (short?)dataRow["TS_Interes"],
+                                                                TS_Interes = dataRow["TS_Interes"] == DBNull.Value ? (short?)null : (short?)dataRow["TS_Interes"],
                                                                 TS_Ref = dataRow["TS_Ref"] != DBNull.Value ? (string)dataRow["TS_Ref"] : null,
                                                                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                                                                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"],
+                                                                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
             };
             // Cleared after all properties are set; a failed cast above leaves no item returned.
             item.IsInitializing = false;

@@ -62,43 +62,43 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                     operand.SqlDbType = SqlDbType.VarChar;
                     // A null property is sent as DBNull.Value, since a null Value would not be
                     // sent as SQL NULL.
-                    operand.Value = item.E_Intitule == null ? DBNull.Value : item.E_Intitule;
+                    operand.Value = item.E_Intitule == null ? DBNull.Value : (object)item.E_Intitule;
                     break;
                 case nameof(P_EXPEDITION.E_Mode):
                     operand.SqlDbType = SqlDbType.VarChar;
-                    operand.Value = item.E_Mode == null ? DBNull.Value : item.E_Mode;
+                    operand.Value = item.E_Mode == null ? DBNull.Value : (object)item.E_Mode;
                     break;
                 case nameof(P_EXPEDITION.AR_Ref):
                     operand.SqlDbType = SqlDbType.VarChar;
-                    operand.Value = item.AR_Ref == null ? DBNull.Value : item.AR_Ref;
+                    operand.Value = item.AR_Ref == null ? DBNull.Value : (object)item.AR_Ref;
                     break;
                 case nameof(P_EXPEDITION.E_TypeFrais):
                     operand.SqlDbType = SqlDbType.SmallInt;
-                    operand.Value = item.E_TypeFrais == null ? DBNull.Value : item.E_TypeFrais;
+                    operand.Value = item.E_TypeFrais == null ? DBNull.Value : (object)item.E_TypeFrais;
                     break;
                 case nameof(P_EXPEDITION.E_ValFrais):
                     operand.SqlDbType = SqlDbType.Decimal;
-                    operand.Value = item.E_ValFrais == null ? DBNull.Value : item.E_ValFrais;
+                    operand.Value = item.E_ValFrais == null ? DBNull.Value : (object)item.E_ValFrais;
                     break;
                 case nameof(P_EXPEDITION.E_TypeLigneFrais):
                     operand.SqlDbType = SqlDbType.SmallInt;
-                    operand.Value = item.E_TypeLigneFrais == null ? DBNull.Value : item.E_TypeLigneFrais;
+                    operand.Value = item.E_TypeLigneFrais == null ? DBNull.Value : (object)item.E_TypeLigneFrais;
                     break;
                 case nameof(P_EXPEDITION.E_TypeFranco):
                     operand.SqlDbType = SqlDbType.SmallInt;
-                    operand.Value = item.E_TypeFranco == null ? DBNull.Value : item.E_TypeFranco;
+                    operand.Value = item.E_TypeFranco == null ? DBNull.Value : (object)item.E_TypeFranco;
                     break;
                 case nameof(P_EXPEDITION.E_ValFranco):
                     operand.SqlDbType = SqlDbType.Decimal;
-                    operand.Value = item.E_ValFranco == null ? DBNull.Value : item.E_ValFranco;
+                    operand.Value = item.E_ValFranco == null ? DBNull.Value : (object)item.E_ValFranco;
                     break;
                 case nameof(P_EXPEDITION.E_TypeLigneFranco):
                     operand.SqlDbType = SqlDbType.SmallInt;
-                    operand.Value = item.E_TypeLigneFranco == null ? DBNull.Value : item.E_TypeLigneFranco;
+                    operand.Value = item.E_TypeLigneFranco == null ? DBNull.Value : (object)item.E_TypeLigneFranco;
                     break;
                 case nameof(P_EXPEDITION.cbIndice):
                     operand.SqlDbType = SqlDbType.SmallInt;
-                    operand.Value = item.cbIndice == null ? DBNull.Value : item.cbIndice;
+                    operand.Value = item.cbIndice == null ? DBNull.Value : (object)item.cbIndice;
                     break;
                 default:
                     return null;

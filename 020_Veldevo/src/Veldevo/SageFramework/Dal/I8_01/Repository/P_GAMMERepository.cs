@@ -48,15 +48,15 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                 case nameof(P_GAMME.G_Intitule):
                     operand.SqlDbType = SqlDbType.VarChar;
                     // A null property is sent as DBNull.Value so the database stores NULL.
-                    operand.Value = item.G_Intitule == null ? DBNull.Value : item.G_Intitule;
+                    operand.Value = item.G_Intitule == null ? DBNull.Value : (object)item.G_Intitule;
                     break;
                 case nameof(P_GAMME.G_Type):
                     operand.SqlDbType = SqlDbType.SmallInt;
-                    operand.Value = item.G_Type == null ? DBNull.Value : item.G_Type;
+                    operand.Value = item.G_Type == null ? DBNull.Value : (object)item.G_Type;
                     break;
                 case nameof(P_GAMME.cbIndice):
                     operand.SqlDbType = SqlDbType.SmallInt;
-                    operand.Value = item.cbIndice == null ? DBNull.Value : item.cbIndice;
+                    operand.Value = item.cbIndice == null ? DBNull.Value : (object)item.cbIndice;
                     break;
                 default:
                     return null;

@@ -216,7 +216,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 					if (item.D_Intitule == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Intitule;
+						parameter.Value = (String)item.D_Intitule;
 					break;
 				// Every Int16? field follows the same shape below: SmallInt type, DBNull.Value for
 				// null, otherwise the boxed value. The range is limited to -32768..32767, matching
@@ -226,14 +226,14 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 					if (item.D_MvtStock == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_MvtStock;
+						parameter.Value = (Int16?)(item.D_MvtStock);
 					break;
 				case P_INTERNE.FIELDNAME_D_VALIDE:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Valide == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Valide;
+						parameter.Value = (Int16?)(item.D_Valide);
 					break;
 				// The D_Coche01 to D_Coche132 cases are identical apart from the property read.
 				// Adding or removing a checkbox column needs a matching change here, in
@@ -243,945 +243,945 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 					if (item.D_Coche01 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche01;
+						parameter.Value = (Int16?)(item.D_Coche01);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE02:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche02 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche02;
+						parameter.Value = (Int16?)(item.D_Coche02);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE03:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche03 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche03;
+						parameter.Value = (Int16?)(item.D_Coche03);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE04:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche04 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche04;
+						parameter.Value = (Int16?)(item.D_Coche04);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE05:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche05 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche05;
+						parameter.Value = (Int16?)(item.D_Coche05);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE06:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche06 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche06;
+						parameter.Value = (Int16?)(item.D_Coche06);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE07:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche07 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche07;
+						parameter.Value = (Int16?)(item.D_Coche07);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE08:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche08 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche08;
+						parameter.Value = (Int16?)(item.D_Coche08);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE09:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche09 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche09;
+						parameter.Value = (Int16?)(item.D_Coche09);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE10:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche10 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche10;
+						parameter.Value = (Int16?)(item.D_Coche10);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE11:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche11 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche11;
+						parameter.Value = (Int16?)(item.D_Coche11);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE12:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche12 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche12;
+						parameter.Value = (Int16?)(item.D_Coche12);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE13:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche13 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche13;
+						parameter.Value = (Int16?)(item.D_Coche13);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE14:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche14 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche14;
+						parameter.Value = (Int16?)(item.D_Coche14);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE15:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche15 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche15;
+						parameter.Value = (Int16?)(item.D_Coche15);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE16:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche16 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche16;
+						parameter.Value = (Int16?)(item.D_Coche16);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE17:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche17 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche17;
+						parameter.Value = (Int16?)(item.D_Coche17);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE18:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche18 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche18;
+						parameter.Value = (Int16?)(item.D_Coche18);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE19:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche19 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche19;
+						parameter.Value = (Int16?)(item.D_Coche19);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE20:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche20 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche20;
+						parameter.Value = (Int16?)(item.D_Coche20);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE21:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche21 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche21;
+						parameter.Value = (Int16?)(item.D_Coche21);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE22:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche22 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche22;
+						parameter.Value = (Int16?)(item.D_Coche22);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE23:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche23 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche23;
+						parameter.Value = (Int16?)(item.D_Coche23);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE24:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche24 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche24;
+						parameter.Value = (Int16?)(item.D_Coche24);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE25:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche25 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche25;
+						parameter.Value = (Int16?)(item.D_Coche25);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE26:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche26 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche26;
+						parameter.Value = (Int16?)(item.D_Coche26);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE27:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche27 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche27;
+						parameter.Value = (Int16?)(item.D_Coche27);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE28:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche28 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche28;
+						parameter.Value = (Int16?)(item.D_Coche28);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE29:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche29 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche29;
+						parameter.Value = (Int16?)(item.D_Coche29);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE30:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche30 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche30;
+						parameter.Value = (Int16?)(item.D_Coche30);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE31:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche31 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche31;
+						parameter.Value = (Int16?)(item.D_Coche31);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE32:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche32 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche32;
+						parameter.Value = (Int16?)(item.D_Coche32);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE33:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche33 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche33;
+						parameter.Value = (Int16?)(item.D_Coche33);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE34:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche34 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche34;
+						parameter.Value = (Int16?)(item.D_Coche34);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE35:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche35 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche35;
+						parameter.Value = (Int16?)(item.D_Coche35);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE36:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche36 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche36;
+						parameter.Value = (Int16?)(item.D_Coche36);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE37:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche37 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche37;
+						parameter.Value = (Int16?)(item.D_Coche37);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE38:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche38 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche38;
+						parameter.Value = (Int16?)(item.D_Coche38);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE39:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche39 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche39;
+						parameter.Value = (Int16?)(item.D_Coche39);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE40:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche40 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche40;
+						parameter.Value = (Int16?)(item.D_Coche40);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE41:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche41 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche41;
+						parameter.Value = (Int16?)(item.D_Coche41);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE42:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche42 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche42;
+						parameter.Value = (Int16?)(item.D_Coche42);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE43:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche43 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche43;
+						parameter.Value = (Int16?)(item.D_Coche43);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE44:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche44 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche44;
+						parameter.Value = (Int16?)(item.D_Coche44);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE45:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche45 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche45;
+						parameter.Value = (Int16?)(item.D_Coche45);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE46:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche46 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche46;
+						parameter.Value = (Int16?)(item.D_Coche46);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE47:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche47 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche47;
+						parameter.Value = (Int16?)(item.D_Coche47);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE48:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche48 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche48;
+						parameter.Value = (Int16?)(item.D_Coche48);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE49:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche49 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche49;
+						parameter.Value = (Int16?)(item.D_Coche49);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE50:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche50 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche50;
+						parameter.Value = (Int16?)(item.D_Coche50);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE51:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche51 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche51;
+						parameter.Value = (Int16?)(item.D_Coche51);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE52:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche52 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche52;
+						parameter.Value = (Int16?)(item.D_Coche52);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE53:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche53 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche53;
+						parameter.Value = (Int16?)(item.D_Coche53);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE54:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche54 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche54;
+						parameter.Value = (Int16?)(item.D_Coche54);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE55:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche55 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche55;
+						parameter.Value = (Int16?)(item.D_Coche55);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE56:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche56 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche56;
+						parameter.Value = (Int16?)(item.D_Coche56);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE57:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche57 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche57;
+						parameter.Value = (Int16?)(item.D_Coche57);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE58:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche58 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche58;
+						parameter.Value = (Int16?)(item.D_Coche58);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE59:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche59 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche59;
+						parameter.Value = (Int16?)(item.D_Coche59);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE60:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche60 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche60;
+						parameter.Value = (Int16?)(item.D_Coche60);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE61:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche61 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche61;
+						parameter.Value = (Int16?)(item.D_Coche61);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE62:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche62 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche62;
+						parameter.Value = (Int16?)(item.D_Coche62);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE63:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche63 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche63;
+						parameter.Value = (Int16?)(item.D_Coche63);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE64:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche64 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche64;
+						parameter.Value = (Int16?)(item.D_Coche64);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE65:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche65 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche65;
+						parameter.Value = (Int16?)(item.D_Coche65);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE66:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche66 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche66;
+						parameter.Value = (Int16?)(item.D_Coche66);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE67:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche67 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche67;
+						parameter.Value = (Int16?)(item.D_Coche67);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE68:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche68 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche68;
+						parameter.Value = (Int16?)(item.D_Coche68);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE69:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche69 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche69;
+						parameter.Value = (Int16?)(item.D_Coche69);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE70:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche70 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche70;
+						parameter.Value = (Int16?)(item.D_Coche70);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE71:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche71 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche71;
+						parameter.Value = (Int16?)(item.D_Coche71);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE72:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche72 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche72;
+						parameter.Value = (Int16?)(item.D_Coche72);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE73:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche73 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche73;
+						parameter.Value = (Int16?)(item.D_Coche73);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE74:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche74 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche74;
+						parameter.Value = (Int16?)(item.D_Coche74);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE75:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche75 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche75;
+						parameter.Value = (Int16?)(item.D_Coche75);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE76:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche76 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche76;
+						parameter.Value = (Int16?)(item.D_Coche76);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE77:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche77 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche77;
+						parameter.Value = (Int16?)(item.D_Coche77);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE78:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche78 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche78;
+						parameter.Value = (Int16?)(item.D_Coche78);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE79:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche79 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche79;
+						parameter.Value = (Int16?)(item.D_Coche79);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE80:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche80 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche80;
+						parameter.Value = (Int16?)(item.D_Coche80);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE81:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche81 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche81;
+						parameter.Value = (Int16?)(item.D_Coche81);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE82:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche82 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche82;
+						parameter.Value = (Int16?)(item.D_Coche82);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE83:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche83 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche83;
+						parameter.Value = (Int16?)(item.D_Coche83);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE84:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche84 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche84;
+						parameter.Value = (Int16?)(item.D_Coche84);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE85:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche85 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche85;
+						parameter.Value = (Int16?)(item.D_Coche85);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE86:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche86 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche86;
+						parameter.Value = (Int16?)(item.D_Coche86);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE87:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche87 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche87;
+						parameter.Value = (Int16?)(item.D_Coche87);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE88:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche88 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche88;
+						parameter.Value = (Int16?)(item.D_Coche88);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE89:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche89 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche89;
+						parameter.Value = (Int16?)(item.D_Coche89);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE90:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche90 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche90;
+						parameter.Value = (Int16?)(item.D_Coche90);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE91:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche91 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche91;
+						parameter.Value = (Int16?)(item.D_Coche91);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE92:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche92 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche92;
+						parameter.Value = (Int16?)(item.D_Coche92);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE93:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche93 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche93;
+						parameter.Value = (Int16?)(item.D_Coche93);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE94:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche94 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche94;
+						parameter.Value = (Int16?)(item.D_Coche94);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE95:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche95 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche95;
+						parameter.Value = (Int16?)(item.D_Coche95);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE96:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche96 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche96;
+						parameter.Value = (Int16?)(item.D_Coche96);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE97:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche97 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche97;
+						parameter.Value = (Int16?)(item.D_Coche97);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE98:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche98 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche98;
+						parameter.Value = (Int16?)(item.D_Coche98);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE99:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche99 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche99;
+						parameter.Value = (Int16?)(item.D_Coche99);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE100:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche100 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche100;
+						parameter.Value = (Int16?)(item.D_Coche100);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE101:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche101 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche101;
+						parameter.Value = (Int16?)(item.D_Coche101);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE102:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche102 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche102;
+						parameter.Value = (Int16?)(item.D_Coche102);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE103:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche103 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche103;
+						parameter.Value = (Int16?)(item.D_Coche103);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE104:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche104 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche104;
+						parameter.Value = (Int16?)(item.D_Coche104);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE105:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche105 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche105;
+						parameter.Value = (Int16?)(item.D_Coche105);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE106:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche106 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche106;
+						parameter.Value = (Int16?)(item.D_Coche106);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE107:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche107 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche107;
+						parameter.Value = (Int16?)(item.D_Coche107);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE108:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche108 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche108;
+						parameter.Value = (Int16?)(item.D_Coche108);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE109:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche109 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche109;
+						parameter.Value = (Int16?)(item.D_Coche109);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE110:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche110 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche110;
+						parameter.Value = (Int16?)(item.D_Coche110);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE111:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche111 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche111;
+						parameter.Value = (Int16?)(item.D_Coche111);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE112:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche112 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche112;
+						parameter.Value = (Int16?)(item.D_Coche112);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE113:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche113 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche113;
+						parameter.Value = (Int16?)(item.D_Coche113);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE114:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche114 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche114;
+						parameter.Value = (Int16?)(item.D_Coche114);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE115:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche115 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche115;
+						parameter.Value = (Int16?)(item.D_Coche115);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE116:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche116 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche116;
+						parameter.Value = (Int16?)(item.D_Coche116);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE117:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche117 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche117;
+						parameter.Value = (Int16?)(item.D_Coche117);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE118:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche118 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche118;
+						parameter.Value = (Int16?)(item.D_Coche118);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE119:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche119 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche119;
+						parameter.Value = (Int16?)(item.D_Coche119);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE120:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche120 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche120;
+						parameter.Value = (Int16?)(item.D_Coche120);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE121:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche121 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche121;
+						parameter.Value = (Int16?)(item.D_Coche121);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE122:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche122 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche122;
+						parameter.Value = (Int16?)(item.D_Coche122);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE123:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche123 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche123;
+						parameter.Value = (Int16?)(item.D_Coche123);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE124:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche124 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche124;
+						parameter.Value = (Int16?)(item.D_Coche124);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE125:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche125 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche125;
+						parameter.Value = (Int16?)(item.D_Coche125);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE126:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche126 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche126;
+						parameter.Value = (Int16?)(item.D_Coche126);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE127:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche127 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche127;
+						parameter.Value = (Int16?)(item.D_Coche127);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE128:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche128 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche128;
+						parameter.Value = (Int16?)(item.D_Coche128);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE129:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche129 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche129;
+						parameter.Value = (Int16?)(item.D_Coche129);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE130:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche130 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche130;
+						parameter.Value = (Int16?)(item.D_Coche130);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE131:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche131 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche131;
+						parameter.Value = (Int16?)(item.D_Coche131);
 					break;
 				case P_INTERNE.FIELDNAME_D_COCHE132:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Coche132 == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Coche132;
+						parameter.Value = (Int16?)(item.D_Coche132);
 					break;
 				case P_INTERNE.FIELDNAME_D_SAISIE:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Saisie == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Saisie;
+						parameter.Value = (Int16?)(item.D_Saisie);
 					break;
 				case P_INTERNE.FIELDNAME_D_CONFIRME:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Confirme == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Confirme;
+						parameter.Value = (Int16?)(item.D_Confirme);
 					break;
 				case P_INTERNE.FIELDNAME_D_DEFAUT:
 					parameter.SqlDbType = SqlDbType.SmallInt;
 					if (item.D_Defaut == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_Defaut;
+						parameter.Value = (Int16?)(item.D_Defaut);
 					break;
 				// DE_No is the only Int32 field. It is sent as Int rather than SmallInt, matching
 				// the Int32? cast used when reading it.
@@ -1190,7 +1190,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 					if (item.DE_No == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.DE_No;
+						parameter.Value = (Int32?)(item.DE_No);
 					break;
 				// The three label columns follow the same VarChar rule as D_Intitule, with null
 				// sent as DBNull.Value.
@@ -1199,21 +1199,21 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 					if (item.D_LibelleSaisie == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_LibelleSaisie;
+						parameter.Value = (String)item.D_LibelleSaisie;
 					break;
 				case P_INTERNE.FIELDNAME_D_LIBELLECONFIRME:
 					parameter.SqlDbType = SqlDbType.VarChar;
 					if (item.D_LibelleConfirme == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_LibelleConfirme;
+						parameter.Value = (String)item.D_LibelleConfirme;
 					break;
 				case P_INTERNE.FIELDNAME_D_LIBELLEVALIDE:
 					parameter.SqlDbType = SqlDbType.VarChar;
 					if (item.D_LibelleValide == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.D_LibelleValide;
+						parameter.Value = (String)item.D_LibelleValide;
 					break;
 				// cbIndice is included like any other field. Whether it is ever written depends on
 				// which field names the caller asks for.
@@ -1222,7 +1222,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
 					if (item.cbIndice == null)
 						parameter.Value = System.DBNull.Value;
 					else
-						parameter.Value = item.cbIndice;
+						parameter.Value = (Int16?)(item.cbIndice);
 					break;
 				// An unrecognised field name yields null rather than an exception. Callers must
 				// check for null before adding the result to a command. Because this branch

@@ -54,7 +54,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
             sqlParameter.Value = DBNull.Value;
             break;
           }
-          sqlParameter.Value = item.P_IntStatArt;
+          sqlParameter.Value = (object)item.P_IntStatArt;
           break;
         case "cbIndice":
           sqlParameter.SqlDbType = SqlDbType.SmallInt;
@@ -63,12 +63,12 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
             sqlParameter.Value = DBNull.Value;
             break;
           }
-          sqlParameter.Value = item.cbIndice;
+          sqlParameter.Value = (object)item.cbIndice;
           break;
         // A field name outside this table's columns yields null instead of a parameter, so callers
         // must check for null.
         default:
-          return null;
+          return (SqlParameter) null;
       }
       return sqlParameter;
     }

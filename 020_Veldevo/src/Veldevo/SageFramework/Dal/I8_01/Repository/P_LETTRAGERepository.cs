@@ -57,7 +57,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
             // The name is built from the field name with diacritics removed, so "@JO_Num" is
             // produced for "JO_Num"; a caller placing parameters into SQL must use this stripped
             // name.
-            sqlParameter.ParameterName = string.Format("@{0}", TextHelper.RemoveDiacritics(fieldName));
+            sqlParameter.ParameterName = string.Format("@{0}", (object)TextHelper.RemoveDiacritics(fieldName));
       // Each case fixes the SqlDbType to the column's storage type: VarChar for strings, Int for
       // int?, SmallInt for short? and Decimal for decimal?. A missing value is sent as
       // DBNull.Value, so a null property writes SQL NULL and a row read back returns the same
@@ -72,7 +72,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         }
         else 
           {
-          sqlParameter.Value = item.JO_Num;
+          sqlParameter.Value = (object)item.JO_Num;
         }
         break;
         case "PI_NoDebit":
@@ -83,7 +83,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         }
         else 
           {
-          sqlParameter.Value = item.PI_NoDebit;
+          sqlParameter.Value = (object)item.PI_NoDebit;
         }
         break;
         case "PI_NoCredit":
@@ -94,7 +94,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         }
         else 
           {
-          sqlParameter.Value = item.PI_NoCredit;
+          sqlParameter.Value = (object)item.PI_NoCredit;
         }
         break;
         case "L_MaxDebit":
@@ -107,7 +107,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         }
         else 
           {
-          sqlParameter.Value = item.L_MaxDebit;
+          sqlParameter.Value = (object)item.L_MaxDebit;
         }
         break;
         case "L_MaxCredit":
@@ -118,7 +118,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         }
         else 
           {
-          sqlParameter.Value = item.L_MaxCredit;
+          sqlParameter.Value = (object)item.L_MaxCredit;
         }
         break;
         case "L_Conv":
@@ -129,7 +129,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         }
         else 
           {
-          sqlParameter.Value = item.L_Conv;
+          sqlParameter.Value = (object)item.L_Conv;
         }
         break;
         case "JO_NumConv":
@@ -140,7 +140,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         }
         else 
           {
-          sqlParameter.Value = item.JO_NumConv;
+          sqlParameter.Value = (object)item.JO_NumConv;
         }
         break;
         case "PI_NoDebitConv":
@@ -151,7 +151,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         }
         else 
           {
-          sqlParameter.Value = item.PI_NoDebitConv;
+          sqlParameter.Value = (object)item.PI_NoDebitConv;
         }
         break;
         case "PI_NoCreditConv":
@@ -162,7 +162,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         }
         else 
           {
-          sqlParameter.Value = item.PI_NoCreditConv;
+          sqlParameter.Value = (object)item.PI_NoCreditConv;
         }
         break;
         case "L_SeuilConv":
@@ -173,7 +173,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         }
         else 
           {
-          sqlParameter.Value = item.L_SeuilConv;
+          sqlParameter.Value = (object)item.L_SeuilConv;
         }
         break;
         case "JO_NumChange":
@@ -184,7 +184,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         }
         else 
           {
-          sqlParameter.Value = item.JO_NumChange;
+          sqlParameter.Value = (object)item.JO_NumChange;
         }
         break;
         case "PI_NoDebitChange":
@@ -195,7 +195,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         }
         else 
           {
-          sqlParameter.Value = item.PI_NoDebitChange;
+          sqlParameter.Value = (object)item.PI_NoDebitChange;
         }
         break;
         case "PI_NoCreditChange":
@@ -206,7 +206,7 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         }
         else 
           {
-          sqlParameter.Value = item.PI_NoCreditChange;
+          sqlParameter.Value = (object)item.PI_NoCreditChange;
         }
         break;
         // cbIndice appears on both tables and is written the same way, as a nullable SmallInt.
@@ -218,14 +218,14 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
         }
         else 
           {
-          sqlParameter.Value = item.cbIndice;
+          sqlParameter.Value = (object)item.cbIndice;
         }
         break;
         // Any name not listed above, including a misspelt or differently cased column, returns
         // null; it is not an error, so a caller that adds the result without checking would pass a
         // null parameter on.
         default:
-          return null;
+          return (SqlParameter) null;
       }
       return sqlParameter;
     }

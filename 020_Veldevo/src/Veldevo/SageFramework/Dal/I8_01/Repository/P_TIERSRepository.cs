@@ -114,145 +114,145 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                     // A null property becomes DBNull.Value because a parameter whose Value is null
                     // is treated as not supplied, not as SQL NULL. The cast to object gives both
                     // branches of the conditional one common type.
-                    parameter.Value = item.T_Principal == null ? DBNull.Value : (Int16)item.T_Principal;
+                    parameter.Value = item.T_Principal == null ? DBNull.Value : (object)(Int16)item.T_Principal;
                     break;
                 case "T_Val01T_Intitule":
                     // No Size is set, so SqlClient derives the length of the varchar parameter
                     // from each string value it is given.
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val01T_Intitule == null ? DBNull.Value : item.T_Val01T_Intitule;
+                    parameter.Value = item.T_Val01T_Intitule == null ? DBNull.Value : (object)(String)item.T_Val01T_Intitule;
                     break;
                 case "T_Val01T_TCompte":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.T_Val01T_TCompte == null ? DBNull.Value : (Int16)item.T_Val01T_TCompte;
+                    parameter.Value = item.T_Val01T_TCompte == null ? DBNull.Value : (object)(Int16)item.T_Val01T_TCompte;
                     break;
                 case "T_Val01T_Compte":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val01T_Compte == null ? DBNull.Value : item.T_Val01T_Compte;
+                    parameter.Value = item.T_Val01T_Compte == null ? DBNull.Value : (object)(String)item.T_Val01T_Compte;
                     break;
                 case "T_Val02T_Intitule":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val02T_Intitule == null ? DBNull.Value : item.T_Val02T_Intitule;
+                    parameter.Value = item.T_Val02T_Intitule == null ? DBNull.Value : (object)(String)item.T_Val02T_Intitule;
                     break;
                 case "T_Val02T_TCompte":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.T_Val02T_TCompte == null ? DBNull.Value : (Int16)item.T_Val02T_TCompte;
+                    parameter.Value = item.T_Val02T_TCompte == null ? DBNull.Value : (object)(Int16)item.T_Val02T_TCompte;
                     break;
                 case "T_Val02T_Compte":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val02T_Compte == null ? DBNull.Value : item.T_Val02T_Compte;
+                    parameter.Value = item.T_Val02T_Compte == null ? DBNull.Value : (object)(String)item.T_Val02T_Compte;
                     break;
                 case "T_Val03T_Intitule":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val03T_Intitule == null ? DBNull.Value : item.T_Val03T_Intitule;
+                    parameter.Value = item.T_Val03T_Intitule == null ? DBNull.Value : (object)(String)item.T_Val03T_Intitule;
                     break;
                 case "T_Val03T_TCompte":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.T_Val03T_TCompte == null ? DBNull.Value : (Int16)item.T_Val03T_TCompte;
+                    parameter.Value = item.T_Val03T_TCompte == null ? DBNull.Value : (object)(Int16)item.T_Val03T_TCompte;
                     break;
                 case "T_Val03T_Compte":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val03T_Compte == null ? DBNull.Value : item.T_Val03T_Compte;
+                    parameter.Value = item.T_Val03T_Compte == null ? DBNull.Value : (object)(String)item.T_Val03T_Compte;
                     break;
                 case "T_Val04T_Intitule":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val04T_Intitule == null ? DBNull.Value : item.T_Val04T_Intitule;
+                    parameter.Value = item.T_Val04T_Intitule == null ? DBNull.Value : (object)(String)item.T_Val04T_Intitule;
                     break;
                 case "T_Val04T_TCompte":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.T_Val04T_TCompte == null ? DBNull.Value : (Int16)item.T_Val04T_TCompte;
+                    parameter.Value = item.T_Val04T_TCompte == null ? DBNull.Value : (object)(Int16)item.T_Val04T_TCompte;
                     break;
                 case "T_Val04T_Compte":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val04T_Compte == null ? DBNull.Value : item.T_Val04T_Compte;
+                    parameter.Value = item.T_Val04T_Compte == null ? DBNull.Value : (object)(String)item.T_Val04T_Compte;
                     break;
                 case "T_Val05T_Intitule":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val05T_Intitule == null ? DBNull.Value : item.T_Val05T_Intitule;
+                    parameter.Value = item.T_Val05T_Intitule == null ? DBNull.Value : (object)(String)item.T_Val05T_Intitule;
                     break;
                 case "T_Val05T_TCompte":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.T_Val05T_TCompte == null ? DBNull.Value : (Int16)item.T_Val05T_TCompte;
+                    parameter.Value = item.T_Val05T_TCompte == null ? DBNull.Value : (object)(Int16)item.T_Val05T_TCompte;
                     break;
                 case "T_Val05T_Compte":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val05T_Compte == null ? DBNull.Value : item.T_Val05T_Compte;
+                    parameter.Value = item.T_Val05T_Compte == null ? DBNull.Value : (object)(String)item.T_Val05T_Compte;
                     break;
                 case "T_Val06T_Intitule":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val06T_Intitule == null ? DBNull.Value : item.T_Val06T_Intitule;
+                    parameter.Value = item.T_Val06T_Intitule == null ? DBNull.Value : (object)(String)item.T_Val06T_Intitule;
                     break;
                 case "T_Val06T_TCompte":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.T_Val06T_TCompte == null ? DBNull.Value : (Int16)item.T_Val06T_TCompte;
+                    parameter.Value = item.T_Val06T_TCompte == null ? DBNull.Value : (object)(Int16)item.T_Val06T_TCompte;
                     break;
                 case "T_Val06T_Compte":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val06T_Compte == null ? DBNull.Value : item.T_Val06T_Compte;
+                    parameter.Value = item.T_Val06T_Compte == null ? DBNull.Value : (object)(String)item.T_Val06T_Compte;
                     break;
                 case "T_Val07T_Intitule":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val07T_Intitule == null ? DBNull.Value : item.T_Val07T_Intitule;
+                    parameter.Value = item.T_Val07T_Intitule == null ? DBNull.Value : (object)(String)item.T_Val07T_Intitule;
                     break;
                 case "T_Val07T_TCompte":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.T_Val07T_TCompte == null ? DBNull.Value : (Int16)item.T_Val07T_TCompte;
+                    parameter.Value = item.T_Val07T_TCompte == null ? DBNull.Value : (object)(Int16)item.T_Val07T_TCompte;
                     break;
                 case "T_Val07T_Compte":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val07T_Compte == null ? DBNull.Value : item.T_Val07T_Compte;
+                    parameter.Value = item.T_Val07T_Compte == null ? DBNull.Value : (object)(String)item.T_Val07T_Compte;
                     break;
                 case "T_Val08T_Intitule":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val08T_Intitule == null ? DBNull.Value : item.T_Val08T_Intitule;
+                    parameter.Value = item.T_Val08T_Intitule == null ? DBNull.Value : (object)(String)item.T_Val08T_Intitule;
                     break;
                 case "T_Val08T_TCompte":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.T_Val08T_TCompte == null ? DBNull.Value : (Int16)item.T_Val08T_TCompte;
+                    parameter.Value = item.T_Val08T_TCompte == null ? DBNull.Value : (object)(Int16)item.T_Val08T_TCompte;
                     break;
                 case "T_Val08T_Compte":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val08T_Compte == null ? DBNull.Value : item.T_Val08T_Compte;
+                    parameter.Value = item.T_Val08T_Compte == null ? DBNull.Value : (object)(String)item.T_Val08T_Compte;
                     break;
                 case "T_Val09T_Intitule":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val09T_Intitule == null ? DBNull.Value : item.T_Val09T_Intitule;
+                    parameter.Value = item.T_Val09T_Intitule == null ? DBNull.Value : (object)(String)item.T_Val09T_Intitule;
                     break;
                 case "T_Val09T_TCompte":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.T_Val09T_TCompte == null ? DBNull.Value : (Int16)item.T_Val09T_TCompte;
+                    parameter.Value = item.T_Val09T_TCompte == null ? DBNull.Value : (object)(Int16)item.T_Val09T_TCompte;
                     break;
                 case "T_Val09T_Compte":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val09T_Compte == null ? DBNull.Value : item.T_Val09T_Compte;
+                    parameter.Value = item.T_Val09T_Compte == null ? DBNull.Value : (object)(String)item.T_Val09T_Compte;
                     break;
                 case "T_Val10T_Intitule":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val10T_Intitule == null ? DBNull.Value : item.T_Val10T_Intitule;
+                    parameter.Value = item.T_Val10T_Intitule == null ? DBNull.Value : (object)(String)item.T_Val10T_Intitule;
                     break;
                 case "T_Val10T_TCompte":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.T_Val10T_TCompte == null ? DBNull.Value : (Int16)item.T_Val10T_TCompte;
+                    parameter.Value = item.T_Val10T_TCompte == null ? DBNull.Value : (object)(Int16)item.T_Val10T_TCompte;
                     break;
                 case "T_Val10T_Compte":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Val10T_Compte == null ? DBNull.Value : item.T_Val10T_Compte;
+                    parameter.Value = item.T_Val10T_Compte == null ? DBNull.Value : (object)(String)item.T_Val10T_Compte;
                     break;
                 case "T_Numerotation":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.T_Numerotation == null ? DBNull.Value : (Int16)item.T_Numerotation;
+                    parameter.Value = item.T_Numerotation == null ? DBNull.Value : (object)(Int16)item.T_Numerotation;
                     break;
                 case "T_Lg":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.T_Lg == null ? DBNull.Value : (Int16)item.T_Lg;
+                    parameter.Value = item.T_Lg == null ? DBNull.Value : (object)(Int16)item.T_Lg;
                     break;
                 case "T_Racine":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.T_Racine == null ? DBNull.Value : item.T_Racine;
+                    parameter.Value = item.T_Racine == null ? DBNull.Value : (object)(String)item.T_Racine;
                     break;
                 case "cbIndice":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.cbIndice == null ? DBNull.Value : (Int16)item.cbIndice;
+                    parameter.Value = item.cbIndice == null ? DBNull.Value : (object)(Int16)item.cbIndice;
                     break;
                 // Leaves the half-built parameter unused. Unknown fields get null, not an
                 // exception.

@@ -60,27 +60,27 @@ namespace Veldevo.SageFramework.Dal.I8_01.Repository
                     parameter.SqlDbType = SqlDbType.VarChar;
                     // A null property is sent as DBNull.Value, so the column is written as SQL
                     // NULL rather than the parameter being treated as missing.
-                    parameter.Value = item.U_Intitule == null ? DBNull.Value : item.U_Intitule;
+                    parameter.Value = item.U_Intitule == null ? DBNull.Value : (object)(String)item.U_Intitule;
                     break;
                 case "U_Correspondance":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.U_Correspondance == null ? DBNull.Value : (Int16)item.U_Correspondance;
+                    parameter.Value = item.U_Correspondance == null ? DBNull.Value : (object)(Int16)item.U_Correspondance;
                     break;
                 case "U_NbUnite":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.U_NbUnite == null ? DBNull.Value : (Int16)item.U_NbUnite;
+                    parameter.Value = item.U_NbUnite == null ? DBNull.Value : (object)(Int16)item.U_NbUnite;
                     break;
                 case "U_UniteTemps":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.U_UniteTemps == null ? DBNull.Value : (Int16)item.U_UniteTemps;
+                    parameter.Value = item.U_UniteTemps == null ? DBNull.Value : (object)(Int16)item.U_UniteTemps;
                     break;
                 case "U_EdiCode":
                     parameter.SqlDbType = SqlDbType.VarChar;
-                    parameter.Value = item.U_EdiCode == null ? DBNull.Value : item.U_EdiCode;
+                    parameter.Value = item.U_EdiCode == null ? DBNull.Value : (object)(String)item.U_EdiCode;
                     break;
                 case "cbIndice":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.cbIndice == null ? DBNull.Value : (Int16)item.cbIndice;
+                    parameter.Value = item.cbIndice == null ? DBNull.Value : (object)(Int16)item.cbIndice;
                     break;
                 // Unknown field names return null, and callers must skip or handle them.
                 default:

@@ -106,7 +106,7 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
             this.AR_Ref = string.Empty;
             this.AG_No = 0;
             this.EG_Enumere = null;
-            this.AG_Type = 0;
+            this.AG_Type = (short)0;
             this.cbCreateur = null;
             // Uses the small-date minimum, the same as the other records' cbModification.
             this.cbModification = SqlSmallDateTime.MinValue;

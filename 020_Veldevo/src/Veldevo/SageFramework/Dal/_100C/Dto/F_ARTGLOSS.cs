@@ -90,7 +90,7 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
         {
             this.AR_Ref = string.Empty;
             this.GL_No = 0;
-            this.AGL_Num = 0;
+            this.AGL_Num = (short)0;
             this.cbCreateur = null;
             this.cbModification = SqlSmallDateTime.MinValue;
         }

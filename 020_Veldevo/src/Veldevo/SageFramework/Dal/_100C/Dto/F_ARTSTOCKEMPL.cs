@@ -157,9 +157,9 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
             this.DE_No = 0;
             this.DP_No = 0;
             // The cast makes each quantity a zero decimal, not null.
-            this.AE_QteSto = 0;
-            this.AE_QtePrepa = 0;
-            this.AE_QteAControler = 0;
+            this.AE_QteSto = (decimal)0;
+            this.AE_QtePrepa = (decimal)0;
+            this.AE_QteAControler = (decimal)0;
             this.cbCreateur = null;
             // Reset to the smallest value of SqlSmallDateTime, the same as the warehouse-level
             // record.

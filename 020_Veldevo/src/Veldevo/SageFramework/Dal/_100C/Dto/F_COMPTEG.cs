@@ -243,7 +243,7 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 								// its own SQL type accepts. DateTime.MinValue lies below both
 								// ranges. Keep each default matched to its column type if a column
 								// changes.
-								CG_Num = string.Empty; CG_Type = 0; CG_Intitule = null; CG_Classement = null; N_Nature = 0; CG_Report = 0; CR_Num = null; CG_Raccourci = null; CG_Saut = 0; CG_Regroup = 0; CG_Analytique = 0; CG_Echeance = 0; CG_Quantite = 0; CG_Lettrage = 0; CG_Tiers = 0; CG_DateCreate = new System.Nullable<System.DateTime>(SqlDateTime.MinValue); CG_Devise = 0; N_Devise = 0; TA_Code = null; CG_Sommeil = 0; CG_ReportAnal = 0; cbCreateur = null; cbModification = new System.Nullable<System.DateTime>(SqlSmallDateTime.MinValue); 
+								CG_Num = string.Empty; CG_Type = ((System.Int16)0); CG_Intitule = null; CG_Classement = null; N_Nature = ((System.Int16)0); CG_Report = ((System.Int16)0); CR_Num = null; CG_Raccourci = null; CG_Saut = ((System.Int16)0); CG_Regroup = ((System.Int16)0); CG_Analytique = ((System.Int16)0); CG_Echeance = ((System.Int16)0); CG_Quantite = ((System.Int16)0); CG_Lettrage = ((System.Int16)0); CG_Tiers = ((System.Int16)0); CG_DateCreate = new System.Nullable<System.DateTime>(SqlDateTime.MinValue); CG_Devise = ((System.Int16)0); N_Devise = ((System.Int16)0); TA_Code = null; CG_Sommeil = ((System.Int16)0); CG_ReportAnal = ((System.Int16)0); cbCreateur = null; cbModification = new System.Nullable<System.DateTime>(SqlSmallDateTime.MinValue); 
 		}
 private string cg_num;
 private System.Int16? cg_type;

@@ -1234,8 +1234,8 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
         {
             // Numeric and flag columns start at zero, not null. On a fresh object, a later
             // assignment of null counts as a change and raises a notice.
-            DO_Domaine = 0;
-            DO_Type = 0;
+            DO_Domaine = (short)0;
+            DO_Type = (short)0;
             // Text columns start at null, not an empty string. Assigning "" later is a change,
             // because string inequality treats null and "" as different.
             DO_Piece = null;
@@ -1247,77 +1247,77 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
             // Integer number columns start at 0, not null. The same default applies to DE_No,
             // LI_No, AB_No, CA_No, CO_NoCaissier, MR_No and ET_No.
             CO_No = 0;
-            DO_Period = 0;
-            DO_Devise = 0;
+            DO_Period = (short)0;
+            DO_Devise = (short)0;
             // Decimal columns start at Decimal.Zero. The same default applies to the rate, gap,
             // fee, threshold, tax and total columns below.
             DO_Cours = Decimal.Zero;
             DE_No = 0;
             LI_No = 0;
             CT_NumPayeur = null;
-            DO_Expedit = 0;
-            DO_NbFacture = 0;
-            DO_BLFact = 0;
+            DO_Expedit = (short)0;
+            DO_NbFacture = (short)0;
+            DO_BLFact = (short)0;
             DO_TxEscompte = Decimal.Zero;
-            DO_Reliquat = 0;
-            DO_Imprim = 0;
+            DO_Reliquat = (short)0;
+            DO_Imprim = (short)0;
             CA_Num = null;
             DO_Coord01 = null;
             DO_Coord02 = null;
             DO_Coord03 = null;
             DO_Coord04 = null;
-            DO_Souche = 0;
+            DO_Souche = (short)0;
             // Like DO_Date, the delivery, subscription, period and shipping dates start at
             // SqlDateTime.MinValue.
             DO_DateLivr = SqlDateTime.MinValue;
-            DO_Condition = 0;
-            DO_Tarif = 0;
-            DO_Colisage = 0;
-            DO_TypeColis = 0;
-            DO_Transaction = 0;
-            DO_Langue = 0;
+            DO_Condition = (short)0;
+            DO_Tarif = (short)0;
+            DO_Colisage = (short)0;
+            DO_TypeColis = (short)0;
+            DO_Transaction = (short)0;
+            DO_Langue = (short)0;
             DO_Ecart = Decimal.Zero;
-            DO_Regime = 0;
-            N_CatCompta = 0;
-            DO_Ventile = 0;
+            DO_Regime = (short)0;
+            N_CatCompta = (short)0;
+            DO_Ventile = (short)0;
             AB_No = 0;
             DO_DebutAbo = SqlDateTime.MinValue;
             DO_FinAbo = SqlDateTime.MinValue;
             DO_DebutPeriod = SqlDateTime.MinValue;
             DO_FinPeriod = SqlDateTime.MinValue;
             CG_Num = null;
-            DO_Statut = 0;
+            DO_Statut = (short)0;
             DO_Heure = null;
             CA_No = 0;
             CO_NoCaissier = 0;
-            DO_Transfere = 0;
-            DO_Cloture = 0;
+            DO_Transfere = (short)0;
+            DO_Cloture = (short)0;
             DO_NoWeb = null;
-            DO_Attente = 0;
-            DO_Provenance = 0;
+            DO_Attente = (short)0;
+            DO_Provenance = (short)0;
             CA_NumIFRS = null;
             MR_No = 0;
-            DO_TypeFrais = 0;
+            DO_TypeFrais = (short)0;
             DO_ValFrais = Decimal.Zero;
-            DO_TypeLigneFrais = 0;
-            DO_TypeFranco = 0;
+            DO_TypeLigneFrais = (short)0;
+            DO_TypeFranco = (short)0;
             DO_ValFranco = Decimal.Zero;
-            DO_TypeLigneFranco = 0;
+            DO_TypeLigneFranco = (short)0;
             DO_Taxe1 = Decimal.Zero;
-            DO_TypeTaux1 = 0;
-            DO_TypeTaxe1 = 0;
+            DO_TypeTaux1 = (short)0;
+            DO_TypeTaxe1 = (short)0;
             DO_Taxe2 = Decimal.Zero;
-            DO_TypeTaux2 = 0;
-            DO_TypeTaxe2 = 0;
+            DO_TypeTaux2 = (short)0;
+            DO_TypeTaxe2 = (short)0;
             DO_Taxe3 = Decimal.Zero;
-            DO_TypeTaux3 = 0;
-            DO_TypeTaxe3 = 0;
-            DO_MajCpta = 0;
+            DO_TypeTaux3 = (short)0;
+            DO_TypeTaxe3 = (short)0;
+            DO_MajCpta = (short)0;
             DO_Motif = null;
             CT_NumCentrale = null;
             DO_Contact = null;
-            DO_FactureElec = 0;
-            DO_TypeTransac = 0;
+            DO_FactureElec = (short)0;
+            DO_TypeTransac = (short)0;
             DO_DateLivrRealisee = SqlDateTime.MinValue;
             DO_DateExpedition = SqlDateTime.MinValue;
             DO_FactureFrs = null;
@@ -1325,16 +1325,16 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
             // The GUID is left null, unlike the numeric columns, which are set to zero. Code that
             // reads DO_GUID after Initialize must handle null.
             DO_GUID = default(Guid?);
-            DO_EStatut = 0;
-            DO_DemandeRegul = 0;
+            DO_EStatut = (short)0;
+            DO_DemandeRegul = (short)0;
             ET_No = 0;
-            DO_Valide = 0;
-            DO_Coffre = 0;
+            DO_Valide = (short)0;
+            DO_Coffre = (short)0;
             DO_CodeTaxe1 = null;
             DO_CodeTaxe2 = null;
             DO_CodeTaxe3 = null;
             DO_TotalHT = Decimal.Zero;
-            DO_StatutBAP = 0;
+            DO_StatutBAP = (short)0;
             cbCreateur = null;
             // This is the only date here that takes SqlSmallDateTime.MinValue; every other date
             // takes SqlDateTime.MinValue. Keep them apart when adding or copying a date column,

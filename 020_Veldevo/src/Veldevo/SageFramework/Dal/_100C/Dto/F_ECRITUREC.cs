@@ -848,7 +848,7 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
             // the nullable dates begin with a value, so a test for null will not detect a date
             // left unset by Initialize.
             this.JM_Date = SqlDateTime.MinValue;
-            this.EC_Jour = 0;
+            this.EC_Jour = (short)0;
             this.EC_Date = SqlDateTime.MinValue;
             // EC_Piece, EC_RefPiece and EC_TresoPiece start as null, unlike JO_Num and CG_Num.
             this.EC_Piece = null;
@@ -858,50 +858,50 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
             this.CG_NumCont = null;
             this.CT_Num = null;
             this.EC_Intitule = null;
-            this.N_Reglement = 0;
+            this.N_Reglement = (short)0;
             this.EC_Echeance = SqlDateTime.MinValue;
             this.EC_Parite = 0;
             this.EC_Quantite = 0;
-            this.N_Devise = 0;
-            this.EC_Sens = 0;
+            this.N_Devise = (short)0;
+            this.EC_Sens = (short)0;
             // Amounts start at 0 and are subject to the scale rule of the decimal setters. A later
             // 0.00 assigned over this 0 raises nothing.
             this.EC_Montant = 0;
-            this.EC_Lettre = 0;
+            this.EC_Lettre = (short)0;
             this.EC_Lettrage = null;
-            this.EC_Point = 0;
+            this.EC_Point = (short)0;
             this.EC_Pointage = null;
-            this.EC_Impression = 0;
-            this.EC_Cloture = 0;
-            this.EC_CType = 0;
-            this.EC_Rappel = 0;
+            this.EC_Impression = (short)0;
+            this.EC_Cloture = (short)0;
+            this.EC_CType = (short)0;
+            this.EC_Rappel = (short)0;
             this.CT_NumCont = null;
-            this.EC_LettreQ = 0;
+            this.EC_LettreQ = (short)0;
             this.EC_LettrageQ = null;
-            this.EC_ANType = 0;
-            this.EC_RType = 0;
+            this.EC_ANType = (short)0;
+            this.EC_RType = (short)0;
             this.EC_Devise = 0;
-            this.EC_Remise = 0;
-            this.EC_ExportExpert = 0;
+            this.EC_Remise = (short)0;
+            this.EC_ExportExpert = (short)0;
             this.TA_Code = null;
-            this.EC_Norme = 0;
-            this.TA_Provenance = 0;
-            this.EC_PenalType = 0;
+            this.EC_Norme = (short)0;
+            this.TA_Provenance = (short)0;
+            this.EC_PenalType = (short)0;
             this.EC_DatePenal = SqlDateTime.MinValue;
             this.EC_DateRelance = SqlDateTime.MinValue;
             this.EC_DateRappro = SqlDateTime.MinValue;
             this.EC_Reference = null;
-            this.EC_StatusRegle = 0;
+            this.EC_StatusRegle = (short)0;
             this.EC_MontantRegle = 0;
             this.EC_DateRegle = SqlDateTime.MinValue;
             this.EC_RIB = 0;
             this.EC_DateOp = SqlDateTime.MinValue;
             this.EC_NoCloture = 0;
-            this.EC_ExportRappro = 0;
+            this.EC_ExportRappro = (short)0;
             // The GUID is the one non-text value left null rather than given a zero-like default.
             this.EC_FactureGUID = null;
             this.EC_DateCloture = SqlDateTime.MinValue;
-            this.EC_StatFinexKap = 0;
+            this.EC_StatFinexKap = (short)0;
             this.cbCreateur = null;
             // cbModification alone starts at the SqlSmallDateTime minimum, a different floor from
             // the SqlDateTime minimum used for every other date. Code comparing it with the other

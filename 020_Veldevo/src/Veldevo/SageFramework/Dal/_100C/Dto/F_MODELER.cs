@@ -110,7 +110,7 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 		{
 			// Initialize assigns through the properties rather than the fields, so each default
 			// goes through the setter and raises its change notification.
-			MR_No = 0;
+			MR_No = (int) 0;
 			MR_Intitule = null;
 			cbCreateur = null;
 			// SqlSmallDateTime.MinValue is used here, not SqlDateTime.MinValue as in the sibling

@@ -367,17 +367,17 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 		{
 			// The minimum is taken once into a local and assigned at the end; the cast to a
 			// non-nullable DateTime means cbModification never starts as null here.
-			DateTime dataAct = SqlDateTime.MinValue;
+			DateTime dataAct = (DateTime) SqlDateTime.MinValue;
 			// Both reference columns default to an empty string rather than null, unlike
 			// NO_Operation, NO_Commentaire and cbCreateur, which stay null.
 			AR_Ref = string.Empty;
 			NO_RefDet = string.Empty;
 			// Quantity and repartition start at 0 rather than null, so a fresh line reads as zero
 			// quantity and zero share until filled in.
-			NO_Qte = 0;
-			AG_No1 = 0;
-			AG_No2 = 0;
-			NO_Type = 0;
+			NO_Qte = (decimal?) 0;
+			AG_No1 = (int?) 0;
+			AG_No2 = (int?) 0;
+			NO_Type = (short?) 0;
 			// The literal 0.0 is a double and is converted to decimal by the explicit cast; the
 			// stored value is decimal zero.
 			NO_Repartition = (decimal?) 0.0;
@@ -385,11 +385,11 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 			NO_Commentaire = null;
 			// DE_No and the AG_* columns default to 0, not null, so a new line carries 0 in each
 			// of these columns until set.
-			DE_No = 0;
-			NO_Ordre = 0;
-			AG_No1Comp = 0;
-			AG_No2Comp = 0;
-			NO_SousTraitance = 0;
+			DE_No = (int?) 0;
+			NO_Ordre = (short?) 0;
+			AG_No1Comp = (int?) 0;
+			AG_No2Comp = (int?) 0;
+			NO_SousTraitance = (short?) 0;
 			cbCreateur = null;
 			// Unlike F_MODELER and F_PROTECTIONCIAL, this record uses the SqlDateTime floor for
 			// cbModification, not the SqlSmallDateTime one.

@@ -418,21 +418,21 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 			PROT_Description = null;
 			// All right, status and flag columns default to 0, so a fresh record has
 			// PROT_Administrator, PROT_Disabled and PROT_AllowExternalAccess each at 0.
-			PROT_Right = 0;
-			PROT_No = 0;
+			PROT_Right = (short?) 0;
+			PROT_No = (int?) 0;
 			PROT_EMail = null;
-			PROT_UserProfil = 0;
-			PROT_Administrator = 0;
+			PROT_UserProfil = (int?) 0;
+			PROT_Administrator = (short?) 0;
 			// The three date columns take the SqlDateTime floor instead of null, so a new record
 			// carries that minimum rather than an empty date.
 			PROT_DatePwd = (DateTime?) SqlDateTime.MinValue;
 			PROT_DateCreate = (DateTime?) SqlDateTime.MinValue;
 			PROT_LastLoginDate = (DateTime?) SqlDateTime.MinValue;
 			PROT_LastLoginTime = null;
-			PROT_PwdStatus = 0;
-			PROT_Disabled = 0;
-			PROT_ApplicationRight = 0;
-			PROT_AllowExternalAccess = 0;
+			PROT_PwdStatus = (short?) 0;
+			PROT_Disabled = (short?) 0;
+			PROT_ApplicationRight = (int?) 0;
+			PROT_AllowExternalAccess = (short?) 0;
 			cbCreateur = null;
 			// cbModification here uses the SqlSmallDateTime floor, unlike the other dates in this
 			// record, which use SqlDateTime.MinValue.

@@ -67,7 +67,7 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 			{
 				// Both sides are widened to int? before comparing. Two nulls count as equal, and
 				// null never equals 0.
-				if (n_devisecompte != value || IsInitializing)
+				if ((int?) n_devisecompte != (int?) value || IsInitializing)
 				{
 					n_devisecompte = value;
 					OnPropertyChanged("N_DeviseCompte");
@@ -80,7 +80,7 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 			get { return n_deviseequival; }
 			set
 			{
-				if (n_deviseequival != value || IsInitializing)
+				if ((int?) n_deviseequival != (int?) value || IsInitializing)
 				{
 					n_deviseequival = value;
 					OnPropertyChanged("N_DeviseEquival");
@@ -106,7 +106,7 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 			get { return d_validiteperiod; }
 			set
 			{
-				if (d_validiteperiod != value || IsInitializing)
+				if ((int?) d_validiteperiod != (int?) value || IsInitializing)
 				{
 					d_validiteperiod = value;
 					OnPropertyChanged("D_ValiditePeriod");
@@ -128,12 +128,12 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 			D_RaisonS = null;
 			D_FormatQte = null;
 			D_FormatPrix = null;
-			N_DeviseCompte = 0;
-			N_DeviseEquival = 0;
+			N_DeviseCompte = (System.Int16?) 0;
+			N_DeviseEquival = (System.Int16?) 0;
 			// The explicit cast turns the SqlDateTime into a DateTime before it is wrapped as
 			// nullable.
 			D_ArchivePeriod = (System.DateTime?) data0;
-			D_ValiditePeriod = 0;
+			D_ValiditePeriod = (System.Int16?) 0;
 		}
 
 		

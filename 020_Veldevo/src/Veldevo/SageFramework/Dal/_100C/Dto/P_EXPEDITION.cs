@@ -68,7 +68,7 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 			{
 				// A change from null to 0 counts as a change, because the int? comparison treats
 				// null as distinct from 0.
-				if (e_typefrais != value || IsInitializing)
+				if ((int?) e_typefrais != (int?) value || IsInitializing)
 				{
 					e_typefrais = value;
 					OnPropertyChanged("E_TypeFrais");
@@ -96,7 +96,7 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 			get { return e_typelignefrais; }
 			set
 			{
-				if (e_typelignefrais != value || IsInitializing)
+				if ((int?) e_typelignefrais != (int?) value || IsInitializing)
 				{
 					e_typelignefrais = value;
 					OnPropertyChanged("E_TypeLigneFrais");
@@ -109,7 +109,7 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 			get { return e_typefranco; }
 			set
 			{
-				if (e_typefranco != value || IsInitializing)
+				if ((int?) e_typefranco != (int?) value || IsInitializing)
 				{
 					e_typefranco = value;
 					OnPropertyChanged("E_TypeFranco");
@@ -135,7 +135,7 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 			get { return e_typelignefranco; }
 			set
 			{
-				if (e_typelignefranco != value || IsInitializing)
+				if ((int?) e_typelignefranco != (int?) value || IsInitializing)
 				{
 					e_typelignefranco = value;
 					OnPropertyChanged("E_TypeLigneFranco");
@@ -148,7 +148,7 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 			get { return cbindice; }
 			set
 			{
-				if (cbindice != value || IsInitializing)
+				if ((int?) cbindice != (int?) value || IsInitializing)
 				{
 					cbindice = value;
 					OnPropertyChanged("cbIndice");
@@ -167,14 +167,14 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 			E_Intitule = null;
 			E_Mode = null;
 			AR_Ref = null;
-			E_TypeFrais = 0;
+			E_TypeFrais = (System.Int16?) 0;
 			// decimal.Zero is 0m, so a fresh record carries no charge value.
-			E_ValFrais = decimal.Zero;
-			E_TypeLigneFrais = 0;
-			E_TypeFranco = 0;
-			E_ValFranco = decimal.Zero;
-			E_TypeLigneFranco = 0;
-			cbIndice = 0;
+			E_ValFrais = (System.Decimal?) decimal.Zero;
+			E_TypeLigneFrais = (System.Int16?) 0;
+			E_TypeFranco = (System.Int16?) 0;
+			E_ValFranco = (System.Decimal?) decimal.Zero;
+			E_TypeLigneFranco = (System.Int16?) 0;
+			cbIndice = (System.Int16?) 0;
 		}
 
 		

@@ -33,7 +33,7 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 			get { return g_type; }
 			set
 			{
-				if (g_type != value || IsInitializing)
+				if ((int?) g_type != (int?) value || IsInitializing)
 				{
 					g_type = value;
 					OnPropertyChanged("G_Type");
@@ -46,7 +46,7 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 			get { return cbindice; }
 			set
 			{
-				if (cbindice != value || IsInitializing)
+				if ((int?) cbindice != (int?) value || IsInitializing)
 				{
 					cbindice = value;
 					OnPropertyChanged("cbIndice");
@@ -62,8 +62,8 @@ namespace Veldevo.SageFramework.Dal._100C.Dto
 		public override void Initialize()
 		{
 			G_Intitule = null;
-			G_Type = 0;
-			cbIndice = 0;
+			G_Type = (System.Int16?) 0;
+			cbIndice = (System.Int16?) 0;
 		}
 
 		

@@ -29,15 +29,15 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
             var item = new P_DOSSIERCIAL{IsInitializing = true};
             // DBNull is mapped to null before casting because casting DBNull.Value to String or a
             // value type throws InvalidCastException.
-            item.D_RaisonS = dataRow["D_RaisonS"] == DBNull.Value? null: (String)dataRow["D_RaisonS"];
-            item.D_FormatQte = dataRow["D_FormatQte"] == DBNull.Value? null: (String)dataRow["D_FormatQte"];
-            item.D_FormatPrix = dataRow["D_FormatPrix"] == DBNull.Value? null: (String)dataRow["D_FormatPrix"];
+            item.D_RaisonS = dataRow["D_RaisonS"] == DBNull.Value? (String)null: (String)dataRow["D_RaisonS"];
+            item.D_FormatQte = dataRow["D_FormatQte"] == DBNull.Value? (String)null: (String)dataRow["D_FormatQte"];
+            item.D_FormatPrix = dataRow["D_FormatPrix"] == DBNull.Value? (String)null: (String)dataRow["D_FormatPrix"];
             // The unboxing cast needs the column to hold exactly an Int16, so a column read as int
             // or decimal throws instead of converting.
-            item.N_DeviseCompte = dataRow["N_DeviseCompte"] == DBNull.Value? null: (Int16)dataRow["N_DeviseCompte"];
-            item.N_DeviseEquival = dataRow["N_DeviseEquival"] == DBNull.Value? null: (Int16)dataRow["N_DeviseEquival"];
-            item.D_ArchivePeriod = dataRow["D_ArchivePeriod"] == DBNull.Value? null: (DateTime)dataRow["D_ArchivePeriod"];
-            item.D_ValiditePeriod = dataRow["D_ValiditePeriod"] == DBNull.Value? null: (Int16)dataRow["D_ValiditePeriod"];
+            item.N_DeviseCompte = dataRow["N_DeviseCompte"] == DBNull.Value? (Int16?)null: (Int16)dataRow["N_DeviseCompte"];
+            item.N_DeviseEquival = dataRow["N_DeviseEquival"] == DBNull.Value? (Int16?)null: (Int16)dataRow["N_DeviseEquival"];
+            item.D_ArchivePeriod = dataRow["D_ArchivePeriod"] == DBNull.Value? (DateTime?)null: (DateTime)dataRow["D_ArchivePeriod"];
+            item.D_ValiditePeriod = dataRow["D_ValiditePeriod"] == DBNull.Value? (Int16?)null: (Int16)dataRow["D_ValiditePeriod"];
             item.IsInitializing = false;
             return item;
         }

@@ -35,18 +35,18 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
             item.AR_Ref = (String)dataRow["AR_Ref"];
             // Unboxing to Int32? works only if the column holds an Int32. A smallint or bigint
             // column would throw even when the value fits.
-            item.AG_No1 = dataRow["AG_No1"] == DBNull.Value ? null : (Int32?)dataRow["AG_No1"];
-            item.AG_No2 = dataRow["AG_No2"] == DBNull.Value ? null : (Int32?)dataRow["AG_No2"];
+            item.AG_No1 = dataRow["AG_No1"] == DBNull.Value ? (Int32?)null : (Int32?)dataRow["AG_No1"];
+            item.AG_No2 = dataRow["AG_No2"] == DBNull.Value ? (Int32?)null : (Int32?)dataRow["AG_No2"];
             item.AE_Ref = dataRow["AE_Ref"] != DBNull.Value ? (String)dataRow["AE_Ref"] : null;
-            item.AE_PrixAch = dataRow["AE_PrixAch"] == DBNull.Value ? null : (Decimal?)dataRow["AE_PrixAch"];
+            item.AE_PrixAch = dataRow["AE_PrixAch"] == DBNull.Value ? (Decimal?)null : (Decimal?)dataRow["AE_PrixAch"];
             item.AE_CodeBarre = dataRow["AE_CodeBarre"] != DBNull.Value ? (String)dataRow["AE_CodeBarre"] : null;
-            item.AE_PrixAchNouv = dataRow["AE_PrixAchNouv"] == DBNull.Value ? null : (Decimal?)dataRow["AE_PrixAchNouv"];
+            item.AE_PrixAchNouv = dataRow["AE_PrixAchNouv"] == DBNull.Value ? (Decimal?)null : (Decimal?)dataRow["AE_PrixAchNouv"];
             item.AE_EdiCode = dataRow["AE_EdiCode"] != DBNull.Value ? (String)dataRow["AE_EdiCode"] : null;
             // The column must come back as Int16 to match the SmallInt parameter type used when
             // saving.
-            item.AE_Sommeil = dataRow["AE_Sommeil"] == DBNull.Value ? null : (Int16?)dataRow["AE_Sommeil"];
+            item.AE_Sommeil = dataRow["AE_Sommeil"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["AE_Sommeil"];
             item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (String)dataRow["cbCreateur"] : null;
-            item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
+            item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
 
             item.IsInitializing = false;
             return item;

@@ -36,32 +36,32 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
             item.AR_Ref = (String)dataRow["AR_Ref"];
             item.CT_Num = (String)dataRow["CT_Num"];
             item.AF_RefFourniss = dataRow["AF_RefFourniss"] != DBNull.Value ? (String)dataRow["AF_RefFourniss"] : null;
-            item.AF_PrixAch = dataRow["AF_PrixAch"] == DBNull.Value ? null : (Decimal?)dataRow["AF_PrixAch"];
+            item.AF_PrixAch = dataRow["AF_PrixAch"] == DBNull.Value ? (Decimal?)null : (Decimal?)dataRow["AF_PrixAch"];
             // Unboxing to Int16? needs the stored value to be exactly Int16. An int column would
             // throw here, even for small values.
-            item.AF_Unite = dataRow["AF_Unite"] == DBNull.Value ? null : (Int16?)dataRow["AF_Unite"];
-            item.AF_Conversion = dataRow["AF_Conversion"] == DBNull.Value ? null : (Decimal?)dataRow["AF_Conversion"];
-            item.AF_DelaiAppro = dataRow["AF_DelaiAppro"] == DBNull.Value ? null : (Int16?)dataRow["AF_DelaiAppro"];
-            item.AF_Garantie = dataRow["AF_Garantie"] == DBNull.Value ? null : (Int16?)dataRow["AF_Garantie"];
-            item.AF_Colisage = dataRow["AF_Colisage"] == DBNull.Value ? null : (Decimal?)dataRow["AF_Colisage"];
-            item.AF_QteMini = dataRow["AF_QteMini"] == DBNull.Value ? null : (Decimal?)dataRow["AF_QteMini"];
-            item.AF_QteMont = dataRow["AF_QteMont"] == DBNull.Value ? null : (Int16?)dataRow["AF_QteMont"];
-            item.EG_Champ = dataRow["EG_Champ"] == DBNull.Value ? null : (Int16?)dataRow["EG_Champ"];
-            item.AF_Principal = dataRow["AF_Principal"] == DBNull.Value ? null : (Int16?)dataRow["AF_Principal"];
-            item.AF_PrixDev = dataRow["AF_PrixDev"] == DBNull.Value ? null : (Decimal?)dataRow["AF_PrixDev"];
-            item.AF_Devise = dataRow["AF_Devise"] == DBNull.Value ? null : (Int16?)dataRow["AF_Devise"];
-            item.AF_Remise = dataRow["AF_Remise"] == DBNull.Value ? null : (Decimal?)dataRow["AF_Remise"];
-            item.AF_ConvDiv = dataRow["AF_ConvDiv"] == DBNull.Value ? null : (Decimal?)dataRow["AF_ConvDiv"];
-            item.AF_TypeRem = dataRow["AF_TypeRem"] == DBNull.Value ? null : (Int16?)dataRow["AF_TypeRem"];
+            item.AF_Unite = dataRow["AF_Unite"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["AF_Unite"];
+            item.AF_Conversion = dataRow["AF_Conversion"] == DBNull.Value ? (Decimal?)null : (Decimal?)dataRow["AF_Conversion"];
+            item.AF_DelaiAppro = dataRow["AF_DelaiAppro"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["AF_DelaiAppro"];
+            item.AF_Garantie = dataRow["AF_Garantie"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["AF_Garantie"];
+            item.AF_Colisage = dataRow["AF_Colisage"] == DBNull.Value ? (Decimal?)null : (Decimal?)dataRow["AF_Colisage"];
+            item.AF_QteMini = dataRow["AF_QteMini"] == DBNull.Value ? (Decimal?)null : (Decimal?)dataRow["AF_QteMini"];
+            item.AF_QteMont = dataRow["AF_QteMont"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["AF_QteMont"];
+            item.EG_Champ = dataRow["EG_Champ"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["EG_Champ"];
+            item.AF_Principal = dataRow["AF_Principal"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["AF_Principal"];
+            item.AF_PrixDev = dataRow["AF_PrixDev"] == DBNull.Value ? (Decimal?)null : (Decimal?)dataRow["AF_PrixDev"];
+            item.AF_Devise = dataRow["AF_Devise"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["AF_Devise"];
+            item.AF_Remise = dataRow["AF_Remise"] == DBNull.Value ? (Decimal?)null : (Decimal?)dataRow["AF_Remise"];
+            item.AF_ConvDiv = dataRow["AF_ConvDiv"] == DBNull.Value ? (Decimal?)null : (Decimal?)dataRow["AF_ConvDiv"];
+            item.AF_TypeRem = dataRow["AF_TypeRem"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["AF_TypeRem"];
             item.AF_CodeBarre = dataRow["AF_CodeBarre"] != DBNull.Value ? (String)dataRow["AF_CodeBarre"] : null;
-            item.AF_PrixAchNouv = dataRow["AF_PrixAchNouv"] == DBNull.Value ? null : (Decimal?)dataRow["AF_PrixAchNouv"];
-            item.AF_PrixDevNouv = dataRow["AF_PrixDevNouv"] == DBNull.Value ? null : (Decimal?)dataRow["AF_PrixDevNouv"];
-            item.AF_RemiseNouv = dataRow["AF_RemiseNouv"] == DBNull.Value ? null : (Decimal?)dataRow["AF_RemiseNouv"];
+            item.AF_PrixAchNouv = dataRow["AF_PrixAchNouv"] == DBNull.Value ? (Decimal?)null : (Decimal?)dataRow["AF_PrixAchNouv"];
+            item.AF_PrixDevNouv = dataRow["AF_PrixDevNouv"] == DBNull.Value ? (Decimal?)null : (Decimal?)dataRow["AF_PrixDevNouv"];
+            item.AF_RemiseNouv = dataRow["AF_RemiseNouv"] == DBNull.Value ? (Decimal?)null : (Decimal?)dataRow["AF_RemiseNouv"];
             // This is read with the same nullable pattern as the cbModification column. It is
             // written back with the wider DateTime type, not SmallDateTime.
-            item.AF_DateApplication = dataRow["AF_DateApplication"] == DBNull.Value ? null : (DateTime?)dataRow["AF_DateApplication"];
+            item.AF_DateApplication = dataRow["AF_DateApplication"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["AF_DateApplication"];
             item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (String)dataRow["cbCreateur"] : null;
-            item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
+            item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
 
             item.IsInitializing = false;
             return item;

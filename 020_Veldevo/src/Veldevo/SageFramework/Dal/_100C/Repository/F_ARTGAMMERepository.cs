@@ -30,13 +30,13 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
             // InvalidCastException.
             item.AR_Ref = (string)dataRow["AR_Ref"];
             // The stored value must be exactly Int32 for this unboxing to succeed.
-            item.AG_No = dataRow["AG_No"] == DBNull.Value ? null : (int?)dataRow["AG_No"];
+            item.AG_No = dataRow["AG_No"] == DBNull.Value ? (int?)null : (int?)dataRow["AG_No"];
             item.EG_Enumere = dataRow["EG_Enumere"] == DBNull.Value ? null : (string)dataRow["EG_Enumere"];
-            item.AG_Type = dataRow["AG_Type"] == DBNull.Value ? null : (short?)dataRow["AG_Type"];
+            item.AG_Type = dataRow["AG_Type"] == DBNull.Value ? (short?)null : (short?)dataRow["AG_Type"];
 
             // Autres champs standards
             item.cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"];
-            item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
+            item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
 
             // IsInitializing is cleared only after every field has been assigned from the row.
             item.IsInitializing = false;

@@ -174,7 +174,7 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
           // ADO.NET treats a parameter whose Value is null as not supplied, so the command fails.
           // DBNull.Value is what actually sends SQL NULL. The cast to object is needed because the
           // two branches of the conditional would otherwise have no common type.
-          parameter.Value = item.AR_Design == null ? DBNull.Value  : item.AR_Design;
+          parameter.Value = item.AR_Design == null ? (object) DBNull.Value  : item.AR_Design;
           break;
         case "FA_CodeFamille":
           parameter.SqlDbType = SqlDbType.VarChar;
@@ -182,389 +182,389 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
           break;
         case "AR_Substitut":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_Substitut == null ? DBNull.Value  : item.AR_Substitut;
+          parameter.Value = item.AR_Substitut == null ? (object) DBNull.Value  : item.AR_Substitut;
           break;
         case "AR_Raccourci":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_Raccourci == null ? DBNull.Value  : item.AR_Raccourci;
+          parameter.Value = item.AR_Raccourci == null ? (object) DBNull.Value  : item.AR_Raccourci;
           break;
         case "AR_Garantie":
           parameter.SqlDbType = SqlDbType.SmallInt;
           // A non-null short? is boxed as a plain short, so SqlDbType.SmallInt receives a value of
           // the matching CLR type. The same pattern holds for the int? columns mapped to
           // SqlDbType.Int.
-          parameter.Value = item.AR_Garantie == null ? DBNull.Value  : item.AR_Garantie;
+          parameter.Value = item.AR_Garantie == null ? (object) DBNull.Value  : item.AR_Garantie;
           break;
         case "AR_UnitePoids":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_UnitePoids == null ? DBNull.Value  : item.AR_UnitePoids;
+          parameter.Value = item.AR_UnitePoids == null ? (object) DBNull.Value  : item.AR_UnitePoids;
           break;
         case "AR_PoidsNet":
           // No Precision or Scale is set, so both are inferred from the decimal value passed. For
           // example, 12.50m is sent with scale 2, and the server then converts it to the column's
           // declared scale.
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_PoidsNet == null ? DBNull.Value  : item.AR_PoidsNet;
+          parameter.Value = item.AR_PoidsNet == null ? (object) DBNull.Value  : item.AR_PoidsNet;
           break;
         case "AR_PoidsBrut":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_PoidsBrut == null ? DBNull.Value  : item.AR_PoidsBrut;
+          parameter.Value = item.AR_PoidsBrut == null ? (object) DBNull.Value  : item.AR_PoidsBrut;
           break;
         case "AR_UniteVen":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_UniteVen == null ? DBNull.Value  : item.AR_UniteVen;
+          parameter.Value = item.AR_UniteVen == null ? (object) DBNull.Value  : item.AR_UniteVen;
           break;
         case "AR_PrixAch":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_PrixAch == null ? DBNull.Value  : item.AR_PrixAch;
+          parameter.Value = item.AR_PrixAch == null ? (object) DBNull.Value  : item.AR_PrixAch;
           break;
         case "AR_Coef":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_Coef == null ? DBNull.Value  : item.AR_Coef;
+          parameter.Value = item.AR_Coef == null ? (object) DBNull.Value  : item.AR_Coef;
           break;
         case "AR_PrixVen":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_PrixVen == null ? DBNull.Value  : item.AR_PrixVen;
+          parameter.Value = item.AR_PrixVen == null ? (object) DBNull.Value  : item.AR_PrixVen;
           break;
         // AR_PrixTTC is stored as a small integer, not as a decimal price, and is both read and
         // written as a short.
         case "AR_PrixTTC":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_PrixTTC == null ? DBNull.Value  : item.AR_PrixTTC;
+          parameter.Value = item.AR_PrixTTC == null ? (object) DBNull.Value  : item.AR_PrixTTC;
           break;
         case "AR_Gamme1":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Gamme1 == null ? DBNull.Value  : item.AR_Gamme1;
+          parameter.Value = item.AR_Gamme1 == null ? (object) DBNull.Value  : item.AR_Gamme1;
           break;
         case "AR_Gamme2":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Gamme2 == null ? DBNull.Value  : item.AR_Gamme2;
+          parameter.Value = item.AR_Gamme2 == null ? (object) DBNull.Value  : item.AR_Gamme2;
           break;
         case "AR_SuiviStock":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_SuiviStock == null ? DBNull.Value  : item.AR_SuiviStock;
+          parameter.Value = item.AR_SuiviStock == null ? (object) DBNull.Value  : item.AR_SuiviStock;
           break;
         case "AR_Nomencl":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Nomencl == null ? DBNull.Value  : item.AR_Nomencl;
+          parameter.Value = item.AR_Nomencl == null ? (object) DBNull.Value  : item.AR_Nomencl;
           break;
         case "AR_Stat01":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_Stat01 == null ? DBNull.Value  : item.AR_Stat01;
+          parameter.Value = item.AR_Stat01 == null ? (object) DBNull.Value  : item.AR_Stat01;
           break;
         case "AR_Stat02":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_Stat02 == null ? DBNull.Value  : item.AR_Stat02;
+          parameter.Value = item.AR_Stat02 == null ? (object) DBNull.Value  : item.AR_Stat02;
           break;
         case "AR_Stat03":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_Stat03 == null ? DBNull.Value  : item.AR_Stat03;
+          parameter.Value = item.AR_Stat03 == null ? (object) DBNull.Value  : item.AR_Stat03;
           break;
         case "AR_Stat04":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_Stat04 == null ? DBNull.Value  : item.AR_Stat04;
+          parameter.Value = item.AR_Stat04 == null ? (object) DBNull.Value  : item.AR_Stat04;
           break;
         case "AR_Stat05":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_Stat05 == null ? DBNull.Value  : item.AR_Stat05;
+          parameter.Value = item.AR_Stat05 == null ? (object) DBNull.Value  : item.AR_Stat05;
           break;
         case "AR_Escompte":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Escompte == null ? DBNull.Value  : item.AR_Escompte;
+          parameter.Value = item.AR_Escompte == null ? (object) DBNull.Value  : item.AR_Escompte;
           break;
         case "AR_Delai":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Delai == null ? DBNull.Value  : item.AR_Delai;
+          parameter.Value = item.AR_Delai == null ? (object) DBNull.Value  : item.AR_Delai;
           break;
         case "AR_HorsStat":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_HorsStat == null ? DBNull.Value  : item.AR_HorsStat;
+          parameter.Value = item.AR_HorsStat == null ? (object) DBNull.Value  : item.AR_HorsStat;
           break;
         case "AR_VteDebit":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_VteDebit == null ? DBNull.Value  : item.AR_VteDebit;
+          parameter.Value = item.AR_VteDebit == null ? (object) DBNull.Value  : item.AR_VteDebit;
           break;
         case "AR_NotImp":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_NotImp == null ? DBNull.Value  : item.AR_NotImp;
+          parameter.Value = item.AR_NotImp == null ? (object) DBNull.Value  : item.AR_NotImp;
           break;
         case "AR_Sommeil":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Sommeil == null ? DBNull.Value  : item.AR_Sommeil;
+          parameter.Value = item.AR_Sommeil == null ? (object) DBNull.Value  : item.AR_Sommeil;
           break;
         case "AR_Langue1":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_Langue1 == null ? DBNull.Value  : item.AR_Langue1;
+          parameter.Value = item.AR_Langue1 == null ? (object) DBNull.Value  : item.AR_Langue1;
           break;
         case "AR_Langue2":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_Langue2 == null ? DBNull.Value  : item.AR_Langue2;
+          parameter.Value = item.AR_Langue2 == null ? (object) DBNull.Value  : item.AR_Langue2;
           break;
         case "AR_EdiCode":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_EdiCode == null ? DBNull.Value  : item.AR_EdiCode;
+          parameter.Value = item.AR_EdiCode == null ? (object) DBNull.Value  : item.AR_EdiCode;
           break;
         case "AR_CodeBarre":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_CodeBarre == null ? DBNull.Value  : item.AR_CodeBarre;
+          parameter.Value = item.AR_CodeBarre == null ? (object) DBNull.Value  : item.AR_CodeBarre;
           break;
         case "AR_CodeFiscal":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_CodeFiscal == null ? DBNull.Value  : item.AR_CodeFiscal;
+          parameter.Value = item.AR_CodeFiscal == null ? (object) DBNull.Value  : item.AR_CodeFiscal;
           break;
         case "AR_Pays":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_Pays == null ? DBNull.Value  : item.AR_Pays;
+          parameter.Value = item.AR_Pays == null ? (object) DBNull.Value  : item.AR_Pays;
           break;
         case "AR_Frais01FR_Denomination":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_Frais01FR_Denomination == null ? DBNull.Value  : item.AR_Frais01FR_Denomination;
+          parameter.Value = item.AR_Frais01FR_Denomination == null ? (object) DBNull.Value  : item.AR_Frais01FR_Denomination;
           break;
         // The three Frais groups each repeat the same pattern: a VarChar denomination, then three
         // pairs of a Decimal value and a SmallInt type. A column added to one group has to be
         // added to the other two groups as well.
         case "AR_Frais01FR_Rem01REM_Valeur":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_Frais01FR_Rem01REM_Valeur == null ? DBNull.Value  : item.AR_Frais01FR_Rem01REM_Valeur;
+          parameter.Value = item.AR_Frais01FR_Rem01REM_Valeur == null ? (object) DBNull.Value  : item.AR_Frais01FR_Rem01REM_Valeur;
           break;
         case "AR_Frais01FR_Rem01REM_Type":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Frais01FR_Rem01REM_Type == null ? DBNull.Value  : item.AR_Frais01FR_Rem01REM_Type;
+          parameter.Value = item.AR_Frais01FR_Rem01REM_Type == null ? (object) DBNull.Value  : item.AR_Frais01FR_Rem01REM_Type;
           break;
         case "AR_Frais01FR_Rem02REM_Valeur":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_Frais01FR_Rem02REM_Valeur == null ? DBNull.Value  : item.AR_Frais01FR_Rem02REM_Valeur;
+          parameter.Value = item.AR_Frais01FR_Rem02REM_Valeur == null ? (object) DBNull.Value  : item.AR_Frais01FR_Rem02REM_Valeur;
           break;
         case "AR_Frais01FR_Rem02REM_Type":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Frais01FR_Rem02REM_Type == null ? DBNull.Value  : item.AR_Frais01FR_Rem02REM_Type;
+          parameter.Value = item.AR_Frais01FR_Rem02REM_Type == null ? (object) DBNull.Value  : item.AR_Frais01FR_Rem02REM_Type;
           break;
         case "AR_Frais01FR_Rem03REM_Valeur":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_Frais01FR_Rem03REM_Valeur == null ? DBNull.Value  : item.AR_Frais01FR_Rem03REM_Valeur;
+          parameter.Value = item.AR_Frais01FR_Rem03REM_Valeur == null ? (object) DBNull.Value  : item.AR_Frais01FR_Rem03REM_Valeur;
           break;
         case "AR_Frais01FR_Rem03REM_Type":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Frais01FR_Rem03REM_Type == null ? DBNull.Value  : item.AR_Frais01FR_Rem03REM_Type;
+          parameter.Value = item.AR_Frais01FR_Rem03REM_Type == null ? (object) DBNull.Value  : item.AR_Frais01FR_Rem03REM_Type;
           break;
         case "AR_Frais02FR_Denomination":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_Frais02FR_Denomination == null ? DBNull.Value  : item.AR_Frais02FR_Denomination;
+          parameter.Value = item.AR_Frais02FR_Denomination == null ? (object) DBNull.Value  : item.AR_Frais02FR_Denomination;
           break;
         case "AR_Frais02FR_Rem01REM_Valeur":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_Frais02FR_Rem01REM_Valeur == null ? DBNull.Value  : item.AR_Frais02FR_Rem01REM_Valeur;
+          parameter.Value = item.AR_Frais02FR_Rem01REM_Valeur == null ? (object) DBNull.Value  : item.AR_Frais02FR_Rem01REM_Valeur;
           break;
         case "AR_Frais02FR_Rem01REM_Type":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Frais02FR_Rem01REM_Type == null ? DBNull.Value  : item.AR_Frais02FR_Rem01REM_Type;
+          parameter.Value = item.AR_Frais02FR_Rem01REM_Type == null ? (object) DBNull.Value  : item.AR_Frais02FR_Rem01REM_Type;
           break;
         case "AR_Frais02FR_Rem02REM_Valeur":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_Frais02FR_Rem02REM_Valeur == null ? DBNull.Value  : item.AR_Frais02FR_Rem02REM_Valeur;
+          parameter.Value = item.AR_Frais02FR_Rem02REM_Valeur == null ? (object) DBNull.Value  : item.AR_Frais02FR_Rem02REM_Valeur;
           break;
         case "AR_Frais02FR_Rem02REM_Type":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Frais02FR_Rem02REM_Type == null ? DBNull.Value  : item.AR_Frais02FR_Rem02REM_Type;
+          parameter.Value = item.AR_Frais02FR_Rem02REM_Type == null ? (object) DBNull.Value  : item.AR_Frais02FR_Rem02REM_Type;
           break;
         case "AR_Frais02FR_Rem03REM_Valeur":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_Frais02FR_Rem03REM_Valeur == null ? DBNull.Value  : item.AR_Frais02FR_Rem03REM_Valeur;
+          parameter.Value = item.AR_Frais02FR_Rem03REM_Valeur == null ? (object) DBNull.Value  : item.AR_Frais02FR_Rem03REM_Valeur;
           break;
         case "AR_Frais02FR_Rem03REM_Type":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Frais02FR_Rem03REM_Type == null ? DBNull.Value  : item.AR_Frais02FR_Rem03REM_Type;
+          parameter.Value = item.AR_Frais02FR_Rem03REM_Type == null ? (object) DBNull.Value  : item.AR_Frais02FR_Rem03REM_Type;
           break;
         case "AR_Frais03FR_Denomination":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_Frais03FR_Denomination == null ? DBNull.Value  : item.AR_Frais03FR_Denomination;
+          parameter.Value = item.AR_Frais03FR_Denomination == null ? (object) DBNull.Value  : item.AR_Frais03FR_Denomination;
           break;
         case "AR_Frais03FR_Rem01REM_Valeur":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_Frais03FR_Rem01REM_Valeur == null ? DBNull.Value  : item.AR_Frais03FR_Rem01REM_Valeur;
+          parameter.Value = item.AR_Frais03FR_Rem01REM_Valeur == null ? (object) DBNull.Value  : item.AR_Frais03FR_Rem01REM_Valeur;
           break;
         case "AR_Frais03FR_Rem01REM_Type":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Frais03FR_Rem01REM_Type == null ? DBNull.Value  : item.AR_Frais03FR_Rem01REM_Type;
+          parameter.Value = item.AR_Frais03FR_Rem01REM_Type == null ? (object) DBNull.Value  : item.AR_Frais03FR_Rem01REM_Type;
           break;
         case "AR_Frais03FR_Rem02REM_Valeur":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_Frais03FR_Rem02REM_Valeur == null ? DBNull.Value  : item.AR_Frais03FR_Rem02REM_Valeur;
+          parameter.Value = item.AR_Frais03FR_Rem02REM_Valeur == null ? (object) DBNull.Value  : item.AR_Frais03FR_Rem02REM_Valeur;
           break;
         case "AR_Frais03FR_Rem02REM_Type":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Frais03FR_Rem02REM_Type == null ? DBNull.Value  : item.AR_Frais03FR_Rem02REM_Type;
+          parameter.Value = item.AR_Frais03FR_Rem02REM_Type == null ? (object) DBNull.Value  : item.AR_Frais03FR_Rem02REM_Type;
           break;
         case "AR_Frais03FR_Rem03REM_Valeur":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_Frais03FR_Rem03REM_Valeur == null ? DBNull.Value  : item.AR_Frais03FR_Rem03REM_Valeur;
+          parameter.Value = item.AR_Frais03FR_Rem03REM_Valeur == null ? (object) DBNull.Value  : item.AR_Frais03FR_Rem03REM_Valeur;
           break;
         case "AR_Frais03FR_Rem03REM_Type":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Frais03FR_Rem03REM_Type == null ? DBNull.Value  : item.AR_Frais03FR_Rem03REM_Type;
+          parameter.Value = item.AR_Frais03FR_Rem03REM_Type == null ? (object) DBNull.Value  : item.AR_Frais03FR_Rem03REM_Type;
           break;
         case "AR_Condition":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Condition == null ? DBNull.Value  : item.AR_Condition;
+          parameter.Value = item.AR_Condition == null ? (object) DBNull.Value  : item.AR_Condition;
           break;
         case "AR_PUNet":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_PUNet == null ? DBNull.Value  : item.AR_PUNet;
+          parameter.Value = item.AR_PUNet == null ? (object) DBNull.Value  : item.AR_PUNet;
           break;
         case "AR_Contremarque":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Contremarque == null ? DBNull.Value  : item.AR_Contremarque;
+          parameter.Value = item.AR_Contremarque == null ? (object) DBNull.Value  : item.AR_Contremarque;
           break;
         case "AR_FactPoids":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_FactPoids == null ? DBNull.Value  : item.AR_FactPoids;
+          parameter.Value = item.AR_FactPoids == null ? (object) DBNull.Value  : item.AR_FactPoids;
           break;
         case "AR_FactForfait":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_FactForfait == null ? DBNull.Value  : item.AR_FactForfait;
+          parameter.Value = item.AR_FactForfait == null ? (object) DBNull.Value  : item.AR_FactForfait;
           break;
         case "AR_DateCreation":
           // SqlDbType.DateTime accepts only dates from the year 1753 onwards, so DateTime.MinValue
           // or other earlier values are rejected when the command runs.
           parameter.SqlDbType = SqlDbType.DateTime;
-          parameter.Value = item.AR_DateCreation == null ? DBNull.Value  : item.AR_DateCreation;
+          parameter.Value = item.AR_DateCreation == null ? (object) DBNull.Value  : item.AR_DateCreation;
           break;
         case "AR_SaisieVar":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_SaisieVar == null ? DBNull.Value  : item.AR_SaisieVar;
+          parameter.Value = item.AR_SaisieVar == null ? (object) DBNull.Value  : item.AR_SaisieVar;
           break;
         case "AR_Transfere":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Transfere == null ? DBNull.Value  : item.AR_Transfere;
+          parameter.Value = item.AR_Transfere == null ? (object) DBNull.Value  : item.AR_Transfere;
           break;
         case "AR_Publie":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Publie == null ? DBNull.Value  : item.AR_Publie;
+          parameter.Value = item.AR_Publie == null ? (object) DBNull.Value  : item.AR_Publie;
           break;
         case "AR_DateModif":
           parameter.SqlDbType = SqlDbType.DateTime;
-          parameter.Value = item.AR_DateModif == null ? DBNull.Value  : item.AR_DateModif;
+          parameter.Value = item.AR_DateModif == null ? (object) DBNull.Value  : item.AR_DateModif;
           break;
         case "AR_Photo":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.AR_Photo == null ? DBNull.Value  : item.AR_Photo;
+          parameter.Value = item.AR_Photo == null ? (object) DBNull.Value  : item.AR_Photo;
           break;
         case "AR_PrixAchNouv":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_PrixAchNouv == null ? DBNull.Value  : item.AR_PrixAchNouv;
+          parameter.Value = item.AR_PrixAchNouv == null ? (object) DBNull.Value  : item.AR_PrixAchNouv;
           break;
         case "AR_CoefNouv":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_CoefNouv == null ? DBNull.Value  : item.AR_CoefNouv;
+          parameter.Value = item.AR_CoefNouv == null ? (object) DBNull.Value  : item.AR_CoefNouv;
           break;
         case "AR_PrixVenNouv":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_PrixVenNouv == null ? DBNull.Value  : item.AR_PrixVenNouv;
+          parameter.Value = item.AR_PrixVenNouv == null ? (object) DBNull.Value  : item.AR_PrixVenNouv;
           break;
         case "AR_DateApplication":
           parameter.SqlDbType = SqlDbType.DateTime;
-          parameter.Value = item.AR_DateApplication == null ? DBNull.Value  : item.AR_DateApplication;
+          parameter.Value = item.AR_DateApplication == null ? (object) DBNull.Value  : item.AR_DateApplication;
           break;
         case "AR_CoutStd":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_CoutStd == null ? DBNull.Value  : item.AR_CoutStd;
+          parameter.Value = item.AR_CoutStd == null ? (object) DBNull.Value  : item.AR_CoutStd;
           break;
         case "AR_QteComp":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_QteComp == null ? DBNull.Value  : item.AR_QteComp;
+          parameter.Value = item.AR_QteComp == null ? (object) DBNull.Value  : item.AR_QteComp;
           break;
         case "AR_QteOperatoire":
           parameter.SqlDbType = SqlDbType.Decimal;
-          parameter.Value = item.AR_QteOperatoire == null ? DBNull.Value  : item.AR_QteOperatoire;
+          parameter.Value = item.AR_QteOperatoire == null ? (object) DBNull.Value  : item.AR_QteOperatoire;
           break;
         // CO_No and the CL_No columns are 32-bit integers, while most of the other numeric codes
         // in this table are 16-bit. The read casts in GetObjectFromDataRow must use the same
         // widths as these SqlDbType values.
         case "CO_No":
           parameter.SqlDbType = SqlDbType.Int;
-          parameter.Value = item.CO_No == null ? DBNull.Value  : item.CO_No;
+          parameter.Value = item.CO_No == null ? (object) DBNull.Value  : item.CO_No;
           break;
         case "AR_Prevision":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Prevision == null ? DBNull.Value  : item.AR_Prevision;
+          parameter.Value = item.AR_Prevision == null ? (object) DBNull.Value  : item.AR_Prevision;
           break;
         case "CL_No1":
           parameter.SqlDbType = SqlDbType.Int;
-          parameter.Value = item.CL_No1 == null ? DBNull.Value  : item.CL_No1;
+          parameter.Value = item.CL_No1 == null ? (object) DBNull.Value  : item.CL_No1;
           break;
         case "CL_No2":
           parameter.SqlDbType = SqlDbType.Int;
-          parameter.Value = item.CL_No2 == null ? DBNull.Value  : item.CL_No2;
+          parameter.Value = item.CL_No2 == null ? (object) DBNull.Value  : item.CL_No2;
           break;
         case "CL_No3":
           parameter.SqlDbType = SqlDbType.Int;
-          parameter.Value = item.CL_No3 == null ? DBNull.Value  : item.CL_No3;
+          parameter.Value = item.CL_No3 == null ? (object) DBNull.Value  : item.CL_No3;
           break;
         case "CL_No4":
           parameter.SqlDbType = SqlDbType.Int;
-          parameter.Value = item.CL_No4 == null ? DBNull.Value  : item.CL_No4;
+          parameter.Value = item.CL_No4 == null ? (object) DBNull.Value  : item.CL_No4;
           break;
         case "AR_Type":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Type == null ? DBNull.Value  : item.AR_Type;
+          parameter.Value = item.AR_Type == null ? (object) DBNull.Value  : item.AR_Type;
           break;
         case "RP_CodeDefaut":
           parameter.SqlDbType = SqlDbType.VarChar;
-          parameter.Value = item.RP_CodeDefaut == null ? DBNull.Value  : item.RP_CodeDefaut;
+          parameter.Value = item.RP_CodeDefaut == null ? (object) DBNull.Value  : item.RP_CodeDefaut;
           break;
         case "AR_Nature":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Nature == null ? DBNull.Value  : item.AR_Nature;
+          parameter.Value = item.AR_Nature == null ? (object) DBNull.Value  : item.AR_Nature;
           break;
         case "AR_DelaiFabrication":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_DelaiFabrication == null ? DBNull.Value  : item.AR_DelaiFabrication;
+          parameter.Value = item.AR_DelaiFabrication == null ? (object) DBNull.Value  : item.AR_DelaiFabrication;
           break;
         case "AR_NbColis":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_NbColis == null ? DBNull.Value  : item.AR_NbColis;
+          parameter.Value = item.AR_NbColis == null ? (object) DBNull.Value  : item.AR_NbColis;
           break;
         case "AR_DelaiPeremption":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_DelaiPeremption == null ? DBNull.Value  : item.AR_DelaiPeremption;
+          parameter.Value = item.AR_DelaiPeremption == null ? (object) DBNull.Value  : item.AR_DelaiPeremption;
           break;
         case "AR_DelaiSecurite":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_DelaiSecurite == null ? DBNull.Value  : item.AR_DelaiSecurite;
+          parameter.Value = item.AR_DelaiSecurite == null ? (object) DBNull.Value  : item.AR_DelaiSecurite;
           break;
         case "AR_Fictif":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Fictif == null ? DBNull.Value  : item.AR_Fictif;
+          parameter.Value = item.AR_Fictif == null ? (object) DBNull.Value  : item.AR_Fictif;
           break;
         case "AR_SousTraitance":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_SousTraitance == null ? DBNull.Value  : item.AR_SousTraitance;
+          parameter.Value = item.AR_SousTraitance == null ? (object) DBNull.Value  : item.AR_SousTraitance;
           break;
         case "AR_TypeLancement":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_TypeLancement == null ? DBNull.Value  : item.AR_TypeLancement;
+          parameter.Value = item.AR_TypeLancement == null ? (object) DBNull.Value  : item.AR_TypeLancement;
           break;
         case "AR_Cycle":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Cycle == null ? DBNull.Value  : item.AR_Cycle;
+          parameter.Value = item.AR_Cycle == null ? (object) DBNull.Value  : item.AR_Cycle;
           break;
         case "AR_Criticite":
           parameter.SqlDbType = SqlDbType.SmallInt;
-          parameter.Value = item.AR_Criticite == null ? DBNull.Value  : item.AR_Criticite;
+          parameter.Value = item.AR_Criticite == null ? (object) DBNull.Value  : item.AR_Criticite;
           break;
         case "cbCreateur":
           // This column is typed Char rather than VarChar, so a value shorter than the column
           // width is padded with spaces by the server. Reading the column back then returns the
           // padded string, not the original one.
           parameter.SqlDbType = SqlDbType.Char;
-          parameter.Value = item.cbCreateur == null ? DBNull.Value  : item.cbCreateur;
+          parameter.Value = item.cbCreateur == null ? (object) DBNull.Value  : item.cbCreateur;
           break;
         case "cbModification":
           // SmallDateTime has a narrower range than DateTime, from 1900 to 2079, and rounds to the
           // nearest minute. A value outside that range fails when the command runs, and the
           // seconds are lost on save.
           parameter.SqlDbType = SqlDbType.SmallDateTime;
-          parameter.Value = item.cbModification == null ? DBNull.Value  : item.cbModification;
+          parameter.Value = item.cbModification == null ? (object) DBNull.Value  : item.cbModification;
           break;
 
         // Any column not listed above, including a name that differs only in case, produces no

@@ -30,11 +30,11 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                 AR_Ref = (String)dataRow["AR_Ref"],
                 DE_No = (Int32)dataRow["DE_No"],
                 DP_No = (Int32)dataRow["DP_No"],
-                AE_QteSto = dataRow["AE_QteSto"] == DBNull.Value ? null : (Decimal)dataRow["AE_QteSto"],
-                AE_QtePrepa = dataRow["AE_QtePrepa"] == DBNull.Value ? null : (Decimal)dataRow["AE_QtePrepa"],
-                AE_QteAControler = dataRow["AE_QteAControler"] == DBNull.Value ? null : (Decimal)dataRow["AE_QteAControler"],
+                AE_QteSto = dataRow["AE_QteSto"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AE_QteSto"],
+                AE_QtePrepa = dataRow["AE_QtePrepa"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AE_QtePrepa"],
+                AE_QteAControler = dataRow["AE_QteAControler"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AE_QteAControler"],
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (String)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"]
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?) null : (DateTime)dataRow["cbModification"]
             };
             obj.IsInitializing = false;
 
@@ -81,7 +81,7 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                 case "cbCreateur":
                     parametre.SqlDbType = SqlDbType.Char;
                     if (item.cbCreateur == null) parametre.Value = DBNull.Value;
-                    else parametre.Value = item.cbCreateur;
+                    else parametre.Value = (String)item.cbCreateur;
                     break;
                 case "cbModification":
                     parametre.SqlDbType = SqlDbType.SmallDateTime;

@@ -30,22 +30,22 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                 IsInitializing = true,
                 AR_Ref = (String)dataRow["AR_Ref"],
                 DE_No = (Int32)dataRow["DE_No"],
-                AS_QteMini = dataRow["AS_QteMini"] == DBNull.Value ? null : (Decimal)dataRow["AS_QteMini"],
-                AS_QteMaxi = dataRow["AS_QteMaxi"] == DBNull.Value ? null : (Decimal)dataRow["AS_QteMaxi"],
-                AS_MontSto = dataRow["AS_MontSto"] == DBNull.Value ? null : (Decimal)dataRow["AS_MontSto"],
-                AS_QteSto = dataRow["AS_QteSto"] == DBNull.Value ? null : (Decimal)dataRow["AS_QteSto"],
-                AS_QteRes = dataRow["AS_QteRes"] == DBNull.Value ? null : (Decimal)dataRow["AS_QteRes"],
-                AS_QteCom = dataRow["AS_QteCom"] == DBNull.Value ? null : (Decimal)dataRow["AS_QteCom"],
-                AS_Principal = dataRow["AS_Principal"] == DBNull.Value ? null : (Int16)dataRow["AS_Principal"],
-                AS_QteResCM = dataRow["AS_QteResCM"] == DBNull.Value ? null : (Decimal)dataRow["AS_QteResCM"],
-                AS_QteComCM = dataRow["AS_QteComCM"] == DBNull.Value ? null : (Decimal)dataRow["AS_QteComCM"],
-                AS_QtePrepa = dataRow["AS_QtePrepa"] == DBNull.Value ? null : (Decimal)dataRow["AS_QtePrepa"],
-                DP_NoPrincipal = dataRow["DP_NoPrincipal"] == DBNull.Value ? null : (Int32)dataRow["DP_NoPrincipal"],
-                DP_NoControle = dataRow["DP_NoControle"] == DBNull.Value ? null : (Int32)dataRow["DP_NoControle"],
-                AS_QteAControler = dataRow["AS_QteAControler"] == DBNull.Value ? null : (Decimal)dataRow["AS_QteAControler"],
-                AS_Mouvemente = dataRow["AS_Mouvemente"] == DBNull.Value ? null : (Int16)dataRow["AS_Mouvemente"],
+                AS_QteMini = dataRow["AS_QteMini"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AS_QteMini"],
+                AS_QteMaxi = dataRow["AS_QteMaxi"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AS_QteMaxi"],
+                AS_MontSto = dataRow["AS_MontSto"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AS_MontSto"],
+                AS_QteSto = dataRow["AS_QteSto"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AS_QteSto"],
+                AS_QteRes = dataRow["AS_QteRes"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AS_QteRes"],
+                AS_QteCom = dataRow["AS_QteCom"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AS_QteCom"],
+                AS_Principal = dataRow["AS_Principal"] == DBNull.Value ? (Int16?) null : (Int16)dataRow["AS_Principal"],
+                AS_QteResCM = dataRow["AS_QteResCM"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AS_QteResCM"],
+                AS_QteComCM = dataRow["AS_QteComCM"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AS_QteComCM"],
+                AS_QtePrepa = dataRow["AS_QtePrepa"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AS_QtePrepa"],
+                DP_NoPrincipal = dataRow["DP_NoPrincipal"] == DBNull.Value ? (Int32?) null : (Int32)dataRow["DP_NoPrincipal"],
+                DP_NoControle = dataRow["DP_NoControle"] == DBNull.Value ? (Int32?) null : (Int32)dataRow["DP_NoControle"],
+                AS_QteAControler = dataRow["AS_QteAControler"] == DBNull.Value ? (Decimal?) null : (Decimal)dataRow["AS_QteAControler"],
+                AS_Mouvemente = dataRow["AS_Mouvemente"] == DBNull.Value ? (Int16?) null : (Int16)dataRow["AS_Mouvemente"],
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (String)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"]
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?) null : (DateTime)dataRow["cbModification"]
             };
             obj.IsInitializing = false;
 
@@ -153,7 +153,7 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                     // with trailing spaces on storage.
                     parametre.SqlDbType = SqlDbType.Char;
                     if (item.cbCreateur == null) parametre.Value = DBNull.Value;
-                    else parametre.Value = item.cbCreateur;
+                    else parametre.Value = (String)item.cbCreateur;
                     break;
                 case "cbModification":
                     // SmallDateTime keeps only whole minutes, so the seconds of cbModification are

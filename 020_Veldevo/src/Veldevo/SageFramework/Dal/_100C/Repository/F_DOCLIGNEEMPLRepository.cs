@@ -28,10 +28,10 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                 IsInitializing = true,
                 DL_No = (int)dataRow["DL_No"],
                 DP_No = (int)dataRow["DP_No"],
-                DL_Qte = dataRow["DL_Qte"] == DBNull.Value ? null : (decimal?)dataRow["DL_Qte"],
-                DL_QteAControler = dataRow["DL_QteAControler"] == DBNull.Value ? null : (decimal?)dataRow["DL_QteAControler"],
+                DL_Qte = dataRow["DL_Qte"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Qte"],
+                DL_QteAControler = dataRow["DL_QteAControler"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_QteAControler"],
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"]
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"]
             };
             obj.IsInitializing = false;
 
@@ -61,19 +61,19 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                     parameter.SqlDbType = SqlDbType.Decimal;
                     // Empty values go out as DBNull.Value, because SqlClient treats a null Value
                     // as an unsupplied parameter rather than a SQL NULL.
-                    parameter.Value = item.DL_Qte.HasValue ? item.DL_Qte : DBNull.Value;
+                    parameter.Value = item.DL_Qte.HasValue ? (object)item.DL_Qte : DBNull.Value;
                     break;
                 case "DL_QteAControler":
                     parameter.SqlDbType = SqlDbType.Decimal;
-                    parameter.Value = item.DL_QteAControler.HasValue ? item.DL_QteAControler : DBNull.Value;
+                    parameter.Value = item.DL_QteAControler.HasValue ? (object)item.DL_QteAControler : DBNull.Value;
                     break;
                 case "cbCreateur":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.cbCreateur != null ? item.cbCreateur : DBNull.Value;
+                    parameter.Value = item.cbCreateur != null ? (object)item.cbCreateur : DBNull.Value;
                     break;
                 case "cbModification":
                     parameter.SqlDbType = SqlDbType.SmallDateTime;
-                    parameter.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+                    parameter.Value = item.cbModification.HasValue ? (object)item.cbModification : DBNull.Value;
                     break;
                 // Any name not listed here gives null instead of a parameter, so callers must skip
                 // or handle it.

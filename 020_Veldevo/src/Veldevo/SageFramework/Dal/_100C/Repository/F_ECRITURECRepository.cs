@@ -46,68 +46,68 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
             // Each nullable column is tested against DBNull before the cast, because unboxing
             // DBNull.Value to a nullable type throws InvalidCastException instead of yielding
             // null.
-            item.EC_NoLink = dataRow["EC_NoLink"] == DBNull.Value ? null : (int?)dataRow["EC_NoLink"];
+            item.EC_NoLink = dataRow["EC_NoLink"] == DBNull.Value ? (int?)null : (int?)dataRow["EC_NoLink"];
             item.JM_Date = (System.DateTime)dataRow["JM_Date"];
             // Unboxing needs the exact stored type. The column must come back as a SQL smallint
             // (Int16): a boxed Int32 cast to short? throws even when the number would fit.
-            item.EC_Jour = dataRow["EC_Jour"] == DBNull.Value ? null : (short?)dataRow["EC_Jour"];
-            item.EC_Date = dataRow["EC_Date"] == DBNull.Value ? null : (System.DateTime?)dataRow["EC_Date"];
-            item.EC_Piece = dataRow["EC_Piece"] == DBNull.Value ? null : (string)dataRow["EC_Piece"];
-            item.EC_RefPiece = dataRow["EC_RefPiece"] == DBNull.Value ? null : (string)dataRow["EC_RefPiece"];
-            item.EC_TresoPiece = dataRow["EC_TresoPiece"] == DBNull.Value ? null : (string)dataRow["EC_TresoPiece"];
+            item.EC_Jour = dataRow["EC_Jour"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_Jour"];
+            item.EC_Date = dataRow["EC_Date"] == DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["EC_Date"];
+            item.EC_Piece = dataRow["EC_Piece"] == DBNull.Value ? (string)null : (string)dataRow["EC_Piece"];
+            item.EC_RefPiece = dataRow["EC_RefPiece"] == DBNull.Value ? (string)null : (string)dataRow["EC_RefPiece"];
+            item.EC_TresoPiece = dataRow["EC_TresoPiece"] == DBNull.Value ? (string)null : (string)dataRow["EC_TresoPiece"];
             item.CG_Num = (string)dataRow["CG_Num"];
-            item.CG_NumCont = dataRow["CG_NumCont"] == DBNull.Value ? null : (string)dataRow["CG_NumCont"];
-            item.CT_Num = dataRow["CT_Num"] == DBNull.Value ? null : (string)dataRow["CT_Num"];
-            item.EC_Intitule = dataRow["EC_Intitule"] == DBNull.Value ? null : (string)dataRow["EC_Intitule"];
-            item.N_Reglement = dataRow["N_Reglement"] == DBNull.Value ? null : (short?)dataRow["N_Reglement"];
-            item.EC_Echeance = dataRow["EC_Echeance"] == DBNull.Value ? null : (System.DateTime?)dataRow["EC_Echeance"];
+            item.CG_NumCont = dataRow["CG_NumCont"] == DBNull.Value ? (string)null : (string)dataRow["CG_NumCont"];
+            item.CT_Num = dataRow["CT_Num"] == DBNull.Value ? (string)null : (string)dataRow["CT_Num"];
+            item.EC_Intitule = dataRow["EC_Intitule"] == DBNull.Value ? (string)null : (string)dataRow["EC_Intitule"];
+            item.N_Reglement = dataRow["N_Reglement"] == DBNull.Value ? (short?)null : (short?)dataRow["N_Reglement"];
+            item.EC_Echeance = dataRow["EC_Echeance"] == DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["EC_Echeance"];
             // Decimal columns unbox to System.Decimal, so the stored scale is kept; no
             // floating-point conversion happens here.
-            item.EC_Parite = dataRow["EC_Parite"] == DBNull.Value ? null : (System.Decimal?)dataRow["EC_Parite"];
-            item.EC_Quantite = dataRow["EC_Quantite"] == DBNull.Value ? null : (System.Decimal?)dataRow["EC_Quantite"];
-            item.N_Devise = dataRow["N_Devise"] == DBNull.Value ? null : (short?)dataRow["N_Devise"];
-            item.EC_Sens = dataRow["EC_Sens"] == DBNull.Value ? null : (short?)dataRow["EC_Sens"];
-            item.EC_Montant = dataRow["EC_Montant"] == DBNull.Value ? null : (System.Decimal?)dataRow["EC_Montant"];
-            item.EC_Lettre = dataRow["EC_Lettre"] == DBNull.Value ? null : (short?)dataRow["EC_Lettre"];
-            item.EC_Lettrage = dataRow["EC_Lettrage"] == DBNull.Value ? null : (string)dataRow["EC_Lettrage"];
-            item.EC_Point = dataRow["EC_Point"] == DBNull.Value ? null : (short?)dataRow["EC_Point"];
-            item.EC_Pointage = dataRow["EC_Pointage"] == DBNull.Value ? null : (string)dataRow["EC_Pointage"];
-            item.EC_Impression = dataRow["EC_Impression"] == DBNull.Value ? null : (short?)dataRow["EC_Impression"];
-            item.EC_Cloture = dataRow["EC_Cloture"] == DBNull.Value ? null : (short?)dataRow["EC_Cloture"];
-            item.EC_CType = dataRow["EC_CType"] == DBNull.Value ? null : (short?)dataRow["EC_CType"];
-            item.EC_Rappel = dataRow["EC_Rappel"] == DBNull.Value ? null : (short?)dataRow["EC_Rappel"];
-            item.CT_NumCont = dataRow["CT_NumCont"] == DBNull.Value ? null : (string)dataRow["CT_NumCont"];
-            item.EC_LettreQ = dataRow["EC_LettreQ"] == DBNull.Value ? null : (short?)dataRow["EC_LettreQ"];
-            item.EC_LettrageQ = dataRow["EC_LettrageQ"] == DBNull.Value ? null : (string)dataRow["EC_LettrageQ"];
-            item.EC_ANType = dataRow["EC_ANType"] == DBNull.Value ? null : (short?)dataRow["EC_ANType"];
-            item.EC_RType = dataRow["EC_RType"] == DBNull.Value ? null : (short?)dataRow["EC_RType"];
-            item.EC_Devise = dataRow["EC_Devise"] == DBNull.Value ? null : (System.Decimal?)dataRow["EC_Devise"];
-            item.EC_Remise = dataRow["EC_Remise"] == DBNull.Value ? null : (short?)dataRow["EC_Remise"];
-            item.EC_ExportExpert = dataRow["EC_ExportExpert"] == DBNull.Value ? null : (short?)dataRow["EC_ExportExpert"];
-            item.TA_Code = dataRow["TA_Code"] == DBNull.Value ? null : (string)dataRow["TA_Code"];
-            item.EC_Norme = dataRow["EC_Norme"] == DBNull.Value ? null : (short?)dataRow["EC_Norme"];
-            item.TA_Provenance = dataRow["TA_Provenance"] == DBNull.Value ? null : (short?)dataRow["TA_Provenance"];
-            item.EC_PenalType = dataRow["EC_PenalType"] == DBNull.Value ? null : (short?)dataRow["EC_PenalType"];
-            item.EC_DatePenal = dataRow["EC_DatePenal"] == DBNull.Value ? null : (System.DateTime?)dataRow["EC_DatePenal"];
-            item.EC_DateRelance = dataRow["EC_DateRelance"] == DBNull.Value ? null : (System.DateTime?)dataRow["EC_DateRelance"];
-            item.EC_DateRappro = dataRow["EC_DateRappro"] == DBNull.Value ? null : (System.DateTime?)dataRow["EC_DateRappro"];
-            item.EC_Reference = dataRow["EC_Reference"] == DBNull.Value ? null : (string)dataRow["EC_Reference"];
-            item.EC_StatusRegle = dataRow["EC_StatusRegle"] == DBNull.Value ? null : (short?)dataRow["EC_StatusRegle"];
-            item.EC_MontantRegle = dataRow["EC_MontantRegle"] == DBNull.Value ? null : (System.Decimal?)dataRow["EC_MontantRegle"];
-            item.EC_DateRegle = dataRow["EC_DateRegle"] == DBNull.Value ? null : (System.DateTime?)dataRow["EC_DateRegle"];
-            item.EC_RIB = dataRow["EC_RIB"] == DBNull.Value ? null : (int?)dataRow["EC_RIB"];
-            item.EC_DateOp = dataRow["EC_DateOp"] == DBNull.Value ? null : (System.DateTime?)dataRow["EC_DateOp"];
-            item.EC_NoCloture = dataRow["EC_NoCloture"] == DBNull.Value ? null : (int?)dataRow["EC_NoCloture"];
-            item.EC_ExportRappro = dataRow["EC_ExportRappro"] == DBNull.Value ? null : (short?)dataRow["EC_ExportRappro"];
+            item.EC_Parite = dataRow["EC_Parite"] == DBNull.Value ? (System.Decimal?)null : (System.Decimal?)dataRow["EC_Parite"];
+            item.EC_Quantite = dataRow["EC_Quantite"] == DBNull.Value ? (System.Decimal?)null : (System.Decimal?)dataRow["EC_Quantite"];
+            item.N_Devise = dataRow["N_Devise"] == DBNull.Value ? (short?)null : (short?)dataRow["N_Devise"];
+            item.EC_Sens = dataRow["EC_Sens"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_Sens"];
+            item.EC_Montant = dataRow["EC_Montant"] == DBNull.Value ? (System.Decimal?)null : (System.Decimal?)dataRow["EC_Montant"];
+            item.EC_Lettre = dataRow["EC_Lettre"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_Lettre"];
+            item.EC_Lettrage = dataRow["EC_Lettrage"] == DBNull.Value ? (string)null : (string)dataRow["EC_Lettrage"];
+            item.EC_Point = dataRow["EC_Point"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_Point"];
+            item.EC_Pointage = dataRow["EC_Pointage"] == DBNull.Value ? (string)null : (string)dataRow["EC_Pointage"];
+            item.EC_Impression = dataRow["EC_Impression"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_Impression"];
+            item.EC_Cloture = dataRow["EC_Cloture"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_Cloture"];
+            item.EC_CType = dataRow["EC_CType"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_CType"];
+            item.EC_Rappel = dataRow["EC_Rappel"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_Rappel"];
+            item.CT_NumCont = dataRow["CT_NumCont"] == DBNull.Value ? (string)null : (string)dataRow["CT_NumCont"];
+            item.EC_LettreQ = dataRow["EC_LettreQ"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_LettreQ"];
+            item.EC_LettrageQ = dataRow["EC_LettrageQ"] == DBNull.Value ? (string)null : (string)dataRow["EC_LettrageQ"];
+            item.EC_ANType = dataRow["EC_ANType"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_ANType"];
+            item.EC_RType = dataRow["EC_RType"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_RType"];
+            item.EC_Devise = dataRow["EC_Devise"] == DBNull.Value ? (System.Decimal?)null : (System.Decimal?)dataRow["EC_Devise"];
+            item.EC_Remise = dataRow["EC_Remise"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_Remise"];
+            item.EC_ExportExpert = dataRow["EC_ExportExpert"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_ExportExpert"];
+            item.TA_Code = dataRow["TA_Code"] == DBNull.Value ? (string)null : (string)dataRow["TA_Code"];
+            item.EC_Norme = dataRow["EC_Norme"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_Norme"];
+            item.TA_Provenance = dataRow["TA_Provenance"] == DBNull.Value ? (short?)null : (short?)dataRow["TA_Provenance"];
+            item.EC_PenalType = dataRow["EC_PenalType"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_PenalType"];
+            item.EC_DatePenal = dataRow["EC_DatePenal"] == DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["EC_DatePenal"];
+            item.EC_DateRelance = dataRow["EC_DateRelance"] == DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["EC_DateRelance"];
+            item.EC_DateRappro = dataRow["EC_DateRappro"] == DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["EC_DateRappro"];
+            item.EC_Reference = dataRow["EC_Reference"] == DBNull.Value ? (string)null : (string)dataRow["EC_Reference"];
+            item.EC_StatusRegle = dataRow["EC_StatusRegle"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_StatusRegle"];
+            item.EC_MontantRegle = dataRow["EC_MontantRegle"] == DBNull.Value ? (System.Decimal?)null : (System.Decimal?)dataRow["EC_MontantRegle"];
+            item.EC_DateRegle = dataRow["EC_DateRegle"] == DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["EC_DateRegle"];
+            item.EC_RIB = dataRow["EC_RIB"] == DBNull.Value ? (int?)null : (int?)dataRow["EC_RIB"];
+            item.EC_DateOp = dataRow["EC_DateOp"] == DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["EC_DateOp"];
+            item.EC_NoCloture = dataRow["EC_NoCloture"] == DBNull.Value ? (int?)null : (int?)dataRow["EC_NoCloture"];
+            item.EC_ExportRappro = dataRow["EC_ExportRappro"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_ExportRappro"];
             // The column has to be returned as a uniqueidentifier for the Guid? unbox to succeed.
-            item.EC_FactureGUID = dataRow["EC_FactureGUID"] == DBNull.Value ? null : (System.Guid?)dataRow["EC_FactureGUID"];
-            item.EC_DateCloture = dataRow["EC_DateCloture"] == DBNull.Value ? null : (System.DateTime?)dataRow["EC_DateCloture"];
-            item.EC_StatFinexKap = dataRow["EC_StatFinexKap"] == DBNull.Value ? null : (short?)dataRow["EC_StatFinexKap"];
+            item.EC_FactureGUID = dataRow["EC_FactureGUID"] == DBNull.Value ? (System.Guid?)null : (System.Guid?)dataRow["EC_FactureGUID"];
+            item.EC_DateCloture = dataRow["EC_DateCloture"] == DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["EC_DateCloture"];
+            item.EC_StatFinexKap = dataRow["EC_StatFinexKap"] == DBNull.Value ? (short?)null : (short?)dataRow["EC_StatFinexKap"];
             // cbMarq is read as a plain int and is never treated as nullable on the way in or out.
             item.cbMarq = (int)dataRow["cbMarq"];
-            item.cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"];
+            item.cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? (string)null : (string)dataRow["cbCreateur"];
             // This column pairs with the SmallDateTime parameter type used when writing it back.
-            item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
+            item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
             // This must stay the last assignment. A property set after it would count as an
             // ordinary change instead of part of the load.
             item.IsInitializing = false;

@@ -33,21 +33,21 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
             result.MR_No = (int)dataRow["MR_No"];
             // Unboxing a boxed short to short? needs the stored value to be exactly Int16, so this
             // relies on the column being smallint; an int column would throw InvalidCastException.
-            result.N_Reglement = (dataRow["N_Reglement"] == System.DBNull.Value ? null : (short?)dataRow["N_Reglement"]);
-            result.ER_Condition = (dataRow["ER_Condition"] == System.DBNull.Value ? null : (short?)dataRow["ER_Condition"]);
-            result.ER_NbJour = (dataRow["ER_NbJour"] == System.DBNull.Value ? null : (short?)dataRow["ER_NbJour"]);
-            result.ER_JourTb01 = (dataRow["ER_JourTb01"] == System.DBNull.Value ? null : (short?)dataRow["ER_JourTb01"]);
-            result.ER_JourTb02 = (dataRow["ER_JourTb02"] == System.DBNull.Value ? null : (short?)dataRow["ER_JourTb02"]);
-            result.ER_JourTb03 = (dataRow["ER_JourTb03"] == System.DBNull.Value ? null : (short?)dataRow["ER_JourTb03"]);
-            result.ER_JourTb04 = (dataRow["ER_JourTb04"] == System.DBNull.Value ? null : (short?)dataRow["ER_JourTb04"]);
-            result.ER_JourTb05 = (dataRow["ER_JourTb05"] == System.DBNull.Value ? null : (short?)dataRow["ER_JourTb05"]);
-            result.ER_JourTb06 = (dataRow["ER_JourTb06"] == System.DBNull.Value ? null : (short?)dataRow["ER_JourTb06"]);
-            result.ER_TRepart = (dataRow["ER_TRepart"] == System.DBNull.Value ? null : (short?)dataRow["ER_TRepart"]);
+            result.N_Reglement = (dataRow["N_Reglement"] == System.DBNull.Value ? (short?)null : (short?)dataRow["N_Reglement"]);
+            result.ER_Condition = (dataRow["ER_Condition"] == System.DBNull.Value ? (short?)null : (short?)dataRow["ER_Condition"]);
+            result.ER_NbJour = (dataRow["ER_NbJour"] == System.DBNull.Value ? (short?)null : (short?)dataRow["ER_NbJour"]);
+            result.ER_JourTb01 = (dataRow["ER_JourTb01"] == System.DBNull.Value ? (short?)null : (short?)dataRow["ER_JourTb01"]);
+            result.ER_JourTb02 = (dataRow["ER_JourTb02"] == System.DBNull.Value ? (short?)null : (short?)dataRow["ER_JourTb02"]);
+            result.ER_JourTb03 = (dataRow["ER_JourTb03"] == System.DBNull.Value ? (short?)null : (short?)dataRow["ER_JourTb03"]);
+            result.ER_JourTb04 = (dataRow["ER_JourTb04"] == System.DBNull.Value ? (short?)null : (short?)dataRow["ER_JourTb04"]);
+            result.ER_JourTb05 = (dataRow["ER_JourTb05"] == System.DBNull.Value ? (short?)null : (short?)dataRow["ER_JourTb05"]);
+            result.ER_JourTb06 = (dataRow["ER_JourTb06"] == System.DBNull.Value ? (short?)null : (short?)dataRow["ER_JourTb06"]);
+            result.ER_TRepart = (dataRow["ER_TRepart"] == System.DBNull.Value ? (short?)null : (short?)dataRow["ER_TRepart"]);
             // ER_VRepart is read as decimal, matching the SqlDbType.Decimal used when it is
             // written back.
-            result.ER_VRepart = (dataRow["ER_VRepart"] == System.DBNull.Value ? null : (decimal?)dataRow["ER_VRepart"]);
-            result.cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value ? null : (string)dataRow["cbCreateur"]);
-            result.cbModification = (dataRow["cbModification"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["cbModification"]);
+            result.ER_VRepart = (dataRow["ER_VRepart"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["ER_VRepart"]);
+            result.cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value ? (string)null : (string)dataRow["cbCreateur"]);
+            result.cbModification = (dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"]);
             // From here on, property changes count as real edits rather than loading.
             result.IsInitializing = false;
 

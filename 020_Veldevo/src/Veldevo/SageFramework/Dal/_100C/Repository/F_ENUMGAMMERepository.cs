@@ -30,14 +30,14 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
             result.IsInitializing = true;
             // Every column in this table is read with a DBNull check, so any column may be NULL
             // without throwing.
-            result.EG_Champ = (dataRow["EG_Champ"] == System.DBNull.Value ? null : (short?)dataRow["EG_Champ"]);
-            result.EG_Ligne = (dataRow["EG_Ligne"] == System.DBNull.Value ? null : (short?)dataRow["EG_Ligne"]);
-            result.EG_Enumere = (dataRow["EG_Enumere"] == System.DBNull.Value ? null : (string)dataRow["EG_Enumere"]);
+            result.EG_Champ = (dataRow["EG_Champ"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EG_Champ"]);
+            result.EG_Ligne = (dataRow["EG_Ligne"] == System.DBNull.Value ? (short?)null : (short?)dataRow["EG_Ligne"]);
+            result.EG_Enumere = (dataRow["EG_Enumere"] == System.DBNull.Value ? (string)null : (string)dataRow["EG_Enumere"]);
             // EG_BorneSup is read as decimal and written back as SqlDbType.Decimal, so the two
             // stay matched.
-            result.EG_BorneSup = (dataRow["EG_BorneSup"] == System.DBNull.Value ? null : (decimal?)dataRow["EG_BorneSup"]);
-            result.cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value ? null : (string)dataRow["cbCreateur"]);
-            result.cbModification = (dataRow["cbModification"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["cbModification"]);
+            result.EG_BorneSup = (dataRow["EG_BorneSup"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["EG_BorneSup"]);
+            result.cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value ? (string)null : (string)dataRow["cbCreateur"]);
+            result.cbModification = (dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"]);
             result.IsInitializing = false;
 
             return result;

@@ -28,12 +28,12 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
             // Flag held true while the columns are filled, so setting them is not taken as a
             // change.
             result.IsInitializing = true;
-            result.N_Info = (dataRow["N_Info"] == System.DBNull.Value ? null : (short?)dataRow["N_Info"]);
-            result.N_File = (dataRow["N_File"] == System.DBNull.Value ? null : (short?)dataRow["N_File"]);
+            result.N_Info = (dataRow["N_Info"] == System.DBNull.Value ? (short?)null : (short?)dataRow["N_Info"]);
+            result.N_File = (dataRow["N_File"] == System.DBNull.Value ? (short?)null : (short?)dataRow["N_File"]);
             // A NULL EL_Intitule becomes a null string, not an empty one.
-            result.EL_Intitule = (dataRow["EL_Intitule"] == System.DBNull.Value ? null : (string)dataRow["EL_Intitule"]);
-            result.cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value ? null : (string)dataRow["cbCreateur"]);
-            result.cbModification = (dataRow["cbModification"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["cbModification"]);
+            result.EL_Intitule = (dataRow["EL_Intitule"] == System.DBNull.Value ? (string)null : (string)dataRow["EL_Intitule"]);
+            result.cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value ? (string)null : (string)dataRow["cbCreateur"]);
+            result.cbModification = (dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"]);
             result.IsInitializing = false;
 
             return result;

@@ -26,12 +26,12 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
         {
             F_ENUMSTATART result = new F_ENUMSTATART();
             result.IsInitializing = true;
-            result.SA_Champ = (dataRow["SA_Champ"] == System.DBNull.Value ? null : (short?)dataRow["SA_Champ"]);
+            result.SA_Champ = (dataRow["SA_Champ"] == System.DBNull.Value ? (short?)null : (short?)dataRow["SA_Champ"]);
             // Read with no DBNull check, so a NULL SA_Enumere makes this cast throw
             // InvalidCastException.
             result.SA_Enumere = (string)dataRow["SA_Enumere"];
-            result.cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value ? null : (string)dataRow["cbCreateur"]);
-            result.cbModification = (dataRow["cbModification"] == System.DBNull.Value ? null : (System.DateTime?)dataRow["cbModification"]);
+            result.cbCreateur = (dataRow["cbCreateur"] == System.DBNull.Value ? (string)null : (string)dataRow["cbCreateur"]);
+            result.cbModification = (dataRow["cbModification"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime?)dataRow["cbModification"]);
             result.IsInitializing = false;
 
             return result;

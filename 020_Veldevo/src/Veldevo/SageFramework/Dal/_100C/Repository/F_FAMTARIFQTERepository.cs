@@ -35,15 +35,15 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 			obj.FQ_RefCF = ((dataRow["FQ_RefCF"] != DBNull.Value) ? ((string)dataRow["FQ_RefCF"]) : null);
 			// Every other column turns DBNull into a null property, so an empty bracket bound or
 			// discount reads back as null, never as zero.
-			obj.FQ_BorneSup = ((dataRow["FQ_BorneSup"] != DBNull.Value) ? new decimal?((decimal)dataRow["FQ_BorneSup"]) : null);
-			obj.FQ_Remise01REM_Valeur = ((dataRow["FQ_Remise01REM_Valeur"] != DBNull.Value) ? new decimal?((decimal)dataRow["FQ_Remise01REM_Valeur"]) : null);
-			obj.FQ_Remise01REM_Type = ((dataRow["FQ_Remise01REM_Type"] != DBNull.Value) ? new short?((short)dataRow["FQ_Remise01REM_Type"]) : null);
-			obj.FQ_Remise02REM_Valeur = ((dataRow["FQ_Remise02REM_Valeur"] != DBNull.Value) ? new decimal?((decimal)dataRow["FQ_Remise02REM_Valeur"]) : null);
-			obj.FQ_Remise02REM_Type = ((dataRow["FQ_Remise02REM_Type"] != DBNull.Value) ? new short?((short)dataRow["FQ_Remise02REM_Type"]) : null);
-			obj.FQ_Remise03REM_Valeur = ((dataRow["FQ_Remise03REM_Valeur"] != DBNull.Value) ? new decimal?((decimal)dataRow["FQ_Remise03REM_Valeur"]) : null);
-			obj.FQ_Remise03REM_Type = ((dataRow["FQ_Remise03REM_Type"] != DBNull.Value) ? new short?((short)dataRow["FQ_Remise03REM_Type"]) : null);
+			obj.FQ_BorneSup = ((dataRow["FQ_BorneSup"] != DBNull.Value) ? new decimal?((decimal)dataRow["FQ_BorneSup"]) : ((decimal?)null));
+			obj.FQ_Remise01REM_Valeur = ((dataRow["FQ_Remise01REM_Valeur"] != DBNull.Value) ? new decimal?((decimal)dataRow["FQ_Remise01REM_Valeur"]) : ((decimal?)null));
+			obj.FQ_Remise01REM_Type = ((dataRow["FQ_Remise01REM_Type"] != DBNull.Value) ? new short?((short)dataRow["FQ_Remise01REM_Type"]) : ((short?)null));
+			obj.FQ_Remise02REM_Valeur = ((dataRow["FQ_Remise02REM_Valeur"] != DBNull.Value) ? new decimal?((decimal)dataRow["FQ_Remise02REM_Valeur"]) : ((decimal?)null));
+			obj.FQ_Remise02REM_Type = ((dataRow["FQ_Remise02REM_Type"] != DBNull.Value) ? new short?((short)dataRow["FQ_Remise02REM_Type"]) : ((short?)null));
+			obj.FQ_Remise03REM_Valeur = ((dataRow["FQ_Remise03REM_Valeur"] != DBNull.Value) ? new decimal?((decimal)dataRow["FQ_Remise03REM_Valeur"]) : ((decimal?)null));
+			obj.FQ_Remise03REM_Type = ((dataRow["FQ_Remise03REM_Type"] != DBNull.Value) ? new short?((short)dataRow["FQ_Remise03REM_Type"]) : ((short?)null));
 			obj.cbCreateur = ((dataRow["cbCreateur"] != DBNull.Value) ? ((string)dataRow["cbCreateur"]) : null);
-			obj.cbModification = ((dataRow["cbModification"] != DBNull.Value) ? new DateTime?((DateTime)dataRow["cbModification"]) : null);
+			obj.cbModification = ((dataRow["cbModification"] != DBNull.Value) ? new DateTime?((DateTime)dataRow["cbModification"]) : ((DateTime?)null));
 			obj.IsInitializing = false;
 			return obj;
 		}
@@ -64,43 +64,43 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 				parameter.SqlDbType = SqlDbType.VarChar;
 				// A null reference becomes DBNull.Value, because a parameter whose Value is null
 				// sends no value at all rather than SQL NULL.
-				parameter.Value = ((item.FQ_RefCF != null) ? item.FQ_RefCF : DBNull.Value);
+				parameter.Value = ((item.FQ_RefCF != null) ? ((object)item.FQ_RefCF) : ((object)DBNull.Value));
 				break;
 			case "FQ_BorneSup":
 				parameter.SqlDbType = SqlDbType.Decimal;
-				parameter.Value = ((item.FQ_BorneSup.HasValue ? item.FQ_BorneSup.Value : DBNull.Value));
+				parameter.Value = ((item.FQ_BorneSup.HasValue ? ((object)item.FQ_BorneSup.Value) : ((object)DBNull.Value)));
 				break;
 			case "FQ_Remise01REM_Valeur":
 				parameter.SqlDbType = SqlDbType.Decimal;
-				parameter.Value = ((item.FQ_Remise01REM_Valeur.HasValue ? item.FQ_Remise01REM_Valeur.Value : DBNull.Value));
+				parameter.Value = ((item.FQ_Remise01REM_Valeur.HasValue ? ((object)item.FQ_Remise01REM_Valeur.Value) : ((object)DBNull.Value)));
 				break;
 			case "FQ_Remise01REM_Type":
 				parameter.SqlDbType = SqlDbType.SmallInt;
-				parameter.Value = ((item.FQ_Remise01REM_Type.HasValue ? item.FQ_Remise01REM_Type.Value : DBNull.Value));
+				parameter.Value = ((item.FQ_Remise01REM_Type.HasValue ? ((object)item.FQ_Remise01REM_Type.Value) : ((object)DBNull.Value)));
 				break;
 			case "FQ_Remise02REM_Valeur":
 				parameter.SqlDbType = SqlDbType.Decimal;
-				parameter.Value = ((item.FQ_Remise02REM_Valeur.HasValue ? item.FQ_Remise02REM_Valeur.Value : DBNull.Value));
+				parameter.Value = ((item.FQ_Remise02REM_Valeur.HasValue ? ((object)item.FQ_Remise02REM_Valeur.Value) : ((object)DBNull.Value)));
 				break;
 			case "FQ_Remise02REM_Type":
 				parameter.SqlDbType = SqlDbType.SmallInt;
-				parameter.Value = ((item.FQ_Remise02REM_Type.HasValue ? item.FQ_Remise02REM_Type.Value : DBNull.Value));
+				parameter.Value = ((item.FQ_Remise02REM_Type.HasValue ? ((object)item.FQ_Remise02REM_Type.Value) : ((object)DBNull.Value)));
 				break;
 			case "FQ_Remise03REM_Valeur":
 				parameter.SqlDbType = SqlDbType.Decimal;
-				parameter.Value = ((item.FQ_Remise03REM_Valeur.HasValue ? item.FQ_Remise03REM_Valeur.Value : DBNull.Value));
+				parameter.Value = ((item.FQ_Remise03REM_Valeur.HasValue ? ((object)item.FQ_Remise03REM_Valeur.Value) : ((object)DBNull.Value)));
 				break;
 			case "FQ_Remise03REM_Type":
 				parameter.SqlDbType = SqlDbType.SmallInt;
-				parameter.Value = ((item.FQ_Remise03REM_Type.HasValue ? item.FQ_Remise03REM_Type.Value : DBNull.Value));
+				parameter.Value = ((item.FQ_Remise03REM_Type.HasValue ? ((object)item.FQ_Remise03REM_Type.Value) : ((object)DBNull.Value)));
 				break;
 			case "cbCreateur":
 				parameter.SqlDbType = SqlDbType.Char;
-				parameter.Value = ((item.cbCreateur != null) ? item.cbCreateur : DBNull.Value);
+				parameter.Value = ((item.cbCreateur != null) ? ((object)item.cbCreateur) : ((object)DBNull.Value));
 				break;
 			case "cbModification":
 				parameter.SqlDbType = SqlDbType.SmallDateTime;
-				parameter.Value = ((item.cbModification.HasValue ? item.cbModification.Value : DBNull.Value));
+				parameter.Value = ((item.cbModification.HasValue ? ((object)item.cbModification.Value) : ((object)DBNull.Value)));
 				break;
 			// An unknown or misspelled field name gives null instead of throwing, so callers must
 			// check the result before adding it to a command.

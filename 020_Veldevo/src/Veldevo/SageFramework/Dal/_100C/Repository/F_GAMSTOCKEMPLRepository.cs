@@ -32,17 +32,17 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 			obj.AR_Ref = (string)dataRow["AR_Ref"];
 			// The two variant numbers may be null, so a product with no variant keeps null here
 			// and never zero.
-			obj.AG_No1 = ((dataRow["AG_No1"] != DBNull.Value) ? new int?((int)dataRow["AG_No1"]) : null);
-			obj.AG_No2 = ((dataRow["AG_No2"] != DBNull.Value) ? new int?((int)dataRow["AG_No2"]) : null);
+			obj.AG_No1 = ((dataRow["AG_No1"] != DBNull.Value) ? new int?((int)dataRow["AG_No1"]) : ((int?)null));
+			obj.AG_No2 = ((dataRow["AG_No2"] != DBNull.Value) ? new int?((int)dataRow["AG_No2"]) : ((int?)null));
 			obj.DE_No = (int)dataRow["DE_No"];
 			obj.DP_No = (int)dataRow["DP_No"];
 			// A null stock quantity stays null, so callers must tell a missing quantity from a
 			// quantity of zero.
-			obj.GE_QteSto = ((dataRow["GE_QteSto"] != DBNull.Value) ? new decimal?((decimal)dataRow["GE_QteSto"]) : null);
-			obj.GE_QtePrepa = ((dataRow["GE_QtePrepa"] != DBNull.Value) ? new decimal?((decimal)dataRow["GE_QtePrepa"]) : null);
-			obj.GE_QteAControler = ((dataRow["GE_QteAControler"] != DBNull.Value) ? new decimal?((decimal)dataRow["GE_QteAControler"]) : null);
+			obj.GE_QteSto = ((dataRow["GE_QteSto"] != DBNull.Value) ? new decimal?((decimal)dataRow["GE_QteSto"]) : ((decimal?)null));
+			obj.GE_QtePrepa = ((dataRow["GE_QtePrepa"] != DBNull.Value) ? new decimal?((decimal)dataRow["GE_QtePrepa"]) : ((decimal?)null));
+			obj.GE_QteAControler = ((dataRow["GE_QteAControler"] != DBNull.Value) ? new decimal?((decimal)dataRow["GE_QteAControler"]) : ((decimal?)null));
 			obj.cbCreateur = ((dataRow["cbCreateur"] != DBNull.Value) ? ((string)dataRow["cbCreateur"]) : null);
-			obj.cbModification = ((dataRow["cbModification"] != DBNull.Value) ? new DateTime?((DateTime)dataRow["cbModification"]) : null);
+			obj.cbModification = ((dataRow["cbModification"] != DBNull.Value) ? new DateTime?((DateTime)dataRow["cbModification"]) : ((DateTime?)null));
 			obj.IsInitializing = false;
 			return obj;
 		}
@@ -59,11 +59,11 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 				break;
 			case "AG_No1":
 				parameter.SqlDbType = SqlDbType.Int;
-				parameter.Value = ((item.AG_No1.HasValue ? item.AG_No1.Value : DBNull.Value));
+				parameter.Value = ((item.AG_No1.HasValue ? ((object)item.AG_No1.Value) : ((object)DBNull.Value)));
 				break;
 			case "AG_No2":
 				parameter.SqlDbType = SqlDbType.Int;
-				parameter.Value = ((item.AG_No2.HasValue ? item.AG_No2.Value : DBNull.Value));
+				parameter.Value = ((item.AG_No2.HasValue ? ((object)item.AG_No2.Value) : ((object)DBNull.Value)));
 				break;
 			case "DE_No":
 				parameter.SqlDbType = SqlDbType.Int;
@@ -77,23 +77,23 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 				break;
 			case "GE_QteSto":
 				parameter.SqlDbType = SqlDbType.Decimal;
-				parameter.Value = ((item.GE_QteSto.HasValue ? item.GE_QteSto.Value : DBNull.Value));
+				parameter.Value = ((item.GE_QteSto.HasValue ? ((object)item.GE_QteSto.Value) : ((object)DBNull.Value)));
 				break;
 			case "GE_QtePrepa":
 				parameter.SqlDbType = SqlDbType.Decimal;
-				parameter.Value = ((item.GE_QtePrepa.HasValue ? item.GE_QtePrepa.Value : DBNull.Value));
+				parameter.Value = ((item.GE_QtePrepa.HasValue ? ((object)item.GE_QtePrepa.Value) : ((object)DBNull.Value)));
 				break;
 			case "GE_QteAControler":
 				parameter.SqlDbType = SqlDbType.Decimal;
-				parameter.Value = ((item.GE_QteAControler.HasValue ? item.GE_QteAControler.Value : DBNull.Value));
+				parameter.Value = ((item.GE_QteAControler.HasValue ? ((object)item.GE_QteAControler.Value) : ((object)DBNull.Value)));
 				break;
 			case "cbCreateur":
 				parameter.SqlDbType = SqlDbType.Char;
-				parameter.Value = ((item.cbCreateur != null) ? item.cbCreateur : DBNull.Value);
+				parameter.Value = ((item.cbCreateur != null) ? ((object)item.cbCreateur) : ((object)DBNull.Value));
 				break;
 			case "cbModification":
 				parameter.SqlDbType = SqlDbType.SmallDateTime;
-				parameter.Value = ((item.cbModification.HasValue ? item.cbModification.Value : DBNull.Value));
+				parameter.Value = ((item.cbModification.HasValue ? ((object)item.cbModification.Value) : ((object)DBNull.Value)));
 				break;
 			// An unknown field name gives null, which callers must check before use.
 			default:

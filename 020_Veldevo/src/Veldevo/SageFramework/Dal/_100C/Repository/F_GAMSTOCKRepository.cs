@@ -80,11 +80,11 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                     // The boxed nullable is sent when it has a value and DBNull.Value otherwise,
                     // so an empty field is written as SQL NULL; the same pattern repeats for each
                     // nullable column below.
-                    param.Value = item.AG_No1.HasValue ? item.AG_No1 : DBNull.Value;
+                    param.Value = item.AG_No1.HasValue ? (object)item.AG_No1 : DBNull.Value;
                     break;
                 case "AG_No2":
                     param.SqlDbType = SqlDbType.Int;
-                    param.Value = item.AG_No2.HasValue ? item.AG_No2 : DBNull.Value;
+                    param.Value = item.AG_No2.HasValue ? (object)item.AG_No2 : DBNull.Value;
                     break;
                 case "DE_No":
                     param.SqlDbType = SqlDbType.Int;
@@ -95,51 +95,51 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                     // No Precision or Scale is set on the decimal parameters, so they stay at
                     // their defaults.
                     param.SqlDbType = SqlDbType.Decimal;
-                    param.Value = item.GS_MontSto.HasValue ? item.GS_MontSto : DBNull.Value;
+                    param.Value = item.GS_MontSto.HasValue ? (object)item.GS_MontSto : DBNull.Value;
                     break;
                 case "GS_QteSto":
                     param.SqlDbType = SqlDbType.Decimal;
-                    param.Value = item.GS_QteSto.HasValue ? item.GS_QteSto : DBNull.Value;
+                    param.Value = item.GS_QteSto.HasValue ? (object)item.GS_QteSto : DBNull.Value;
                     break;
                 case "GS_QteRes":
                     param.SqlDbType = SqlDbType.Decimal;
-                    param.Value = item.GS_QteRes.HasValue ? item.GS_QteRes : DBNull.Value;
+                    param.Value = item.GS_QteRes.HasValue ? (object)item.GS_QteRes : DBNull.Value;
                     break;
                 case "GS_QteCom":
                     param.SqlDbType = SqlDbType.Decimal;
-                    param.Value = item.GS_QteCom.HasValue ? item.GS_QteCom : DBNull.Value;
+                    param.Value = item.GS_QteCom.HasValue ? (object)item.GS_QteCom : DBNull.Value;
                     break;
                 case "GS_QteResCM":
                     param.SqlDbType = SqlDbType.Decimal;
-                    param.Value = item.GS_QteResCM.HasValue ? item.GS_QteResCM : DBNull.Value;
+                    param.Value = item.GS_QteResCM.HasValue ? (object)item.GS_QteResCM : DBNull.Value;
                     break;
                 case "GS_QteComCM":
                     param.SqlDbType = SqlDbType.Decimal;
-                    param.Value = item.GS_QteComCM.HasValue ? item.GS_QteComCM : DBNull.Value;
+                    param.Value = item.GS_QteComCM.HasValue ? (object)item.GS_QteComCM : DBNull.Value;
                     break;
                 case "GS_QteMini":
                     param.SqlDbType = SqlDbType.Decimal;
-                    param.Value = item.GS_QteMini.HasValue ? item.GS_QteMini : DBNull.Value;
+                    param.Value = item.GS_QteMini.HasValue ? (object)item.GS_QteMini : DBNull.Value;
                     break;
                 case "GS_QteMaxi":
                     param.SqlDbType = SqlDbType.Decimal;
-                    param.Value = item.GS_QteMaxi.HasValue ? item.GS_QteMaxi : DBNull.Value;
+                    param.Value = item.GS_QteMaxi.HasValue ? (object)item.GS_QteMaxi : DBNull.Value;
                     break;
                 case "GS_QtePrepa":
                     param.SqlDbType = SqlDbType.Decimal;
-                    param.Value = item.GS_QtePrepa.HasValue ? item.GS_QtePrepa : DBNull.Value;
+                    param.Value = item.GS_QtePrepa.HasValue ? (object)item.GS_QtePrepa : DBNull.Value;
                     break;
                 case "DP_NoPrincipal":
                     param.SqlDbType = SqlDbType.Int;
-                    param.Value = item.DP_NoPrincipal.HasValue ? item.DP_NoPrincipal : DBNull.Value;
+                    param.Value = item.DP_NoPrincipal.HasValue ? (object)item.DP_NoPrincipal : DBNull.Value;
                     break;
                 case "DP_NoControle":
                     param.SqlDbType = SqlDbType.Int;
-                    param.Value = item.DP_NoControle.HasValue ? item.DP_NoControle : DBNull.Value;
+                    param.Value = item.DP_NoControle.HasValue ? (object)item.DP_NoControle : DBNull.Value;
                     break;
                 case "GS_QteAControler":
                     param.SqlDbType = SqlDbType.Decimal;
-                    param.Value = item.GS_QteAControler.HasValue ? item.GS_QteAControler : DBNull.Value;
+                    param.Value = item.GS_QteAControler.HasValue ? (object)item.GS_QteAControler : DBNull.Value;
                     break;
                 case "cbCreateur":
                     param.SqlDbType = SqlDbType.Char;
@@ -151,7 +151,7 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                     // cbModification is typed SmallDateTime here although it is read back as a
                     // plain DateTime.
                     param.SqlDbType = SqlDbType.SmallDateTime;
-                    param.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+                    param.Value = item.cbModification.HasValue ? (object)item.cbModification : DBNull.Value;
                     break;
                 default:
                     // Leaves the switch with null instead of reaching the shared return.

@@ -66,11 +66,11 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                     param.SqlDbType = SqlDbType.SmallInt;
                     // Sent as DBNull.Value when JM_Cloture has no value, otherwise the boxed
                     // short.
-                    param.Value = item.JM_Cloture.HasValue ? item.JM_Cloture : DBNull.Value;
+                    param.Value = item.JM_Cloture.HasValue ? (object)item.JM_Cloture : DBNull.Value;
                     break;
                 case "JM_Impression":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.JM_Impression.HasValue ? item.JM_Impression : DBNull.Value;
+                    param.Value = item.JM_Impression.HasValue ? (object)item.JM_Impression : DBNull.Value;
                     break;
                 case "cbCreateur":
                     param.SqlDbType = SqlDbType.Char;
@@ -78,7 +78,7 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                     break;
                 case "cbModification":
                     param.SqlDbType = SqlDbType.SmallDateTime;
-                    param.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+                    param.Value = item.cbModification.HasValue ? (object)item.cbModification : DBNull.Value;
                     break;
                 default:
                     // Unknown field names give null, not an exception.

@@ -116,15 +116,15 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                     // The short fields are sent as SmallInt and become DBNull.Value when they have
                     // no value.
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.N_Expedition.HasValue ? item.N_Expedition : DBNull.Value;
+                    param.Value = item.N_Expedition.HasValue ? (object)item.N_Expedition : DBNull.Value;
                     break;
                 case "N_Condition":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.N_Condition.HasValue ? item.N_Condition : DBNull.Value;
+                    param.Value = item.N_Condition.HasValue ? (object)item.N_Condition : DBNull.Value;
                     break;
                 case "LI_Principal":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.LI_Principal.HasValue ? item.LI_Principal : DBNull.Value;
+                    param.Value = item.LI_Principal.HasValue ? (object)item.LI_Principal : DBNull.Value;
                     break;
                 case "LI_Telephone":
                     param.SqlDbType = SqlDbType.VarChar;
@@ -146,7 +146,7 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                     break;
                 case "cbModification":
                     param.SqlDbType = SqlDbType.SmallDateTime;
-                    param.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+                    param.Value = item.cbModification.HasValue ? (object)item.cbModification : DBNull.Value;
                     break;
                 default:
                     // Returns null so that callers can tell an unmapped field name from a mapped

@@ -30,7 +30,7 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 		    item.MR_No = (int)dataRow["MR_No"];
 		    item.MR_Intitule = dataRow["MR_Intitule"] != DBNull.Value ? (string)dataRow["MR_Intitule"] : null;
 		    item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-		    item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
+		    item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
 		    item.IsInitializing = false;
 		    return item;
 		}
@@ -50,15 +50,15 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 				case "MR_Intitule":
 					parameter.SqlDbType = SqlDbType.VarChar;
 			        // A null intitule is sent as DBNull.Value so SQL stores NULL.
-			        parameter.Value = item.MR_Intitule != null ? item.MR_Intitule : DBNull.Value ;
+			        parameter.Value = item.MR_Intitule != null ? item.MR_Intitule : DBNull.Value as object;
 					break;
 				case "cbCreateur":
 					parameter.SqlDbType = SqlDbType.Char;
-			        parameter.Value = item.cbCreateur != null ? item.cbCreateur : DBNull.Value ;
+			        parameter.Value = item.cbCreateur != null ? item.cbCreateur : DBNull.Value as object;
 					break;
 				case "cbModification":
 					parameter.SqlDbType = SqlDbType.SmallDateTime;
-			        parameter.Value = item.cbModification != null ? item.cbModification : DBNull.Value ;
+			        parameter.Value = item.cbModification != null ? item.cbModification : DBNull.Value as object;
 					break;
 		        // An unlisted field name gives null, not an exception.
 		        default:

@@ -32,15 +32,15 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
             obj.AR_Ref = (dataRow["AR_Ref"]) != DBNull.Value ? (string)dataRow["AR_Ref"] : null;
             // The unboxing cast to Int16? succeeds only when the column arrives as a boxed Int16
             // (SQL smallint); any other stored type throws InvalidCastException.
-            obj.E_TypeFrais = (dataRow["E_TypeFrais"]) != DBNull.Value ? (Int16?)dataRow["E_TypeFrais"] : null;
+            obj.E_TypeFrais = (dataRow["E_TypeFrais"]) != DBNull.Value ? (Int16?)dataRow["E_TypeFrais"] : (Int16?)null;
             // Unboxing to decimal? likewise requires a boxed decimal, which matches the
             // SqlDbType.Decimal used for this column when writing.
-            obj.E_ValFrais = (dataRow["E_ValFrais"]) != DBNull.Value ? (decimal?)dataRow["E_ValFrais"] : null;
-            obj.E_TypeLigneFrais = (dataRow["E_TypeLigneFrais"]) != DBNull.Value ? (Int16?)dataRow["E_TypeLigneFrais"] : null;
-            obj.E_TypeFranco = (dataRow["E_TypeFranco"]) != DBNull.Value ? (Int16?)dataRow["E_TypeFranco"] : null;
-            obj.E_ValFranco = (dataRow["E_ValFranco"]) != DBNull.Value ? (decimal?)dataRow["E_ValFranco"] : null;
-            obj.E_TypeLigneFranco = (dataRow["E_TypeLigneFranco"]) != DBNull.Value ? (Int16?)dataRow["E_TypeLigneFranco"] : null;
-            obj.cbIndice = (dataRow["cbIndice"]) != DBNull.Value ? (Int16?)dataRow["cbIndice"] : null;
+            obj.E_ValFrais = (dataRow["E_ValFrais"]) != DBNull.Value ? (decimal?)dataRow["E_ValFrais"] : (decimal?)null;
+            obj.E_TypeLigneFrais = (dataRow["E_TypeLigneFrais"]) != DBNull.Value ? (Int16?)dataRow["E_TypeLigneFrais"] : (Int16?)null;
+            obj.E_TypeFranco = (dataRow["E_TypeFranco"]) != DBNull.Value ? (Int16?)dataRow["E_TypeFranco"] : (Int16?)null;
+            obj.E_ValFranco = (dataRow["E_ValFranco"]) != DBNull.Value ? (decimal?)dataRow["E_ValFranco"] : (decimal?)null;
+            obj.E_TypeLigneFranco = (dataRow["E_TypeLigneFranco"]) != DBNull.Value ? (Int16?)dataRow["E_TypeLigneFranco"] : (Int16?)null;
+            obj.cbIndice = (dataRow["cbIndice"]) != DBNull.Value ? (Int16?)dataRow["cbIndice"] : (Int16?)null;
             obj.IsInitializing = false;
             return obj;
         }

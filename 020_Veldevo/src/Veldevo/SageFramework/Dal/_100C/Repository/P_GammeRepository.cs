@@ -30,8 +30,8 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
             obj.G_Intitule = (dataRow["G_Intitule"]) != DBNull.Value ? (string)dataRow["G_Intitule"] : null;
             // The Int16? unboxing needs the column to arrive as a boxed Int16 (smallint); any
             // other type throws.
-            obj.G_Type = (dataRow["G_Type"]) != DBNull.Value ? (Int16?)dataRow["G_Type"] : null;
-            obj.cbIndice = (dataRow["cbIndice"]) != DBNull.Value ? (Int16?)dataRow["cbIndice"] : null;
+            obj.G_Type = (dataRow["G_Type"]) != DBNull.Value ? (Int16?)dataRow["G_Type"] : (Int16?)null;
+            obj.cbIndice = (dataRow["cbIndice"]) != DBNull.Value ? (Int16?)dataRow["cbIndice"] : (Int16?)null;
             obj.IsInitializing = false;
             return obj;
         }

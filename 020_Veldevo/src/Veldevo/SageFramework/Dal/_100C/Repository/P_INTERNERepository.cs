@@ -508,581 +508,581 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
                     param.SqlDbType = System.Data.SqlDbType.VarChar;
                     // A null reference must become DBNull.Value. In ADO.NET, a parameter whose
                     // Value is null is treated as having no value at all, rather than as SQL NULL.
-                    param.Value = item.D_Intitule == null ? System.DBNull.Value : item.D_Intitule;
+                    param.Value = item.D_Intitule == null ? System.DBNull.Value : (object)item.D_Intitule;
                     break;
                 case "D_MvtStock":
                     // SmallInt matches the Int16 values read back for this and the other flag
                     // columns. A wider type would not round-trip through the Int16? unboxing on
                     // read.
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_MvtStock == null ? System.DBNull.Value : item.D_MvtStock;
+                    param.Value = item.D_MvtStock == null ? System.DBNull.Value : (object)item.D_MvtStock;
                     break;
                 case "D_Valide":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Valide == null ? System.DBNull.Value : item.D_Valide;
+                    param.Value = item.D_Valide == null ? System.DBNull.Value : (object)item.D_Valide;
                     break;
                 case "D_Coche01":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche01 == null ? System.DBNull.Value : item.D_Coche01;
+                    param.Value = item.D_Coche01 == null ? System.DBNull.Value : (object)item.D_Coche01;
                     break;
                 case "D_Coche02":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche02 == null ? System.DBNull.Value : item.D_Coche02;
+                    param.Value = item.D_Coche02 == null ? System.DBNull.Value : (object)item.D_Coche02;
                     break;
                 case "D_Coche03":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche03 == null ? System.DBNull.Value : item.D_Coche03;
+                    param.Value = item.D_Coche03 == null ? System.DBNull.Value : (object)item.D_Coche03;
                     break;
                 case "D_Coche04":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche04 == null ? System.DBNull.Value : item.D_Coche04;
+                    param.Value = item.D_Coche04 == null ? System.DBNull.Value : (object)item.D_Coche04;
                     break;
                 case "D_Coche05":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche05 == null ? System.DBNull.Value : item.D_Coche05;
+                    param.Value = item.D_Coche05 == null ? System.DBNull.Value : (object)item.D_Coche05;
                     break;
                 case "D_Coche06":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche06 == null ? System.DBNull.Value : item.D_Coche06;
+                    param.Value = item.D_Coche06 == null ? System.DBNull.Value : (object)item.D_Coche06;
                     break;
                 case "D_Coche07":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche07 == null ? System.DBNull.Value : item.D_Coche07;
+                    param.Value = item.D_Coche07 == null ? System.DBNull.Value : (object)item.D_Coche07;
                     break;
                 case "D_Coche08":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche08 == null ? System.DBNull.Value : item.D_Coche08;
+                    param.Value = item.D_Coche08 == null ? System.DBNull.Value : (object)item.D_Coche08;
                     break;
                 case "D_Coche09":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche09 == null ? System.DBNull.Value : item.D_Coche09;
+                    param.Value = item.D_Coche09 == null ? System.DBNull.Value : (object)item.D_Coche09;
                     break;
                 case "D_Coche10":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche10 == null ? System.DBNull.Value : item.D_Coche10;
+                    param.Value = item.D_Coche10 == null ? System.DBNull.Value : (object)item.D_Coche10;
                     break;
                 case "D_Coche11":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche11 == null ? System.DBNull.Value : item.D_Coche11;
+                    param.Value = item.D_Coche11 == null ? System.DBNull.Value : (object)item.D_Coche11;
                     break;
                 case "D_Coche12":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche12 == null ? System.DBNull.Value : item.D_Coche12;
+                    param.Value = item.D_Coche12 == null ? System.DBNull.Value : (object)item.D_Coche12;
                     break;
                 case "D_Coche13":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche13 == null ? System.DBNull.Value : item.D_Coche13;
+                    param.Value = item.D_Coche13 == null ? System.DBNull.Value : (object)item.D_Coche13;
                     break;
                 case "D_Coche14":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche14 == null ? System.DBNull.Value : item.D_Coche14;
+                    param.Value = item.D_Coche14 == null ? System.DBNull.Value : (object)item.D_Coche14;
                     break;
                 case "D_Coche15":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche15 == null ? System.DBNull.Value : item.D_Coche15;
+                    param.Value = item.D_Coche15 == null ? System.DBNull.Value : (object)item.D_Coche15;
                     break;
                 case "D_Coche16":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche16 == null ? System.DBNull.Value : item.D_Coche16;
+                    param.Value = item.D_Coche16 == null ? System.DBNull.Value : (object)item.D_Coche16;
                     break;
                 case "D_Coche17":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche17 == null ? System.DBNull.Value : item.D_Coche17;
+                    param.Value = item.D_Coche17 == null ? System.DBNull.Value : (object)item.D_Coche17;
                     break;
                 case "D_Coche18":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche18 == null ? System.DBNull.Value : item.D_Coche18;
+                    param.Value = item.D_Coche18 == null ? System.DBNull.Value : (object)item.D_Coche18;
                     break;
                 case "D_Coche19":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche19 == null ? System.DBNull.Value : item.D_Coche19;
+                    param.Value = item.D_Coche19 == null ? System.DBNull.Value : (object)item.D_Coche19;
                     break;
                 case "D_Coche20":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche20 == null ? System.DBNull.Value : item.D_Coche20;
+                    param.Value = item.D_Coche20 == null ? System.DBNull.Value : (object)item.D_Coche20;
                     break;
                 case "D_Coche21":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche21 == null ? System.DBNull.Value : item.D_Coche21;
+                    param.Value = item.D_Coche21 == null ? System.DBNull.Value : (object)item.D_Coche21;
                     break;
                 case "D_Coche22":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche22 == null ? System.DBNull.Value : item.D_Coche22;
+                    param.Value = item.D_Coche22 == null ? System.DBNull.Value : (object)item.D_Coche22;
                     break;
                 case "D_Coche23":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche23 == null ? System.DBNull.Value : item.D_Coche23;
+                    param.Value = item.D_Coche23 == null ? System.DBNull.Value : (object)item.D_Coche23;
                     break;
                 case "D_Coche24":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche24 == null ? System.DBNull.Value : item.D_Coche24;
+                    param.Value = item.D_Coche24 == null ? System.DBNull.Value : (object)item.D_Coche24;
                     break;
                 case "D_Coche25":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche25 == null ? System.DBNull.Value : item.D_Coche25;
+                    param.Value = item.D_Coche25 == null ? System.DBNull.Value : (object)item.D_Coche25;
                     break;
                 case "D_Coche26":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche26 == null ? System.DBNull.Value : item.D_Coche26;
+                    param.Value = item.D_Coche26 == null ? System.DBNull.Value : (object)item.D_Coche26;
                     break;
                 case "D_Coche27":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche27 == null ? System.DBNull.Value : item.D_Coche27;
+                    param.Value = item.D_Coche27 == null ? System.DBNull.Value : (object)item.D_Coche27;
                     break;
                 case "D_Coche28":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche28 == null ? System.DBNull.Value : item.D_Coche28;
+                    param.Value = item.D_Coche28 == null ? System.DBNull.Value : (object)item.D_Coche28;
                     break;
                 case "D_Coche29":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche29 == null ? System.DBNull.Value : item.D_Coche29;
+                    param.Value = item.D_Coche29 == null ? System.DBNull.Value : (object)item.D_Coche29;
                     break;
                 case "D_Coche30":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche30 == null ? System.DBNull.Value : item.D_Coche30;
+                    param.Value = item.D_Coche30 == null ? System.DBNull.Value : (object)item.D_Coche30;
                     break;
                 case "D_Coche31":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche31 == null ? System.DBNull.Value : item.D_Coche31;
+                    param.Value = item.D_Coche31 == null ? System.DBNull.Value : (object)item.D_Coche31;
                     break;
                 case "D_Coche32":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche32 == null ? System.DBNull.Value : item.D_Coche32;
+                    param.Value = item.D_Coche32 == null ? System.DBNull.Value : (object)item.D_Coche32;
                     break;
                 case "D_Coche33":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche33 == null ? System.DBNull.Value : item.D_Coche33;
+                    param.Value = item.D_Coche33 == null ? System.DBNull.Value : (object)item.D_Coche33;
                     break;
                 case "D_Coche34":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche34 == null ? System.DBNull.Value : item.D_Coche34;
+                    param.Value = item.D_Coche34 == null ? System.DBNull.Value : (object)item.D_Coche34;
                     break;
                 case "D_Coche35":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche35 == null ? System.DBNull.Value : item.D_Coche35;
+                    param.Value = item.D_Coche35 == null ? System.DBNull.Value : (object)item.D_Coche35;
                     break;
                 case "D_Coche36":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche36 == null ? System.DBNull.Value : item.D_Coche36;
+                    param.Value = item.D_Coche36 == null ? System.DBNull.Value : (object)item.D_Coche36;
                     break;
                 case "D_Coche37":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche37 == null ? System.DBNull.Value : item.D_Coche37;
+                    param.Value = item.D_Coche37 == null ? System.DBNull.Value : (object)item.D_Coche37;
                     break;
                 case "D_Coche38":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche38 == null ? System.DBNull.Value : item.D_Coche38;
+                    param.Value = item.D_Coche38 == null ? System.DBNull.Value : (object)item.D_Coche38;
                     break;
                 case "D_Coche39":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche39 == null ? System.DBNull.Value : item.D_Coche39;
+                    param.Value = item.D_Coche39 == null ? System.DBNull.Value : (object)item.D_Coche39;
                     break;
                 case "D_Coche40":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche40 == null ? System.DBNull.Value : item.D_Coche40;
+                    param.Value = item.D_Coche40 == null ? System.DBNull.Value : (object)item.D_Coche40;
                     break;
                 case "D_Coche41":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche41 == null ? System.DBNull.Value : item.D_Coche41;
+                    param.Value = item.D_Coche41 == null ? System.DBNull.Value : (object)item.D_Coche41;
                     break;
                 case "D_Coche42":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche42 == null ? System.DBNull.Value : item.D_Coche42;
+                    param.Value = item.D_Coche42 == null ? System.DBNull.Value : (object)item.D_Coche42;
                     break;
                 case "D_Coche43":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche43 == null ? System.DBNull.Value : item.D_Coche43;
+                    param.Value = item.D_Coche43 == null ? System.DBNull.Value : (object)item.D_Coche43;
                     break;
                 case "D_Coche44":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche44 == null ? System.DBNull.Value : item.D_Coche44;
+                    param.Value = item.D_Coche44 == null ? System.DBNull.Value : (object)item.D_Coche44;
                     break;
                 case "D_Coche45":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche45 == null ? System.DBNull.Value : item.D_Coche45;
+                    param.Value = item.D_Coche45 == null ? System.DBNull.Value : (object)item.D_Coche45;
                     break;
                 case "D_Coche46":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche46 == null ? System.DBNull.Value : item.D_Coche46;
+                    param.Value = item.D_Coche46 == null ? System.DBNull.Value : (object)item.D_Coche46;
                     break;
                 case "D_Coche47":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche47 == null ? System.DBNull.Value : item.D_Coche47;
+                    param.Value = item.D_Coche47 == null ? System.DBNull.Value : (object)item.D_Coche47;
                     break;
                 case "D_Coche48":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche48 == null ? System.DBNull.Value : item.D_Coche48;
+                    param.Value = item.D_Coche48 == null ? System.DBNull.Value : (object)item.D_Coche48;
                     break;
                 case "D_Coche49":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche49 == null ? System.DBNull.Value : item.D_Coche49;
+                    param.Value = item.D_Coche49 == null ? System.DBNull.Value : (object)item.D_Coche49;
                     break;
                 case "D_Coche50":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche50 == null ? System.DBNull.Value : item.D_Coche50;
+                    param.Value = item.D_Coche50 == null ? System.DBNull.Value : (object)item.D_Coche50;
                     break;
                 case "D_Coche51":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche51 == null ? System.DBNull.Value : item.D_Coche51;
+                    param.Value = item.D_Coche51 == null ? System.DBNull.Value : (object)item.D_Coche51;
                     break;
                 case "D_Coche52":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche52 == null ? System.DBNull.Value : item.D_Coche52;
+                    param.Value = item.D_Coche52 == null ? System.DBNull.Value : (object)item.D_Coche52;
                     break;
                 case "D_Coche53":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche53 == null ? System.DBNull.Value : item.D_Coche53;
+                    param.Value = item.D_Coche53 == null ? System.DBNull.Value : (object)item.D_Coche53;
                     break;
                 case "D_Coche54":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche54 == null ? System.DBNull.Value : item.D_Coche54;
+                    param.Value = item.D_Coche54 == null ? System.DBNull.Value : (object)item.D_Coche54;
                     break;
                 case "D_Coche55":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche55 == null ? System.DBNull.Value : item.D_Coche55;
+                    param.Value = item.D_Coche55 == null ? System.DBNull.Value : (object)item.D_Coche55;
                     break;
                 case "D_Coche56":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche56 == null ? System.DBNull.Value : item.D_Coche56;
+                    param.Value = item.D_Coche56 == null ? System.DBNull.Value : (object)item.D_Coche56;
                     break;
                 case "D_Coche57":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche57 == null ? System.DBNull.Value : item.D_Coche57;
+                    param.Value = item.D_Coche57 == null ? System.DBNull.Value : (object)item.D_Coche57;
                     break;
                 case "D_Coche58":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche58 == null ? System.DBNull.Value : item.D_Coche58;
+                    param.Value = item.D_Coche58 == null ? System.DBNull.Value : (object)item.D_Coche58;
                     break;
                 case "D_Coche59":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche59 == null ? System.DBNull.Value : item.D_Coche59;
+                    param.Value = item.D_Coche59 == null ? System.DBNull.Value : (object)item.D_Coche59;
                     break;
                 case "D_Coche60":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche60 == null ? System.DBNull.Value : item.D_Coche60;
+                    param.Value = item.D_Coche60 == null ? System.DBNull.Value : (object)item.D_Coche60;
                     break;
                 case "D_Coche61":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche61 == null ? System.DBNull.Value : item.D_Coche61;
+                    param.Value = item.D_Coche61 == null ? System.DBNull.Value : (object)item.D_Coche61;
                     break;
                 case "D_Coche62":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche62 == null ? System.DBNull.Value : item.D_Coche62;
+                    param.Value = item.D_Coche62 == null ? System.DBNull.Value : (object)item.D_Coche62;
                     break;
                 case "D_Coche63":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche63 == null ? System.DBNull.Value : item.D_Coche63;
+                    param.Value = item.D_Coche63 == null ? System.DBNull.Value : (object)item.D_Coche63;
                     break;
                 case "D_Coche64":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche64 == null ? System.DBNull.Value : item.D_Coche64;
+                    param.Value = item.D_Coche64 == null ? System.DBNull.Value : (object)item.D_Coche64;
                     break;
                 case "D_Coche65":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche65 == null ? System.DBNull.Value : item.D_Coche65;
+                    param.Value = item.D_Coche65 == null ? System.DBNull.Value : (object)item.D_Coche65;
                     break;
                 case "D_Coche66":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche66 == null ? System.DBNull.Value : item.D_Coche66;
+                    param.Value = item.D_Coche66 == null ? System.DBNull.Value : (object)item.D_Coche66;
                     break;
                 case "D_Coche67":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche67 == null ? System.DBNull.Value : item.D_Coche67;
+                    param.Value = item.D_Coche67 == null ? System.DBNull.Value : (object)item.D_Coche67;
                     break;
                 case "D_Coche68":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche68 == null ? System.DBNull.Value : item.D_Coche68;
+                    param.Value = item.D_Coche68 == null ? System.DBNull.Value : (object)item.D_Coche68;
                     break;
                 case "D_Coche69":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche69 == null ? System.DBNull.Value : item.D_Coche69;
+                    param.Value = item.D_Coche69 == null ? System.DBNull.Value : (object)item.D_Coche69;
                     break;
                 case "D_Coche70":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche70 == null ? System.DBNull.Value : item.D_Coche70;
+                    param.Value = item.D_Coche70 == null ? System.DBNull.Value : (object)item.D_Coche70;
                     break;
                 case "D_Coche71":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche71 == null ? System.DBNull.Value : item.D_Coche71;
+                    param.Value = item.D_Coche71 == null ? System.DBNull.Value : (object)item.D_Coche71;
                     break;
                 case "D_Coche72":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche72 == null ? System.DBNull.Value : item.D_Coche72;
+                    param.Value = item.D_Coche72 == null ? System.DBNull.Value : (object)item.D_Coche72;
                     break;
                 case "D_Coche73":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche73 == null ? System.DBNull.Value : item.D_Coche73;
+                    param.Value = item.D_Coche73 == null ? System.DBNull.Value : (object)item.D_Coche73;
                     break;
                 case "D_Coche74":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche74 == null ? System.DBNull.Value : item.D_Coche74;
+                    param.Value = item.D_Coche74 == null ? System.DBNull.Value : (object)item.D_Coche74;
                     break;
                 case "D_Coche75":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche75 == null ? System.DBNull.Value : item.D_Coche75;
+                    param.Value = item.D_Coche75 == null ? System.DBNull.Value : (object)item.D_Coche75;
                     break;
                 case "D_Coche76":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche76 == null ? System.DBNull.Value : item.D_Coche76;
+                    param.Value = item.D_Coche76 == null ? System.DBNull.Value : (object)item.D_Coche76;
                     break;
                 case "D_Coche77":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche77 == null ? System.DBNull.Value : item.D_Coche77;
+                    param.Value = item.D_Coche77 == null ? System.DBNull.Value : (object)item.D_Coche77;
                     break;
                 case "D_Coche78":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche78 == null ? System.DBNull.Value : item.D_Coche78;
+                    param.Value = item.D_Coche78 == null ? System.DBNull.Value : (object)item.D_Coche78;
                     break;
                 case "D_Coche79":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche79 == null ? System.DBNull.Value : item.D_Coche79;
+                    param.Value = item.D_Coche79 == null ? System.DBNull.Value : (object)item.D_Coche79;
                     break;
                 case "D_Coche80":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche80 == null ? System.DBNull.Value : item.D_Coche80;
+                    param.Value = item.D_Coche80 == null ? System.DBNull.Value : (object)item.D_Coche80;
                     break;
                 case "D_Coche81":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche81 == null ? System.DBNull.Value : item.D_Coche81;
+                    param.Value = item.D_Coche81 == null ? System.DBNull.Value : (object)item.D_Coche81;
                     break;
                 case "D_Coche82":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche82 == null ? System.DBNull.Value : item.D_Coche82;
+                    param.Value = item.D_Coche82 == null ? System.DBNull.Value : (object)item.D_Coche82;
                     break;
                 case "D_Coche83":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche83 == null ? System.DBNull.Value : item.D_Coche83;
+                    param.Value = item.D_Coche83 == null ? System.DBNull.Value : (object)item.D_Coche83;
                     break;
                 case "D_Coche84":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche84 == null ? System.DBNull.Value : item.D_Coche84;
+                    param.Value = item.D_Coche84 == null ? System.DBNull.Value : (object)item.D_Coche84;
                     break;
                 case "D_Coche85":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche85 == null ? System.DBNull.Value : item.D_Coche85;
+                    param.Value = item.D_Coche85 == null ? System.DBNull.Value : (object)item.D_Coche85;
                     break;
                 case "D_Coche86":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche86 == null ? System.DBNull.Value : item.D_Coche86;
+                    param.Value = item.D_Coche86 == null ? System.DBNull.Value : (object)item.D_Coche86;
                     break;
                 case "D_Coche87":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche87 == null ? System.DBNull.Value : item.D_Coche87;
+                    param.Value = item.D_Coche87 == null ? System.DBNull.Value : (object)item.D_Coche87;
                     break;
                 case "D_Coche88":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche88 == null ? System.DBNull.Value : item.D_Coche88;
+                    param.Value = item.D_Coche88 == null ? System.DBNull.Value : (object)item.D_Coche88;
                     break;
                 case "D_Coche89":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche89 == null ? System.DBNull.Value : item.D_Coche89;
+                    param.Value = item.D_Coche89 == null ? System.DBNull.Value : (object)item.D_Coche89;
                     break;
                 case "D_Coche90":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche90 == null ? System.DBNull.Value : item.D_Coche90;
+                    param.Value = item.D_Coche90 == null ? System.DBNull.Value : (object)item.D_Coche90;
                     break;
                 case "D_Coche91":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche91 == null ? System.DBNull.Value : item.D_Coche91;
+                    param.Value = item.D_Coche91 == null ? System.DBNull.Value : (object)item.D_Coche91;
                     break;
                 case "D_Coche92":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche92 == null ? System.DBNull.Value : item.D_Coche92;
+                    param.Value = item.D_Coche92 == null ? System.DBNull.Value : (object)item.D_Coche92;
                     break;
                 case "D_Coche93":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche93 == null ? System.DBNull.Value : item.D_Coche93;
+                    param.Value = item.D_Coche93 == null ? System.DBNull.Value : (object)item.D_Coche93;
                     break;
                 case "D_Coche94":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche94 == null ? System.DBNull.Value : item.D_Coche94;
+                    param.Value = item.D_Coche94 == null ? System.DBNull.Value : (object)item.D_Coche94;
                     break;
                 case "D_Coche95":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche95 == null ? System.DBNull.Value : item.D_Coche95;
+                    param.Value = item.D_Coche95 == null ? System.DBNull.Value : (object)item.D_Coche95;
                     break;
                 case "D_Coche96":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche96 == null ? System.DBNull.Value : item.D_Coche96;
+                    param.Value = item.D_Coche96 == null ? System.DBNull.Value : (object)item.D_Coche96;
                     break;
                 case "D_Coche97":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche97 == null ? System.DBNull.Value : item.D_Coche97;
+                    param.Value = item.D_Coche97 == null ? System.DBNull.Value : (object)item.D_Coche97;
                     break;
                 case "D_Coche98":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche98 == null ? System.DBNull.Value : item.D_Coche98;
+                    param.Value = item.D_Coche98 == null ? System.DBNull.Value : (object)item.D_Coche98;
                     break;
                 case "D_Coche99":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche99 == null ? System.DBNull.Value : item.D_Coche99;
+                    param.Value = item.D_Coche99 == null ? System.DBNull.Value : (object)item.D_Coche99;
                     break;
                 case "D_Coche100":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche100 == null ? System.DBNull.Value : item.D_Coche100;
+                    param.Value = item.D_Coche100 == null ? System.DBNull.Value : (object)item.D_Coche100;
                     break;
                 case "D_Coche101":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche101 == null ? System.DBNull.Value : item.D_Coche101;
+                    param.Value = item.D_Coche101 == null ? System.DBNull.Value : (object)item.D_Coche101;
                     break;
                 case "D_Coche102":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche102 == null ? System.DBNull.Value : item.D_Coche102;
+                    param.Value = item.D_Coche102 == null ? System.DBNull.Value : (object)item.D_Coche102;
                     break;
                 case "D_Coche103":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche103 == null ? System.DBNull.Value : item.D_Coche103;
+                    param.Value = item.D_Coche103 == null ? System.DBNull.Value : (object)item.D_Coche103;
                     break;
                 case "D_Coche104":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche104 == null ? System.DBNull.Value : item.D_Coche104;
+                    param.Value = item.D_Coche104 == null ? System.DBNull.Value : (object)item.D_Coche104;
                     break;
                 case "D_Coche105":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche105 == null ? System.DBNull.Value : item.D_Coche105;
+                    param.Value = item.D_Coche105 == null ? System.DBNull.Value : (object)item.D_Coche105;
                     break;
                 case "D_Coche106":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche106 == null ? System.DBNull.Value : item.D_Coche106;
+                    param.Value = item.D_Coche106 == null ? System.DBNull.Value : (object)item.D_Coche106;
                     break;
                 case "D_Coche107":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche107 == null ? System.DBNull.Value : item.D_Coche107;
+                    param.Value = item.D_Coche107 == null ? System.DBNull.Value : (object)item.D_Coche107;
                     break;
                 case "D_Coche108":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche108 == null ? System.DBNull.Value : item.D_Coche108;
+                    param.Value = item.D_Coche108 == null ? System.DBNull.Value : (object)item.D_Coche108;
                     break;
                 case "D_Coche109":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche109 == null ? System.DBNull.Value : item.D_Coche109;
+                    param.Value = item.D_Coche109 == null ? System.DBNull.Value : (object)item.D_Coche109;
                     break;
                 case "D_Coche110":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche110 == null ? System.DBNull.Value : item.D_Coche110;
+                    param.Value = item.D_Coche110 == null ? System.DBNull.Value : (object)item.D_Coche110;
                     break;
                 case "D_Coche111":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche111 == null ? System.DBNull.Value : item.D_Coche111;
+                    param.Value = item.D_Coche111 == null ? System.DBNull.Value : (object)item.D_Coche111;
                     break;
                 case "D_Coche112":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche112 == null ? System.DBNull.Value : item.D_Coche112;
+                    param.Value = item.D_Coche112 == null ? System.DBNull.Value : (object)item.D_Coche112;
                     break;
                 case "D_Coche113":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche113 == null ? System.DBNull.Value : item.D_Coche113;
+                    param.Value = item.D_Coche113 == null ? System.DBNull.Value : (object)item.D_Coche113;
                     break;
                 case "D_Coche114":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche114 == null ? System.DBNull.Value : item.D_Coche114;
+                    param.Value = item.D_Coche114 == null ? System.DBNull.Value : (object)item.D_Coche114;
                     break;
                 case "D_Coche115":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche115 == null ? System.DBNull.Value : item.D_Coche115;
+                    param.Value = item.D_Coche115 == null ? System.DBNull.Value : (object)item.D_Coche115;
                     break;
                 case "D_Coche116":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche116 == null ? System.DBNull.Value : item.D_Coche116;
+                    param.Value = item.D_Coche116 == null ? System.DBNull.Value : (object)item.D_Coche116;
                     break;
                 case "D_Coche117":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche117 == null ? System.DBNull.Value : item.D_Coche117;
+                    param.Value = item.D_Coche117 == null ? System.DBNull.Value : (object)item.D_Coche117;
                     break;
                 case "D_Coche118":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche118 == null ? System.DBNull.Value : item.D_Coche118;
+                    param.Value = item.D_Coche118 == null ? System.DBNull.Value : (object)item.D_Coche118;
                     break;
                 case "D_Coche119":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche119 == null ? System.DBNull.Value : item.D_Coche119;
+                    param.Value = item.D_Coche119 == null ? System.DBNull.Value : (object)item.D_Coche119;
                     break;
                 case "D_Coche120":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche120 == null ? System.DBNull.Value : item.D_Coche120;
+                    param.Value = item.D_Coche120 == null ? System.DBNull.Value : (object)item.D_Coche120;
                     break;
                 case "D_Coche121":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche121 == null ? System.DBNull.Value : item.D_Coche121;
+                    param.Value = item.D_Coche121 == null ? System.DBNull.Value : (object)item.D_Coche121;
                     break;
                 case "D_Coche122":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche122 == null ? System.DBNull.Value : item.D_Coche122;
+                    param.Value = item.D_Coche122 == null ? System.DBNull.Value : (object)item.D_Coche122;
                     break;
                 case "D_Coche123":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche123 == null ? System.DBNull.Value : item.D_Coche123;
+                    param.Value = item.D_Coche123 == null ? System.DBNull.Value : (object)item.D_Coche123;
                     break;
                 case "D_Coche124":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche124 == null ? System.DBNull.Value : item.D_Coche124;
+                    param.Value = item.D_Coche124 == null ? System.DBNull.Value : (object)item.D_Coche124;
                     break;
                 case "D_Coche125":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche125 == null ? System.DBNull.Value : item.D_Coche125;
+                    param.Value = item.D_Coche125 == null ? System.DBNull.Value : (object)item.D_Coche125;
                     break;
                 case "D_Coche126":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche126 == null ? System.DBNull.Value : item.D_Coche126;
+                    param.Value = item.D_Coche126 == null ? System.DBNull.Value : (object)item.D_Coche126;
                     break;
                 case "D_Coche127":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche127 == null ? System.DBNull.Value : item.D_Coche127;
+                    param.Value = item.D_Coche127 == null ? System.DBNull.Value : (object)item.D_Coche127;
                     break;
                 case "D_Coche128":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche128 == null ? System.DBNull.Value : item.D_Coche128;
+                    param.Value = item.D_Coche128 == null ? System.DBNull.Value : (object)item.D_Coche128;
                     break;
                 case "D_Coche129":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche129 == null ? System.DBNull.Value : item.D_Coche129;
+                    param.Value = item.D_Coche129 == null ? System.DBNull.Value : (object)item.D_Coche129;
                     break;
                 case "D_Coche130":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche130 == null ? System.DBNull.Value : item.D_Coche130;
+                    param.Value = item.D_Coche130 == null ? System.DBNull.Value : (object)item.D_Coche130;
                     break;
                 case "D_Coche131":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche131 == null ? System.DBNull.Value : item.D_Coche131;
+                    param.Value = item.D_Coche131 == null ? System.DBNull.Value : (object)item.D_Coche131;
                     break;
                 case "D_Coche132":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Coche132 == null ? System.DBNull.Value : item.D_Coche132;
+                    param.Value = item.D_Coche132 == null ? System.DBNull.Value : (object)item.D_Coche132;
                     break;
                 case "D_Saisie":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Saisie == null ? System.DBNull.Value : item.D_Saisie;
+                    param.Value = item.D_Saisie == null ? System.DBNull.Value : (object)item.D_Saisie;
                     break;
                 case "D_Confirme":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Confirme == null ? System.DBNull.Value : item.D_Confirme;
+                    param.Value = item.D_Confirme == null ? System.DBNull.Value : (object)item.D_Confirme;
                     break;
                 case "D_Defaut":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    param.Value = item.D_Defaut == null ? System.DBNull.Value : item.D_Defaut;
+                    param.Value = item.D_Defaut == null ? System.DBNull.Value : (object)item.D_Defaut;
                     break;
                 case "DE_No":
                     // DE_No is the only Int column. It is read back as Int32?, so it must not
                     // share the SmallInt cases.
                     param.SqlDbType = System.Data.SqlDbType.Int;
-                    param.Value = item.DE_No == null ? System.DBNull.Value : item.DE_No;
+                    param.Value = item.DE_No == null ? System.DBNull.Value : (object)item.DE_No;
                     break;
                 case "D_LibelleSaisie":
                     param.SqlDbType = System.Data.SqlDbType.VarChar;
-                    param.Value = item.D_LibelleSaisie == null ? System.DBNull.Value : item.D_LibelleSaisie;
+                    param.Value = item.D_LibelleSaisie == null ? System.DBNull.Value : (object)item.D_LibelleSaisie;
                     break;
                 case "D_LibelleConfirme":
                     param.SqlDbType = System.Data.SqlDbType.VarChar;
-                    param.Value = item.D_LibelleConfirme == null ? System.DBNull.Value : item.D_LibelleConfirme;
+                    param.Value = item.D_LibelleConfirme == null ? System.DBNull.Value : (object)item.D_LibelleConfirme;
                     break;
                 case "D_LibelleValide":
                     param.SqlDbType = System.Data.SqlDbType.VarChar;
-                    param.Value = item.D_LibelleValide == null ? System.DBNull.Value : item.D_LibelleValide;
+                    param.Value = item.D_LibelleValide == null ? System.DBNull.Value : (object)item.D_LibelleValide;
                     break;
                 case "cbIndice":
                     param.SqlDbType = System.Data.SqlDbType.SmallInt;
                     // cbIndice is read and written like the other SmallInt columns.
-                    param.Value = item.cbIndice == null ? System.DBNull.Value : item.cbIndice;
+                    param.Value = item.cbIndice == null ? System.DBNull.Value : (object)item.cbIndice;
                     break;
                 // An unknown field name yields null rather than an exception. Callers must check
                 // for null before adding the result to a command.

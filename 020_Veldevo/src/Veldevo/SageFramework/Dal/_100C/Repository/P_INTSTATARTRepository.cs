@@ -54,7 +54,7 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 
     case "cbIndice":
      sqlParameter.SqlDbType = SqlDbType.SmallInt;
-     sqlParameter.Value     = item.cbIndice.HasValue ? item.cbIndice : DBNull.Value;
+     sqlParameter.Value     = item.cbIndice.HasValue ? (object)item.cbIndice : DBNull.Value;
      break;
 
     default:

@@ -69,29 +69,29 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 
     case "PI_NoDebit":
      sqlParameter.SqlDbType = SqlDbType.Int;
-     sqlParameter.Value     = item.PI_NoDebit.HasValue ? item.PI_NoDebit : DBNull.Value;
+     sqlParameter.Value     = item.PI_NoDebit.HasValue ? (object)item.PI_NoDebit : DBNull.Value;
      break;
 
     case "PI_NoCredit":
      sqlParameter.SqlDbType = SqlDbType.Int;
-     sqlParameter.Value     = item.PI_NoCredit.HasValue ? item.PI_NoCredit : DBNull.Value;
+     sqlParameter.Value     = item.PI_NoCredit.HasValue ? (object)item.PI_NoCredit : DBNull.Value;
      break;
 
     case "L_MaxDebit":
      // No Precision or Scale is set on decimal parameters, so these come from the value being
      // sent.
      sqlParameter.SqlDbType = SqlDbType.Decimal;
-     sqlParameter.Value     = item.L_MaxDebit.HasValue ? item.L_MaxDebit : DBNull.Value;
+     sqlParameter.Value     = item.L_MaxDebit.HasValue ? (object)item.L_MaxDebit : DBNull.Value;
      break;
 
     case "L_MaxCredit":
      sqlParameter.SqlDbType = SqlDbType.Decimal;
-     sqlParameter.Value     = item.L_MaxCredit.HasValue ? item.L_MaxCredit : DBNull.Value;
+     sqlParameter.Value     = item.L_MaxCredit.HasValue ? (object)item.L_MaxCredit : DBNull.Value;
      break;
 
     case "L_Conv":
      sqlParameter.SqlDbType = SqlDbType.SmallInt;
-     sqlParameter.Value     = item.L_Conv.HasValue ? item.L_Conv : DBNull.Value;
+     sqlParameter.Value     = item.L_Conv.HasValue ? (object)item.L_Conv : DBNull.Value;
      break;
 
     case "JO_NumConv":
@@ -101,17 +101,17 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 
     case "PI_NoDebitConv":
      sqlParameter.SqlDbType = SqlDbType.Int;
-     sqlParameter.Value     = item.PI_NoDebitConv.HasValue ? item.PI_NoDebitConv : DBNull.Value;
+     sqlParameter.Value     = item.PI_NoDebitConv.HasValue ? (object)item.PI_NoDebitConv : DBNull.Value;
      break;
 
     case "PI_NoCreditConv":
      sqlParameter.SqlDbType = SqlDbType.Int;
-     sqlParameter.Value     = item.PI_NoCreditConv.HasValue ? item.PI_NoCreditConv : DBNull.Value;
+     sqlParameter.Value     = item.PI_NoCreditConv.HasValue ? (object)item.PI_NoCreditConv : DBNull.Value;
      break;
 
     case "L_SeuilConv":
      sqlParameter.SqlDbType = SqlDbType.Decimal;
-     sqlParameter.Value     = item.L_SeuilConv.HasValue ? item.L_SeuilConv : DBNull.Value;
+     sqlParameter.Value     = item.L_SeuilConv.HasValue ? (object)item.L_SeuilConv : DBNull.Value;
      break;
 
     case "JO_NumChange":
@@ -121,17 +121,17 @@ namespace Veldevo.SageFramework.Dal._100C.Repository
 
     case "PI_NoDebitChange":
      sqlParameter.SqlDbType = SqlDbType.Int;
-     sqlParameter.Value     = item.PI_NoDebitChange.HasValue ? item.PI_NoDebitChange : DBNull.Value;
+     sqlParameter.Value     = item.PI_NoDebitChange.HasValue ? (object)item.PI_NoDebitChange : DBNull.Value;
      break;
 
     case "PI_NoCreditChange":
      sqlParameter.SqlDbType = SqlDbType.Int;
-     sqlParameter.Value     = item.PI_NoCreditChange.HasValue ? item.PI_NoCreditChange : DBNull.Value;
+     sqlParameter.Value     = item.PI_NoCreditChange.HasValue ? (object)item.PI_NoCreditChange : DBNull.Value;
      break;
 
     case "cbIndice":
      sqlParameter.SqlDbType = SqlDbType.SmallInt;
-     sqlParameter.Value     = item.cbIndice.HasValue ? item.cbIndice : DBNull.Value;
+     sqlParameter.Value     = item.cbIndice.HasValue ? (object)item.cbIndice : DBNull.Value;
      break;
 
     // Returning null here lets callers skip fields this table does not have; any new column needs

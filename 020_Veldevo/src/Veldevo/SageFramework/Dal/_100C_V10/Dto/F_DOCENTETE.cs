@@ -1576,8 +1576,8 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Dto
         {
             // Short fields reset to zero through an explicit cast. The cast makes the literal a
             // short before it is wrapped into the nullable type.
-            DO_Domaine = 0;
-            DO_Type = 0;
+            DO_Domaine = (short)0;
+            DO_Type = (short)0;
             // Text fields reset to null, not to an empty string. Code reading them after
             // Initialize must handle null.
             DO_Piece = null;
@@ -1589,77 +1589,77 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Dto
             DO_Tiers = null;
             // Integer fields reset to zero rather than null. After a reset, HasValue is true for
             // them, so "never set" cannot be told apart from an explicit zero.
-            CO_No = 0;
-            DO_Period = 0;
-            DO_Devise = 0;
+            CO_No = (int)0;
+            DO_Period = (short)0;
+            DO_Devise = (short)0;
             // Decimal amounts reset to zero, written as 0.0M. The decimal type keeps the scale of
             // the literal, so the value carries one decimal place. It still compares equal to 0M
             // in the setter check.
             DO_Cours = 0.0M;
-            DE_No = 0;
-            LI_No = 0;
+            DE_No = (int)0;
+            LI_No = (int)0;
             CT_NumPayeur = null;
-            DO_Expedit = 0;
-            DO_NbFacture = 0;
-            DO_BLFact = 0;
+            DO_Expedit = (short)0;
+            DO_NbFacture = (short)0;
+            DO_BLFact = (short)0;
             DO_TxEscompte = 0.0M;
-            DO_Reliquat = 0;
-            DO_Imprim = 0;
+            DO_Reliquat = (short)0;
+            DO_Imprim = (short)0;
             CA_Num = null;
             DO_Coord01 = null;
             DO_Coord02 = null;
             DO_Coord03 = null;
             DO_Coord04 = null;
-            DO_Souche = 0;
+            DO_Souche = (short)0;
             DO_DateLivr = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
-            DO_Condition = 0;
-            DO_Tarif = 0;
-            DO_Colisage = 0;
-            DO_TypeColis = 0;
-            DO_Transaction = 0;
-            DO_Langue = 0;
+            DO_Condition = (short)0;
+            DO_Tarif = (short)0;
+            DO_Colisage = (short)0;
+            DO_TypeColis = (short)0;
+            DO_Transaction = (short)0;
+            DO_Langue = (short)0;
             DO_Ecart = 0.0M;
-            DO_Regime = 0;
-            N_CatCompta = 0;
-            DO_Ventile = 0;
-            AB_No = 0;
+            DO_Regime = (short)0;
+            N_CatCompta = (short)0;
+            DO_Ventile = (short)0;
+            AB_No = (int)0;
             DO_DebutAbo = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
             DO_FinAbo = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
             DO_DebutPeriod = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
             DO_FinPeriod = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
             CG_Num = null;
-            DO_Statut = 0;
+            DO_Statut = (short)0;
             DO_Heure = null;
-            CA_No = 0;
-            CO_NoCaissier = 0;
-            DO_Transfere = 0;
-            DO_Cloture = 0;
+            CA_No = (int)0;
+            CO_NoCaissier = (int)0;
+            DO_Transfere = (short)0;
+            DO_Cloture = (short)0;
             DO_NoWeb = null;
-            DO_Attente = 0;
-            DO_Provenance = 0;
+            DO_Attente = (short)0;
+            DO_Provenance = (short)0;
             CA_NumIFRS = null;
-            MR_No = 0;
-            DO_TypeFrais = 0;
+            MR_No = (int)0;
+            DO_TypeFrais = (short)0;
             DO_ValFrais = 0.0M;
-            DO_TypeLigneFrais = 0;
-            DO_TypeFranco = 0;
+            DO_TypeLigneFrais = (short)0;
+            DO_TypeFranco = (short)0;
             DO_ValFranco = 0.0M;
-            DO_TypeLigneFranco = 0;
+            DO_TypeLigneFranco = (short)0;
             DO_Taxe1 = 0.0M;
-            DO_TypeTaux1 = 0;
-            DO_TypeTaxe1 = 0;
+            DO_TypeTaux1 = (short)0;
+            DO_TypeTaxe1 = (short)0;
             DO_Taxe2 = 0.0M;
-            DO_TypeTaux2 = 0;
-            DO_TypeTaxe2 = 0;
+            DO_TypeTaux2 = (short)0;
+            DO_TypeTaxe2 = (short)0;
             DO_Taxe3 = 0.0M;
-            DO_TypeTaux3 = 0;
-            DO_TypeTaxe3 = 0;
-            DO_MajCpta = 0;
+            DO_TypeTaux3 = (short)0;
+            DO_TypeTaxe3 = (short)0;
+            DO_MajCpta = (short)0;
             DO_Motif = null;
             CT_NumCentrale = null;
             DO_Contact = null;
-            DO_FactureElec = 0;
-            DO_TypeTransac = 0;
+            DO_FactureElec = (short)0;
+            DO_TypeTransac = (short)0;
             DO_DateLivrRealisee = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
             DO_DateExpedition = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
             DO_FactureFrs = null;
@@ -1668,11 +1668,11 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Dto
             // unassigned identifier after a reset must test HasValue; comparing with Guid.Empty
             // would miss it.
             DO_GUID = null;
-            DO_EStatut = 0;
-            DO_DemandeRegul = 0;
-            ET_No = 0;
-            DO_Valide = 0;
-            DO_Coffre = 0;
+            DO_EStatut = (short)0;
+            DO_DemandeRegul = (short)0;
+            ET_No = (int)0;
+            DO_Valide = (short)0;
+            DO_Coffre = (short)0;
             DO_CodeTaxe1 = null;
             DO_CodeTaxe2 = null;
             DO_CodeTaxe3 = null;
@@ -1680,15 +1680,15 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Dto
             // recomputes one total from another or from the tax amounts, so after setting one
             // total the others keep their previous values until set.
             DO_TotalHT = 0.0M;
-            DO_StatutBAP = 0;
+            DO_StatutBAP = (short)0;
             cbCreateur = null;
             // The modification and creation stamps are reset like any other date, to
             // SqlDateTime.MinValue. This object never fills them in itself; any value they hold
             // came from outside.
             cbModification = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
-            DO_Escompte = 0;
-            DO_DocType = 0;
-            DO_TypeCalcul = 0;
+            DO_Escompte = (short)0;
+            DO_DocType = (short)0;
+            DO_TypeCalcul = (short)0;
             // The file reference is a nullable GUID and resets to null, the same as the other GUID
             // fields.
             DO_FactureFile = null;
@@ -1704,15 +1704,15 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Dto
             DO_MontantRegle = 0.0M;
             DO_RefPaiement = null;
             DO_AdressePaiement = null;
-            DO_PaiementLigne = 0;
-            DO_MotifDevis = 0;
-            DO_Conversion = 0;
-            DO_TVADebit = 0;
-            EB_No = 0;
+            DO_PaiementLigne = (short)0;
+            DO_MotifDevis = (short)0;
+            DO_Conversion = (short)0;
+            DO_TVADebit = (short)0;
+            EB_No = (int)0;
             DO_RefExterne = null;
-            CFAR_No = 0;
-            FAC_No = 0;
-            DO_Exclure = 0;
+            CFAR_No = (int)0;
+            FAC_No = (int)0;
+            DO_Exclure = (short)0;
             // This is the last field reset. Initialize does not call into the base class; any base
             // state is left as it was.
             DO_CodeService = null;

@@ -592,19 +592,19 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Dto {
         /// </summary>
         public override void Initialize()
         {
-            this.P_ChpAnal = 0;
-            this.P_ChpAnalDoc = 0;
-            this.P_Conversion = 0;
-            this.P_Indispo = 0;
-            this.P_Echeances = 0;
-            this.P_StockSaisie = 0;
-            this.P_PeriodEncours = 0;
-            this.P_BaseEncours = 0;
-            this.P_Contremarque = 0;
-            this.P_ReportAchat = 0;
-            this.P_Analytique = 0;
-            this.P_Devise = 0;
-            this.P_TransfertDevise = 0;
+            this.P_ChpAnal = ((short)(0));
+            this.P_ChpAnalDoc = ((short)(0));
+            this.P_Conversion = ((short)(0));
+            this.P_Indispo = ((short)(0));
+            this.P_Echeances = ((short)(0));
+            this.P_StockSaisie = ((short)(0));
+            this.P_PeriodEncours = ((short)(0));
+            this.P_BaseEncours = ((short)(0));
+            this.P_Contremarque = ((short)(0));
+            this.P_ReportAchat = ((short)(0));
+            this.P_Analytique = ((short)(0));
+            this.P_Devise = ((short)(0));
+            this.P_TransfertDevise = ((short)(0));
             // The six journal codes start as null, not empty. Code that reads them must handle
             // null, and a comparison against an empty string will not match a fresh record.
             this.P_Journal01 = null;
@@ -613,65 +613,65 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Dto {
             this.P_Journal04 = null;
             this.P_Journal05 = null;
             this.P_Journal06 = null;
-            this.P_Piece01 = 0;
-            this.P_Piece02 = 0;
-            this.P_Piece03 = 0;
-            this.P_Piece04 = 0;
+            this.P_Piece01 = ((short)(0));
+            this.P_Piece02 = ((short)(0));
+            this.P_Piece03 = ((short)(0));
+            this.P_Piece04 = ((short)(0));
             this.P_Libelle01 = null;
             this.P_Libelle02 = null;
             this.P_Libelle03 = null;
             this.P_Libelle04 = null;
-            this.P_LigneNeg = 0;
-            this.P_Quantite = 0;
-            this.P_InfoLibre = 0;
-            this.P_Seuil = 0;
-            this.P_Appel = 0;
-            this.P_Arrondi = 0;
-            this.P_TransfertCaisse = 0;
+            this.P_LigneNeg = ((short)(0));
+            this.P_Quantite = ((short)(0));
+            this.P_InfoLibre = ((short)(0));
+            this.P_Seuil = ((short)(0));
+            this.P_Appel = ((short)(0));
+            this.P_Arrondi = ((short)(0));
+            this.P_TransfertCaisse = ((short)(0));
             this.P_JournalCaisse = null;
-            this.P_PieceEcrReg = 0;
-            this.P_RefEcrReg = 0;
-            this.P_MvtCaisse = 0;
+            this.P_PieceEcrReg = ((short)(0));
+            this.P_RefEcrReg = ((short)(0));
+            this.P_MvtCaisse = ((short)(0));
             this.P_JournEcartRegl = null;
             this.P_DebitRegl = null;
             this.P_CreditRegl = null;
             // The change check on decimals compares values, not scale. Setting 0.00 over 0.0 is
             // equal and raises no notification outside initialization.
             this.P_MaxEcart = ((decimal)(0.0));
-            this.P_CptaCaisse = 0;
+            this.P_CptaCaisse = ((short)(0));
             this.P_DebitCaisse = null;
             this.P_CreditCaisse = null;
             this.P_JournEcartConv = null;
             this.P_MaxEcartConv = ((decimal)(0.0));
-            this.P_UniciteLot = 0;
-            this.P_UniteTemps = 0;
-            this.P_TransfertIFRS = 0;
-            this.P_ConversionEng = 0;
-            this.P_AnalytiqueEng = 0;
-            this.P_DeviseEng = 0;
-            this.P_TransfertDeviseEng = 0;
-            this.P_LigneNegEng = 0;
-            this.P_QuantiteEng = 0;
-            this.P_InfoLibreEng = 0;
-            this.P_TransfertIFRSEng = 0;
-            this.P_ValSerie01 = 0;
-            this.P_ValSerie02 = 0;
+            this.P_UniciteLot = ((short)(0));
+            this.P_UniteTemps = ((short)(0));
+            this.P_TransfertIFRS = ((short)(0));
+            this.P_ConversionEng = ((short)(0));
+            this.P_AnalytiqueEng = ((short)(0));
+            this.P_DeviseEng = ((short)(0));
+            this.P_TransfertDeviseEng = ((short)(0));
+            this.P_LigneNegEng = ((short)(0));
+            this.P_QuantiteEng = ((short)(0));
+            this.P_InfoLibreEng = ((short)(0));
+            this.P_TransfertIFRSEng = ((short)(0));
+            this.P_ValSerie01 = ((short)(0));
+            this.P_ValSerie02 = ((short)(0));
             // The date defaults to SqlDateTime.MinValue rather than DateTime.MinValue or null.
             // This keeps it inside the range a SQL Server datetime column accepts, where year 1
             // would overflow on write.
             this.P_ExercicePrevision = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
-            this.P_PeriodicitePrevision = 0;
-            this.P_InterditSommeil = 0;
-            this.P_GestionMulti = 0;
-            this.P_Priorite = 0;
-            this.P_GestionControle = 0;
-            this.P_ReportInfos = 0;
-            this.P_ReportPrixRev = 0;
-            this.P_ComptaRegl = 0;
-            this.P_BaseCalculMarge = 0;
-            this.P_GestionPlanning = 0;
-            this.P_EvtPlanning = 0;
-            this.P_RefStructuree = 0;
+            this.P_PeriodicitePrevision = ((short)(0));
+            this.P_InterditSommeil = ((short)(0));
+            this.P_GestionMulti = ((short)(0));
+            this.P_Priorite = ((short)(0));
+            this.P_GestionControle = ((short)(0));
+            this.P_ReportInfos = ((short)(0));
+            this.P_ReportPrixRev = ((short)(0));
+            this.P_ComptaRegl = ((short)(0));
+            this.P_BaseCalculMarge = ((short)(0));
+            this.P_GestionPlanning = ((short)(0));
+            this.P_EvtPlanning = ((short)(0));
+            this.P_RefStructuree = ((short)(0));
             this.P_LibellePoidsNet = null;
             this.P_LibellePoidsBrut = null;
             this.P_LibelleCondi = null;
@@ -683,15 +683,15 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Dto {
             this.P_TauxEscompte = ((decimal)(0.0));
             this.P_ExonerationTVA = null;
             this.AR_Ref = null;
-            this.P_Calendrier = 0;
-            this.P_AlerteNegatif = 0;
+            this.P_Calendrier = ((short)(0));
+            this.P_AlerteNegatif = ((short)(0));
             this.AR_RefAcompte = null;
             // EB_No is the only int column. It defaults to 0 like the short flags, so 0 and null
             // can both mean unset. Callers must not treat 0 as a real number without checking.
-            this.EB_No = 0;
-            this.P_LogoFacturX = 0;
-            this.P_EmplLogoFacturX = 0;
-            this.P_FormatFacture = 0;
+            this.EB_No = ((int)(0));
+            this.P_LogoFacturX = ((short)(0));
+            this.P_EmplLogoFacturX = ((short)(0));
+            this.P_FormatFacture = ((short)(0));
         }
     }
 }

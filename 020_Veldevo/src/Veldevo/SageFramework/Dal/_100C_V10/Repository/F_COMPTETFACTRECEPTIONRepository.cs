@@ -59,39 +59,39 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Repository
                     sqlParameter.SqlDbType = SqlDbType.Int;
                     // The cast to object is needed so both branches of the conditional share a
                     // type; a null field is sent as a database null.
-                    sqlParameter.Value = item.CFAR_No == null ? DBNull.Value : item.CFAR_No;
+                    sqlParameter.Value = item.CFAR_No == null ? DBNull.Value : (object)item.CFAR_No;
                     break;
                 case "CFAR_CodeRoutageType":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CFAR_CodeRoutageType == null ? DBNull.Value : item.CFAR_CodeRoutageType;
+                    sqlParameter.Value = item.CFAR_CodeRoutageType == null ? DBNull.Value : (object)item.CFAR_CodeRoutageType;
                     break;
                 case "CFAR_CodeRoutageVal":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.CFAR_CodeRoutageVal == null ? DBNull.Value : item.CFAR_CodeRoutageVal;
+                    sqlParameter.Value = item.CFAR_CodeRoutageVal == null ? DBNull.Value : (object)item.CFAR_CodeRoutageVal;
                     break;
                 case "CFAR_CodeRoutageIntitule":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.CFAR_CodeRoutageIntitule == null ? DBNull.Value : item.CFAR_CodeRoutageIntitule;
+                    sqlParameter.Value = item.CFAR_CodeRoutageIntitule == null ? DBNull.Value : (object)item.CFAR_CodeRoutageIntitule;
                     break;
                 case "CFAR_Actif":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CFAR_Actif == null ? DBNull.Value : item.CFAR_Actif;
+                    sqlParameter.Value = item.CFAR_Actif == null ? DBNull.Value : (object)item.CFAR_Actif;
                     break;
                 case "cbCreateur":
                     sqlParameter.SqlDbType = SqlDbType.Char;
-                    sqlParameter.Value = item.cbCreateur == null ? DBNull.Value : item.cbCreateur;
+                    sqlParameter.Value = item.cbCreateur == null ? DBNull.Value : (object)item.cbCreateur;
                     break;
                 case "cbModification":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = item.cbModification == null ? DBNull.Value : item.cbModification;
+                    sqlParameter.Value = item.cbModification == null ? DBNull.Value : (object)item.cbModification;
                     break;
                 case "cbCreation":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = item.cbCreation == null ? DBNull.Value : item.cbCreation;
+                    sqlParameter.Value = item.cbCreation == null ? DBNull.Value : (object)item.cbCreation;
                     break;
                 case "cbCreationUser":
                     sqlParameter.SqlDbType = SqlDbType.UniqueIdentifier;
-                    sqlParameter.Value = item.cbCreationUser == null ? DBNull.Value : item.cbCreationUser;
+                    sqlParameter.Value = item.cbCreationUser == null ? DBNull.Value : (object)item.cbCreationUser;
                     break;
 
                 default:

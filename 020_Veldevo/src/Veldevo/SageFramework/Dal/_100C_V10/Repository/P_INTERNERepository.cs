@@ -222,7 +222,7 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Repository
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
                     // A null string becomes DBNull so the column is written as NULL. An empty
                     // string is sent as an empty value, not NULL.
-                    sqlParameter.Value = (item.D_Intitule == null ? DBNull.Value : item.D_Intitule);
+                    sqlParameter.Value = (item.D_Intitule == null ? DBNull.Value : (object)item.D_Intitule);
                     break;
                 case "D_MvtStock":
                     // SmallInt matches the short? property. A value is sent only when HasValue is
@@ -230,579 +230,579 @@ namespace Veldevo.SageFramework.Dal._100C_V10.Repository
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
                     // Casting the nullable to object boxes the underlying short when it has a
                     // value, so the parameter receives a plain Int16.
-                    sqlParameter.Value = (item.D_MvtStock.HasValue ? item.D_MvtStock : DBNull.Value);
+                    sqlParameter.Value = (item.D_MvtStock.HasValue ? (object)item.D_MvtStock : DBNull.Value);
                     break;
                 case "D_Valide":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Valide.HasValue ? item.D_Valide : DBNull.Value);
+                    sqlParameter.Value = (item.D_Valide.HasValue ? (object)item.D_Valide : DBNull.Value);
                     break;
                 case "D_Coche01":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche01.HasValue ? item.D_Coche01 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche01.HasValue ? (object)item.D_Coche01 : DBNull.Value);
                     break;
                 case "D_Coche02":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche02.HasValue ? item.D_Coche02 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche02.HasValue ? (object)item.D_Coche02 : DBNull.Value);
                     break;
                 case "D_Coche03":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche03.HasValue ? item.D_Coche03 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche03.HasValue ? (object)item.D_Coche03 : DBNull.Value);
                     break;
                 case "D_Coche04":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche04.HasValue ? item.D_Coche04 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche04.HasValue ? (object)item.D_Coche04 : DBNull.Value);
                     break;
                 case "D_Coche05":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche05.HasValue ? item.D_Coche05 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche05.HasValue ? (object)item.D_Coche05 : DBNull.Value);
                     break;
                 case "D_Coche06":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche06.HasValue ? item.D_Coche06 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche06.HasValue ? (object)item.D_Coche06 : DBNull.Value);
                     break;
                 case "D_Coche07":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche07.HasValue ? item.D_Coche07 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche07.HasValue ? (object)item.D_Coche07 : DBNull.Value);
                     break;
                 case "D_Coche08":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche08.HasValue ? item.D_Coche08 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche08.HasValue ? (object)item.D_Coche08 : DBNull.Value);
                     break;
                 case "D_Coche09":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche09.HasValue ? item.D_Coche09 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche09.HasValue ? (object)item.D_Coche09 : DBNull.Value);
                     break;
                 case "D_Coche10":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche10.HasValue ? item.D_Coche10 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche10.HasValue ? (object)item.D_Coche10 : DBNull.Value);
                     break;
                 case "D_Coche11":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche11.HasValue ? item.D_Coche11 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche11.HasValue ? (object)item.D_Coche11 : DBNull.Value);
                     break;
                 case "D_Coche12":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche12.HasValue ? item.D_Coche12 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche12.HasValue ? (object)item.D_Coche12 : DBNull.Value);
                     break;
                 case "D_Coche13":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche13.HasValue ? item.D_Coche13 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche13.HasValue ? (object)item.D_Coche13 : DBNull.Value);
                     break;
                 case "D_Coche14":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche14.HasValue ? item.D_Coche14 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche14.HasValue ? (object)item.D_Coche14 : DBNull.Value);
                     break;
                 case "D_Coche15":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche15.HasValue ? item.D_Coche15 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche15.HasValue ? (object)item.D_Coche15 : DBNull.Value);
                     break;
                 case "D_Coche16":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche16.HasValue ? item.D_Coche16 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche16.HasValue ? (object)item.D_Coche16 : DBNull.Value);
                     break;
                 case "D_Coche17":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche17.HasValue ? item.D_Coche17 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche17.HasValue ? (object)item.D_Coche17 : DBNull.Value);
                     break;
                 case "D_Coche18":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche18.HasValue ? item.D_Coche18 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche18.HasValue ? (object)item.D_Coche18 : DBNull.Value);
                     break;
                 case "D_Coche19":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche19.HasValue ? item.D_Coche19 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche19.HasValue ? (object)item.D_Coche19 : DBNull.Value);
                     break;
                 case "D_Coche20":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche20.HasValue ? item.D_Coche20 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche20.HasValue ? (object)item.D_Coche20 : DBNull.Value);
                     break;
                 case "D_Coche21":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche21.HasValue ? item.D_Coche21 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche21.HasValue ? (object)item.D_Coche21 : DBNull.Value);
                     break;
                 case "D_Coche22":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche22.HasValue ? item.D_Coche22 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche22.HasValue ? (object)item.D_Coche22 : DBNull.Value);
                     break;
                 case "D_Coche23":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche23.HasValue ? item.D_Coche23 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche23.HasValue ? (object)item.D_Coche23 : DBNull.Value);
                     break;
                 case "D_Coche24":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche24.HasValue ? item.D_Coche24 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche24.HasValue ? (object)item.D_Coche24 : DBNull.Value);
                     break;
                 case "D_Coche25":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche25.HasValue ? item.D_Coche25 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche25.HasValue ? (object)item.D_Coche25 : DBNull.Value);
                     break;
                 case "D_Coche26":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche26.HasValue ? item.D_Coche26 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche26.HasValue ? (object)item.D_Coche26 : DBNull.Value);
                     break;
                 case "D_Coche27":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche27.HasValue ? item.D_Coche27 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche27.HasValue ? (object)item.D_Coche27 : DBNull.Value);
                     break;
                 case "D_Coche28":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche28.HasValue ? item.D_Coche28 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche28.HasValue ? (object)item.D_Coche28 : DBNull.Value);
                     break;
                 case "D_Coche29":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche29.HasValue ? item.D_Coche29 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche29.HasValue ? (object)item.D_Coche29 : DBNull.Value);
                     break;
                 case "D_Coche30":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche30.HasValue ? item.D_Coche30 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche30.HasValue ? (object)item.D_Coche30 : DBNull.Value);
                     break;
                 case "D_Coche31":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche31.HasValue ? item.D_Coche31 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche31.HasValue ? (object)item.D_Coche31 : DBNull.Value);
                     break;
                 case "D_Coche32":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche32.HasValue ? item.D_Coche32 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche32.HasValue ? (object)item.D_Coche32 : DBNull.Value);
                     break;
                 case "D_Coche33":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche33.HasValue ? item.D_Coche33 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche33.HasValue ? (object)item.D_Coche33 : DBNull.Value);
                     break;
                 case "D_Coche34":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche34.HasValue ? item.D_Coche34 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche34.HasValue ? (object)item.D_Coche34 : DBNull.Value);
                     break;
                 case "D_Coche35":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche35.HasValue ? item.D_Coche35 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche35.HasValue ? (object)item.D_Coche35 : DBNull.Value);
                     break;
                 case "D_Coche36":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche36.HasValue ? item.D_Coche36 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche36.HasValue ? (object)item.D_Coche36 : DBNull.Value);
                     break;
                 case "D_Coche37":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche37.HasValue ? item.D_Coche37 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche37.HasValue ? (object)item.D_Coche37 : DBNull.Value);
                     break;
                 case "D_Coche38":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche38.HasValue ? item.D_Coche38 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche38.HasValue ? (object)item.D_Coche38 : DBNull.Value);
                     break;
                 case "D_Coche39":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche39.HasValue ? item.D_Coche39 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche39.HasValue ? (object)item.D_Coche39 : DBNull.Value);
                     break;
                 case "D_Coche40":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche40.HasValue ? item.D_Coche40 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche40.HasValue ? (object)item.D_Coche40 : DBNull.Value);
                     break;
                 case "D_Coche41":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche41.HasValue ? item.D_Coche41 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche41.HasValue ? (object)item.D_Coche41 : DBNull.Value);
                     break;
                 case "D_Coche42":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche42.HasValue ? item.D_Coche42 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche42.HasValue ? (object)item.D_Coche42 : DBNull.Value);
                     break;
                 case "D_Coche43":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche43.HasValue ? item.D_Coche43 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche43.HasValue ? (object)item.D_Coche43 : DBNull.Value);
                     break;
                 case "D_Coche44":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche44.HasValue ? item.D_Coche44 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche44.HasValue ? (object)item.D_Coche44 : DBNull.Value);
                     break;
                 case "D_Coche45":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche45.HasValue ? item.D_Coche45 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche45.HasValue ? (object)item.D_Coche45 : DBNull.Value);
                     break;
                 case "D_Coche46":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche46.HasValue ? item.D_Coche46 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche46.HasValue ? (object)item.D_Coche46 : DBNull.Value);
                     break;
                 case "D_Coche47":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche47.HasValue ? item.D_Coche47 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche47.HasValue ? (object)item.D_Coche47 : DBNull.Value);
                     break;
                 case "D_Coche48":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche48.HasValue ? item.D_Coche48 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche48.HasValue ? (object)item.D_Coche48 : DBNull.Value);
                     break;
                 case "D_Coche49":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche49.HasValue ? item.D_Coche49 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche49.HasValue ? (object)item.D_Coche49 : DBNull.Value);
                     break;
                 case "D_Coche50":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche50.HasValue ? item.D_Coche50 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche50.HasValue ? (object)item.D_Coche50 : DBNull.Value);
                     break;
                 case "D_Coche51":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche51.HasValue ? item.D_Coche51 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche51.HasValue ? (object)item.D_Coche51 : DBNull.Value);
                     break;
                 case "D_Coche52":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche52.HasValue ? item.D_Coche52 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche52.HasValue ? (object)item.D_Coche52 : DBNull.Value);
                     break;
                 case "D_Coche53":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche53.HasValue ? item.D_Coche53 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche53.HasValue ? (object)item.D_Coche53 : DBNull.Value);
                     break;
                 case "D_Coche54":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche54.HasValue ? item.D_Coche54 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche54.HasValue ? (object)item.D_Coche54 : DBNull.Value);
                     break;
                 case "D_Coche55":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche55.HasValue ? item.D_Coche55 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche55.HasValue ? (object)item.D_Coche55 : DBNull.Value);
                     break;
                 case "D_Coche56":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche56.HasValue ? item.D_Coche56 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche56.HasValue ? (object)item.D_Coche56 : DBNull.Value);
                     break;
                 case "D_Coche57":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche57.HasValue ? item.D_Coche57 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche57.HasValue ? (object)item.D_Coche57 : DBNull.Value);
                     break;
                 case "D_Coche58":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche58.HasValue ? item.D_Coche58 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche58.HasValue ? (object)item.D_Coche58 : DBNull.Value);
                     break;
                 case "D_Coche59":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche59.HasValue ? item.D_Coche59 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche59.HasValue ? (object)item.D_Coche59 : DBNull.Value);
                     break;
                 case "D_Coche60":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche60.HasValue ? item.D_Coche60 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche60.HasValue ? (object)item.D_Coche60 : DBNull.Value);
                     break;
                 case "D_Coche61":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche61.HasValue ? item.D_Coche61 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche61.HasValue ? (object)item.D_Coche61 : DBNull.Value);
                     break;
                 case "D_Coche62":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche62.HasValue ? item.D_Coche62 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche62.HasValue ? (object)item.D_Coche62 : DBNull.Value);
                     break;
                 case "D_Coche63":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche63.HasValue ? item.D_Coche63 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche63.HasValue ? (object)item.D_Coche63 : DBNull.Value);
                     break;
                 case "D_Coche64":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche64.HasValue ? item.D_Coche64 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche64.HasValue ? (object)item.D_Coche64 : DBNull.Value);
                     break;
                 case "D_Coche65":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche65.HasValue ? item.D_Coche65 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche65.HasValue ? (object)item.D_Coche65 : DBNull.Value);
                     break;
                 case "D_Coche66":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche66.HasValue ? item.D_Coche66 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche66.HasValue ? (object)item.D_Coche66 : DBNull.Value);
                     break;
                 case "D_Coche67":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche67.HasValue ? item.D_Coche67 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche67.HasValue ? (object)item.D_Coche67 : DBNull.Value);
                     break;
                 case "D_Coche68":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche68.HasValue ? item.D_Coche68 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche68.HasValue ? (object)item.D_Coche68 : DBNull.Value);
                     break;
                 case "D_Coche69":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche69.HasValue ? item.D_Coche69 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche69.HasValue ? (object)item.D_Coche69 : DBNull.Value);
                     break;
                 case "D_Coche70":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche70.HasValue ? item.D_Coche70 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche70.HasValue ? (object)item.D_Coche70 : DBNull.Value);
                     break;
                 case "D_Coche71":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche71.HasValue ? item.D_Coche71 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche71.HasValue ? (object)item.D_Coche71 : DBNull.Value);
                     break;
                 case "D_Coche72":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche72.HasValue ? item.D_Coche72 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche72.HasValue ? (object)item.D_Coche72 : DBNull.Value);
                     break;
                 case "D_Coche73":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche73.HasValue ? item.D_Coche73 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche73.HasValue ? (object)item.D_Coche73 : DBNull.Value);
                     break;
                 case "D_Coche74":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche74.HasValue ? item.D_Coche74 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche74.HasValue ? (object)item.D_Coche74 : DBNull.Value);
                     break;
                 case "D_Coche75":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche75.HasValue ? item.D_Coche75 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche75.HasValue ? (object)item.D_Coche75 : DBNull.Value);
                     break;
                 case "D_Coche76":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche76.HasValue ? item.D_Coche76 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche76.HasValue ? (object)item.D_Coche76 : DBNull.Value);
                     break;
                 case "D_Coche77":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche77.HasValue ? item.D_Coche77 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche77.HasValue ? (object)item.D_Coche77 : DBNull.Value);
                     break;
                 case "D_Coche78":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche78.HasValue ? item.D_Coche78 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche78.HasValue ? (object)item.D_Coche78 : DBNull.Value);
                     break;
                 case "D_Coche79":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche79.HasValue ? item.D_Coche79 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche79.HasValue ? (object)item.D_Coche79 : DBNull.Value);
                     break;
                 case "D_Coche80":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche80.HasValue ? item.D_Coche80 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche80.HasValue ? (object)item.D_Coche80 : DBNull.Value);
                     break;
                 case "D_Coche81":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche81.HasValue ? item.D_Coche81 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche81.HasValue ? (object)item.D_Coche81 : DBNull.Value);
                     break;
                 case "D_Coche82":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche82.HasValue ? item.D_Coche82 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche82.HasValue ? (object)item.D_Coche82 : DBNull.Value);
                     break;
                 case "D_Coche83":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche83.HasValue ? item.D_Coche83 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche83.HasValue ? (object)item.D_Coche83 : DBNull.Value);
                     break;
                 case "D_Coche84":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche84.HasValue ? item.D_Coche84 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche84.HasValue ? (object)item.D_Coche84 : DBNull.Value);
                     break;
                 case "D_Coche85":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche85.HasValue ? item.D_Coche85 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche85.HasValue ? (object)item.D_Coche85 : DBNull.Value);
                     break;
                 case "D_Coche86":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche86.HasValue ? item.D_Coche86 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche86.HasValue ? (object)item.D_Coche86 : DBNull.Value);
                     break;
                 case "D_Coche87":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche87.HasValue ? item.D_Coche87 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche87.HasValue ? (object)item.D_Coche87 : DBNull.Value);
                     break;
                 case "D_Coche88":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche88.HasValue ? item.D_Coche88 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche88.HasValue ? (object)item.D_Coche88 : DBNull.Value);
                     break;
                 case "D_Coche89":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche89.HasValue ? item.D_Coche89 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche89.HasValue ? (object)item.D_Coche89 : DBNull.Value);
                     break;
                 case "D_Coche90":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche90.HasValue ? item.D_Coche90 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche90.HasValue ? (object)item.D_Coche90 : DBNull.Value);
                     break;
                 case "D_Coche91":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche91.HasValue ? item.D_Coche91 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche91.HasValue ? (object)item.D_Coche91 : DBNull.Value);
                     break;
                 case "D_Coche92":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche92.HasValue ? item.D_Coche92 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche92.HasValue ? (object)item.D_Coche92 : DBNull.Value);
                     break;
                 case "D_Coche93":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche93.HasValue ? item.D_Coche93 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche93.HasValue ? (object)item.D_Coche93 : DBNull.Value);
                     break;
                 case "D_Coche94":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche94.HasValue ? item.D_Coche94 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche94.HasValue ? (object)item.D_Coche94 : DBNull.Value);
                     break;
                 case "D_Coche95":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche95.HasValue ? item.D_Coche95 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche95.HasValue ? (object)item.D_Coche95 : DBNull.Value);
                     break;
                 case "D_Coche96":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche96.HasValue ? item.D_Coche96 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche96.HasValue ? (object)item.D_Coche96 : DBNull.Value);
                     break;
                 case "D_Coche97":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche97.HasValue ? item.D_Coche97 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche97.HasValue ? (object)item.D_Coche97 : DBNull.Value);
                     break;
                 case "D_Coche98":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche98.HasValue ? item.D_Coche98 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche98.HasValue ? (object)item.D_Coche98 : DBNull.Value);
                     break;
                 case "D_Coche99":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche99.HasValue ? item.D_Coche99 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche99.HasValue ? (object)item.D_Coche99 : DBNull.Value);
                     break;
                 case "D_Coche100":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche100.HasValue ? item.D_Coche100 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche100.HasValue ? (object)item.D_Coche100 : DBNull.Value);
                     break;
                 case "D_Coche101":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche101.HasValue ? item.D_Coche101 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche101.HasValue ? (object)item.D_Coche101 : DBNull.Value);
                     break;
                 case "D_Coche102":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche102.HasValue ? item.D_Coche102 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche102.HasValue ? (object)item.D_Coche102 : DBNull.Value);
                     break;
                 case "D_Coche103":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche103.HasValue ? item.D_Coche103 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche103.HasValue ? (object)item.D_Coche103 : DBNull.Value);
                     break;
                 case "D_Coche104":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche104.HasValue ? item.D_Coche104 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche104.HasValue ? (object)item.D_Coche104 : DBNull.Value);
                     break;
                 case "D_Coche105":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche105.HasValue ? item.D_Coche105 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche105.HasValue ? (object)item.D_Coche105 : DBNull.Value);
                     break;
                 case "D_Coche106":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche106.HasValue ? item.D_Coche106 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche106.HasValue ? (object)item.D_Coche106 : DBNull.Value);
                     break;
                 case "D_Coche107":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche107.HasValue ? item.D_Coche107 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche107.HasValue ? (object)item.D_Coche107 : DBNull.Value);
                     break;
                 case "D_Coche108":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche108.HasValue ? item.D_Coche108 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche108.HasValue ? (object)item.D_Coche108 : DBNull.Value);
                     break;
                 case "D_Coche109":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche109.HasValue ? item.D_Coche109 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche109.HasValue ? (object)item.D_Coche109 : DBNull.Value);
                     break;
                 case "D_Coche110":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche110.HasValue ? item.D_Coche110 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche110.HasValue ? (object)item.D_Coche110 : DBNull.Value);
                     break;
                 case "D_Coche111":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche111.HasValue ? item.D_Coche111 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche111.HasValue ? (object)item.D_Coche111 : DBNull.Value);
                     break;
                 case "D_Coche112":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche112.HasValue ? item.D_Coche112 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche112.HasValue ? (object)item.D_Coche112 : DBNull.Value);
                     break;
                 case "D_Coche113":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche113.HasValue ? item.D_Coche113 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche113.HasValue ? (object)item.D_Coche113 : DBNull.Value);
                     break;
                 case "D_Coche114":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche114.HasValue ? item.D_Coche114 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche114.HasValue ? (object)item.D_Coche114 : DBNull.Value);
                     break;
                 case "D_Coche115":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche115.HasValue ? item.D_Coche115 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche115.HasValue ? (object)item.D_Coche115 : DBNull.Value);
                     break;
                 case "D_Coche116":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche116.HasValue ? item.D_Coche116 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche116.HasValue ? (object)item.D_Coche116 : DBNull.Value);
                     break;
                 case "D_Coche117":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche117.HasValue ? item.D_Coche117 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche117.HasValue ? (object)item.D_Coche117 : DBNull.Value);
                     break;
                 case "D_Coche118":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche118.HasValue ? item.D_Coche118 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche118.HasValue ? (object)item.D_Coche118 : DBNull.Value);
                     break;
                 case "D_Coche119":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche119.HasValue ? item.D_Coche119 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche119.HasValue ? (object)item.D_Coche119 : DBNull.Value);
                     break;
                 case "D_Coche120":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche120.HasValue ? item.D_Coche120 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche120.HasValue ? (object)item.D_Coche120 : DBNull.Value);
                     break;
                 case "D_Coche121":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche121.HasValue ? item.D_Coche121 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche121.HasValue ? (object)item.D_Coche121 : DBNull.Value);
                     break;
                 case "D_Coche122":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche122.HasValue ? item.D_Coche122 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche122.HasValue ? (object)item.D_Coche122 : DBNull.Value);
                     break;
                 case "D_Coche123":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche123.HasValue ? item.D_Coche123 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche123.HasValue ? (object)item.D_Coche123 : DBNull.Value);
                     break;
                 case "D_Coche124":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche124.HasValue ? item.D_Coche124 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche124.HasValue ? (object)item.D_Coche124 : DBNull.Value);
                     break;
                 case "D_Coche125":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche125.HasValue ? item.D_Coche125 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche125.HasValue ? (object)item.D_Coche125 : DBNull.Value);
                     break;
                 case "D_Coche126":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche126.HasValue ? item.D_Coche126 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche126.HasValue ? (object)item.D_Coche126 : DBNull.Value);
                     break;
                 case "D_Coche127":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche127.HasValue ? item.D_Coche127 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche127.HasValue ? (object)item.D_Coche127 : DBNull.Value);
                     break;
                 case "D_Coche128":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche128.HasValue ? item.D_Coche128 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche128.HasValue ? (object)item.D_Coche128 : DBNull.Value);
                     break;
                 case "D_Coche129":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche129.HasValue ? item.D_Coche129 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche129.HasValue ? (object)item.D_Coche129 : DBNull.Value);
                     break;
                 case "D_Coche130":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche130.HasValue ? item.D_Coche130 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche130.HasValue ? (object)item.D_Coche130 : DBNull.Value);
                     break;
                 case "D_Coche131":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche131.HasValue ? item.D_Coche131 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche131.HasValue ? (object)item.D_Coche131 : DBNull.Value);
                     break;
                 case "D_Coche132":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche132.HasValue ? item.D_Coche132 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche132.HasValue ? (object)item.D_Coche132 : DBNull.Value);
                     break;
                 case "D_Saisie":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Saisie.HasValue ? item.D_Saisie : DBNull.Value);
+                    sqlParameter.Value = (item.D_Saisie.HasValue ? (object)item.D_Saisie : DBNull.Value);
                     break;
                 case "D_Confirme":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Confirme.HasValue ? item.D_Confirme : DBNull.Value);
+                    sqlParameter.Value = (item.D_Confirme.HasValue ? (object)item.D_Confirme : DBNull.Value);
                     break;
                 case "D_Defaut":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Defaut.HasValue ? item.D_Defaut : DBNull.Value);
+                    sqlParameter.Value = (item.D_Defaut.HasValue ? (object)item.D_Defaut : DBNull.Value);
                     break;
                 // DE_No is the one Int parameter, matching its int? property and the int read in
                 // GetObjectFromDataRow.
                 case "DE_No":
                     sqlParameter.SqlDbType = SqlDbType.Int;
-                    sqlParameter.Value = (item.DE_No.HasValue ? item.DE_No : DBNull.Value);
+                    sqlParameter.Value = (item.DE_No.HasValue ? (object)item.DE_No : DBNull.Value);
                     break;
                 case "D_LibelleSaisie":
                     // The label columns are sent as VarChar like D_Intitule. No Size is set, so
                     // the parameter length follows the value supplied.
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = (item.D_LibelleSaisie == null ? DBNull.Value : item.D_LibelleSaisie);
+                    sqlParameter.Value = (item.D_LibelleSaisie == null ? DBNull.Value : (object)item.D_LibelleSaisie);
                     break;
                 case "D_LibelleConfirme":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = (item.D_LibelleConfirme == null ? DBNull.Value : item.D_LibelleConfirme);
+                    sqlParameter.Value = (item.D_LibelleConfirme == null ? DBNull.Value : (object)item.D_LibelleConfirme);
                     break;
                 case "D_LibelleValide":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = (item.D_LibelleValide == null ? DBNull.Value : item.D_LibelleValide);
+                    sqlParameter.Value = (item.D_LibelleValide == null ? DBNull.Value : (object)item.D_LibelleValide);
                     break;
                 case "cbIndice":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.cbIndice.HasValue ? item.cbIndice: DBNull.Value);
+                    sqlParameter.Value = (item.cbIndice.HasValue ? (object)item.cbIndice: DBNull.Value);
                     break;
                 case "D_Coche133":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = (item.D_Coche133.HasValue ? item.D_Coche133 : DBNull.Value);
+                    sqlParameter.Value = (item.D_Coche133.HasValue ? (object)item.D_Coche133 : DBNull.Value);
                     break;
                 // An unrecognised field name returns null instead of a parameter. Callers must
                 // check for null before adding the result to a command.

@@ -144,14 +144,14 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     public override void Initialize()
     {
       this.AR_Ref = string.Empty;
-      this.ME_Commentaire = null;
-      this.ME_Fichier = null;
-      this.cbCreateur = null;
+      this.ME_Commentaire = (string) null;
+      this.ME_Fichier = (string) null;
+      this.cbCreateur = (string) null;
       // The modification stamp starts at SqlSmallDateTime.MinValue rather than null, so a freshly
       // reset record always carries a date.
       this.cbModification = new DateTime?(SqlSmallDateTime.MinValue);
-      this.ME_TypeMIME = null;
-      this.ME_Origine = null;
+      this.ME_TypeMIME = (string) null;
+      this.ME_Origine = (string) null;
     }
   }
 }

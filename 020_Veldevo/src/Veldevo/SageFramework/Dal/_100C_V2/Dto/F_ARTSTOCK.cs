@@ -202,7 +202,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable3 = nullable2;
         }
         else
-          nullable3 = new int?(this.as_principal.GetValueOrDefault());
+          nullable3 = new int?((int) this.as_principal.GetValueOrDefault());
         nullable1 = nullable3;
         nullable2 = value;
         int? nullable4;
@@ -212,7 +212,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable4 = nullable2;
         }
         else
-          nullable4 = new int?(nullable2.GetValueOrDefault());
+          nullable4 = new int?((int) nullable2.GetValueOrDefault());
         int? nullable5 = nullable4;
         // This skips only when the old and new values are both null or hold the same number, and
         // the object is not initializing.
@@ -344,7 +344,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable3 = nullable2;
         }
         else
-          nullable3 = new int?(this.as_mouvemente.GetValueOrDefault());
+          nullable3 = new int?((int) this.as_mouvemente.GetValueOrDefault());
         nullable1 = nullable3;
         nullable2 = value;
         int? nullable4;
@@ -354,7 +354,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable4 = nullable2;
         }
         else
-          nullable4 = new int?(nullable2.GetValueOrDefault());
+          nullable4 = new int?((int) nullable2.GetValueOrDefault());
         int? nullable5 = nullable4;
         if (nullable1.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable1.HasValue == nullable5.HasValue && !this.IsInitializing)
           return;
@@ -422,15 +422,15 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
       this.AS_QteSto = new Decimal?(0M);
       this.AS_QteRes = new Decimal?(0M);
       this.AS_QteCom = new Decimal?(0M);
-      this.AS_Principal = new short?(0);
+      this.AS_Principal = new short?((short) 0);
       this.AS_QteResCM = new Decimal?(0M);
       this.AS_QteComCM = new Decimal?(0M);
       this.AS_QtePrepa = new Decimal?(0M);
       this.DP_NoPrincipal = new int?(0);
       this.DP_NoControle = new int?(0);
       this.AS_QteAControler = new Decimal?(0M);
-      this.AS_Mouvemente = new short?(0);
-      this.cbCreateur = null;
+      this.AS_Mouvemente = new short?((short) 0);
+      this.cbCreateur = (string) null;
       // The modification stamp is reset to SqlSmallDateTime.MinValue, not null.
       this.cbModification = new DateTime?(SqlSmallDateTime.MinValue);
     }

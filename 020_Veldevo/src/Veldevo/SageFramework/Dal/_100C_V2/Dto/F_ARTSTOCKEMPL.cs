@@ -172,7 +172,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
       this.AE_QteSto = new Decimal?(0M);
       this.AE_QtePrepa = new Decimal?(0M);
       this.AE_QteAControler = new Decimal?(0M);
-      this.cbCreateur = null;
+      this.cbCreateur = (string) null;
       this.cbModification = new DateTime?(SqlSmallDateTime.MinValue);
     }
   }

@@ -260,7 +260,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable3 = nullable2;
         }
         else
-          nullable3 = new int?(this.co_vendeur.GetValueOrDefault());
+          nullable3 = new int?((int) this.co_vendeur.GetValueOrDefault());
         nullable1 = nullable3;
         nullable2 = value;
         int? nullable4;
@@ -270,7 +270,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable4 = nullable2;
         }
         else
-          nullable4 = new int?(nullable2.GetValueOrDefault());
+          nullable4 = new int?((int) nullable2.GetValueOrDefault());
         int? nullable5 = nullable4;
         // This skips only when both flags are null, or both hold the same number, and the object
         // is not initializing.
@@ -298,7 +298,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable3 = nullable2;
         }
         else
-          nullable3 = new int?(this.co_caissier.GetValueOrDefault());
+          nullable3 = new int?((int) this.co_caissier.GetValueOrDefault());
         nullable1 = nullable3;
         nullable2 = value;
         int? nullable4;
@@ -308,7 +308,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable4 = nullable2;
         }
         else
-          nullable4 = new int?(nullable2.GetValueOrDefault());
+          nullable4 = new int?((int) nullable2.GetValueOrDefault());
         int? nullable5 = nullable4;
         if (nullable1.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable1.HasValue == nullable5.HasValue && !this.IsInitializing)
           return;
@@ -356,7 +356,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable3 = nullable2;
         }
         else
-          nullable3 = new int?(this.co_acheteur.GetValueOrDefault());
+          nullable3 = new int?((int) this.co_acheteur.GetValueOrDefault());
         nullable1 = nullable3;
         nullable2 = value;
         int? nullable4;
@@ -366,7 +366,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable4 = nullable2;
         }
         else
-          nullable4 = new int?(nullable2.GetValueOrDefault());
+          nullable4 = new int?((int) nullable2.GetValueOrDefault());
         int? nullable5 = nullable4;
         if (nullable1.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable1.HasValue == nullable5.HasValue && !this.IsInitializing)
           return;
@@ -439,7 +439,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable3 = nullable2;
         }
         else
-          nullable3 = new int?(this.co_receptionnaire.GetValueOrDefault());
+          nullable3 = new int?((int) this.co_receptionnaire.GetValueOrDefault());
         nullable1 = nullable3;
         nullable2 = value;
         int? nullable4;
@@ -449,7 +449,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable4 = nullable2;
         }
         else
-          nullable4 = new int?(nullable2.GetValueOrDefault());
+          nullable4 = new int?((int) nullable2.GetValueOrDefault());
         int? nullable5 = nullable4;
         if (nullable1.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable1.HasValue == nullable5.HasValue && !this.IsInitializing)
           return;
@@ -511,7 +511,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable3 = nullable2;
         }
         else
-          nullable3 = new int?(this.co_chargerecouvr.GetValueOrDefault());
+          nullable3 = new int?((int) this.co_chargerecouvr.GetValueOrDefault());
         nullable1 = nullable3;
         nullable2 = value;
         int? nullable4;
@@ -521,7 +521,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable4 = nullable2;
         }
         else
-          nullable4 = new int?(nullable2.GetValueOrDefault());
+          nullable4 = new int?((int) nullable2.GetValueOrDefault());
         int? nullable5 = nullable4;
         if (nullable1.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable1.HasValue == nullable5.HasValue && !this.IsInitializing)
           return;
@@ -564,7 +564,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable3 = nullable2;
         }
         else
-          nullable3 = new int?(this.co_financier.GetValueOrDefault());
+          nullable3 = new int?((int) this.co_financier.GetValueOrDefault());
         nullable1 = nullable3;
         nullable2 = value;
         int? nullable4;
@@ -574,7 +574,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable4 = nullable2;
         }
         else
-          nullable4 = new int?(nullable2.GetValueOrDefault());
+          nullable4 = new int?((int) nullable2.GetValueOrDefault());
         int? nullable5 = nullable4;
         if (nullable1.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable1.HasValue == nullable5.HasValue && !this.IsInitializing)
           return;
@@ -602,7 +602,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable3 = nullable2;
         }
         else
-          nullable3 = new int?(this.co_transmission.GetValueOrDefault());
+          nullable3 = new int?((int) this.co_transmission.GetValueOrDefault());
         nullable1 = nullable3;
         nullable2 = value;
         int? nullable4;
@@ -612,7 +612,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
           nullable4 = nullable2;
         }
         else
-          nullable4 = new int?(nullable2.GetValueOrDefault());
+          nullable4 = new int?((int) nullable2.GetValueOrDefault());
         int? nullable5 = nullable4;
         if (nullable1.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable1.HasValue == nullable5.HasValue && !this.IsInitializing)
           return;
@@ -711,38 +711,38 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     public override void Initialize()
     {
       this.CO_No = new int?(0);
-      this.CO_Nom = null;
-      this.CO_Prenom = null;
-      this.CO_Fonction = null;
-      this.CO_Adresse = null;
-      this.CO_Complement = null;
-      this.CO_CodePostal = null;
-      this.CO_Ville = null;
-      this.CO_CodeRegion = null;
-      this.CO_Pays = null;
-      this.CO_Service = null;
-      this.CO_Vendeur = new short?(0);
-      this.CO_Caissier = new short?(0);
+      this.CO_Nom = (string) null;
+      this.CO_Prenom = (string) null;
+      this.CO_Fonction = (string) null;
+      this.CO_Adresse = (string) null;
+      this.CO_Complement = (string) null;
+      this.CO_CodePostal = (string) null;
+      this.CO_Ville = (string) null;
+      this.CO_CodeRegion = (string) null;
+      this.CO_Pays = (string) null;
+      this.CO_Service = (string) null;
+      this.CO_Vendeur = new short?((short) 0);
+      this.CO_Caissier = new short?((short) 0);
       // Unlike the cb stamps, the creation date is reset from SqlDateTime rather than
       // SqlSmallDateTime. A check for an "unset" creation date must compare against
       // SqlDateTime.MinValue.
       this.CO_DateCreation = new DateTime?(SqlDateTime.MinValue);
-      this.CO_Acheteur = new short?(0);
-      this.CO_Telephone = null;
-      this.CO_Telecopie = null;
-      this.CO_EMail = null;
-      this.CO_Receptionnaire = new short?(0);
+      this.CO_Acheteur = new short?((short) 0);
+      this.CO_Telephone = (string) null;
+      this.CO_Telecopie = (string) null;
+      this.CO_EMail = (string) null;
+      this.CO_Receptionnaire = new short?((short) 0);
       this.PROT_No = new int?(0);
-      this.CO_TelPortable = null;
-      this.CO_ChargeRecouvr = new short?(0);
-      this.CO_Matricule = null;
-      this.CO_Financier = new short?(0);
-      this.CO_Transmission = new short?(0);
-      this.cbCreateur = null;
+      this.CO_TelPortable = (string) null;
+      this.CO_ChargeRecouvr = new short?((short) 0);
+      this.CO_Matricule = (string) null;
+      this.CO_Financier = new short?((short) 0);
+      this.CO_Transmission = new short?((short) 0);
+      this.cbCreateur = (string) null;
       this.cbModification = new DateTime?(SqlSmallDateTime.MinValue);
-      this.CO_Facebook = null;
-      this.CO_LinkedIn = null;
-      this.CO_Skype = null;
+      this.CO_Facebook = (string) null;
+      this.CO_LinkedIn = (string) null;
+      this.CO_Skype = (string) null;
     }
   }
 }

@@ -321,14 +321,14 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
             this.BQ_No = 0;
             this.CB_Nom = null;
             this.CB_Prenom = null;
-            this.N_Service = 0;
+            this.N_Service = (short)0;
             this.CB_Fonction = null;
             this.CB_Telephone = null;
             this.CB_TelPortable = null;
             this.CB_Telecopie = null;
             this.CB_EMail = null;
-            this.CB_Civilite = 0;
-            this.N_Contact = 0;
+            this.CB_Civilite = (short)0;
+            this.N_Contact = (short)0;
             this.CB_No = 0;
             this.cbCreateur = null;
             // The date starts at SqlSmallDateTime.MinValue rather than null or DateTime.MinValue.

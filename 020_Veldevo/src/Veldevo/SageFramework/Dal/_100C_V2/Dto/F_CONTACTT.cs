@@ -313,14 +313,14 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
             this.CT_Num = string.Empty;
             this.CT_Nom = null;
             this.CT_Prenom = null;
-            this.N_Service = 0;
+            this.N_Service = (short)0;
             this.CT_Fonction = null;
             this.CT_Telephone = null;
             this.CT_TelPortable = null;
             this.CT_Telecopie = null;
             this.CT_EMail = null;
-            this.CT_Civilite = 0;
-            this.N_Contact = 0;
+            this.CT_Civilite = (short)0;
+            this.N_Contact = (short)0;
             this.CT_No = 0;
             this.cbCreateur = null;
             // Uses the same SqlSmallDateTime minimum as the other records, keeping the default

@@ -119,9 +119,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
         /// </summary>   
         public override void Initialize()
         {
-            this.DC_Domaine = 0;
-            this.DC_IdCol = 0;
-            this.DC_Souche = 0;
+            this.DC_Domaine = (short)0;
+            this.DC_IdCol = (short)0;
+            this.DC_Souche = (short)0;
             this.DC_Piece = null;
             this.cbCreateur = null;
             this.cbModification = SqlSmallDateTime.MinValue;

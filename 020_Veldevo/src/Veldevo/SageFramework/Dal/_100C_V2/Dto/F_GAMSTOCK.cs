@@ -352,7 +352,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
             // cbModification defaults to the smallest value that a SQL smalldatetime column can
             // hold rather than null. The explicit conversion to DateTime is needed because
             // SqlSmallDateTime is not a DateTime.
-            this.cbModification = SqlSmallDateTime.MinValue;
+            this.cbModification = (DateTime)SqlSmallDateTime.MinValue;
         }
     }
 }

@@ -197,7 +197,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
             this.GE_QtePrepa = new decimal(0);
             this.GE_QteAControler = new decimal(0);
             this.cbCreateur = null;
-            this.cbModification = SqlSmallDateTime.MinValue;
+            this.cbModification = (DateTime)SqlSmallDateTime.MinValue;
         }
     }
 }

@@ -284,8 +284,8 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
         {
             this.AR_Ref = String.Empty;
             this.LS_NoSerie = null;
-            this.LS_Peremption = SqlDateTime.MinValue;
-            this.LS_Fabrication = SqlDateTime.MinValue;
+            this.LS_Peremption = (DateTime)SqlDateTime.MinValue;
+            this.LS_Fabrication = (DateTime)SqlDateTime.MinValue;
             this.LS_Qte = new decimal(0);
             this.LS_QteRestant = new decimal(0);
             this.LS_QteRes = new decimal(0);
@@ -298,7 +298,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
             // which is reset to an empty string.
             this.LS_Complement = null;
             this.cbCreateur = null;
-            this.cbModification = SqlSmallDateTime.MinValue;
+            this.cbModification = (DateTime)SqlSmallDateTime.MinValue;
         }
     }
 }

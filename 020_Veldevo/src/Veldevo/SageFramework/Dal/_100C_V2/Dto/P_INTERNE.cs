@@ -350,9 +350,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
       // Both sides are widened from short to int? before comparing. This widening cannot overflow,
       // and a null side stays null rather than becoming 0. That keeps the null-versus-0
       // distinction that the guard below depends on.
-      int? nullable1 = this.d_mvtstock.HasValue ? new int?(this.d_mvtstock.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_mvtstock.HasValue ? new int?((int) this.d_mvtstock.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       // Returns early only when the old and new values match and IsInitializing is false. Two
@@ -383,9 +383,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_valide.HasValue ? new int?(this.d_valide.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_valide.HasValue ? new int?((int) this.d_valide.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -408,9 +408,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche01.HasValue ? new int?(this.d_coche01.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche01.HasValue ? new int?((int) this.d_coche01.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -428,9 +428,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche02.HasValue ? new int?(this.d_coche02.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche02.HasValue ? new int?((int) this.d_coche02.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -448,9 +448,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche03.HasValue ? new int?(this.d_coche03.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche03.HasValue ? new int?((int) this.d_coche03.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -468,9 +468,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche04.HasValue ? new int?(this.d_coche04.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche04.HasValue ? new int?((int) this.d_coche04.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -488,9 +488,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche05.HasValue ? new int?(this.d_coche05.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche05.HasValue ? new int?((int) this.d_coche05.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -508,9 +508,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche06.HasValue ? new int?(this.d_coche06.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche06.HasValue ? new int?((int) this.d_coche06.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -528,9 +528,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche07.HasValue ? new int?(this.d_coche07.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche07.HasValue ? new int?((int) this.d_coche07.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -548,9 +548,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche08.HasValue ? new int?(this.d_coche08.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche08.HasValue ? new int?((int) this.d_coche08.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -568,9 +568,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche09.HasValue ? new int?(this.d_coche09.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche09.HasValue ? new int?((int) this.d_coche09.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -588,9 +588,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche10.HasValue ? new int?(this.d_coche10.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche10.HasValue ? new int?((int) this.d_coche10.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -608,9 +608,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche11.HasValue ? new int?(this.d_coche11.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche11.HasValue ? new int?((int) this.d_coche11.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -628,9 +628,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche12.HasValue ? new int?(this.d_coche12.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche12.HasValue ? new int?((int) this.d_coche12.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -648,9 +648,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche13.HasValue ? new int?(this.d_coche13.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche13.HasValue ? new int?((int) this.d_coche13.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -668,9 +668,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche14.HasValue ? new int?(this.d_coche14.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche14.HasValue ? new int?((int) this.d_coche14.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -688,9 +688,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche15.HasValue ? new int?(this.d_coche15.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche15.HasValue ? new int?((int) this.d_coche15.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -708,9 +708,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche16.HasValue ? new int?(this.d_coche16.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche16.HasValue ? new int?((int) this.d_coche16.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -728,9 +728,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche17.HasValue ? new int?(this.d_coche17.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche17.HasValue ? new int?((int) this.d_coche17.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -748,9 +748,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche18.HasValue ? new int?(this.d_coche18.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche18.HasValue ? new int?((int) this.d_coche18.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -768,9 +768,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche19.HasValue ? new int?(this.d_coche19.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche19.HasValue ? new int?((int) this.d_coche19.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -788,9 +788,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche20.HasValue ? new int?(this.d_coche20.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche20.HasValue ? new int?((int) this.d_coche20.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -808,9 +808,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche21.HasValue ? new int?(this.d_coche21.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche21.HasValue ? new int?((int) this.d_coche21.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -828,9 +828,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche22.HasValue ? new int?(this.d_coche22.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche22.HasValue ? new int?((int) this.d_coche22.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -848,9 +848,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche23.HasValue ? new int?(this.d_coche23.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche23.HasValue ? new int?((int) this.d_coche23.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -868,9 +868,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche24.HasValue ? new int?(this.d_coche24.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche24.HasValue ? new int?((int) this.d_coche24.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -888,9 +888,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche25.HasValue ? new int?(this.d_coche25.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche25.HasValue ? new int?((int) this.d_coche25.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -908,9 +908,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche26.HasValue ? new int?(this.d_coche26.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche26.HasValue ? new int?((int) this.d_coche26.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -928,9 +928,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche27.HasValue ? new int?(this.d_coche27.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche27.HasValue ? new int?((int) this.d_coche27.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -948,9 +948,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche28.HasValue ? new int?(this.d_coche28.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche28.HasValue ? new int?((int) this.d_coche28.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -968,9 +968,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche29.HasValue ? new int?(this.d_coche29.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche29.HasValue ? new int?((int) this.d_coche29.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -988,9 +988,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche30.HasValue ? new int?(this.d_coche30.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche30.HasValue ? new int?((int) this.d_coche30.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1008,9 +1008,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche31.HasValue ? new int?(this.d_coche31.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche31.HasValue ? new int?((int) this.d_coche31.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1028,9 +1028,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche32.HasValue ? new int?(this.d_coche32.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche32.HasValue ? new int?((int) this.d_coche32.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1048,9 +1048,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche33.HasValue ? new int?(this.d_coche33.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche33.HasValue ? new int?((int) this.d_coche33.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1068,9 +1068,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche34.HasValue ? new int?(this.d_coche34.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche34.HasValue ? new int?((int) this.d_coche34.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1088,9 +1088,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche35.HasValue ? new int?(this.d_coche35.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche35.HasValue ? new int?((int) this.d_coche35.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1108,9 +1108,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche36.HasValue ? new int?(this.d_coche36.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche36.HasValue ? new int?((int) this.d_coche36.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1128,9 +1128,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche37.HasValue ? new int?(this.d_coche37.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche37.HasValue ? new int?((int) this.d_coche37.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1148,9 +1148,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche38.HasValue ? new int?(this.d_coche38.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche38.HasValue ? new int?((int) this.d_coche38.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1168,9 +1168,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche39.HasValue ? new int?(this.d_coche39.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche39.HasValue ? new int?((int) this.d_coche39.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1188,9 +1188,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche40.HasValue ? new int?(this.d_coche40.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche40.HasValue ? new int?((int) this.d_coche40.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1208,9 +1208,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche41.HasValue ? new int?(this.d_coche41.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche41.HasValue ? new int?((int) this.d_coche41.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1228,9 +1228,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche42.HasValue ? new int?(this.d_coche42.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche42.HasValue ? new int?((int) this.d_coche42.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1248,9 +1248,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche43.HasValue ? new int?(this.d_coche43.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche43.HasValue ? new int?((int) this.d_coche43.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1268,9 +1268,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche44.HasValue ? new int?(this.d_coche44.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche44.HasValue ? new int?((int) this.d_coche44.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1288,9 +1288,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche45.HasValue ? new int?(this.d_coche45.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche45.HasValue ? new int?((int) this.d_coche45.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1308,9 +1308,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche46.HasValue ? new int?(this.d_coche46.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche46.HasValue ? new int?((int) this.d_coche46.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1328,9 +1328,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche47.HasValue ? new int?(this.d_coche47.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche47.HasValue ? new int?((int) this.d_coche47.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1348,9 +1348,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche48.HasValue ? new int?(this.d_coche48.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche48.HasValue ? new int?((int) this.d_coche48.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1368,9 +1368,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche49.HasValue ? new int?(this.d_coche49.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche49.HasValue ? new int?((int) this.d_coche49.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1388,9 +1388,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche50.HasValue ? new int?(this.d_coche50.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche50.HasValue ? new int?((int) this.d_coche50.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1408,9 +1408,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche51.HasValue ? new int?(this.d_coche51.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche51.HasValue ? new int?((int) this.d_coche51.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1428,9 +1428,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche52.HasValue ? new int?(this.d_coche52.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche52.HasValue ? new int?((int) this.d_coche52.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1448,9 +1448,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche53.HasValue ? new int?(this.d_coche53.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche53.HasValue ? new int?((int) this.d_coche53.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1468,9 +1468,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche54.HasValue ? new int?(this.d_coche54.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche54.HasValue ? new int?((int) this.d_coche54.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1488,9 +1488,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche55.HasValue ? new int?(this.d_coche55.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche55.HasValue ? new int?((int) this.d_coche55.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1508,9 +1508,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche56.HasValue ? new int?(this.d_coche56.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche56.HasValue ? new int?((int) this.d_coche56.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1528,9 +1528,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche57.HasValue ? new int?(this.d_coche57.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche57.HasValue ? new int?((int) this.d_coche57.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1548,9 +1548,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche58.HasValue ? new int?(this.d_coche58.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche58.HasValue ? new int?((int) this.d_coche58.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1568,9 +1568,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche59.HasValue ? new int?(this.d_coche59.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche59.HasValue ? new int?((int) this.d_coche59.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1588,9 +1588,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche60.HasValue ? new int?(this.d_coche60.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche60.HasValue ? new int?((int) this.d_coche60.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1608,9 +1608,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche61.HasValue ? new int?(this.d_coche61.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche61.HasValue ? new int?((int) this.d_coche61.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1628,9 +1628,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche62.HasValue ? new int?(this.d_coche62.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche62.HasValue ? new int?((int) this.d_coche62.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1648,9 +1648,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche63.HasValue ? new int?(this.d_coche63.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche63.HasValue ? new int?((int) this.d_coche63.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1668,9 +1668,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche64.HasValue ? new int?(this.d_coche64.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche64.HasValue ? new int?((int) this.d_coche64.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1688,9 +1688,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche65.HasValue ? new int?(this.d_coche65.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche65.HasValue ? new int?((int) this.d_coche65.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1708,9 +1708,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche66.HasValue ? new int?(this.d_coche66.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche66.HasValue ? new int?((int) this.d_coche66.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1728,9 +1728,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche67.HasValue ? new int?(this.d_coche67.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche67.HasValue ? new int?((int) this.d_coche67.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1748,9 +1748,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche68.HasValue ? new int?(this.d_coche68.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche68.HasValue ? new int?((int) this.d_coche68.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1768,9 +1768,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche69.HasValue ? new int?(this.d_coche69.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche69.HasValue ? new int?((int) this.d_coche69.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1788,9 +1788,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche70.HasValue ? new int?(this.d_coche70.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche70.HasValue ? new int?((int) this.d_coche70.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1808,9 +1808,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche71.HasValue ? new int?(this.d_coche71.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche71.HasValue ? new int?((int) this.d_coche71.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1828,9 +1828,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche72.HasValue ? new int?(this.d_coche72.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche72.HasValue ? new int?((int) this.d_coche72.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1848,9 +1848,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche73.HasValue ? new int?(this.d_coche73.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche73.HasValue ? new int?((int) this.d_coche73.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1868,9 +1868,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche74.HasValue ? new int?(this.d_coche74.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche74.HasValue ? new int?((int) this.d_coche74.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1888,9 +1888,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche75.HasValue ? new int?(this.d_coche75.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche75.HasValue ? new int?((int) this.d_coche75.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1908,9 +1908,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche76.HasValue ? new int?(this.d_coche76.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche76.HasValue ? new int?((int) this.d_coche76.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1928,9 +1928,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche77.HasValue ? new int?(this.d_coche77.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche77.HasValue ? new int?((int) this.d_coche77.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1948,9 +1948,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche78.HasValue ? new int?(this.d_coche78.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche78.HasValue ? new int?((int) this.d_coche78.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1968,9 +1968,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche79.HasValue ? new int?(this.d_coche79.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche79.HasValue ? new int?((int) this.d_coche79.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -1988,9 +1988,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche80.HasValue ? new int?(this.d_coche80.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche80.HasValue ? new int?((int) this.d_coche80.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2008,9 +2008,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche81.HasValue ? new int?(this.d_coche81.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche81.HasValue ? new int?((int) this.d_coche81.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2028,9 +2028,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche82.HasValue ? new int?(this.d_coche82.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche82.HasValue ? new int?((int) this.d_coche82.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2048,9 +2048,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche83.HasValue ? new int?(this.d_coche83.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche83.HasValue ? new int?((int) this.d_coche83.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2068,9 +2068,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche84.HasValue ? new int?(this.d_coche84.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche84.HasValue ? new int?((int) this.d_coche84.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2088,9 +2088,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche85.HasValue ? new int?(this.d_coche85.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche85.HasValue ? new int?((int) this.d_coche85.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2108,9 +2108,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche86.HasValue ? new int?(this.d_coche86.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche86.HasValue ? new int?((int) this.d_coche86.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2128,9 +2128,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche87.HasValue ? new int?(this.d_coche87.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche87.HasValue ? new int?((int) this.d_coche87.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2148,9 +2148,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche88.HasValue ? new int?(this.d_coche88.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche88.HasValue ? new int?((int) this.d_coche88.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2168,9 +2168,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche89.HasValue ? new int?(this.d_coche89.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche89.HasValue ? new int?((int) this.d_coche89.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2188,9 +2188,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche90.HasValue ? new int?(this.d_coche90.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche90.HasValue ? new int?((int) this.d_coche90.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2208,9 +2208,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche91.HasValue ? new int?(this.d_coche91.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche91.HasValue ? new int?((int) this.d_coche91.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2228,9 +2228,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche92.HasValue ? new int?(this.d_coche92.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche92.HasValue ? new int?((int) this.d_coche92.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2248,9 +2248,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche93.HasValue ? new int?(this.d_coche93.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche93.HasValue ? new int?((int) this.d_coche93.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2268,9 +2268,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche94.HasValue ? new int?(this.d_coche94.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche94.HasValue ? new int?((int) this.d_coche94.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2288,9 +2288,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche95.HasValue ? new int?(this.d_coche95.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche95.HasValue ? new int?((int) this.d_coche95.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2308,9 +2308,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche96.HasValue ? new int?(this.d_coche96.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche96.HasValue ? new int?((int) this.d_coche96.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2328,9 +2328,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche97.HasValue ? new int?(this.d_coche97.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche97.HasValue ? new int?((int) this.d_coche97.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2348,9 +2348,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche98.HasValue ? new int?(this.d_coche98.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche98.HasValue ? new int?((int) this.d_coche98.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2368,9 +2368,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche99.HasValue ? new int?(this.d_coche99.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche99.HasValue ? new int?((int) this.d_coche99.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2388,9 +2388,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche100.HasValue ? new int?(this.d_coche100.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche100.HasValue ? new int?((int) this.d_coche100.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2408,9 +2408,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche101.HasValue ? new int?(this.d_coche101.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche101.HasValue ? new int?((int) this.d_coche101.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2428,9 +2428,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche102.HasValue ? new int?(this.d_coche102.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche102.HasValue ? new int?((int) this.d_coche102.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2448,9 +2448,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche103.HasValue ? new int?(this.d_coche103.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche103.HasValue ? new int?((int) this.d_coche103.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2468,9 +2468,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche104.HasValue ? new int?(this.d_coche104.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche104.HasValue ? new int?((int) this.d_coche104.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2488,9 +2488,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche105.HasValue ? new int?(this.d_coche105.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche105.HasValue ? new int?((int) this.d_coche105.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2508,9 +2508,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche106.HasValue ? new int?(this.d_coche106.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche106.HasValue ? new int?((int) this.d_coche106.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2528,9 +2528,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche107.HasValue ? new int?(this.d_coche107.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche107.HasValue ? new int?((int) this.d_coche107.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2548,9 +2548,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche108.HasValue ? new int?(this.d_coche108.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche108.HasValue ? new int?((int) this.d_coche108.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2568,9 +2568,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche109.HasValue ? new int?(this.d_coche109.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche109.HasValue ? new int?((int) this.d_coche109.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2588,9 +2588,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche110.HasValue ? new int?(this.d_coche110.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche110.HasValue ? new int?((int) this.d_coche110.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2608,9 +2608,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche111.HasValue ? new int?(this.d_coche111.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche111.HasValue ? new int?((int) this.d_coche111.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2628,9 +2628,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche112.HasValue ? new int?(this.d_coche112.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche112.HasValue ? new int?((int) this.d_coche112.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2648,9 +2648,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche113.HasValue ? new int?(this.d_coche113.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche113.HasValue ? new int?((int) this.d_coche113.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2668,9 +2668,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche114.HasValue ? new int?(this.d_coche114.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche114.HasValue ? new int?((int) this.d_coche114.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2688,9 +2688,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche115.HasValue ? new int?(this.d_coche115.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche115.HasValue ? new int?((int) this.d_coche115.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2708,9 +2708,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche116.HasValue ? new int?(this.d_coche116.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche116.HasValue ? new int?((int) this.d_coche116.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2728,9 +2728,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche117.HasValue ? new int?(this.d_coche117.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche117.HasValue ? new int?((int) this.d_coche117.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2748,9 +2748,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche118.HasValue ? new int?(this.d_coche118.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche118.HasValue ? new int?((int) this.d_coche118.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2768,9 +2768,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche119.HasValue ? new int?(this.d_coche119.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche119.HasValue ? new int?((int) this.d_coche119.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2788,9 +2788,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche120.HasValue ? new int?(this.d_coche120.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche120.HasValue ? new int?((int) this.d_coche120.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2808,9 +2808,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche121.HasValue ? new int?(this.d_coche121.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche121.HasValue ? new int?((int) this.d_coche121.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2828,9 +2828,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche122.HasValue ? new int?(this.d_coche122.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche122.HasValue ? new int?((int) this.d_coche122.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2848,9 +2848,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche123.HasValue ? new int?(this.d_coche123.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche123.HasValue ? new int?((int) this.d_coche123.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2868,9 +2868,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche124.HasValue ? new int?(this.d_coche124.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche124.HasValue ? new int?((int) this.d_coche124.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2888,9 +2888,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche125.HasValue ? new int?(this.d_coche125.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche125.HasValue ? new int?((int) this.d_coche125.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2908,9 +2908,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche126.HasValue ? new int?(this.d_coche126.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche126.HasValue ? new int?((int) this.d_coche126.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2928,9 +2928,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche127.HasValue ? new int?(this.d_coche127.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche127.HasValue ? new int?((int) this.d_coche127.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2948,9 +2948,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche128.HasValue ? new int?(this.d_coche128.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche128.HasValue ? new int?((int) this.d_coche128.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2968,9 +2968,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche129.HasValue ? new int?(this.d_coche129.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche129.HasValue ? new int?((int) this.d_coche129.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -2988,9 +2988,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche130.HasValue ? new int?(this.d_coche130.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche130.HasValue ? new int?((int) this.d_coche130.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -3008,9 +3008,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche131.HasValue ? new int?(this.d_coche131.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche131.HasValue ? new int?((int) this.d_coche131.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -3028,9 +3028,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_coche132.HasValue ? new int?(this.d_coche132.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_coche132.HasValue ? new int?((int) this.d_coche132.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -3052,9 +3052,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_saisie.HasValue ? new int?(this.d_saisie.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_saisie.HasValue ? new int?((int) this.d_saisie.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -3072,9 +3072,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_confirme.HasValue ? new int?(this.d_confirme.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_confirme.HasValue ? new int?((int) this.d_confirme.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -3092,9 +3092,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.d_defaut.HasValue ? new int?(this.d_defaut.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.d_defaut.HasValue ? new int?((int) this.d_defaut.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -3184,9 +3184,9 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
     }
     set
     {
-      int? nullable1 = this.cbindice.HasValue ? new int?(this.cbindice.GetValueOrDefault()) : new int?();
+      int? nullable1 = this.cbindice.HasValue ? new int?((int) this.cbindice.GetValueOrDefault()) : new int?();
       Nullable<short> nullable2 = value;
-      int? nullable3 = nullable2.HasValue ? new int?(nullable2.GetValueOrDefault()) : new int?();
+      int? nullable3 = nullable2.HasValue ? new int?((int) nullable2.GetValueOrDefault()) : new int?();
       int? nullable4 = nullable1;
       int? nullable5 = nullable3;
       if (nullable4.GetValueOrDefault() == nullable5.GetValueOrDefault() & nullable4.HasValue == nullable5.HasValue && !this.IsInitializing)
@@ -3210,157 +3210,157 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Dto
   {
     // D_Intitule is reset to null, not to an empty string. Code reading it after Initialize has to
     // handle null.
-    this.D_Intitule = null;
+    this.D_Intitule = (string) null;
     // Numeric properties start at 0, not null. After Initialize each one has HasValue true, so
     // setting null later counts as a change and notifies.
-    this.D_MvtStock = new Nullable<short>(0);
-    this.D_Valide = new Nullable<short>(0);
-    this.D_Coche01 = new Nullable<short>(0);
-    this.D_Coche02 = new Nullable<short>(0);
-    this.D_Coche03 = new Nullable<short>(0);
-    this.D_Coche04 = new Nullable<short>(0);
-    this.D_Coche05 = new Nullable<short>(0);
-    this.D_Coche06 = new Nullable<short>(0);
-    this.D_Coche07 = new Nullable<short>(0);
-    this.D_Coche08 = new Nullable<short>(0);
-    this.D_Coche09 = new Nullable<short>(0);
-    this.D_Coche10 = new Nullable<short>(0);
-    this.D_Coche11 = new Nullable<short>(0);
-    this.D_Coche12 = new Nullable<short>(0);
-    this.D_Coche13 = new Nullable<short>(0);
-    this.D_Coche14 = new Nullable<short>(0);
-    this.D_Coche15 = new Nullable<short>(0);
-    this.D_Coche16 = new Nullable<short>(0);
-    this.D_Coche17 = new Nullable<short>(0);
-    this.D_Coche18 = new Nullable<short>(0);
-    this.D_Coche19 = new Nullable<short>(0);
-    this.D_Coche20 = new Nullable<short>(0);
-    this.D_Coche21 = new Nullable<short>(0);
-    this.D_Coche22 = new Nullable<short>(0);
-    this.D_Coche23 = new Nullable<short>(0);
-    this.D_Coche24 = new Nullable<short>(0);
-    this.D_Coche25 = new Nullable<short>(0);
-    this.D_Coche26 = new Nullable<short>(0);
-    this.D_Coche27 = new Nullable<short>(0);
-    this.D_Coche28 = new Nullable<short>(0);
-    this.D_Coche29 = new Nullable<short>(0);
-    this.D_Coche30 = new Nullable<short>(0);
-    this.D_Coche31 = new Nullable<short>(0);
-    this.D_Coche32 = new Nullable<short>(0);
-    this.D_Coche33 = new Nullable<short>(0);
-    this.D_Coche34 = new Nullable<short>(0);
-    this.D_Coche35 = new Nullable<short>(0);
-    this.D_Coche36 = new Nullable<short>(0);
-    this.D_Coche37 = new Nullable<short>(0);
-    this.D_Coche38 = new Nullable<short>(0);
-    this.D_Coche39 = new Nullable<short>(0);
-    this.D_Coche40 = new Nullable<short>(0);
-    this.D_Coche41 = new Nullable<short>(0);
-    this.D_Coche42 = new Nullable<short>(0);
-    this.D_Coche43 = new Nullable<short>(0);
-    this.D_Coche44 = new Nullable<short>(0);
-    this.D_Coche45 = new Nullable<short>(0);
-    this.D_Coche46 = new Nullable<short>(0);
-    this.D_Coche47 = new Nullable<short>(0);
-    this.D_Coche48 = new Nullable<short>(0);
-    this.D_Coche49 = new Nullable<short>(0);
-    this.D_Coche50 = new Nullable<short>(0);
-    this.D_Coche51 = new Nullable<short>(0);
-    this.D_Coche52 = new Nullable<short>(0);
-    this.D_Coche53 = new Nullable<short>(0);
-    this.D_Coche54 = new Nullable<short>(0);
-    this.D_Coche55 = new Nullable<short>(0);
-    this.D_Coche56 = new Nullable<short>(0);
-    this.D_Coche57 = new Nullable<short>(0);
-    this.D_Coche58 = new Nullable<short>(0);
-    this.D_Coche59 = new Nullable<short>(0);
-    this.D_Coche60 = new Nullable<short>(0);
-    this.D_Coche61 = new Nullable<short>(0);
-    this.D_Coche62 = new Nullable<short>(0);
-    this.D_Coche63 = new Nullable<short>(0);
-    this.D_Coche64 = new Nullable<short>(0);
-    this.D_Coche65 = new Nullable<short>(0);
-    this.D_Coche66 = new Nullable<short>(0);
-    this.D_Coche67 = new Nullable<short>(0);
-    this.D_Coche68 = new Nullable<short>(0);
-    this.D_Coche69 = new Nullable<short>(0);
-    this.D_Coche70 = new Nullable<short>(0);
-    this.D_Coche71 = new Nullable<short>(0);
-    this.D_Coche72 = new Nullable<short>(0);
-    this.D_Coche73 = new Nullable<short>(0);
-    this.D_Coche74 = new Nullable<short>(0);
-    this.D_Coche75 = new Nullable<short>(0);
-    this.D_Coche76 = new Nullable<short>(0);
-    this.D_Coche77 = new Nullable<short>(0);
-    this.D_Coche78 = new Nullable<short>(0);
-    this.D_Coche79 = new Nullable<short>(0);
-    this.D_Coche80 = new Nullable<short>(0);
-    this.D_Coche81 = new Nullable<short>(0);
-    this.D_Coche82 = new Nullable<short>(0);
-    this.D_Coche83 = new Nullable<short>(0);
-    this.D_Coche84 = new Nullable<short>(0);
-    this.D_Coche85 = new Nullable<short>(0);
-    this.D_Coche86 = new Nullable<short>(0);
-    this.D_Coche87 = new Nullable<short>(0);
-    this.D_Coche88 = new Nullable<short>(0);
-    this.D_Coche89 = new Nullable<short>(0);
-    this.D_Coche90 = new Nullable<short>(0);
-    this.D_Coche91 = new Nullable<short>(0);
-    this.D_Coche92 = new Nullable<short>(0);
-    this.D_Coche93 = new Nullable<short>(0);
-    this.D_Coche94 = new Nullable<short>(0);
-    this.D_Coche95 = new Nullable<short>(0);
-    this.D_Coche96 = new Nullable<short>(0);
-    this.D_Coche97 = new Nullable<short>(0);
-    this.D_Coche98 = new Nullable<short>(0);
-    this.D_Coche99 = new Nullable<short>(0);
-    this.D_Coche100 = new Nullable<short>(0);
-    this.D_Coche101 = new Nullable<short>(0);
-    this.D_Coche102 = new Nullable<short>(0);
-    this.D_Coche103 = new Nullable<short>(0);
-    this.D_Coche104 = new Nullable<short>(0);
-    this.D_Coche105 = new Nullable<short>(0);
-    this.D_Coche106 = new Nullable<short>(0);
-    this.D_Coche107 = new Nullable<short>(0);
-    this.D_Coche108 = new Nullable<short>(0);
-    this.D_Coche109 = new Nullable<short>(0);
-    this.D_Coche110 = new Nullable<short>(0);
-    this.D_Coche111 = new Nullable<short>(0);
-    this.D_Coche112 = new Nullable<short>(0);
-    this.D_Coche113 = new Nullable<short>(0);
-    this.D_Coche114 = new Nullable<short>(0);
-    this.D_Coche115 = new Nullable<short>(0);
-    this.D_Coche116 = new Nullable<short>(0);
-    this.D_Coche117 = new Nullable<short>(0);
-    this.D_Coche118 = new Nullable<short>(0);
-    this.D_Coche119 = new Nullable<short>(0);
-    this.D_Coche120 = new Nullable<short>(0);
-    this.D_Coche121 = new Nullable<short>(0);
-    this.D_Coche122 = new Nullable<short>(0);
-    this.D_Coche123 = new Nullable<short>(0);
-    this.D_Coche124 = new Nullable<short>(0);
-    this.D_Coche125 = new Nullable<short>(0);
-    this.D_Coche126 = new Nullable<short>(0);
-    this.D_Coche127 = new Nullable<short>(0);
-    this.D_Coche128 = new Nullable<short>(0);
-    this.D_Coche129 = new Nullable<short>(0);
-    this.D_Coche130 = new Nullable<short>(0);
-    this.D_Coche131 = new Nullable<short>(0);
-    this.D_Coche132 = new Nullable<short>(0);
-    this.D_Saisie = new Nullable<short>(0);
-    this.D_Confirme = new Nullable<short>(0);
-    this.D_Defaut = new Nullable<short>(0);
+    this.D_MvtStock = new Nullable<short>((short) 0);
+    this.D_Valide = new Nullable<short>((short) 0);
+    this.D_Coche01 = new Nullable<short>((short) 0);
+    this.D_Coche02 = new Nullable<short>((short) 0);
+    this.D_Coche03 = new Nullable<short>((short) 0);
+    this.D_Coche04 = new Nullable<short>((short) 0);
+    this.D_Coche05 = new Nullable<short>((short) 0);
+    this.D_Coche06 = new Nullable<short>((short) 0);
+    this.D_Coche07 = new Nullable<short>((short) 0);
+    this.D_Coche08 = new Nullable<short>((short) 0);
+    this.D_Coche09 = new Nullable<short>((short) 0);
+    this.D_Coche10 = new Nullable<short>((short) 0);
+    this.D_Coche11 = new Nullable<short>((short) 0);
+    this.D_Coche12 = new Nullable<short>((short) 0);
+    this.D_Coche13 = new Nullable<short>((short) 0);
+    this.D_Coche14 = new Nullable<short>((short) 0);
+    this.D_Coche15 = new Nullable<short>((short) 0);
+    this.D_Coche16 = new Nullable<short>((short) 0);
+    this.D_Coche17 = new Nullable<short>((short) 0);
+    this.D_Coche18 = new Nullable<short>((short) 0);
+    this.D_Coche19 = new Nullable<short>((short) 0);
+    this.D_Coche20 = new Nullable<short>((short) 0);
+    this.D_Coche21 = new Nullable<short>((short) 0);
+    this.D_Coche22 = new Nullable<short>((short) 0);
+    this.D_Coche23 = new Nullable<short>((short) 0);
+    this.D_Coche24 = new Nullable<short>((short) 0);
+    this.D_Coche25 = new Nullable<short>((short) 0);
+    this.D_Coche26 = new Nullable<short>((short) 0);
+    this.D_Coche27 = new Nullable<short>((short) 0);
+    this.D_Coche28 = new Nullable<short>((short) 0);
+    this.D_Coche29 = new Nullable<short>((short) 0);
+    this.D_Coche30 = new Nullable<short>((short) 0);
+    this.D_Coche31 = new Nullable<short>((short) 0);
+    this.D_Coche32 = new Nullable<short>((short) 0);
+    this.D_Coche33 = new Nullable<short>((short) 0);
+    this.D_Coche34 = new Nullable<short>((short) 0);
+    this.D_Coche35 = new Nullable<short>((short) 0);
+    this.D_Coche36 = new Nullable<short>((short) 0);
+    this.D_Coche37 = new Nullable<short>((short) 0);
+    this.D_Coche38 = new Nullable<short>((short) 0);
+    this.D_Coche39 = new Nullable<short>((short) 0);
+    this.D_Coche40 = new Nullable<short>((short) 0);
+    this.D_Coche41 = new Nullable<short>((short) 0);
+    this.D_Coche42 = new Nullable<short>((short) 0);
+    this.D_Coche43 = new Nullable<short>((short) 0);
+    this.D_Coche44 = new Nullable<short>((short) 0);
+    this.D_Coche45 = new Nullable<short>((short) 0);
+    this.D_Coche46 = new Nullable<short>((short) 0);
+    this.D_Coche47 = new Nullable<short>((short) 0);
+    this.D_Coche48 = new Nullable<short>((short) 0);
+    this.D_Coche49 = new Nullable<short>((short) 0);
+    this.D_Coche50 = new Nullable<short>((short) 0);
+    this.D_Coche51 = new Nullable<short>((short) 0);
+    this.D_Coche52 = new Nullable<short>((short) 0);
+    this.D_Coche53 = new Nullable<short>((short) 0);
+    this.D_Coche54 = new Nullable<short>((short) 0);
+    this.D_Coche55 = new Nullable<short>((short) 0);
+    this.D_Coche56 = new Nullable<short>((short) 0);
+    this.D_Coche57 = new Nullable<short>((short) 0);
+    this.D_Coche58 = new Nullable<short>((short) 0);
+    this.D_Coche59 = new Nullable<short>((short) 0);
+    this.D_Coche60 = new Nullable<short>((short) 0);
+    this.D_Coche61 = new Nullable<short>((short) 0);
+    this.D_Coche62 = new Nullable<short>((short) 0);
+    this.D_Coche63 = new Nullable<short>((short) 0);
+    this.D_Coche64 = new Nullable<short>((short) 0);
+    this.D_Coche65 = new Nullable<short>((short) 0);
+    this.D_Coche66 = new Nullable<short>((short) 0);
+    this.D_Coche67 = new Nullable<short>((short) 0);
+    this.D_Coche68 = new Nullable<short>((short) 0);
+    this.D_Coche69 = new Nullable<short>((short) 0);
+    this.D_Coche70 = new Nullable<short>((short) 0);
+    this.D_Coche71 = new Nullable<short>((short) 0);
+    this.D_Coche72 = new Nullable<short>((short) 0);
+    this.D_Coche73 = new Nullable<short>((short) 0);
+    this.D_Coche74 = new Nullable<short>((short) 0);
+    this.D_Coche75 = new Nullable<short>((short) 0);
+    this.D_Coche76 = new Nullable<short>((short) 0);
+    this.D_Coche77 = new Nullable<short>((short) 0);
+    this.D_Coche78 = new Nullable<short>((short) 0);
+    this.D_Coche79 = new Nullable<short>((short) 0);
+    this.D_Coche80 = new Nullable<short>((short) 0);
+    this.D_Coche81 = new Nullable<short>((short) 0);
+    this.D_Coche82 = new Nullable<short>((short) 0);
+    this.D_Coche83 = new Nullable<short>((short) 0);
+    this.D_Coche84 = new Nullable<short>((short) 0);
+    this.D_Coche85 = new Nullable<short>((short) 0);
+    this.D_Coche86 = new Nullable<short>((short) 0);
+    this.D_Coche87 = new Nullable<short>((short) 0);
+    this.D_Coche88 = new Nullable<short>((short) 0);
+    this.D_Coche89 = new Nullable<short>((short) 0);
+    this.D_Coche90 = new Nullable<short>((short) 0);
+    this.D_Coche91 = new Nullable<short>((short) 0);
+    this.D_Coche92 = new Nullable<short>((short) 0);
+    this.D_Coche93 = new Nullable<short>((short) 0);
+    this.D_Coche94 = new Nullable<short>((short) 0);
+    this.D_Coche95 = new Nullable<short>((short) 0);
+    this.D_Coche96 = new Nullable<short>((short) 0);
+    this.D_Coche97 = new Nullable<short>((short) 0);
+    this.D_Coche98 = new Nullable<short>((short) 0);
+    this.D_Coche99 = new Nullable<short>((short) 0);
+    this.D_Coche100 = new Nullable<short>((short) 0);
+    this.D_Coche101 = new Nullable<short>((short) 0);
+    this.D_Coche102 = new Nullable<short>((short) 0);
+    this.D_Coche103 = new Nullable<short>((short) 0);
+    this.D_Coche104 = new Nullable<short>((short) 0);
+    this.D_Coche105 = new Nullable<short>((short) 0);
+    this.D_Coche106 = new Nullable<short>((short) 0);
+    this.D_Coche107 = new Nullable<short>((short) 0);
+    this.D_Coche108 = new Nullable<short>((short) 0);
+    this.D_Coche109 = new Nullable<short>((short) 0);
+    this.D_Coche110 = new Nullable<short>((short) 0);
+    this.D_Coche111 = new Nullable<short>((short) 0);
+    this.D_Coche112 = new Nullable<short>((short) 0);
+    this.D_Coche113 = new Nullable<short>((short) 0);
+    this.D_Coche114 = new Nullable<short>((short) 0);
+    this.D_Coche115 = new Nullable<short>((short) 0);
+    this.D_Coche116 = new Nullable<short>((short) 0);
+    this.D_Coche117 = new Nullable<short>((short) 0);
+    this.D_Coche118 = new Nullable<short>((short) 0);
+    this.D_Coche119 = new Nullable<short>((short) 0);
+    this.D_Coche120 = new Nullable<short>((short) 0);
+    this.D_Coche121 = new Nullable<short>((short) 0);
+    this.D_Coche122 = new Nullable<short>((short) 0);
+    this.D_Coche123 = new Nullable<short>((short) 0);
+    this.D_Coche124 = new Nullable<short>((short) 0);
+    this.D_Coche125 = new Nullable<short>((short) 0);
+    this.D_Coche126 = new Nullable<short>((short) 0);
+    this.D_Coche127 = new Nullable<short>((short) 0);
+    this.D_Coche128 = new Nullable<short>((short) 0);
+    this.D_Coche129 = new Nullable<short>((short) 0);
+    this.D_Coche130 = new Nullable<short>((short) 0);
+    this.D_Coche131 = new Nullable<short>((short) 0);
+    this.D_Coche132 = new Nullable<short>((short) 0);
+    this.D_Saisie = new Nullable<short>((short) 0);
+    this.D_Confirme = new Nullable<short>((short) 0);
+    this.D_Defaut = new Nullable<short>((short) 0);
     // DE_No becomes 0 with HasValue true rather than null. A check for "no value" with HasValue
     // does not see this default as empty.
     this.DE_No = new Nullable<int>(0);
     // The three label strings are reset to null, like D_Intitule. Only the numeric properties get
     // a concrete zero.
-    this.D_LibelleSaisie = null;
-    this.D_LibelleConfirme = null;
-    this.D_LibelleValide = null;
+    this.D_LibelleSaisie = (string) null;
+    this.D_LibelleConfirme = (string) null;
+    this.D_LibelleValide = (string) null;
     // cbIndice is reset to 0 like the other short properties. The reset goes through the same
     // guard, so a null or non-zero current value triggers a notification.
-    this.cbIndice = new Nullable<short>(0);
+    this.cbIndice = new Nullable<short>((short) 0);
   }
   }
 }

@@ -254,7 +254,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
                     // When HasValue is true the nullable boxes as its underlying short. Otherwise
                     // DBNull.Value is sent, so an empty CT_Type is written as NULL rather than 0.
-                    sqlParameter.Value = item.CT_Type.HasValue ? item.CT_Type : DBNull.Value;
+                    sqlParameter.Value = item.CT_Type.HasValue ? item.CT_Type : (object)DBNull.Value;
                     break;
                 case "CG_NumPrinc":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
@@ -304,11 +304,11 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     break;
                 case "BT_Num":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.BT_Num.HasValue ? item.BT_Num : DBNull.Value;
+                    sqlParameter.Value = item.BT_Num.HasValue ? item.BT_Num : (object)DBNull.Value;
                     break;
                 case "N_Devise":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.N_Devise.HasValue ? item.N_Devise : DBNull.Value;
+                    sqlParameter.Value = item.N_Devise.HasValue ? item.N_Devise : (object)DBNull.Value;
                     break;
                 case "CT_Ape":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
@@ -372,11 +372,11 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     // The server then converts it to the column's declared type, and values that
                     // do not fit that type raise an overflow error.
                     sqlParameter.SqlDbType = SqlDbType.Decimal;
-                    sqlParameter.Value = item.CT_Encours.HasValue ? item.CT_Encours : DBNull.Value;
+                    sqlParameter.Value = item.CT_Encours.HasValue ? item.CT_Encours : (object)DBNull.Value;
                     break;
                 case "CT_Assurance":
                     sqlParameter.SqlDbType = SqlDbType.Decimal;
-                    sqlParameter.Value = item.CT_Assurance.HasValue ? item.CT_Assurance : DBNull.Value;
+                    sqlParameter.Value = item.CT_Assurance.HasValue ? item.CT_Assurance : (object)DBNull.Value;
                     break;
                 case "CT_NumPayeur":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
@@ -384,103 +384,103 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     break;
                 case "N_Risque":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.N_Risque.HasValue ? item.N_Risque : DBNull.Value;
+                    sqlParameter.Value = item.N_Risque.HasValue ? item.N_Risque : (object)DBNull.Value;
                     break;
                 case "CO_No":
                     // CO_No is an Int, not a SmallInt. Its property is int?, and the parameter
                     // type must stay in step with that.
                     sqlParameter.SqlDbType = SqlDbType.Int;
-                    sqlParameter.Value = item.CO_No.HasValue ? item.CO_No : DBNull.Value;
+                    sqlParameter.Value = item.CO_No.HasValue ? item.CO_No : (object)DBNull.Value;
                     break;
                 case "N_CatTarif":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.N_CatTarif.HasValue ? item.N_CatTarif : DBNull.Value;
+                    sqlParameter.Value = item.N_CatTarif.HasValue ? item.N_CatTarif : (object)DBNull.Value;
                     break;
                 case "CT_Taux01":
                     sqlParameter.SqlDbType = SqlDbType.Decimal;
-                    sqlParameter.Value = item.CT_Taux01.HasValue ? item.CT_Taux01 : DBNull.Value;
+                    sqlParameter.Value = item.CT_Taux01.HasValue ? item.CT_Taux01 : (object)DBNull.Value;
                     break;
                 case "CT_Taux02":
                     sqlParameter.SqlDbType = SqlDbType.Decimal;
-                    sqlParameter.Value = item.CT_Taux02.HasValue ? item.CT_Taux02 : DBNull.Value;
+                    sqlParameter.Value = item.CT_Taux02.HasValue ? item.CT_Taux02 : (object)DBNull.Value;
                     break;
                 case "CT_Taux03":
                     sqlParameter.SqlDbType = SqlDbType.Decimal;
-                    sqlParameter.Value = item.CT_Taux03.HasValue ? item.CT_Taux03 : DBNull.Value;
+                    sqlParameter.Value = item.CT_Taux03.HasValue ? item.CT_Taux03 : (object)DBNull.Value;
                     break;
                 case "CT_Taux04":
                     sqlParameter.SqlDbType = SqlDbType.Decimal;
-                    sqlParameter.Value = item.CT_Taux04.HasValue ? item.CT_Taux04 : DBNull.Value;
+                    sqlParameter.Value = item.CT_Taux04.HasValue ? item.CT_Taux04 : (object)DBNull.Value;
                     break;
                 case "N_CatCompta":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.N_CatCompta.HasValue ? item.N_CatCompta : DBNull.Value;
+                    sqlParameter.Value = item.N_CatCompta.HasValue ? item.N_CatCompta : (object)DBNull.Value;
                     break;
                 case "N_Period":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.N_Period.HasValue ? item.N_Period : DBNull.Value;
+                    sqlParameter.Value = item.N_Period.HasValue ? item.N_Period : (object)DBNull.Value;
                     break;
                 case "CT_Facture":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_Facture.HasValue ? item.CT_Facture : DBNull.Value;
+                    sqlParameter.Value = item.CT_Facture.HasValue ? item.CT_Facture : (object)DBNull.Value;
                     break;
                 case "CT_BLFact":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_BLFact.HasValue ? item.CT_BLFact : DBNull.Value;
+                    sqlParameter.Value = item.CT_BLFact.HasValue ? item.CT_BLFact : (object)DBNull.Value;
                     break;
                 case "CT_Langue":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_Langue.HasValue ? item.CT_Langue : DBNull.Value;
+                    sqlParameter.Value = item.CT_Langue.HasValue ? item.CT_Langue : (object)DBNull.Value;
                     break;
                 case "N_Expedition":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.N_Expedition.HasValue ? item.N_Expedition : DBNull.Value;
+                    sqlParameter.Value = item.N_Expedition.HasValue ? item.N_Expedition : (object)DBNull.Value;
                     break;
                 case "N_Condition":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.N_Condition.HasValue ? item.N_Condition : DBNull.Value;
+                    sqlParameter.Value = item.N_Condition.HasValue ? item.N_Condition : (object)DBNull.Value;
                     break;
                 case "CT_DateCreate":
                     // SqlDbType.DateTime cannot hold dates before 1753-01-01. A DateTime such as
                     // DateTime.MinValue that is not null but falls outside this range fails when
                     // the command executes instead of being stored as NULL.
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = item.CT_DateCreate.HasValue ? item.CT_DateCreate : DBNull.Value;
+                    sqlParameter.Value = item.CT_DateCreate.HasValue ? item.CT_DateCreate : (object)DBNull.Value;
                     break;
                 case "CT_Saut":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_Saut.HasValue ? item.CT_Saut : DBNull.Value;
+                    sqlParameter.Value = item.CT_Saut.HasValue ? item.CT_Saut : (object)DBNull.Value;
                     break;
                 case "CT_Lettrage":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_Lettrage.HasValue ? item.CT_Lettrage : DBNull.Value;
+                    sqlParameter.Value = item.CT_Lettrage.HasValue ? item.CT_Lettrage : (object)DBNull.Value;
                     break;
                 case "CT_ValidEch":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_ValidEch.HasValue ? item.CT_ValidEch : DBNull.Value;
+                    sqlParameter.Value = item.CT_ValidEch.HasValue ? item.CT_ValidEch : (object)DBNull.Value;
                     break;
                 case "CT_Sommeil":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_Sommeil.HasValue ? item.CT_Sommeil : DBNull.Value;
+                    sqlParameter.Value = item.CT_Sommeil.HasValue ? item.CT_Sommeil : (object)DBNull.Value;
                     break;
                 case "DE_No":
                     // DE_No, CO_No, MR_No, EB_No and PI_NoEchange are the only Int parameters. All
                     // other numeric codes in this table use SmallInt and are limited to -32768
                     // through 32767.
                     sqlParameter.SqlDbType = SqlDbType.Int;
-                    sqlParameter.Value = item.DE_No.HasValue ? item.DE_No : DBNull.Value;
+                    sqlParameter.Value = item.DE_No.HasValue ? item.DE_No : (object)DBNull.Value;
                     break;
                 case "CT_ControlEnc":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_ControlEnc.HasValue ? item.CT_ControlEnc : DBNull.Value;
+                    sqlParameter.Value = item.CT_ControlEnc.HasValue ? item.CT_ControlEnc : (object)DBNull.Value;
                     break;
                 case "CT_NotRappel":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_NotRappel.HasValue ? item.CT_NotRappel : DBNull.Value;
+                    sqlParameter.Value = item.CT_NotRappel.HasValue ? item.CT_NotRappel : (object)DBNull.Value;
                     break;
                 case "N_Analytique":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.N_Analytique.HasValue ? item.N_Analytique : DBNull.Value;
+                    sqlParameter.Value = item.N_Analytique.HasValue ? item.N_Analytique : (object)DBNull.Value;
                     break;
                 case "CA_Num":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
@@ -508,11 +508,11 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     break;
                 case "CT_Surveillance":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_Surveillance.HasValue ? item.CT_Surveillance : DBNull.Value;
+                    sqlParameter.Value = item.CT_Surveillance.HasValue ? item.CT_Surveillance : (object)DBNull.Value;
                     break;
                 case "CT_SvDateCreate":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = item.CT_SvDateCreate.HasValue ? item.CT_SvDateCreate : DBNull.Value;
+                    sqlParameter.Value = item.CT_SvDateCreate.HasValue ? item.CT_SvDateCreate : (object)DBNull.Value;
                     break;
                 case "CT_SvFormeJuri":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
@@ -524,23 +524,23 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     break;
                 case "CT_SvCA":
                     sqlParameter.SqlDbType = SqlDbType.Decimal;
-                    sqlParameter.Value = item.CT_SvCA.HasValue ? item.CT_SvCA : DBNull.Value;
+                    sqlParameter.Value = item.CT_SvCA.HasValue ? item.CT_SvCA : (object)DBNull.Value;
                     break;
                 case "CT_SvResultat":
                     sqlParameter.SqlDbType = SqlDbType.Decimal;
-                    sqlParameter.Value = item.CT_SvResultat.HasValue ? item.CT_SvResultat : DBNull.Value;
+                    sqlParameter.Value = item.CT_SvResultat.HasValue ? item.CT_SvResultat : (object)DBNull.Value;
                     break;
                 case "CT_SvIncident":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_SvIncident.HasValue ? item.CT_SvIncident : DBNull.Value;
+                    sqlParameter.Value = item.CT_SvIncident.HasValue ? item.CT_SvIncident : (object)DBNull.Value;
                     break;
                 case "CT_SvDateIncid":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = item.CT_SvDateIncid.HasValue ? item.CT_SvDateIncid : DBNull.Value;
+                    sqlParameter.Value = item.CT_SvDateIncid.HasValue ? item.CT_SvDateIncid : (object)DBNull.Value;
                     break;
                 case "CT_SvPrivil":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_SvPrivil.HasValue ? item.CT_SvPrivil : DBNull.Value;
+                    sqlParameter.Value = item.CT_SvPrivil.HasValue ? item.CT_SvPrivil : (object)DBNull.Value;
                     break;
                 case "CT_SvRegul":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
@@ -552,7 +552,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     break;
                 case "CT_SvDateMaj":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = item.CT_SvDateMaj.HasValue ? item.CT_SvDateMaj : DBNull.Value;
+                    sqlParameter.Value = item.CT_SvDateMaj.HasValue ? item.CT_SvDateMaj : (object)DBNull.Value;
                     break;
                 case "CT_SvObjetMaj":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
@@ -560,15 +560,15 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     break;
                 case "CT_SvDateBilan":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = item.CT_SvDateBilan.HasValue ? item.CT_SvDateBilan : DBNull.Value;
+                    sqlParameter.Value = item.CT_SvDateBilan.HasValue ? item.CT_SvDateBilan : (object)DBNull.Value;
                     break;
                 case "CT_SvNbMoisBilan":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_SvNbMoisBilan.HasValue ? item.CT_SvNbMoisBilan : DBNull.Value;
+                    sqlParameter.Value = item.CT_SvNbMoisBilan.HasValue ? item.CT_SvNbMoisBilan : (object)DBNull.Value;
                     break;
                 case "N_AnalytiqueIFRS":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.N_AnalytiqueIFRS.HasValue ? item.N_AnalytiqueIFRS : DBNull.Value;
+                    sqlParameter.Value = item.N_AnalytiqueIFRS.HasValue ? item.N_AnalytiqueIFRS : (object)DBNull.Value;
                     break;
                 case "CA_NumIFRS":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
@@ -576,23 +576,23 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     break;
                 case "CT_PrioriteLivr":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_PrioriteLivr.HasValue ? item.CT_PrioriteLivr : DBNull.Value;
+                    sqlParameter.Value = item.CT_PrioriteLivr.HasValue ? item.CT_PrioriteLivr : (object)DBNull.Value;
                     break;
                 case "CT_LivrPartielle":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_LivrPartielle.HasValue ? item.CT_LivrPartielle : DBNull.Value;
+                    sqlParameter.Value = item.CT_LivrPartielle.HasValue ? item.CT_LivrPartielle : (object)DBNull.Value;
                     break;
                 case "MR_No":
                     sqlParameter.SqlDbType = SqlDbType.Int;
-                    sqlParameter.Value = item.MR_No.HasValue ? item.MR_No : DBNull.Value;
+                    sqlParameter.Value = item.MR_No.HasValue ? item.MR_No : (object)DBNull.Value;
                     break;
                 case "CT_NotPenal":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_NotPenal.HasValue ? item.CT_NotPenal : DBNull.Value;
+                    sqlParameter.Value = item.CT_NotPenal.HasValue ? item.CT_NotPenal : (object)DBNull.Value;
                     break;
                 case "EB_No":
                     sqlParameter.SqlDbType = SqlDbType.Int;
-                    sqlParameter.Value = item.EB_No.HasValue ? item.EB_No : DBNull.Value;
+                    sqlParameter.Value = item.EB_No.HasValue ? item.EB_No : (object)DBNull.Value;
                     break;
                 case "CT_NumCentrale":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
@@ -600,19 +600,19 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     break;
                 case "CT_DateFermeDebut":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = item.CT_DateFermeDebut.HasValue ? item.CT_DateFermeDebut : DBNull.Value;
+                    sqlParameter.Value = item.CT_DateFermeDebut.HasValue ? item.CT_DateFermeDebut : (object)DBNull.Value;
                     break;
                 case "CT_DateFermeFin":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = item.CT_DateFermeFin.HasValue ? item.CT_DateFermeFin : DBNull.Value;
+                    sqlParameter.Value = item.CT_DateFermeFin.HasValue ? item.CT_DateFermeFin : (object)DBNull.Value;
                     break;
                 case "CT_FactureElec":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_FactureElec.HasValue ? item.CT_FactureElec : DBNull.Value;
+                    sqlParameter.Value = item.CT_FactureElec.HasValue ? item.CT_FactureElec : (object)DBNull.Value;
                     break;
                 case "CT_TypeNIF":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_TypeNIF.HasValue ? item.CT_TypeNIF : DBNull.Value;
+                    sqlParameter.Value = item.CT_TypeNIF.HasValue ? item.CT_TypeNIF : (object)DBNull.Value;
                     break;
                 case "CT_RepresentInt":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
@@ -624,7 +624,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     break;
                 case "CT_EdiCodeType":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_EdiCodeType.HasValue ? item.CT_EdiCodeType : DBNull.Value;
+                    sqlParameter.Value = item.CT_EdiCodeType.HasValue ? item.CT_EdiCodeType : (object)DBNull.Value;
                     break;
                 case "CT_EdiCode":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
@@ -636,39 +636,39 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     break;
                 case "CT_ProfilSoc":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_ProfilSoc.HasValue ? item.CT_ProfilSoc : DBNull.Value;
+                    sqlParameter.Value = item.CT_ProfilSoc.HasValue ? item.CT_ProfilSoc : (object)DBNull.Value;
                     break;
                 case "CT_StatutContrat":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_StatutContrat.HasValue ? item.CT_StatutContrat : DBNull.Value;
+                    sqlParameter.Value = item.CT_StatutContrat.HasValue ? item.CT_StatutContrat : (object)DBNull.Value;
                     break;
                 case "CT_DateMAJ":
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = item.CT_DateMAJ.HasValue ? item.CT_DateMAJ : DBNull.Value;
+                    sqlParameter.Value = item.CT_DateMAJ.HasValue ? item.CT_DateMAJ : (object)DBNull.Value;
                     break;
                 case "CT_EchangeRappro":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_EchangeRappro.HasValue ? item.CT_EchangeRappro : DBNull.Value;
+                    sqlParameter.Value = item.CT_EchangeRappro.HasValue ? item.CT_EchangeRappro : (object)DBNull.Value;
                     break;
                 case "CT_EchangeCR":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_EchangeCR.HasValue ? item.CT_EchangeCR : DBNull.Value;
+                    sqlParameter.Value = item.CT_EchangeCR.HasValue ? item.CT_EchangeCR : (object)DBNull.Value;
                     break;
                 case "PI_NoEchange":
                     sqlParameter.SqlDbType = SqlDbType.Int;
-                    sqlParameter.Value = item.PI_NoEchange.HasValue ? item.PI_NoEchange : DBNull.Value;
+                    sqlParameter.Value = item.PI_NoEchange.HasValue ? item.PI_NoEchange : (object)DBNull.Value;
                     break;
                 case "CT_BonAPayer":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_BonAPayer.HasValue ? item.CT_BonAPayer : DBNull.Value;
+                    sqlParameter.Value = item.CT_BonAPayer.HasValue ? item.CT_BonAPayer : (object)DBNull.Value;
                     break;
                 case "CT_DelaiTransport":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_DelaiTransport.HasValue ? item.CT_DelaiTransport : DBNull.Value;
+                    sqlParameter.Value = item.CT_DelaiTransport.HasValue ? item.CT_DelaiTransport : (object)DBNull.Value;
                     break;
                 case "CT_DelaiAppro":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_DelaiAppro.HasValue ? item.CT_DelaiAppro : DBNull.Value;
+                    sqlParameter.Value = item.CT_DelaiAppro.HasValue ? item.CT_DelaiAppro : (object)DBNull.Value;
                     break;
                 case "CT_LangueISO2":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
@@ -676,11 +676,11 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     break;
                 case "CT_AnnulationCR":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_AnnulationCR.HasValue ? item.CT_AnnulationCR : DBNull.Value;
+                    sqlParameter.Value = item.CT_AnnulationCR.HasValue ? item.CT_AnnulationCR : (object)DBNull.Value;
                     break;
                 case "CT_CessionCreance":
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.CT_CessionCreance.HasValue ? item.CT_CessionCreance : DBNull.Value;
+                    sqlParameter.Value = item.CT_CessionCreance.HasValue ? item.CT_CessionCreance : (object)DBNull.Value;
                     break;
                 case "cbCreateur":
                     // cbCreateur is the only column sent as Char instead of VarChar. The
@@ -693,7 +693,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     // For example, 10:15:29 is stored as 10:15 and 10:15:30 as 10:16. Any date
                     // outside that range throws when the command executes.
                     sqlParameter.SqlDbType = SqlDbType.SmallDateTime;
-                    sqlParameter.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+                    sqlParameter.Value = item.cbModification.HasValue ? item.cbModification : (object)DBNull.Value;
                     break;
                 case "CT_Facebook":
                     sqlParameter.SqlDbType = SqlDbType.VarChar;

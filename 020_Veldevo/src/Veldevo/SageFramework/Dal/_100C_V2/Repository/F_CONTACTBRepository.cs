@@ -88,7 +88,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 					param.SqlDbType = SqlDbType.SmallInt;
 					// A short? with no value would box to null, and a null parameter value is not
 					// sent as SQL NULL, so it is swapped for DBNull.
-					param.Value = item.N_Service.HasValue ? item.N_Service : DBNull.Value;
+					param.Value = item.N_Service.HasValue ? item.N_Service : (object) DBNull.Value;
 					break;
 				case "CB_Fonction":
 					param.SqlDbType = SqlDbType.VarChar;
@@ -112,15 +112,15 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 					break;
 				case "CB_Civilite":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.CB_Civilite.HasValue ? item.CB_Civilite : DBNull.Value;
+					param.Value = item.CB_Civilite.HasValue ? item.CB_Civilite : (object) DBNull.Value;
 					break;
 				case "N_Contact":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.N_Contact.HasValue ? item.N_Contact : DBNull.Value;
+					param.Value = item.N_Contact.HasValue ? item.N_Contact : (object) DBNull.Value;
 					break;
 				case "CB_No":
 					param.SqlDbType = SqlDbType.Int;
-					param.Value = item.CB_No.HasValue ? item.CB_No : DBNull.Value;
+					param.Value = item.CB_No.HasValue ? item.CB_No : (object) DBNull.Value;
 					break;
 				case "cbCreateur":
 					// Char is fixed length, unlike the VarChar text columns around it.
@@ -131,7 +131,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 					// SmallDateTime keeps minutes only, so seconds in cbModification do not
 					// survive a write and read round trip.
 					param.SqlDbType = SqlDbType.SmallDateTime;
-					param.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+					param.Value = item.cbModification.HasValue ? item.cbModification : (object) DBNull.Value;
 					break;
 				case "CB_Facebook":
 					param.SqlDbType = SqlDbType.VarChar;

@@ -83,7 +83,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 					param.SqlDbType = SqlDbType.SmallInt;
 					// The DBNull substitution is needed because an empty nullable boxes to null,
 					// and a null Value is not sent as SQL NULL.
-					param.Value = item.N_Service.HasValue ? item.N_Service : DBNull.Value;
+					param.Value = item.N_Service.HasValue ? item.N_Service : (object) DBNull.Value;
 					break;
 				case "CT_Fonction":
 					param.SqlDbType = SqlDbType.VarChar;
@@ -107,15 +107,15 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 					break;
 				case "CT_Civilite":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.CT_Civilite.HasValue ? item.CT_Civilite : DBNull.Value;
+					param.Value = item.CT_Civilite.HasValue ? item.CT_Civilite : (object) DBNull.Value;
 					break;
 				case "N_Contact":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.N_Contact.HasValue ? item.N_Contact : DBNull.Value;
+					param.Value = item.N_Contact.HasValue ? item.N_Contact : (object) DBNull.Value;
 					break;
 				case "CT_No":
 					param.SqlDbType = SqlDbType.Int;
-					param.Value = item.CT_No.HasValue ? item.CT_No : DBNull.Value;
+					param.Value = item.CT_No.HasValue ? item.CT_No : (object) DBNull.Value;
 					break;
 				case "cbCreateur":
 					param.SqlDbType = SqlDbType.Char;
@@ -124,7 +124,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 				case "cbModification":
 					// The SmallDateTime type truncates the stored time to the minute.
 					param.SqlDbType = SqlDbType.SmallDateTime;
-					param.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+					param.Value = item.cbModification.HasValue ? item.cbModification : (object) DBNull.Value;
 					break;
 				case "CT_Facebook":
 					param.SqlDbType = SqlDbType.VarChar;

@@ -54,15 +54,15 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 					param.SqlDbType = SqlDbType.SmallInt;
 					// An empty short? is replaced by DBNull so that SQL NULL is sent instead of no
 					// value.
-					param.Value = item.DC_Domaine.HasValue ? item.DC_Domaine : DBNull.Value;
+					param.Value = item.DC_Domaine.HasValue ? item.DC_Domaine : (object) DBNull.Value;
 					break;
 				case "DC_IdCol":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.DC_IdCol.HasValue ? item.DC_IdCol : DBNull.Value;
+					param.Value = item.DC_IdCol.HasValue ? item.DC_IdCol : (object) DBNull.Value;
 					break;
 				case "DC_Souche":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.DC_Souche.HasValue ? item.DC_Souche : DBNull.Value;
+					param.Value = item.DC_Souche.HasValue ? item.DC_Souche : (object) DBNull.Value;
 					break;
 				case "DC_Piece":
 					param.SqlDbType = SqlDbType.VarChar;
@@ -75,7 +75,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 				case "cbModification":
 					// SmallDateTime drops the seconds from cbModification.
 					param.SqlDbType = SqlDbType.SmallDateTime;
-					param.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+					param.Value = item.cbModification.HasValue ? item.cbModification : (object) DBNull.Value;
 					break;
 				default:
 					return null;

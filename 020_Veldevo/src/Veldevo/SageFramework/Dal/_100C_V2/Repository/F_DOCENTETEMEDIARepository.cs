@@ -56,7 +56,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 			{
 				case "DO_Type":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.DO_Type.HasValue ? item.DO_Type : DBNull.Value;
+					param.Value = item.DO_Type.HasValue ? item.DO_Type : (object) DBNull.Value;
 					break;
 				case "DO_Piece":
 					param.SqlDbType = SqlDbType.VarChar;
@@ -74,7 +74,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 					param.SqlDbType = SqlDbType.SmallInt;
 					// A nullable with no value is sent as DBNull, because a plain null Value would
 					// not be sent as SQL NULL.
-					param.Value = item.DM_Transmettre.HasValue ? item.DM_Transmettre : DBNull.Value;
+					param.Value = item.DM_Transmettre.HasValue ? item.DM_Transmettre : (object) DBNull.Value;
 					break;
 				case "cbCreateur":
 					param.SqlDbType = SqlDbType.Char;
@@ -83,7 +83,7 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 				case "cbModification":
 					// SmallDateTime keeps precision only to the minute.
 					param.SqlDbType = SqlDbType.SmallDateTime;
-					param.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+					param.Value = item.cbModification.HasValue ? item.cbModification : (object) DBNull.Value;
 					break;
 				case "DM_TypeMIME":
 					param.SqlDbType = SqlDbType.VarChar;

@@ -68,21 +68,21 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     // Nullable properties are written as DBNull.Value when they have no value;
                     // passing a null reference instead would leave the parameter without a value
                     // for the command.
-                    myParam.Value = item.DL_Qte.HasValue ? item.DL_Qte : DBNull.Value;
+                    myParam.Value = item.DL_Qte.HasValue ? (object)item.DL_Qte : DBNull.Value;
                     break;
                 case "DL_QteAControler":
                     myParam.SqlDbType = SqlDbType.Decimal;
-                    myParam.Value = item.DL_QteAControler.HasValue ? item.DL_QteAControler : DBNull.Value;
+                    myParam.Value = item.DL_QteAControler.HasValue ? (object)item.DL_QteAControler : DBNull.Value;
                     break;
                 case "cbCreateur":
                     myParam.SqlDbType = SqlDbType.Char;
-                    myParam.Value = item.cbCreateur != null ? item.cbCreateur : DBNull.Value;
+                    myParam.Value = item.cbCreateur != null ? (object)item.cbCreateur : DBNull.Value;
                     break;
                 case "cbModification":
                     // SmallDateTime stores minutes only, so seconds in cbModification are lost on
                     // write.
                     myParam.SqlDbType = SqlDbType.SmallDateTime;
-                    myParam.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+                    myParam.Value = item.cbModification.HasValue ? (object)item.cbModification : DBNull.Value;
                     break;
                 default:
                     // Unknown field names yield null, not an exception, so callers must check the

@@ -26,10 +26,10 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
             {
                 IsInitializing = true,
 
-                DT_No = dataRow["DT_No"] == DBNull.Value ? null : (int?)dataRow["DT_No"],
+                DT_No = dataRow["DT_No"] == DBNull.Value ? (int?)null : (int?)dataRow["DT_No"],
                 DT_Text = dataRow["DT_Text"] == DBNull.Value ? null : (string)dataRow["DT_Text"],
                 cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"],
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
             };
             // IsInitializing is cleared only after every property is assigned, so setters that
             // look at this flag see all of the row's values as one load rather than as separate
@@ -54,19 +54,19 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     sqlParameter.SqlDbType = SqlDbType.Int;
                     // A null property is sent as DBNull.Value, so a missing value writes SQL NULL
                     // instead of leaving the parameter without a value.
-                    sqlParameter.Value = item.DT_No.HasValue ? item.DT_No : DBNull.Value;
+                    sqlParameter.Value = item.DT_No.HasValue ? (object)item.DT_No : DBNull.Value;
                     break;
                 case nameof(item.DT_Text):
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.DT_Text == null ? DBNull.Value : item.DT_Text;
+                    sqlParameter.Value = item.DT_Text == null ? DBNull.Value : (object)item.DT_Text;
                     break;
                 case nameof(item.cbCreateur):
                     sqlParameter.SqlDbType = SqlDbType.Char;
-                    sqlParameter.Value = item.cbCreateur == null ? DBNull.Value : item.cbCreateur;
+                    sqlParameter.Value = item.cbCreateur == null ? DBNull.Value : (object)item.cbCreateur;
                     break;
                 case nameof(item.cbModification):
                     sqlParameter.SqlDbType = SqlDbType.SmallDateTime;
-                    sqlParameter.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+                    sqlParameter.Value = item.cbModification.HasValue ? (object)item.cbModification : DBNull.Value;
                     break;
                 default: return null;
             }

@@ -29,22 +29,22 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
             {
                 IsInitializing = true,
                 FA_CodeFamille = (string)dataRow["FA_CodeFamille"],
-                FCP_Type = dataRow["FCP_Type"] == DBNull.Value ? null : (short?)dataRow["FCP_Type"],
-                FCP_Champ = dataRow["FCP_Champ"] == DBNull.Value ? null : (short?)dataRow["FCP_Champ"],
+                FCP_Type = dataRow["FCP_Type"] == DBNull.Value ? (short?)null : (short?)dataRow["FCP_Type"],
+                FCP_Champ = dataRow["FCP_Champ"] == DBNull.Value ? (short?)null : (short?)dataRow["FCP_Champ"],
                 FCP_ComptaCPT_CompteG = dataRow["FCP_ComptaCPT_CompteG"] == DBNull.Value ? null : (string)dataRow["FCP_ComptaCPT_CompteG"],
                 FCP_ComptaCPT_CompteA = dataRow["FCP_ComptaCPT_CompteA"] == DBNull.Value ? null : (string)dataRow["FCP_ComptaCPT_CompteA"],
                 FCP_ComptaCPT_Taxe1 = dataRow["FCP_ComptaCPT_Taxe1"] == DBNull.Value ? null : (string)dataRow["FCP_ComptaCPT_Taxe1"],
                 FCP_ComptaCPT_Taxe2 = dataRow["FCP_ComptaCPT_Taxe2"] == DBNull.Value ? null : (string)dataRow["FCP_ComptaCPT_Taxe2"],
                 FCP_ComptaCPT_Taxe3 = dataRow["FCP_ComptaCPT_Taxe3"] == DBNull.Value ? null : (string)dataRow["FCP_ComptaCPT_Taxe3"],
-                FCP_ComptaCPT_Date1 = dataRow["FCP_ComptaCPT_Date1"] == DBNull.Value ? null : (DateTime?)dataRow["FCP_ComptaCPT_Date1"],
-                FCP_ComptaCPT_Date2 = dataRow["FCP_ComptaCPT_Date2"] == DBNull.Value ? null : (DateTime?)dataRow["FCP_ComptaCPT_Date2"],
-                FCP_ComptaCPT_Date3 = dataRow["FCP_ComptaCPT_Date3"] == DBNull.Value ? null : (DateTime?)dataRow["FCP_ComptaCPT_Date3"],
+                FCP_ComptaCPT_Date1 = dataRow["FCP_ComptaCPT_Date1"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["FCP_ComptaCPT_Date1"],
+                FCP_ComptaCPT_Date2 = dataRow["FCP_ComptaCPT_Date2"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["FCP_ComptaCPT_Date2"],
+                FCP_ComptaCPT_Date3 = dataRow["FCP_ComptaCPT_Date3"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["FCP_ComptaCPT_Date3"],
                 FCP_ComptaCPT_TaxeAnc1 = dataRow["FCP_ComptaCPT_TaxeAnc1"] == DBNull.Value ? null : (string)dataRow["FCP_ComptaCPT_TaxeAnc1"],
                 FCP_ComptaCPT_TaxeAnc2 = dataRow["FCP_ComptaCPT_TaxeAnc2"] == DBNull.Value ? null : (string)dataRow["FCP_ComptaCPT_TaxeAnc2"],
                 FCP_ComptaCPT_TaxeAnc3 = dataRow["FCP_ComptaCPT_TaxeAnc3"] == DBNull.Value ? null : (string)dataRow["FCP_ComptaCPT_TaxeAnc3"],
-                FCP_TypeFacture = dataRow["FCP_TypeFacture"] == DBNull.Value ? null : (short?)dataRow["FCP_TypeFacture"],
+                FCP_TypeFacture = dataRow["FCP_TypeFacture"] == DBNull.Value ? (short?)null : (short?)dataRow["FCP_TypeFacture"],
                 cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"],
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
             };
             // Cleared only after all properties are assigned, so the whole row is treated as a
             // single load.
@@ -72,71 +72,71 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     break;
                 case nameof(item.FCP_Type):
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.FCP_Type.HasValue ? item.FCP_Type : DBNull.Value;
+                    sqlParameter.Value = item.FCP_Type.HasValue ? (object)item.FCP_Type : DBNull.Value;
                     break;
                 case nameof(item.FCP_Champ):
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.FCP_Champ.HasValue ? item.FCP_Champ : DBNull.Value;
+                    sqlParameter.Value = item.FCP_Champ.HasValue ? (object)item.FCP_Champ : DBNull.Value;
                     break;
                 case nameof(item.FCP_ComptaCPT_CompteG):
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.FCP_ComptaCPT_CompteG == null ? DBNull.Value : item.FCP_ComptaCPT_CompteG;
+                    sqlParameter.Value = item.FCP_ComptaCPT_CompteG == null ? DBNull.Value : (object)item.FCP_ComptaCPT_CompteG;
                     break;
                 case nameof(item.FCP_ComptaCPT_CompteA):
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.FCP_ComptaCPT_CompteA == null ? DBNull.Value : item.FCP_ComptaCPT_CompteA;
+                    sqlParameter.Value = item.FCP_ComptaCPT_CompteA == null ? DBNull.Value : (object)item.FCP_ComptaCPT_CompteA;
                     break;
                 case nameof(item.FCP_ComptaCPT_Taxe1):
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.FCP_ComptaCPT_Taxe1 == null ? DBNull.Value : item.FCP_ComptaCPT_Taxe1;
+                    sqlParameter.Value = item.FCP_ComptaCPT_Taxe1 == null ? DBNull.Value : (object)item.FCP_ComptaCPT_Taxe1;
                     break;
                 case nameof(item.FCP_ComptaCPT_Taxe2):
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.FCP_ComptaCPT_Taxe2 == null ? DBNull.Value : item.FCP_ComptaCPT_Taxe2;
+                    sqlParameter.Value = item.FCP_ComptaCPT_Taxe2 == null ? DBNull.Value : (object)item.FCP_ComptaCPT_Taxe2;
                     break;
                 case nameof(item.FCP_ComptaCPT_Taxe3):
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.FCP_ComptaCPT_Taxe3 == null ? DBNull.Value : item.FCP_ComptaCPT_Taxe3;
+                    sqlParameter.Value = item.FCP_ComptaCPT_Taxe3 == null ? DBNull.Value : (object)item.FCP_ComptaCPT_Taxe3;
                     break;
                 case nameof(item.FCP_ComptaCPT_Date1):
                     // The three Date slots are sent as DateTime, while cbModification is sent as
                     // SmallDateTime.
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = item.FCP_ComptaCPT_Date1.HasValue ? item.FCP_ComptaCPT_Date1 : DBNull.Value;
+                    sqlParameter.Value = item.FCP_ComptaCPT_Date1.HasValue ? (object)item.FCP_ComptaCPT_Date1 : DBNull.Value;
                     break;
                 case nameof(item.FCP_ComptaCPT_Date2):
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = item.FCP_ComptaCPT_Date2.HasValue ? item.FCP_ComptaCPT_Date2 : DBNull.Value;
+                    sqlParameter.Value = item.FCP_ComptaCPT_Date2.HasValue ? (object)item.FCP_ComptaCPT_Date2 : DBNull.Value;
                     break;
                 case nameof(item.FCP_ComptaCPT_Date3):
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
-                    sqlParameter.Value = item.FCP_ComptaCPT_Date3.HasValue ? item.FCP_ComptaCPT_Date3 : DBNull.Value;
+                    sqlParameter.Value = item.FCP_ComptaCPT_Date3.HasValue ? (object)item.FCP_ComptaCPT_Date3 : DBNull.Value;
                     break;
                 case nameof(item.FCP_ComptaCPT_TaxeAnc1):
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.FCP_ComptaCPT_TaxeAnc1 == null ? DBNull.Value : item.FCP_ComptaCPT_TaxeAnc1;
+                    sqlParameter.Value = item.FCP_ComptaCPT_TaxeAnc1 == null ? DBNull.Value : (object)item.FCP_ComptaCPT_TaxeAnc1;
                     break;
                 case nameof(item.FCP_ComptaCPT_TaxeAnc2):
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.FCP_ComptaCPT_TaxeAnc2 == null ? DBNull.Value : item.FCP_ComptaCPT_TaxeAnc2;
+                    sqlParameter.Value = item.FCP_ComptaCPT_TaxeAnc2 == null ? DBNull.Value : (object)item.FCP_ComptaCPT_TaxeAnc2;
                     break;
                 case nameof(item.FCP_ComptaCPT_TaxeAnc3):
                     sqlParameter.SqlDbType = SqlDbType.VarChar;
-                    sqlParameter.Value = item.FCP_ComptaCPT_TaxeAnc3 == null ? DBNull.Value : item.FCP_ComptaCPT_TaxeAnc3;
+                    sqlParameter.Value = item.FCP_ComptaCPT_TaxeAnc3 == null ? DBNull.Value : (object)item.FCP_ComptaCPT_TaxeAnc3;
                     break;
                 case nameof(item.FCP_TypeFacture):
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
-                    sqlParameter.Value = item.FCP_TypeFacture.HasValue ? item.FCP_TypeFacture : DBNull.Value;
+                    sqlParameter.Value = item.FCP_TypeFacture.HasValue ? (object)item.FCP_TypeFacture : DBNull.Value;
                     break;
                 case nameof(item.cbCreateur):
                     // Char is fixed-length, so the database pads a shorter value with trailing
                     // spaces up to the column length.
                     sqlParameter.SqlDbType = SqlDbType.Char;
-                    sqlParameter.Value = item.cbCreateur == null ? DBNull.Value : item.cbCreateur;
+                    sqlParameter.Value = item.cbCreateur == null ? DBNull.Value : (object)item.cbCreateur;
                     break;
                 case nameof(item.cbModification):
                     sqlParameter.SqlDbType = SqlDbType.SmallDateTime;
-                    sqlParameter.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+                    sqlParameter.Value = item.cbModification.HasValue ? (object)item.cbModification : DBNull.Value;
                     break;
                 default: return null;
             }

@@ -86,79 +86,79 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 					p.SqlDbType = System.Data.SqlDbType.VarChar;
 					// A null property is sent as DBNull.Value, i.e. SQL NULL. The same rule holds
 					// for every nullable column below.
-					p.Value = item.PROT_Description == null ? DBNull.Value : item.PROT_Description;
+					p.Value = item.PROT_Description == null ? (object)DBNull.Value : (object)item.PROT_Description;
 					break;
 				case "PROT_Right":
 					p.SqlDbType = System.Data.SqlDbType.SmallInt;
-					p.Value = item.PROT_Right == null ? DBNull.Value : item.PROT_Right;
+					p.Value = item.PROT_Right == null ? (object)DBNull.Value : (object)item.PROT_Right;
 					break;
 				case "PROT_No":
 					p.SqlDbType = System.Data.SqlDbType.Int;
-					p.Value = item.PROT_No == null ? DBNull.Value : item.PROT_No;
+					p.Value = item.PROT_No == null ? (object)DBNull.Value : (object)item.PROT_No;
 					break;
 				case "PROT_EMail":
 					p.SqlDbType = System.Data.SqlDbType.VarChar;
-					p.Value = item.PROT_EMail == null ? DBNull.Value : item.PROT_EMail;
+					p.Value = item.PROT_EMail == null ? (object)DBNull.Value : (object)item.PROT_EMail;
 					break;
 				case "PROT_UserProfil":
 					p.SqlDbType = System.Data.SqlDbType.Int;
-					p.Value = item.PROT_UserProfil == null ? DBNull.Value : item.PROT_UserProfil;
+					p.Value = item.PROT_UserProfil == null ? (object)DBNull.Value : (object)item.PROT_UserProfil;
 					break;
 				case "PROT_Administrator":
 					p.SqlDbType = System.Data.SqlDbType.SmallInt;
-					p.Value = item.PROT_Administrator == null ? DBNull.Value : item.PROT_Administrator;
+					p.Value = item.PROT_Administrator == null ? (object)DBNull.Value : (object)item.PROT_Administrator;
 					break;
 				case "PROT_DatePwd":
 					p.SqlDbType = System.Data.SqlDbType.DateTime;
-					p.Value = item.PROT_DatePwd == null ? DBNull.Value : item.PROT_DatePwd;
+					p.Value = item.PROT_DatePwd == null ? (object)DBNull.Value : (object)item.PROT_DatePwd;
 					break;
 				case "PROT_DateCreate":
 					p.SqlDbType = System.Data.SqlDbType.DateTime;
-					p.Value = item.PROT_DateCreate == null ? DBNull.Value : item.PROT_DateCreate;
+					p.Value = item.PROT_DateCreate == null ? (object)DBNull.Value : (object)item.PROT_DateCreate;
 					break;
 				case "PROT_LastLoginDate":
 					p.SqlDbType = System.Data.SqlDbType.DateTime;
-					p.Value = item.PROT_LastLoginDate == null ? DBNull.Value : item.PROT_LastLoginDate;
+					p.Value = item.PROT_LastLoginDate == null ? (object)DBNull.Value : (object)item.PROT_LastLoginDate;
 					break;
 				case "PROT_LastLoginTime":
 					p.SqlDbType = System.Data.SqlDbType.Char;
-					p.Value = item.PROT_LastLoginTime == null ? DBNull.Value : item.PROT_LastLoginTime;
+					p.Value = item.PROT_LastLoginTime == null ? (object)DBNull.Value : (object)item.PROT_LastLoginTime;
 					break;
 				case "PROT_PwdStatus":
 					p.SqlDbType = System.Data.SqlDbType.SmallInt;
-					p.Value = item.PROT_PwdStatus == null ? DBNull.Value : item.PROT_PwdStatus;
+					p.Value = item.PROT_PwdStatus == null ? (object)DBNull.Value : (object)item.PROT_PwdStatus;
 					break;
 				case "PROT_Disabled":
 					p.SqlDbType = System.Data.SqlDbType.SmallInt;
-					p.Value = item.PROT_Disabled == null ? DBNull.Value : item.PROT_Disabled;
+					p.Value = item.PROT_Disabled == null ? (object)DBNull.Value : (object)item.PROT_Disabled;
 					break;
 				case "PROT_ApplicationRight":
 					p.SqlDbType = System.Data.SqlDbType.Int;
-					p.Value = item.PROT_ApplicationRight == null ? DBNull.Value : item.PROT_ApplicationRight;
+					p.Value = item.PROT_ApplicationRight == null ? (object)DBNull.Value : (object)item.PROT_ApplicationRight;
 					break;
 				case "PROT_AllowExternalAccess":
 					p.SqlDbType = System.Data.SqlDbType.SmallInt;
-					p.Value = item.PROT_AllowExternalAccess == null ? DBNull.Value : item.PROT_AllowExternalAccess;
+					p.Value = item.PROT_AllowExternalAccess == null ? (object)DBNull.Value : (object)item.PROT_AllowExternalAccess;
 					break;
 				case "cbCreateur":
 					p.SqlDbType = System.Data.SqlDbType.Char;
-					p.Value = item.cbCreateur == null ? DBNull.Value : item.cbCreateur;
+					p.Value = item.cbCreateur == null ? (object)DBNull.Value : (object)item.cbCreateur;
 					break;
 				case "cbModification":
 					// SmallDateTime rounds to the minute and covers a narrower range than
 					// DateTime.
 					p.SqlDbType = System.Data.SqlDbType.SmallDateTime;
-					p.Value = item.cbModification == null ? DBNull.Value : item.cbModification;
+					p.Value = item.cbModification == null ? (object)DBNull.Value : (object)item.cbModification;
 					break;
 				case "PROT_Guid":
 					p.SqlDbType = System.Data.SqlDbType.UniqueIdentifier;
-					p.Value = item.PROT_Guid == null ? DBNull.Value : item.PROT_Guid;
+					p.Value = item.PROT_Guid == null ? (object)DBNull.Value : (object)item.PROT_Guid;
 					break;
 				case "PROT_Hash":
 					// Binary is fixed length, and no Size is set, so the length comes from the
 					// array.
 					p.SqlDbType = System.Data.SqlDbType.Binary;
-					p.Value = item.PROT_Hash == null ? DBNull.Value : item.PROT_Hash;
+					p.Value = item.PROT_Hash == null ? (object)DBNull.Value : (object)item.PROT_Hash;
 					break;
 				default:
 					return null;

@@ -56,25 +56,25 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
 			{
 				case "R_Intitule":
 					p.SqlDbType = System.Data.SqlDbType.VarChar;
-					p.Value = item.R_Intitule == null ? DBNull.Value : item.R_Intitule;
+					p.Value = item.R_Intitule == null ? (object)DBNull.Value : (object)item.R_Intitule;
 					break;
 				case "R_Type":
 					p.SqlDbType = System.Data.SqlDbType.SmallInt;
-					p.Value = item.R_Type == null ? DBNull.Value : item.R_Type;
+					p.Value = item.R_Type == null ? (object)DBNull.Value : (object)item.R_Type;
 					break;
 				case "R_Min":
 					// No Precision or Scale is set on this parameter, so SqlClient infers them
 					// from the decimal value passed in.
 					p.SqlDbType = System.Data.SqlDbType.Decimal;
-					p.Value = item.R_Min == null ? DBNull.Value : item.R_Min;
+					p.Value = item.R_Min == null ? (object)DBNull.Value : (object)item.R_Min;
 					break;
 				case "R_Max":
 					p.SqlDbType = System.Data.SqlDbType.Decimal;
-					p.Value = item.R_Max == null ? DBNull.Value : item.R_Max;
+					p.Value = item.R_Max == null ? (object)DBNull.Value : (object)item.R_Max;
 					break;
 				case "cbIndice":
 					p.SqlDbType = System.Data.SqlDbType.SmallInt;
-					p.Value = item.cbIndice == null ? DBNull.Value : item.cbIndice;
+					p.Value = item.cbIndice == null ? (object)DBNull.Value : (object)item.cbIndice;
 					break;
 				default:
 					return null;

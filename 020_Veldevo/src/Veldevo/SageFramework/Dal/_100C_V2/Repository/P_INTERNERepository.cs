@@ -219,586 +219,586 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository
                     param.SqlDbType = SqlDbType.VarChar;
                     // Only a null reference becomes DBNull. An empty string is sent as an empty
                     // string, which keeps writes symmetric with the read side.
-                    param.Value = item.D_Intitule == null ? DBNull.Value : item.D_Intitule;
+                    param.Value = item.D_Intitule == null ? (object)DBNull.Value : item.D_Intitule;
                     break;
                 case "D_MvtStock":
                     param.SqlDbType = SqlDbType.SmallInt;
                     // The nullable is boxed only when it has a value, which boxes the underlying
                     // short. An empty value is sent as DBNull.Value, because a plain null Value
                     // makes SqlClient treat the parameter as not supplied rather than as SQL NULL.
-                    param.Value = item.D_MvtStock.HasValue ? item.D_MvtStock : DBNull.Value;
+                    param.Value = item.D_MvtStock.HasValue ? (object)item.D_MvtStock : DBNull.Value;
                     break;
                 case "D_Valide":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Valide.HasValue ? item.D_Valide : DBNull.Value;
+                    param.Value = item.D_Valide.HasValue ? (object)item.D_Valide : DBNull.Value;
                     break;
                 // Each checkbox case mirrors the read mapping: SmallInt type, with an empty value
                 // sent as NULL. Adding or renaming a column means editing both places with the
                 // same spelling.
                 case "D_Coche01":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche01.HasValue ? item.D_Coche01 : DBNull.Value;
+                    param.Value = item.D_Coche01.HasValue ? (object)item.D_Coche01 : DBNull.Value;
                     break;
                 case "D_Coche02":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche02.HasValue ? item.D_Coche02 : DBNull.Value;
+                    param.Value = item.D_Coche02.HasValue ? (object)item.D_Coche02 : DBNull.Value;
                     break;
                 case "D_Coche03":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche03.HasValue ? item.D_Coche03 : DBNull.Value;
+                    param.Value = item.D_Coche03.HasValue ? (object)item.D_Coche03 : DBNull.Value;
                     break;
                 case "D_Coche04":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche04.HasValue ? item.D_Coche04 : DBNull.Value;
+                    param.Value = item.D_Coche04.HasValue ? (object)item.D_Coche04 : DBNull.Value;
                     break;
                 case "D_Coche05":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche05.HasValue ? item.D_Coche05 : DBNull.Value;
+                    param.Value = item.D_Coche05.HasValue ? (object)item.D_Coche05 : DBNull.Value;
                     break;
                 case "D_Coche06":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche06.HasValue ? item.D_Coche06 : DBNull.Value;
+                    param.Value = item.D_Coche06.HasValue ? (object)item.D_Coche06 : DBNull.Value;
                     break;
                 case "D_Coche07":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche07.HasValue ? item.D_Coche07 : DBNull.Value;
+                    param.Value = item.D_Coche07.HasValue ? (object)item.D_Coche07 : DBNull.Value;
                     break;
                 case "D_Coche08":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche08.HasValue ? item.D_Coche08 : DBNull.Value;
+                    param.Value = item.D_Coche08.HasValue ? (object)item.D_Coche08 : DBNull.Value;
                     break;
                 case "D_Coche09":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche09.HasValue ? item.D_Coche09 : DBNull.Value;
+                    param.Value = item.D_Coche09.HasValue ? (object)item.D_Coche09 : DBNull.Value;
                     break;
                 case "D_Coche10":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche10.HasValue ? item.D_Coche10 : DBNull.Value;
+                    param.Value = item.D_Coche10.HasValue ? (object)item.D_Coche10 : DBNull.Value;
                     break;
                 case "D_Coche11":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche11.HasValue ? item.D_Coche11 : DBNull.Value;
+                    param.Value = item.D_Coche11.HasValue ? (object)item.D_Coche11 : DBNull.Value;
                     break;
                 case "D_Coche12":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche12.HasValue ? item.D_Coche12 : DBNull.Value;
+                    param.Value = item.D_Coche12.HasValue ? (object)item.D_Coche12 : DBNull.Value;
                     break;
                 case "D_Coche13":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche13.HasValue ? item.D_Coche13 : DBNull.Value;
+                    param.Value = item.D_Coche13.HasValue ? (object)item.D_Coche13 : DBNull.Value;
                     break;
                 case "D_Coche14":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche14.HasValue ? item.D_Coche14 : DBNull.Value;
+                    param.Value = item.D_Coche14.HasValue ? (object)item.D_Coche14 : DBNull.Value;
                     break;
                 case "D_Coche15":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche15.HasValue ? item.D_Coche15 : DBNull.Value;
+                    param.Value = item.D_Coche15.HasValue ? (object)item.D_Coche15 : DBNull.Value;
                     break;
                 case "D_Coche16":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche16.HasValue ? item.D_Coche16 : DBNull.Value;
+                    param.Value = item.D_Coche16.HasValue ? (object)item.D_Coche16 : DBNull.Value;
                     break;
                 case "D_Coche17":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche17.HasValue ? item.D_Coche17 : DBNull.Value;
+                    param.Value = item.D_Coche17.HasValue ? (object)item.D_Coche17 : DBNull.Value;
                     break;
                 case "D_Coche18":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche18.HasValue ? item.D_Coche18 : DBNull.Value;
+                    param.Value = item.D_Coche18.HasValue ? (object)item.D_Coche18 : DBNull.Value;
                     break;
                 case "D_Coche19":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche19.HasValue ? item.D_Coche19 : DBNull.Value;
+                    param.Value = item.D_Coche19.HasValue ? (object)item.D_Coche19 : DBNull.Value;
                     break;
                 case "D_Coche20":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche20.HasValue ? item.D_Coche20 : DBNull.Value;
+                    param.Value = item.D_Coche20.HasValue ? (object)item.D_Coche20 : DBNull.Value;
                     break;
                 case "D_Coche21":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche21.HasValue ? item.D_Coche21 : DBNull.Value;
+                    param.Value = item.D_Coche21.HasValue ? (object)item.D_Coche21 : DBNull.Value;
                     break;
                 case "D_Coche22":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche22.HasValue ? item.D_Coche22 : DBNull.Value;
+                    param.Value = item.D_Coche22.HasValue ? (object)item.D_Coche22 : DBNull.Value;
                     break;
                 case "D_Coche23":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche23.HasValue ? item.D_Coche23 : DBNull.Value;
+                    param.Value = item.D_Coche23.HasValue ? (object)item.D_Coche23 : DBNull.Value;
                     break;
                 case "D_Coche24":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche24.HasValue ? item.D_Coche24 : DBNull.Value;
+                    param.Value = item.D_Coche24.HasValue ? (object)item.D_Coche24 : DBNull.Value;
                     break;
                 case "D_Coche25":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche25.HasValue ? item.D_Coche25 : DBNull.Value;
+                    param.Value = item.D_Coche25.HasValue ? (object)item.D_Coche25 : DBNull.Value;
                     break;
                 case "D_Coche26":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche26.HasValue ? item.D_Coche26 : DBNull.Value;
+                    param.Value = item.D_Coche26.HasValue ? (object)item.D_Coche26 : DBNull.Value;
                     break;
                 case "D_Coche27":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche27.HasValue ? item.D_Coche27 : DBNull.Value;
+                    param.Value = item.D_Coche27.HasValue ? (object)item.D_Coche27 : DBNull.Value;
                     break;
                 case "D_Coche28":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche28.HasValue ? item.D_Coche28 : DBNull.Value;
+                    param.Value = item.D_Coche28.HasValue ? (object)item.D_Coche28 : DBNull.Value;
                     break;
                 case "D_Coche29":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche29.HasValue ? item.D_Coche29 : DBNull.Value;
+                    param.Value = item.D_Coche29.HasValue ? (object)item.D_Coche29 : DBNull.Value;
                     break;
                 case "D_Coche30":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche30.HasValue ? item.D_Coche30 : DBNull.Value;
+                    param.Value = item.D_Coche30.HasValue ? (object)item.D_Coche30 : DBNull.Value;
                     break;
                 case "D_Coche31":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche31.HasValue ? item.D_Coche31 : DBNull.Value;
+                    param.Value = item.D_Coche31.HasValue ? (object)item.D_Coche31 : DBNull.Value;
                     break;
                 case "D_Coche32":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche32.HasValue ? item.D_Coche32 : DBNull.Value;
+                    param.Value = item.D_Coche32.HasValue ? (object)item.D_Coche32 : DBNull.Value;
                     break;
                 case "D_Coche33":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche33.HasValue ? item.D_Coche33 : DBNull.Value;
+                    param.Value = item.D_Coche33.HasValue ? (object)item.D_Coche33 : DBNull.Value;
                     break;
                 case "D_Coche34":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche34.HasValue ? item.D_Coche34 : DBNull.Value;
+                    param.Value = item.D_Coche34.HasValue ? (object)item.D_Coche34 : DBNull.Value;
                     break;
                 case "D_Coche35":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche35.HasValue ? item.D_Coche35 : DBNull.Value;
+                    param.Value = item.D_Coche35.HasValue ? (object)item.D_Coche35 : DBNull.Value;
                     break;
                 case "D_Coche36":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche36.HasValue ? item.D_Coche36 : DBNull.Value;
+                    param.Value = item.D_Coche36.HasValue ? (object)item.D_Coche36 : DBNull.Value;
                     break;
                 case "D_Coche37":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche37.HasValue ? item.D_Coche37 : DBNull.Value;
+                    param.Value = item.D_Coche37.HasValue ? (object)item.D_Coche37 : DBNull.Value;
                     break;
                 case "D_Coche38":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche38.HasValue ? item.D_Coche38 : DBNull.Value;
+                    param.Value = item.D_Coche38.HasValue ? (object)item.D_Coche38 : DBNull.Value;
                     break;
                 case "D_Coche39":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche39.HasValue ? item.D_Coche39 : DBNull.Value;
+                    param.Value = item.D_Coche39.HasValue ? (object)item.D_Coche39 : DBNull.Value;
                     break;
                 case "D_Coche40":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche40.HasValue ? item.D_Coche40 : DBNull.Value;
+                    param.Value = item.D_Coche40.HasValue ? (object)item.D_Coche40 : DBNull.Value;
                     break;
                 case "D_Coche41":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche41.HasValue ? item.D_Coche41 : DBNull.Value;
+                    param.Value = item.D_Coche41.HasValue ? (object)item.D_Coche41 : DBNull.Value;
                     break;
                 case "D_Coche42":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche42.HasValue ? item.D_Coche42 : DBNull.Value;
+                    param.Value = item.D_Coche42.HasValue ? (object)item.D_Coche42 : DBNull.Value;
                     break;
                 case "D_Coche43":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche43.HasValue ? item.D_Coche43 : DBNull.Value;
+                    param.Value = item.D_Coche43.HasValue ? (object)item.D_Coche43 : DBNull.Value;
                     break;
                 case "D_Coche44":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche44.HasValue ? item.D_Coche44 : DBNull.Value;
+                    param.Value = item.D_Coche44.HasValue ? (object)item.D_Coche44 : DBNull.Value;
                     break;
                 case "D_Coche45":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche45.HasValue ? item.D_Coche45 : DBNull.Value;
+                    param.Value = item.D_Coche45.HasValue ? (object)item.D_Coche45 : DBNull.Value;
                     break;
                 case "D_Coche46":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche46.HasValue ? item.D_Coche46 : DBNull.Value;
+                    param.Value = item.D_Coche46.HasValue ? (object)item.D_Coche46 : DBNull.Value;
                     break;
                 case "D_Coche47":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche47.HasValue ? item.D_Coche47 : DBNull.Value;
+                    param.Value = item.D_Coche47.HasValue ? (object)item.D_Coche47 : DBNull.Value;
                     break;
                 case "D_Coche48":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche48.HasValue ? item.D_Coche48 : DBNull.Value;
+                    param.Value = item.D_Coche48.HasValue ? (object)item.D_Coche48 : DBNull.Value;
                     break;
                 case "D_Coche49":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche49.HasValue ? item.D_Coche49 : DBNull.Value;
+                    param.Value = item.D_Coche49.HasValue ? (object)item.D_Coche49 : DBNull.Value;
                     break;
                 case "D_Coche50":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche50.HasValue ? item.D_Coche50 : DBNull.Value;
+                    param.Value = item.D_Coche50.HasValue ? (object)item.D_Coche50 : DBNull.Value;
                     break;
                 case "D_Coche51":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche51.HasValue ? item.D_Coche51 : DBNull.Value;
+                    param.Value = item.D_Coche51.HasValue ? (object)item.D_Coche51 : DBNull.Value;
                     break;
                 case "D_Coche52":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche52.HasValue ? item.D_Coche52 : DBNull.Value;
+                    param.Value = item.D_Coche52.HasValue ? (object)item.D_Coche52 : DBNull.Value;
                     break;
                 case "D_Coche53":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche53.HasValue ? item.D_Coche53 : DBNull.Value;
+                    param.Value = item.D_Coche53.HasValue ? (object)item.D_Coche53 : DBNull.Value;
                     break;
                 case "D_Coche54":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche54.HasValue ? item.D_Coche54 : DBNull.Value;
+                    param.Value = item.D_Coche54.HasValue ? (object)item.D_Coche54 : DBNull.Value;
                     break;
                 case "D_Coche55":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche55.HasValue ? item.D_Coche55 : DBNull.Value;
+                    param.Value = item.D_Coche55.HasValue ? (object)item.D_Coche55 : DBNull.Value;
                     break;
                 case "D_Coche56":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche56.HasValue ? item.D_Coche56 : DBNull.Value;
+                    param.Value = item.D_Coche56.HasValue ? (object)item.D_Coche56 : DBNull.Value;
                     break;
                 case "D_Coche57":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche57.HasValue ? item.D_Coche57 : DBNull.Value;
+                    param.Value = item.D_Coche57.HasValue ? (object)item.D_Coche57 : DBNull.Value;
                     break;
                 case "D_Coche58":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche58.HasValue ? item.D_Coche58 : DBNull.Value;
+                    param.Value = item.D_Coche58.HasValue ? (object)item.D_Coche58 : DBNull.Value;
                     break;
                 case "D_Coche59":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche59.HasValue ? item.D_Coche59 : DBNull.Value;
+                    param.Value = item.D_Coche59.HasValue ? (object)item.D_Coche59 : DBNull.Value;
                     break;
                 case "D_Coche60":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche60.HasValue ? item.D_Coche60 : DBNull.Value;
+                    param.Value = item.D_Coche60.HasValue ? (object)item.D_Coche60 : DBNull.Value;
                     break;
                 case "D_Coche61":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche61.HasValue ? item.D_Coche61 : DBNull.Value;
+                    param.Value = item.D_Coche61.HasValue ? (object)item.D_Coche61 : DBNull.Value;
                     break;
                 case "D_Coche62":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche62.HasValue ? item.D_Coche62 : DBNull.Value;
+                    param.Value = item.D_Coche62.HasValue ? (object)item.D_Coche62 : DBNull.Value;
                     break;
                 case "D_Coche63":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche63.HasValue ? item.D_Coche63 : DBNull.Value;
+                    param.Value = item.D_Coche63.HasValue ? (object)item.D_Coche63 : DBNull.Value;
                     break;
                 case "D_Coche64":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche64.HasValue ? item.D_Coche64 : DBNull.Value;
+                    param.Value = item.D_Coche64.HasValue ? (object)item.D_Coche64 : DBNull.Value;
                     break;
                 case "D_Coche65":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche65.HasValue ? item.D_Coche65 : DBNull.Value;
+                    param.Value = item.D_Coche65.HasValue ? (object)item.D_Coche65 : DBNull.Value;
                     break;
                 case "D_Coche66":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche66.HasValue ? item.D_Coche66 : DBNull.Value;
+                    param.Value = item.D_Coche66.HasValue ? (object)item.D_Coche66 : DBNull.Value;
                     break;
                 case "D_Coche67":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche67.HasValue ? item.D_Coche67 : DBNull.Value;
+                    param.Value = item.D_Coche67.HasValue ? (object)item.D_Coche67 : DBNull.Value;
                     break;
                 case "D_Coche68":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche68.HasValue ? item.D_Coche68 : DBNull.Value;
+                    param.Value = item.D_Coche68.HasValue ? (object)item.D_Coche68 : DBNull.Value;
                     break;
                 case "D_Coche69":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche69.HasValue ? item.D_Coche69 : DBNull.Value;
+                    param.Value = item.D_Coche69.HasValue ? (object)item.D_Coche69 : DBNull.Value;
                     break;
                 case "D_Coche70":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche70.HasValue ? item.D_Coche70 : DBNull.Value;
+                    param.Value = item.D_Coche70.HasValue ? (object)item.D_Coche70 : DBNull.Value;
                     break;
                 case "D_Coche71":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche71.HasValue ? item.D_Coche71 : DBNull.Value;
+                    param.Value = item.D_Coche71.HasValue ? (object)item.D_Coche71 : DBNull.Value;
                     break;
                 case "D_Coche72":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche72.HasValue ? item.D_Coche72 : DBNull.Value;
+                    param.Value = item.D_Coche72.HasValue ? (object)item.D_Coche72 : DBNull.Value;
                     break;
                 case "D_Coche73":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche73.HasValue ? item.D_Coche73 : DBNull.Value;
+                    param.Value = item.D_Coche73.HasValue ? (object)item.D_Coche73 : DBNull.Value;
                     break;
                 case "D_Coche74":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche74.HasValue ? item.D_Coche74 : DBNull.Value;
+                    param.Value = item.D_Coche74.HasValue ? (object)item.D_Coche74 : DBNull.Value;
                     break;
                 case "D_Coche75":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche75.HasValue ? item.D_Coche75 : DBNull.Value;
+                    param.Value = item.D_Coche75.HasValue ? (object)item.D_Coche75 : DBNull.Value;
                     break;
                 case "D_Coche76":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche76.HasValue ? item.D_Coche76 : DBNull.Value;
+                    param.Value = item.D_Coche76.HasValue ? (object)item.D_Coche76 : DBNull.Value;
                     break;
                 case "D_Coche77":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche77.HasValue ? item.D_Coche77 : DBNull.Value;
+                    param.Value = item.D_Coche77.HasValue ? (object)item.D_Coche77 : DBNull.Value;
                     break;
                 case "D_Coche78":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche78.HasValue ? item.D_Coche78 : DBNull.Value;
+                    param.Value = item.D_Coche78.HasValue ? (object)item.D_Coche78 : DBNull.Value;
                     break;
                 case "D_Coche79":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche79.HasValue ? item.D_Coche79 : DBNull.Value;
+                    param.Value = item.D_Coche79.HasValue ? (object)item.D_Coche79 : DBNull.Value;
                     break;
                 case "D_Coche80":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche80.HasValue ? item.D_Coche80 : DBNull.Value;
+                    param.Value = item.D_Coche80.HasValue ? (object)item.D_Coche80 : DBNull.Value;
                     break;
                 case "D_Coche81":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche81.HasValue ? item.D_Coche81 : DBNull.Value;
+                    param.Value = item.D_Coche81.HasValue ? (object)item.D_Coche81 : DBNull.Value;
                     break;
                 case "D_Coche82":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche82.HasValue ? item.D_Coche82 : DBNull.Value;
+                    param.Value = item.D_Coche82.HasValue ? (object)item.D_Coche82 : DBNull.Value;
                     break;
                 case "D_Coche83":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche83.HasValue ? item.D_Coche83 : DBNull.Value;
+                    param.Value = item.D_Coche83.HasValue ? (object)item.D_Coche83 : DBNull.Value;
                     break;
                 case "D_Coche84":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche84.HasValue ? item.D_Coche84 : DBNull.Value;
+                    param.Value = item.D_Coche84.HasValue ? (object)item.D_Coche84 : DBNull.Value;
                     break;
                 case "D_Coche85":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche85.HasValue ? item.D_Coche85 : DBNull.Value;
+                    param.Value = item.D_Coche85.HasValue ? (object)item.D_Coche85 : DBNull.Value;
                     break;
                 case "D_Coche86":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche86.HasValue ? item.D_Coche86 : DBNull.Value;
+                    param.Value = item.D_Coche86.HasValue ? (object)item.D_Coche86 : DBNull.Value;
                     break;
                 case "D_Coche87":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche87.HasValue ? item.D_Coche87 : DBNull.Value;
+                    param.Value = item.D_Coche87.HasValue ? (object)item.D_Coche87 : DBNull.Value;
                     break;
                 case "D_Coche88":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche88.HasValue ? item.D_Coche88 : DBNull.Value;
+                    param.Value = item.D_Coche88.HasValue ? (object)item.D_Coche88 : DBNull.Value;
                     break;
                 case "D_Coche89":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche89.HasValue ? item.D_Coche89 : DBNull.Value;
+                    param.Value = item.D_Coche89.HasValue ? (object)item.D_Coche89 : DBNull.Value;
                     break;
                 case "D_Coche90":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche90.HasValue ? item.D_Coche90 : DBNull.Value;
+                    param.Value = item.D_Coche90.HasValue ? (object)item.D_Coche90 : DBNull.Value;
                     break;
                 case "D_Coche91":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche91.HasValue ? item.D_Coche91 : DBNull.Value;
+                    param.Value = item.D_Coche91.HasValue ? (object)item.D_Coche91 : DBNull.Value;
                     break;
                 case "D_Coche92":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche92.HasValue ? item.D_Coche92 : DBNull.Value;
+                    param.Value = item.D_Coche92.HasValue ? (object)item.D_Coche92 : DBNull.Value;
                     break;
                 case "D_Coche93":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche93.HasValue ? item.D_Coche93 : DBNull.Value;
+                    param.Value = item.D_Coche93.HasValue ? (object)item.D_Coche93 : DBNull.Value;
                     break;
                 case "D_Coche94":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche94.HasValue ? item.D_Coche94 : DBNull.Value;
+                    param.Value = item.D_Coche94.HasValue ? (object)item.D_Coche94 : DBNull.Value;
                     break;
                 case "D_Coche95":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche95.HasValue ? item.D_Coche95 : DBNull.Value;
+                    param.Value = item.D_Coche95.HasValue ? (object)item.D_Coche95 : DBNull.Value;
                     break;
                 case "D_Coche96":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche96.HasValue ? item.D_Coche96 : DBNull.Value;
+                    param.Value = item.D_Coche96.HasValue ? (object)item.D_Coche96 : DBNull.Value;
                     break;
                 case "D_Coche97":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche97.HasValue ? item.D_Coche97 : DBNull.Value;
+                    param.Value = item.D_Coche97.HasValue ? (object)item.D_Coche97 : DBNull.Value;
                     break;
                 case "D_Coche98":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche98.HasValue ? item.D_Coche98 : DBNull.Value;
+                    param.Value = item.D_Coche98.HasValue ? (object)item.D_Coche98 : DBNull.Value;
                     break;
                 case "D_Coche99":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche99.HasValue ? item.D_Coche99 : DBNull.Value;
+                    param.Value = item.D_Coche99.HasValue ? (object)item.D_Coche99 : DBNull.Value;
                     break;
                 case "D_Coche100":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche100.HasValue ? item.D_Coche100 : DBNull.Value;
+                    param.Value = item.D_Coche100.HasValue ? (object)item.D_Coche100 : DBNull.Value;
                     break;
                 case "D_Coche101":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche101.HasValue ? item.D_Coche101 : DBNull.Value;
+                    param.Value = item.D_Coche101.HasValue ? (object)item.D_Coche101 : DBNull.Value;
                     break;
                 case "D_Coche102":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche102.HasValue ? item.D_Coche102 : DBNull.Value;
+                    param.Value = item.D_Coche102.HasValue ? (object)item.D_Coche102 : DBNull.Value;
                     break;
                 case "D_Coche103":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche103.HasValue ? item.D_Coche103 : DBNull.Value;
+                    param.Value = item.D_Coche103.HasValue ? (object)item.D_Coche103 : DBNull.Value;
                     break;
                 case "D_Coche104":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche104.HasValue ? item.D_Coche104 : DBNull.Value;
+                    param.Value = item.D_Coche104.HasValue ? (object)item.D_Coche104 : DBNull.Value;
                     break;
                 case "D_Coche105":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche105.HasValue ? item.D_Coche105 : DBNull.Value;
+                    param.Value = item.D_Coche105.HasValue ? (object)item.D_Coche105 : DBNull.Value;
                     break;
                 case "D_Coche106":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche106.HasValue ? item.D_Coche106 : DBNull.Value;
+                    param.Value = item.D_Coche106.HasValue ? (object)item.D_Coche106 : DBNull.Value;
                     break;
                 case "D_Coche107":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche107.HasValue ? item.D_Coche107 : DBNull.Value;
+                    param.Value = item.D_Coche107.HasValue ? (object)item.D_Coche107 : DBNull.Value;
                     break;
                 case "D_Coche108":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche108.HasValue ? item.D_Coche108 : DBNull.Value;
+                    param.Value = item.D_Coche108.HasValue ? (object)item.D_Coche108 : DBNull.Value;
                     break;
                 case "D_Coche109":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche109.HasValue ? item.D_Coche109 : DBNull.Value;
+                    param.Value = item.D_Coche109.HasValue ? (object)item.D_Coche109 : DBNull.Value;
                     break;
                 case "D_Coche110":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche110.HasValue ? item.D_Coche110 : DBNull.Value;
+                    param.Value = item.D_Coche110.HasValue ? (object)item.D_Coche110 : DBNull.Value;
                     break;
                 case "D_Coche111":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche111.HasValue ? item.D_Coche111 : DBNull.Value;
+                    param.Value = item.D_Coche111.HasValue ? (object)item.D_Coche111 : DBNull.Value;
                     break;
                 case "D_Coche112":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche112.HasValue ? item.D_Coche112 : DBNull.Value;
+                    param.Value = item.D_Coche112.HasValue ? (object)item.D_Coche112 : DBNull.Value;
                     break;
                 case "D_Coche113":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche113.HasValue ? item.D_Coche113 : DBNull.Value;
+                    param.Value = item.D_Coche113.HasValue ? (object)item.D_Coche113 : DBNull.Value;
                     break;
                 case "D_Coche114":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche114.HasValue ? item.D_Coche114 : DBNull.Value;
+                    param.Value = item.D_Coche114.HasValue ? (object)item.D_Coche114 : DBNull.Value;
                     break;
                 case "D_Coche115":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche115.HasValue ? item.D_Coche115 : DBNull.Value;
+                    param.Value = item.D_Coche115.HasValue ? (object)item.D_Coche115 : DBNull.Value;
                     break;
                 case "D_Coche116":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche116.HasValue ? item.D_Coche116 : DBNull.Value;
+                    param.Value = item.D_Coche116.HasValue ? (object)item.D_Coche116 : DBNull.Value;
                     break;
                 case "D_Coche117":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche117.HasValue ? item.D_Coche117 : DBNull.Value;
+                    param.Value = item.D_Coche117.HasValue ? (object)item.D_Coche117 : DBNull.Value;
                     break;
                 case "D_Coche118":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche118.HasValue ? item.D_Coche118 : DBNull.Value;
+                    param.Value = item.D_Coche118.HasValue ? (object)item.D_Coche118 : DBNull.Value;
                     break;
                 case "D_Coche119":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche119.HasValue ? item.D_Coche119 : DBNull.Value;
+                    param.Value = item.D_Coche119.HasValue ? (object)item.D_Coche119 : DBNull.Value;
                     break;
                 case "D_Coche120":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche120.HasValue ? item.D_Coche120 : DBNull.Value;
+                    param.Value = item.D_Coche120.HasValue ? (object)item.D_Coche120 : DBNull.Value;
                     break;
                 case "D_Coche121":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche121.HasValue ? item.D_Coche121 : DBNull.Value;
+                    param.Value = item.D_Coche121.HasValue ? (object)item.D_Coche121 : DBNull.Value;
                     break;
                 case "D_Coche122":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche122.HasValue ? item.D_Coche122 : DBNull.Value;
+                    param.Value = item.D_Coche122.HasValue ? (object)item.D_Coche122 : DBNull.Value;
                     break;
                 case "D_Coche123":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche123.HasValue ? item.D_Coche123 : DBNull.Value;
+                    param.Value = item.D_Coche123.HasValue ? (object)item.D_Coche123 : DBNull.Value;
                     break;
                 case "D_Coche124":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche124.HasValue ? item.D_Coche124 : DBNull.Value;
+                    param.Value = item.D_Coche124.HasValue ? (object)item.D_Coche124 : DBNull.Value;
                     break;
                 case "D_Coche125":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche125.HasValue ? item.D_Coche125 : DBNull.Value;
+                    param.Value = item.D_Coche125.HasValue ? (object)item.D_Coche125 : DBNull.Value;
                     break;
                 case "D_Coche126":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche126.HasValue ? item.D_Coche126 : DBNull.Value;
+                    param.Value = item.D_Coche126.HasValue ? (object)item.D_Coche126 : DBNull.Value;
                     break;
                 case "D_Coche127":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche127.HasValue ? item.D_Coche127 : DBNull.Value;
+                    param.Value = item.D_Coche127.HasValue ? (object)item.D_Coche127 : DBNull.Value;
                     break;
                 case "D_Coche128":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche128.HasValue ? item.D_Coche128 : DBNull.Value;
+                    param.Value = item.D_Coche128.HasValue ? (object)item.D_Coche128 : DBNull.Value;
                     break;
                 case "D_Coche129":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche129.HasValue ? item.D_Coche129 : DBNull.Value;
+                    param.Value = item.D_Coche129.HasValue ? (object)item.D_Coche129 : DBNull.Value;
                     break;
                 case "D_Coche130":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche130.HasValue ? item.D_Coche130 : DBNull.Value;
+                    param.Value = item.D_Coche130.HasValue ? (object)item.D_Coche130 : DBNull.Value;
                     break;
                 case "D_Coche131":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche131.HasValue ? item.D_Coche131 : DBNull.Value;
+                    param.Value = item.D_Coche131.HasValue ? (object)item.D_Coche131 : DBNull.Value;
                     break;
                 case "D_Coche132":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Coche132.HasValue ? item.D_Coche132 : DBNull.Value;
+                    param.Value = item.D_Coche132.HasValue ? (object)item.D_Coche132 : DBNull.Value;
                     break;
                 case "D_Saisie":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Saisie.HasValue ? item.D_Saisie : DBNull.Value;
+                    param.Value = item.D_Saisie.HasValue ? (object)item.D_Saisie : DBNull.Value;
                     break;
                 case "D_Confirme":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Confirme.HasValue ? item.D_Confirme : DBNull.Value;
+                    param.Value = item.D_Confirme.HasValue ? (object)item.D_Confirme : DBNull.Value;
                     break;
                 case "D_Defaut":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.D_Defaut.HasValue ? item.D_Defaut : DBNull.Value;
+                    param.Value = item.D_Defaut.HasValue ? (object)item.D_Defaut : DBNull.Value;
                     break;
                 // This is the only Int parameter in the switch, matching the int? read for DE_No.
                 // Every other numeric field is SmallInt.
                 case "DE_No":
                     param.SqlDbType = SqlDbType.Int;
-                    param.Value = item.DE_No.HasValue ? item.DE_No : DBNull.Value;
+                    param.Value = item.DE_No.HasValue ? (object)item.DE_No : DBNull.Value;
                     break;
                 // The label cases send a null reference as NULL and anything else, including an
                 // empty string, as given.
                 case "D_LibelleSaisie":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = item.D_LibelleSaisie == null ? DBNull.Value : item.D_LibelleSaisie;
+                    param.Value = item.D_LibelleSaisie == null ? (object)DBNull.Value : item.D_LibelleSaisie;
                     break;
                 case "D_LibelleConfirme":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = item.D_LibelleConfirme == null ? DBNull.Value : item.D_LibelleConfirme;
+                    param.Value = item.D_LibelleConfirme == null ? (object)DBNull.Value : item.D_LibelleConfirme;
                     break;
                 case "D_LibelleValide":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = item.D_LibelleValide == null ? DBNull.Value : item.D_LibelleValide;
+                    param.Value = item.D_LibelleValide == null ? (object)DBNull.Value : item.D_LibelleValide;
                     break;
                 // cbIndice is written as SmallInt to match its short? read.
                 case "cbIndice":
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.cbIndice.HasValue ? item.cbIndice : DBNull.Value;
+                    param.Value = item.cbIndice.HasValue ? (object)item.cbIndice : DBNull.Value;
                     break;
                 // An unrecognised field name returns null instead of throwing, and the parameter
                 // built above is dropped. Every caller must check for null before adding the

@@ -48,23 +48,23 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository {
           sqlParameter.SqlDbType = SqlDbType.VarChar;
           // A null property becomes DBNull.Value, because a SqlParameter with a null Value is not
           // sent as SQL NULL.
-          sqlParameter.Value = item.S_Intitule == null ? DBNull.Value : item.S_Intitule;
+          sqlParameter.Value = item.S_Intitule == null ? DBNull.Value : (object) item.S_Intitule;
           break;
         case "S_Valide":
           sqlParameter.SqlDbType = SqlDbType.SmallInt;
-          sqlParameter.Value = item.S_Valide == null ? DBNull.Value : item.S_Valide;
+          sqlParameter.Value = item.S_Valide == null ? DBNull.Value : (object) item.S_Valide;
           break;
         case "JO_Num":
           sqlParameter.SqlDbType = SqlDbType.VarChar;
-          sqlParameter.Value = item.JO_Num == null ? DBNull.Value : item.JO_Num;
+          sqlParameter.Value = item.JO_Num == null ? DBNull.Value : (object) item.JO_Num;
           break;
         case "JO_NumSituation":
           sqlParameter.SqlDbType = SqlDbType.VarChar;
-          sqlParameter.Value = item.JO_NumSituation == null ? DBNull.Value : item.JO_NumSituation;
+          sqlParameter.Value = item.JO_NumSituation == null ? DBNull.Value : (object) item.JO_NumSituation;
           break;
         case "cbIndice":
           sqlParameter.SqlDbType = SqlDbType.SmallInt;
-          sqlParameter.Value = item.cbIndice == null ? DBNull.Value : item.cbIndice;
+          sqlParameter.Value = item.cbIndice == null ? DBNull.Value : (object) item.cbIndice;
           break;
         default:
           // Unknown column names yield null rather than an exception, so callers must check for

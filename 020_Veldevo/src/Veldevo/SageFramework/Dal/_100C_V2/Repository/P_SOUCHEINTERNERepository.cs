@@ -44,15 +44,15 @@ namespace Veldevo.SageFramework.Dal._100C_V2.Repository {
         case "S_Intitule":
           sqlParameter.SqlDbType = SqlDbType.VarChar;
           // Null maps to DBNull.Value so the column is written as SQL NULL.
-          sqlParameter.Value = item.S_Intitule == null ? DBNull.Value : item.S_Intitule;
+          sqlParameter.Value = item.S_Intitule == null ? DBNull.Value : (object) item.S_Intitule;
           break;
         case "S_Valide":
           sqlParameter.SqlDbType = SqlDbType.SmallInt;
-          sqlParameter.Value = item.S_Valide == null ? DBNull.Value : item.S_Valide;
+          sqlParameter.Value = item.S_Valide == null ? DBNull.Value : (object) item.S_Valide;
           break;
         case "cbIndice":
           sqlParameter.SqlDbType = SqlDbType.SmallInt;
-          sqlParameter.Value = item.cbIndice == null ? DBNull.Value : item.cbIndice;
+          sqlParameter.Value = item.cbIndice == null ? DBNull.Value : (object) item.cbIndice;
           break;
         default:
           // Any name other than the three columns returns null, so the caller decides whether to

@@ -152,13 +152,13 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Dto
         /// </summary>
         public override void Initialize()
         {
-            this.AL_No = 0;
+            this.AL_No = (Int32)0;
             // Code and label default to empty strings, while value and creator default to null.
             this.AC_Code = "";
             this.AC_Intitule = "";
-            this.AC_Type = 0;
-            this.AC_Valeur = null;
-            this.cbCreateur = null;
+            this.AC_Type = (Int16)0;
+            this.AC_Valeur = (String)null;
+            this.cbCreateur = (String)null;
             // The modification date defaults to SqlSmallDateTime.MinValue rather than null.
             this.cbModification = Veldevo.SageFramework.Dal.Common.SqlSmallDateTime.MinValue;
         }

@@ -434,37 +434,37 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Dto
 			CG_Num = string.Empty;
 			// The explicit (short) cast turns the int literal 0 into the short that the short?
 			// property expects.
-			CG_Type = 0;
+			CG_Type = (short)0;
 			CG_Intitule = null;
 			CG_Classement = null;
-			N_Nature = 0;
-			CG_Report = 0;
+			N_Nature = (short)0;
+			CG_Report = (short)0;
 			CR_Num = null;
 			CG_Raccourci = null;
-			CG_Saut = 0;
-			CG_Regroup = 0;
-			CG_Analytique = 0;
-			CG_Echeance = 0;
-			CG_Quantite = 0;
-			CG_Lettrage = 0;
-			CG_Tiers = 0;
+			CG_Saut = (short)0;
+			CG_Regroup = (short)0;
+			CG_Analytique = (short)0;
+			CG_Echeance = (short)0;
+			CG_Quantite = (short)0;
+			CG_Lettrage = (short)0;
+			CG_Tiers = (short)0;
 			// Date columns default to the minimum of their SQL date type rather than null. This
 			// creation date uses the SqlDateTime minimum, while cbModification below uses the
 			// SqlSmallDateTime minimum. These two minimums differ, so keep each default matched to
 			// its own column type.
 			CG_DateCreate = SqlDateTime.MinValue;
-			CG_Devise = 0;
-			N_Devise = 0;
+			CG_Devise = (short)0;
+			N_Devise = (short)0;
 			TA_Code = null;
-			CG_Sommeil = 0;
-			CG_ReportAnal = 0;
+			CG_Sommeil = (short)0;
+			CG_ReportAnal = (short)0;
 			cbCreateur = null;
 			// The modification date takes the SqlSmallDateTime minimum, not the SqlDateTime one
 			// used for CG_DateCreate.
 			cbModification = SqlSmallDateTime.MinValue;
 			// CG_LettrageSaisie is reset last. The order has no effect on the stored values, but
 			// it is the order in which listeners see the notifications.
-			CG_LettrageSaisie = 0;
+			CG_LettrageSaisie = (short)0;
         }
 
 		#endregion

@@ -41,7 +41,7 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Dto
 			// Short, int and decimal columns start at zero, not null. A new record therefore has a
 			// value in each of these columns, and zero must be read as a real setting, not as
 			// "unset".
-			this.CT_Type = 0;
+			this.CT_Type = (short)0;
 			this.CG_NumPrinc = null;
 			this.CT_Qualite = null;
 			this.CT_Classement = null;
@@ -53,8 +53,8 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Dto
 			this.CT_CodeRegion = null;
 			this.CT_Pays = null;
 			this.CT_Raccourci = null;
-			this.BT_Num = 0;
-			this.N_Devise = 0;
+			this.BT_Num = (short)0;
+			this.N_Devise = (short)0;
 			this.CT_Ape = null;
 			this.CT_Identifiant = null;
 			this.CT_Siret = null;
@@ -74,39 +74,39 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Dto
 			this.CT_Encours = decimal.Zero;
 			this.CT_Assurance = decimal.Zero;
 			this.CT_NumPayeur = null;
-			this.N_Risque = 0;
+			this.N_Risque = (short)0;
 			this.CO_No = 0;
-			this.N_CatTarif = 0;
+			this.N_CatTarif = (short)0;
 			this.CT_Taux01 = decimal.Zero;
 			this.CT_Taux02 = decimal.Zero;
 			this.CT_Taux03 = decimal.Zero;
 			this.CT_Taux04 = decimal.Zero;
-			this.N_CatCompta = 0;
-			this.N_Period = 0;
-			this.CT_Facture = 0;
-			this.CT_BLFact = 0;
-			this.CT_Langue = 0;
-			this.N_Expedition = 0;
-			this.N_Condition = 0;
+			this.N_CatCompta = (short)0;
+			this.N_Period = (short)0;
+			this.CT_Facture = (short)0;
+			this.CT_BLFact = (short)0;
+			this.CT_Langue = (short)0;
+			this.N_Expedition = (short)0;
+			this.N_Condition = (short)0;
 			// Date columns start at SqlDateTime.MinValue instead of null. Code that looks for an
 			// unset date on a new record must compare against this value, since a null check will
 			// not catch it.
 			this.CT_DateCreate = SqlDateTime.MinValue;
-			this.CT_Saut = 0;
-			this.CT_Lettrage = 0;
-			this.CT_ValidEch = 0;
-			this.CT_Sommeil = 0;
+			this.CT_Saut = (short)0;
+			this.CT_Lettrage = (short)0;
+			this.CT_ValidEch = (short)0;
+			this.CT_Sommeil = (short)0;
 			this.DE_No = 0;
-			this.CT_ControlEnc = 0;
-			this.CT_NotRappel = 0;
-			this.N_Analytique = 0;
+			this.CT_ControlEnc = (short)0;
+			this.CT_NotRappel = (short)0;
+			this.N_Analytique = (short)0;
 			this.CA_Num = null;
 			this.CT_Telephone = null;
 			this.CT_Telecopie = null;
 			this.CT_EMail = null;
 			this.CT_Site = null;
 			this.CT_Coface = null;
-			this.CT_Surveillance = 0;
+			this.CT_Surveillance = (short)0;
 			// This group of dates also starts at SqlDateTime.MinValue, so each one holds that
 			// floor value until a real date is set.
 			this.CT_SvDateCreate = SqlDateTime.MinValue;
@@ -114,54 +114,54 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Dto
 			this.CT_SvEffectif = null;
 			this.CT_SvCA = decimal.Zero;
 			this.CT_SvResultat = decimal.Zero;
-			this.CT_SvIncident = 0;
+			this.CT_SvIncident = (short)0;
 			this.CT_SvDateIncid = SqlDateTime.MinValue;
-			this.CT_SvPrivil = 0;
+			this.CT_SvPrivil = (short)0;
 			this.CT_SvRegul = null;
 			this.CT_SvCotation = null;
 			this.CT_SvDateMaj = SqlDateTime.MinValue;
 			this.CT_SvObjetMaj = null;
 			this.CT_SvDateBilan = SqlDateTime.MinValue;
-			this.CT_SvNbMoisBilan = 0;
-			this.N_AnalytiqueIFRS = 0;
+			this.CT_SvNbMoisBilan = (short)0;
+			this.N_AnalytiqueIFRS = (short)0;
 			this.CA_NumIFRS = null;
-			this.CT_PrioriteLivr = 0;
-			this.CT_LivrPartielle = 0;
+			this.CT_PrioriteLivr = (short)0;
+			this.CT_LivrPartielle = (short)0;
 			this.MR_No = 0;
-			this.CT_NotPenal = 0;
+			this.CT_NotPenal = (short)0;
 			this.EB_No = 0;
 			this.CT_NumCentrale = null;
 			this.CT_DateFermeDebut = SqlDateTime.MinValue;
 			this.CT_DateFermeFin = SqlDateTime.MinValue;
-			this.CT_FactureElec = 0;
-			this.CT_TypeNIF = 0;
+			this.CT_FactureElec = (short)0;
+			this.CT_TypeNIF = (short)0;
 			this.CT_RepresentInt = null;
 			this.CT_RepresentNIF = null;
-			this.CT_EdiCodeType = 0;
+			this.CT_EdiCodeType = (short)0;
 			this.CT_EdiCode = null;
 			this.CT_EdiCodeSage = null;
-			this.CT_ProfilSoc = 0;
-			this.CT_StatutContrat = 0;
+			this.CT_ProfilSoc = (short)0;
+			this.CT_StatutContrat = (short)0;
 			// Same floor value as the other dates. Only cbModification below uses a different one.
 			this.CT_DateMAJ = SqlDateTime.MinValue;
-			this.CT_EchangeRappro = 0;
-			this.CT_EchangeCR = 0;
+			this.CT_EchangeRappro = (short)0;
+			this.CT_EchangeCR = (short)0;
 			this.PI_NoEchange = 0;
-			this.CT_BonAPayer = 0;
-			this.CT_DelaiTransport = 0;
-			this.CT_DelaiAppro = 0;
+			this.CT_BonAPayer = (short)0;
+			this.CT_DelaiTransport = (short)0;
+			this.CT_DelaiAppro = (short)0;
 			this.CT_LangueISO2 = null;
-			this.CT_AnnulationCR = 0;
-			this.CT_CessionCreance = 0;
+			this.CT_AnnulationCR = (short)0;
+			this.CT_CessionCreance = (short)0;
 			this.cbCreateur = null;
 			// This is the only column that starts at SqlSmallDateTime.MinValue rather than
 			// SqlDateTime.MinValue. Keep the two apart when comparing defaults.
 			this.cbModification = SqlSmallDateTime.MinValue;
 			this.CT_Facebook = null;
 			this.CT_LinkedIn = null;
-			this.CT_ExclureTrait = 0;
-			this.CT_GDPR = 0;
-			this.CT_Prospect = 0;
+			this.CT_ExclureTrait = (short)0;
+			this.CT_GDPR = (short)0;
+			this.CT_Prospect = (short)0;
         }
 
         #endregion

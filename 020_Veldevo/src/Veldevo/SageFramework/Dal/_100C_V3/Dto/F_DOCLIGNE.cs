@@ -1270,8 +1270,8 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Dto
 
 		public override void Initialize()
 		{
-			this.DO_Domaine = 0;
-			this.DO_Type = 0;
+			this.DO_Domaine = (short)0;
+			this.DO_Type = (short)0;
 			this.CT_Num = null;
 			this.DO_Piece = string.Empty;
 			this.DL_PieceBC = null;
@@ -1281,9 +1281,9 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Dto
 			this.DL_DateBL = SqlDateTime.MinValue;
 			this.DL_Ligne = 0;
 			this.DO_Ref = null;
-			this.DL_TNomencl = 0;
-			this.DL_TRemPied = 0;
-			this.DL_TRemExep = 0;
+			this.DL_TNomencl = (short)0;
+			this.DL_TRemPied = (short)0;
+			this.DL_TRemExep = (short)0;
 			this.AR_Ref = null;
 			this.DL_Design = null;
 			this.DL_Qte = 0;
@@ -1292,50 +1292,50 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Dto
 			this.DL_PoidsNet = 0;
 			this.DL_PoidsBrut = 0;
 			this.DL_Remise01REM_Valeur = 0;
-			this.DL_Remise01REM_Type = 0;
+			this.DL_Remise01REM_Type = (short)0;
 			this.DL_Remise02REM_Valeur = 0;
-			this.DL_Remise02REM_Type = 0;
+			this.DL_Remise02REM_Type = (short)0;
 			this.DL_Remise03REM_Valeur = 0;
-			this.DL_Remise03REM_Type = 0;
+			this.DL_Remise03REM_Type = (short)0;
 			this.DL_PrixUnitaire = 0;
 			this.DL_PUBC = 0;
 			this.DL_Taxe1 = 0;
-			this.DL_TypeTaux1 = 0;
-			this.DL_TypeTaxe1 = 0;
+			this.DL_TypeTaux1 = (short)0;
+			this.DL_TypeTaxe1 = (short)0;
 			this.DL_Taxe2 = 0;
-			this.DL_TypeTaux2 = 0;
-			this.DL_TypeTaxe2 = 0;
+			this.DL_TypeTaux2 = (short)0;
+			this.DL_TypeTaxe2 = (short)0;
 			this.CO_No = 0;
 			this.AG_No1 = 0;
 			this.AG_No2 = 0;
 			this.DL_PrixRU = 0;
 			this.DL_CMUP = 0;
-			this.DL_MvtStock = 0;
+			this.DL_MvtStock = (short)0;
 			this.DT_No = 0;
 			this.AF_RefFourniss = null;
 			this.EU_Enumere = null;
 			this.EU_Qte = 0;
-			this.DL_TTC = 0;
+			this.DL_TTC = (short)0;
 			this.DE_No = 0;
-			this.DL_NoRef = 0;
-			this.DL_TypePL = 0;
+			this.DL_NoRef = (short)0;
+			this.DL_TypePL = (short)0;
 			this.DL_PUDevise = 0;
 			this.DL_PUTTC = 0;
 			this.DL_No = 0;
 			this.DO_DateLivr = SqlDateTime.MinValue;
 			this.CA_Num = null;
 			this.DL_Taxe3 = 0;
-			this.DL_TypeTaux3 = 0;
-			this.DL_TypeTaxe3 = 0;
+			this.DL_TypeTaux3 = (short)0;
+			this.DL_TypeTaxe3 = (short)0;
 			this.DL_Frais = 0;
-			this.DL_Valorise = 0;
+			this.DL_Valorise = (short)0;
 			this.AR_RefCompose = null;
-			this.DL_NonLivre = 0;
+			this.DL_NonLivre = (short)0;
 			this.AC_RefClient = null;
 			this.DL_MontantHT = 0;
 			this.DL_MontantTTC = 0;
-			this.DL_FactPoids = 0;
-			this.DL_Escompte = 0;
+			this.DL_FactPoids = (short)0;
+			this.DL_Escompte = (short)0;
 			this.DL_PiecePL = null;
 			this.DL_DatePL = SqlDateTime.MinValue;
 			this.DL_QtePL = 0;
@@ -1358,7 +1358,7 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Dto
 			this.cbModification = SqlDateTime.MinValue;
 			this.CA_No = 0;
 			this.cbHash = null;
-			this.DO_DocType = 0;
+			this.DO_DocType = (short)0;
 		}
 
 		#endregion Public Initialization Method

@@ -1153,7 +1153,7 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Dto
             // SqlDateTime minimum instead of default(DateTime), which keeps a reset entry's date
             // within that type's range.
             this.JM_Date = SqlDateTime.MinValue;
-            this.EC_Jour = new short?(0);
+            this.EC_Jour = new short?(((short)(0)));
             // Nullable dates are given a minimum date rather than null. A reset entry therefore
             // has every date filled, and code testing HasValue on these properties sees true after
             // Initialize.
@@ -1167,44 +1167,44 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Dto
             this.CG_NumCont = null;
             this.CT_Num = null;
             this.EC_Intitule = null;
-            this.N_Reglement = new short?(0);
+            this.N_Reglement = new short?(((short)(0)));
             this.EC_Echeance = new DateTime?(SqlDateTime.MinValue);
             // A parity and a quantity of zero are stored as they are. Any code that divides by
             // EC_Parite or EC_Quantite must handle zero.
             this.EC_Parite = new decimal?(decimal.Zero);
             this.EC_Quantite = new decimal?(decimal.Zero);
-            this.N_Devise = new short?(0);
+            this.N_Devise = new short?(((short)(0)));
             // EC_Sens resets to zero along with the other short flags. A reset entry carries zero
             // for each of them, not null.
-            this.EC_Sens = new short?(0);
+            this.EC_Sens = new short?(((short)(0)));
             // The amount and the settled amount both reset to zero, so totals over reset entries
             // add nothing.
             this.EC_Montant = new decimal?(decimal.Zero);
-            this.EC_Lettre = new short?(0);
+            this.EC_Lettre = new short?(((short)(0)));
             this.EC_Lettrage = null;
-            this.EC_Point = new short?(0);
+            this.EC_Point = new short?(((short)(0)));
             this.EC_Pointage = null;
-            this.EC_Impression = new short?(0);
-            this.EC_Cloture = new short?(0);
-            this.EC_CType = new short?(0);
-            this.EC_Rappel = new short?(0);
+            this.EC_Impression = new short?(((short)(0)));
+            this.EC_Cloture = new short?(((short)(0)));
+            this.EC_CType = new short?(((short)(0)));
+            this.EC_Rappel = new short?(((short)(0)));
             this.CT_NumCont = null;
-            this.EC_LettreQ = new short?(0);
+            this.EC_LettreQ = new short?(((short)(0)));
             this.EC_LettrageQ = null;
-            this.EC_ANType = new short?(0);
-            this.EC_RType = new short?(0);
+            this.EC_ANType = new short?(((short)(0)));
+            this.EC_RType = new short?(((short)(0)));
             this.EC_Devise = new decimal?(decimal.Zero);
-            this.EC_Remise = new short?(0);
-            this.EC_ExportExpert = new short?(0);
+            this.EC_Remise = new short?(((short)(0)));
+            this.EC_ExportExpert = new short?(((short)(0)));
             this.TA_Code = null;
-            this.EC_Norme = new short?(0);
-            this.TA_Provenance = new short?(0);
-            this.EC_PenalType = new short?(0);
+            this.EC_Norme = new short?(((short)(0)));
+            this.TA_Provenance = new short?(((short)(0)));
+            this.EC_PenalType = new short?(((short)(0)));
             this.EC_DatePenal = new DateTime?(SqlDateTime.MinValue);
             this.EC_DateRelance = new DateTime?(SqlDateTime.MinValue);
             this.EC_DateRappro = new DateTime?(SqlDateTime.MinValue);
             this.EC_Reference = null;
-            this.EC_StatusRegle = new short?(0);
+            this.EC_StatusRegle = new short?(((short)(0)));
             this.EC_MontantRegle = new decimal?(decimal.Zero);
             this.EC_DateRegle = new DateTime?(SqlDateTime.MinValue);
             // EC_RIB and EC_NoCloture reset to zero, not null. Code that treats null as "none"
@@ -1212,12 +1212,12 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Dto
             this.EC_RIB = new int?(0);
             this.EC_DateOp = new DateTime?(SqlDateTime.MinValue);
             this.EC_NoCloture = new int?(0);
-            this.EC_ExportRappro = new short?(0);
+            this.EC_ExportRappro = new short?(((short)(0)));
             // The two Guid fields reset to null, unlike the nullable numbers and dates in this
             // method, so an unset Guid stays distinguishable from a set one.
             this.EC_FactureGUID = null;
             this.EC_DateCloture = new DateTime?(SqlDateTime.MinValue);
-            this.EC_StatFinexKap = new short?(0);
+            this.EC_StatFinexKap = new short?(((short)(0)));
             this.cbCreateur = null;
             // This is the only date reset to SqlSmallDateTime.MinValue; every other date uses
             // SqlDateTime.MinValue. Keep the two apart when editing this list, because the two

@@ -54,15 +54,15 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Repository
             {
                 case "AL_No":
                     param.SqlDbType = SqlDbType.Int;
-                    param.Value = item.AL_No;
+                    param.Value = (int)item.AL_No;
                     break;
                 case "AC_Code":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = item.AC_Code;
+                    param.Value = (string)item.AC_Code;
                     break;
                 case "AC_Intitule":
                     param.SqlDbType = SqlDbType.VarChar;
-                    param.Value = item.AC_Intitule;
+                    param.Value = (string)item.AC_Intitule;
                     break;
                 case "AC_Type":
                     param.SqlDbType = SqlDbType.SmallInt;
@@ -71,21 +71,21 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Repository
                     if (!item.AC_Type.HasValue)
                         param.Value = DBNull.Value;
                     else
-                        param.Value = item.AC_Type;
+                        param.Value = (short?)item.AC_Type;
                     break;
                 case "AC_Valeur":
                     param.SqlDbType = SqlDbType.VarChar;
                     if (item.AC_Valeur == null)
                         param.Value = DBNull.Value;
                     else
-                        param.Value = item.AC_Valeur;
+                        param.Value = (string)item.AC_Valeur;
                     break;
                 case "cbCreateur":
                     param.SqlDbType = SqlDbType.Char;
                     if (item.cbCreateur == null)
                         param.Value = DBNull.Value;
                     else
-                        param.Value = item.cbCreateur;
+                        param.Value = (string)item.cbCreateur;
                     break;
                 case "cbModification":
                     // SmallDateTime rounds to the minute and only covers 1900 to 2079, so other
@@ -94,7 +94,7 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Repository
                     if (!item.cbModification.HasValue)
                         param.Value = DBNull.Value;
                     else
-                        param.Value = item.cbModification;
+                        param.Value = (DateTime?)item.cbModification;
                     break;
                 default:
                     // An unknown field name yields null instead of a parameter, so callers must

@@ -45,115 +45,115 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Repository
 			// database type is changed, say SMALLINT to INT, this line throws InvalidCastException
 			// rather than converting. The same holds for int?, decimal?, DateTime? and Guid? on
 			// the lines that follow.
-			item.DO_Domaine = dataRow["DO_Domaine"] != DBNull.Value ? (short?)dataRow["DO_Domaine"] : null;
-			item.DO_Type = dataRow["DO_Type"] != DBNull.Value ? (short?)dataRow["DO_Type"] : null;
+			item.DO_Domaine = dataRow["DO_Domaine"] != DBNull.Value ? (short?)dataRow["DO_Domaine"] : (short?)null;
+			item.DO_Type = dataRow["DO_Type"] != DBNull.Value ? (short?)dataRow["DO_Type"] : (short?)null;
 			// A string column that holds DBNull becomes null, not an empty string. Code reading
 			// these properties must therefore treat null as "no value in the database".
 			item.DO_Piece = dataRow["DO_Piece"] != DBNull.Value ? (string)dataRow["DO_Piece"] : null;
 			// Comparing against DBNull.Value works by reference, which is enough because DBNull
 			// has a single instance.
-			item.DO_Date = dataRow["DO_Date"] != DBNull.Value ? (DateTime?)dataRow["DO_Date"] : null;
+			item.DO_Date = dataRow["DO_Date"] != DBNull.Value ? (DateTime?)dataRow["DO_Date"] : (DateTime?)null;
 			item.DO_Ref = dataRow["DO_Ref"] != DBNull.Value ? (string)dataRow["DO_Ref"] : null;
 			item.DO_Tiers = dataRow["DO_Tiers"] != DBNull.Value ? (string)dataRow["DO_Tiers"] : null;
-			item.CO_No = dataRow["CO_No"] != DBNull.Value ? (int?)dataRow["CO_No"] : null;
-			item.DO_Period = dataRow["DO_Period"] != DBNull.Value ? (short?)dataRow["DO_Period"] : null;
-			item.DO_Devise = dataRow["DO_Devise"] != DBNull.Value ? (short?)dataRow["DO_Devise"] : null;
+			item.CO_No = dataRow["CO_No"] != DBNull.Value ? (int?)dataRow["CO_No"] : (int?)null;
+			item.DO_Period = dataRow["DO_Period"] != DBNull.Value ? (short?)dataRow["DO_Period"] : (short?)null;
+			item.DO_Devise = dataRow["DO_Devise"] != DBNull.Value ? (short?)dataRow["DO_Devise"] : (short?)null;
 			// decimal? cells must arrive as System.Decimal, which is what SqlClient returns for
 			// SQL decimal and numeric columns. A float column would fail the cast here.
-			item.DO_Cours = dataRow["DO_Cours"] != DBNull.Value ? (decimal?)dataRow["DO_Cours"] : null;
-			item.DE_No = dataRow["DE_No"] != DBNull.Value ? (int?)dataRow["DE_No"] : null;
-			item.LI_No = dataRow["LI_No"] != DBNull.Value ? (int?)dataRow["LI_No"] : null;
+			item.DO_Cours = dataRow["DO_Cours"] != DBNull.Value ? (decimal?)dataRow["DO_Cours"] : (decimal?)null;
+			item.DE_No = dataRow["DE_No"] != DBNull.Value ? (int?)dataRow["DE_No"] : (int?)null;
+			item.LI_No = dataRow["LI_No"] != DBNull.Value ? (int?)dataRow["LI_No"] : (int?)null;
 			item.CT_NumPayeur = dataRow["CT_NumPayeur"] != DBNull.Value ? (string)dataRow["CT_NumPayeur"] : null;
-			item.DO_Expedit = dataRow["DO_Expedit"] != DBNull.Value ? (short?)dataRow["DO_Expedit"] : null;
-			item.DO_NbFacture = dataRow["DO_NbFacture"] != DBNull.Value ? (short?)dataRow["DO_NbFacture"] : null;
-			item.DO_BLFact = dataRow["DO_BLFact"] != DBNull.Value ? (short?)dataRow["DO_BLFact"] : null;
-			item.DO_TxEscompte = dataRow["DO_TxEscompte"] != DBNull.Value ? (decimal?)dataRow["DO_TxEscompte"] : null;
-			item.DO_Reliquat = dataRow["DO_Reliquat"] != DBNull.Value ? (short?)dataRow["DO_Reliquat"] : null;
-			item.DO_Imprim = dataRow["DO_Imprim"] != DBNull.Value ? (short?)dataRow["DO_Imprim"] : null;
+			item.DO_Expedit = dataRow["DO_Expedit"] != DBNull.Value ? (short?)dataRow["DO_Expedit"] : (short?)null;
+			item.DO_NbFacture = dataRow["DO_NbFacture"] != DBNull.Value ? (short?)dataRow["DO_NbFacture"] : (short?)null;
+			item.DO_BLFact = dataRow["DO_BLFact"] != DBNull.Value ? (short?)dataRow["DO_BLFact"] : (short?)null;
+			item.DO_TxEscompte = dataRow["DO_TxEscompte"] != DBNull.Value ? (decimal?)dataRow["DO_TxEscompte"] : (decimal?)null;
+			item.DO_Reliquat = dataRow["DO_Reliquat"] != DBNull.Value ? (short?)dataRow["DO_Reliquat"] : (short?)null;
+			item.DO_Imprim = dataRow["DO_Imprim"] != DBNull.Value ? (short?)dataRow["DO_Imprim"] : (short?)null;
 			item.CA_Num = dataRow["CA_Num"] != DBNull.Value ? (string)dataRow["CA_Num"] : null;
 			item.DO_Coord01 = dataRow["DO_Coord01"] != DBNull.Value ? (string)dataRow["DO_Coord01"] : null;
 			item.DO_Coord02 = dataRow["DO_Coord02"] != DBNull.Value ? (string)dataRow["DO_Coord02"] : null;
 			item.DO_Coord03 = dataRow["DO_Coord03"] != DBNull.Value ? (string)dataRow["DO_Coord03"] : null;
 			item.DO_Coord04 = dataRow["DO_Coord04"] != DBNull.Value ? (string)dataRow["DO_Coord04"] : null;
-			item.DO_Souche = dataRow["DO_Souche"] != DBNull.Value ? (short?)dataRow["DO_Souche"] : null;
-			item.DO_DateLivr = dataRow["DO_DateLivr"] != DBNull.Value ? (DateTime?)dataRow["DO_DateLivr"] : null;
-			item.DO_Condition = dataRow["DO_Condition"] != DBNull.Value ? (short?)dataRow["DO_Condition"] : null;
-			item.DO_Tarif = dataRow["DO_Tarif"] != DBNull.Value ? (short?)dataRow["DO_Tarif"] : null;
-			item.DO_Colisage = dataRow["DO_Colisage"] != DBNull.Value ? (short?)dataRow["DO_Colisage"] : null;
-			item.DO_TypeColis = dataRow["DO_TypeColis"] != DBNull.Value ? (short?)dataRow["DO_TypeColis"] : null;
-			item.DO_Transaction = dataRow["DO_Transaction"] != DBNull.Value ? (short?)dataRow["DO_Transaction"] : null;
-			item.DO_Langue = dataRow["DO_Langue"] != DBNull.Value ? (short?)dataRow["DO_Langue"] : null;
-			item.DO_Ecart = dataRow["DO_Ecart"] != DBNull.Value ? (decimal?)dataRow["DO_Ecart"] : null;
-			item.DO_Regime = dataRow["DO_Regime"] != DBNull.Value ? (short?)dataRow["DO_Regime"] : null;
-			item.N_CatCompta = dataRow["N_CatCompta"] != DBNull.Value ? (short?)dataRow["N_CatCompta"] : null;
-			item.DO_Ventile = dataRow["DO_Ventile"] != DBNull.Value ? (short?)dataRow["DO_Ventile"] : null;
-			item.AB_No = dataRow["AB_No"] != DBNull.Value ? (int?)dataRow["AB_No"] : null;
-			item.DO_DebutAbo = dataRow["DO_DebutAbo"] != DBNull.Value ? (DateTime?)dataRow["DO_DebutAbo"] : null;
-			item.DO_FinAbo = dataRow["DO_FinAbo"] != DBNull.Value ? (DateTime?)dataRow["DO_FinAbo"] : null;
-			item.DO_DebutPeriod = dataRow["DO_DebutPeriod"] != DBNull.Value ? (DateTime?)dataRow["DO_DebutPeriod"] : null;
-			item.DO_FinPeriod = dataRow["DO_FinPeriod"] != DBNull.Value ? (DateTime?)dataRow["DO_FinPeriod"] : null;
+			item.DO_Souche = dataRow["DO_Souche"] != DBNull.Value ? (short?)dataRow["DO_Souche"] : (short?)null;
+			item.DO_DateLivr = dataRow["DO_DateLivr"] != DBNull.Value ? (DateTime?)dataRow["DO_DateLivr"] : (DateTime?)null;
+			item.DO_Condition = dataRow["DO_Condition"] != DBNull.Value ? (short?)dataRow["DO_Condition"] : (short?)null;
+			item.DO_Tarif = dataRow["DO_Tarif"] != DBNull.Value ? (short?)dataRow["DO_Tarif"] : (short?)null;
+			item.DO_Colisage = dataRow["DO_Colisage"] != DBNull.Value ? (short?)dataRow["DO_Colisage"] : (short?)null;
+			item.DO_TypeColis = dataRow["DO_TypeColis"] != DBNull.Value ? (short?)dataRow["DO_TypeColis"] : (short?)null;
+			item.DO_Transaction = dataRow["DO_Transaction"] != DBNull.Value ? (short?)dataRow["DO_Transaction"] : (short?)null;
+			item.DO_Langue = dataRow["DO_Langue"] != DBNull.Value ? (short?)dataRow["DO_Langue"] : (short?)null;
+			item.DO_Ecart = dataRow["DO_Ecart"] != DBNull.Value ? (decimal?)dataRow["DO_Ecart"] : (decimal?)null;
+			item.DO_Regime = dataRow["DO_Regime"] != DBNull.Value ? (short?)dataRow["DO_Regime"] : (short?)null;
+			item.N_CatCompta = dataRow["N_CatCompta"] != DBNull.Value ? (short?)dataRow["N_CatCompta"] : (short?)null;
+			item.DO_Ventile = dataRow["DO_Ventile"] != DBNull.Value ? (short?)dataRow["DO_Ventile"] : (short?)null;
+			item.AB_No = dataRow["AB_No"] != DBNull.Value ? (int?)dataRow["AB_No"] : (int?)null;
+			item.DO_DebutAbo = dataRow["DO_DebutAbo"] != DBNull.Value ? (DateTime?)dataRow["DO_DebutAbo"] : (DateTime?)null;
+			item.DO_FinAbo = dataRow["DO_FinAbo"] != DBNull.Value ? (DateTime?)dataRow["DO_FinAbo"] : (DateTime?)null;
+			item.DO_DebutPeriod = dataRow["DO_DebutPeriod"] != DBNull.Value ? (DateTime?)dataRow["DO_DebutPeriod"] : (DateTime?)null;
+			item.DO_FinPeriod = dataRow["DO_FinPeriod"] != DBNull.Value ? (DateTime?)dataRow["DO_FinPeriod"] : (DateTime?)null;
 			item.CG_Num = dataRow["CG_Num"] != DBNull.Value ? (string)dataRow["CG_Num"] : null;
-			item.DO_Statut = dataRow["DO_Statut"] != DBNull.Value ? (short?)dataRow["DO_Statut"] : null;
+			item.DO_Statut = dataRow["DO_Statut"] != DBNull.Value ? (short?)dataRow["DO_Statut"] : (short?)null;
 			item.DO_Heure = dataRow["DO_Heure"] != DBNull.Value ? (string)dataRow["DO_Heure"] : null;
-			item.CA_No = dataRow["CA_No"] != DBNull.Value ? (int?)dataRow["CA_No"] : null;
-			item.CO_NoCaissier = dataRow["CO_NoCaissier"] != DBNull.Value ? (int?)dataRow["CO_NoCaissier"] : null;
-			item.DO_Transfere = dataRow["DO_Transfere"] != DBNull.Value ? (short?)dataRow["DO_Transfere"] : null;
-			item.DO_Cloture = dataRow["DO_Cloture"] != DBNull.Value ? (short?)dataRow["DO_Cloture"] : null;
+			item.CA_No = dataRow["CA_No"] != DBNull.Value ? (int?)dataRow["CA_No"] : (int?)null;
+			item.CO_NoCaissier = dataRow["CO_NoCaissier"] != DBNull.Value ? (int?)dataRow["CO_NoCaissier"] : (int?)null;
+			item.DO_Transfere = dataRow["DO_Transfere"] != DBNull.Value ? (short?)dataRow["DO_Transfere"] : (short?)null;
+			item.DO_Cloture = dataRow["DO_Cloture"] != DBNull.Value ? (short?)dataRow["DO_Cloture"] : (short?)null;
 			item.DO_NoWeb = dataRow["DO_NoWeb"] != DBNull.Value ? (string)dataRow["DO_NoWeb"] : null;
-			item.DO_Attente = dataRow["DO_Attente"] != DBNull.Value ? (short?)dataRow["DO_Attente"] : null;
-			item.DO_Provenance = dataRow["DO_Provenance"] != DBNull.Value ? (short?)dataRow["DO_Provenance"] : null;
+			item.DO_Attente = dataRow["DO_Attente"] != DBNull.Value ? (short?)dataRow["DO_Attente"] : (short?)null;
+			item.DO_Provenance = dataRow["DO_Provenance"] != DBNull.Value ? (short?)dataRow["DO_Provenance"] : (short?)null;
 			item.CA_NumIFRS = dataRow["CA_NumIFRS"] != DBNull.Value ? (string)dataRow["CA_NumIFRS"] : null;
-			item.MR_No = dataRow["MR_No"] != DBNull.Value ? (int?)dataRow["MR_No"] : null;
-			item.DO_TypeFrais = dataRow["DO_TypeFrais"] != DBNull.Value ? (short?)dataRow["DO_TypeFrais"] : null;
-			item.DO_ValFrais = dataRow["DO_ValFrais"] != DBNull.Value ? (decimal?)dataRow["DO_ValFrais"] : null;
-			item.DO_TypeLigneFrais = dataRow["DO_TypeLigneFrais"] != DBNull.Value ? (short?)dataRow["DO_TypeLigneFrais"] : null;
-			item.DO_TypeFranco = dataRow["DO_TypeFranco"] != DBNull.Value ? (short?)dataRow["DO_TypeFranco"] : null;
-			item.DO_ValFranco = dataRow["DO_ValFranco"] != DBNull.Value ? (decimal?)dataRow["DO_ValFranco"] : null;
-			item.DO_TypeLigneFranco = dataRow["DO_TypeLigneFranco"] != DBNull.Value ? (short?)dataRow["DO_TypeLigneFranco"] : null;
-			item.DO_Taxe1 = dataRow["DO_Taxe1"] != DBNull.Value ? (decimal?)dataRow["DO_Taxe1"] : null;
-			item.DO_TypeTaux1 = dataRow["DO_TypeTaux1"] != DBNull.Value ? (short?)dataRow["DO_TypeTaux1"] : null;
-			item.DO_TypeTaxe1 = dataRow["DO_TypeTaxe1"] != DBNull.Value ? (short?)dataRow["DO_TypeTaxe1"] : null;
-			item.DO_Taxe2 = dataRow["DO_Taxe2"] != DBNull.Value ? (decimal?)dataRow["DO_Taxe2"] : null;
-			item.DO_TypeTaux2 = dataRow["DO_TypeTaux2"] != DBNull.Value ? (short?)dataRow["DO_TypeTaux2"] : null;
-			item.DO_TypeTaxe2 = dataRow["DO_TypeTaxe2"] != DBNull.Value ? (short?)dataRow["DO_TypeTaxe2"] : null;
-			item.DO_Taxe3 = dataRow["DO_Taxe3"] != DBNull.Value ? (decimal?)dataRow["DO_Taxe3"] : null;
-			item.DO_TypeTaux3 = dataRow["DO_TypeTaux3"] != DBNull.Value ? (short?)dataRow["DO_TypeTaux3"] : null;
-			item.DO_TypeTaxe3 = dataRow["DO_TypeTaxe3"] != DBNull.Value ? (short?)dataRow["DO_TypeTaxe3"] : null;
-			item.DO_MajCpta = dataRow["DO_MajCpta"] != DBNull.Value ? (short?)dataRow["DO_MajCpta"] : null;
+			item.MR_No = dataRow["MR_No"] != DBNull.Value ? (int?)dataRow["MR_No"] : (int?)null;
+			item.DO_TypeFrais = dataRow["DO_TypeFrais"] != DBNull.Value ? (short?)dataRow["DO_TypeFrais"] : (short?)null;
+			item.DO_ValFrais = dataRow["DO_ValFrais"] != DBNull.Value ? (decimal?)dataRow["DO_ValFrais"] : (decimal?)null;
+			item.DO_TypeLigneFrais = dataRow["DO_TypeLigneFrais"] != DBNull.Value ? (short?)dataRow["DO_TypeLigneFrais"] : (short?)null;
+			item.DO_TypeFranco = dataRow["DO_TypeFranco"] != DBNull.Value ? (short?)dataRow["DO_TypeFranco"] : (short?)null;
+			item.DO_ValFranco = dataRow["DO_ValFranco"] != DBNull.Value ? (decimal?)dataRow["DO_ValFranco"] : (decimal?)null;
+			item.DO_TypeLigneFranco = dataRow["DO_TypeLigneFranco"] != DBNull.Value ? (short?)dataRow["DO_TypeLigneFranco"] : (short?)null;
+			item.DO_Taxe1 = dataRow["DO_Taxe1"] != DBNull.Value ? (decimal?)dataRow["DO_Taxe1"] : (decimal?)null;
+			item.DO_TypeTaux1 = dataRow["DO_TypeTaux1"] != DBNull.Value ? (short?)dataRow["DO_TypeTaux1"] : (short?)null;
+			item.DO_TypeTaxe1 = dataRow["DO_TypeTaxe1"] != DBNull.Value ? (short?)dataRow["DO_TypeTaxe1"] : (short?)null;
+			item.DO_Taxe2 = dataRow["DO_Taxe2"] != DBNull.Value ? (decimal?)dataRow["DO_Taxe2"] : (decimal?)null;
+			item.DO_TypeTaux2 = dataRow["DO_TypeTaux2"] != DBNull.Value ? (short?)dataRow["DO_TypeTaux2"] : (short?)null;
+			item.DO_TypeTaxe2 = dataRow["DO_TypeTaxe2"] != DBNull.Value ? (short?)dataRow["DO_TypeTaxe2"] : (short?)null;
+			item.DO_Taxe3 = dataRow["DO_Taxe3"] != DBNull.Value ? (decimal?)dataRow["DO_Taxe3"] : (decimal?)null;
+			item.DO_TypeTaux3 = dataRow["DO_TypeTaux3"] != DBNull.Value ? (short?)dataRow["DO_TypeTaux3"] : (short?)null;
+			item.DO_TypeTaxe3 = dataRow["DO_TypeTaxe3"] != DBNull.Value ? (short?)dataRow["DO_TypeTaxe3"] : (short?)null;
+			item.DO_MajCpta = dataRow["DO_MajCpta"] != DBNull.Value ? (short?)dataRow["DO_MajCpta"] : (short?)null;
 			item.DO_Motif = dataRow["DO_Motif"] != DBNull.Value ? (string)dataRow["DO_Motif"] : null;
 			item.CT_NumCentrale = dataRow["CT_NumCentrale"] != DBNull.Value ? (string)dataRow["CT_NumCentrale"] : null;
 			item.DO_Contact = dataRow["DO_Contact"] != DBNull.Value ? (string)dataRow["DO_Contact"] : null;
-			item.DO_FactureElec = dataRow["DO_FactureElec"] != DBNull.Value ? (short?)dataRow["DO_FactureElec"] : null;
-			item.DO_TypeTransac = dataRow["DO_TypeTransac"] != DBNull.Value ? (short?)dataRow["DO_TypeTransac"] : null;
-			item.DO_DateLivrRealisee = dataRow["DO_DateLivrRealisee"] != DBNull.Value ? (DateTime?)dataRow["DO_DateLivrRealisee"] : null;
-			item.DO_DateExpedition = dataRow["DO_DateExpedition"] != DBNull.Value ? (DateTime?)dataRow["DO_DateExpedition"] : null;
+			item.DO_FactureElec = dataRow["DO_FactureElec"] != DBNull.Value ? (short?)dataRow["DO_FactureElec"] : (short?)null;
+			item.DO_TypeTransac = dataRow["DO_TypeTransac"] != DBNull.Value ? (short?)dataRow["DO_TypeTransac"] : (short?)null;
+			item.DO_DateLivrRealisee = dataRow["DO_DateLivrRealisee"] != DBNull.Value ? (DateTime?)dataRow["DO_DateLivrRealisee"] : (DateTime?)null;
+			item.DO_DateExpedition = dataRow["DO_DateExpedition"] != DBNull.Value ? (DateTime?)dataRow["DO_DateExpedition"] : (DateTime?)null;
 			item.DO_FactureFrs = dataRow["DO_FactureFrs"] != DBNull.Value ? (string)dataRow["DO_FactureFrs"] : null;
 			item.DO_PieceOrig = dataRow["DO_PieceOrig"] != DBNull.Value ? (string)dataRow["DO_PieceOrig"] : null;
 			// A uniqueidentifier column arrives as a boxed Guid, so the Guid? cast succeeds. A
 			// string form of a GUID in this cell would throw.
-			item.DO_GUID = dataRow["DO_GUID"] != DBNull.Value ? (Guid?)dataRow["DO_GUID"] : null;
-			item.DO_EStatut = dataRow["DO_EStatut"] != DBNull.Value ? (short?)dataRow["DO_EStatut"] : null;
-			item.DO_DemandeRegul = dataRow["DO_DemandeRegul"] != DBNull.Value ? (short?)dataRow["DO_DemandeRegul"] : null;
-			item.ET_No = dataRow["ET_No"] != DBNull.Value ? (int?)dataRow["ET_No"] : null;
-			item.DO_Valide = dataRow["DO_Valide"] != DBNull.Value ? (short?)dataRow["DO_Valide"] : null;
-			item.DO_Coffre = dataRow["DO_Coffre"] != DBNull.Value ? (short?)dataRow["DO_Coffre"] : null;
+			item.DO_GUID = dataRow["DO_GUID"] != DBNull.Value ? (Guid?)dataRow["DO_GUID"] : (Guid?)null;
+			item.DO_EStatut = dataRow["DO_EStatut"] != DBNull.Value ? (short?)dataRow["DO_EStatut"] : (short?)null;
+			item.DO_DemandeRegul = dataRow["DO_DemandeRegul"] != DBNull.Value ? (short?)dataRow["DO_DemandeRegul"] : (short?)null;
+			item.ET_No = dataRow["ET_No"] != DBNull.Value ? (int?)dataRow["ET_No"] : (int?)null;
+			item.DO_Valide = dataRow["DO_Valide"] != DBNull.Value ? (short?)dataRow["DO_Valide"] : (short?)null;
+			item.DO_Coffre = dataRow["DO_Coffre"] != DBNull.Value ? (short?)dataRow["DO_Coffre"] : (short?)null;
 			item.DO_CodeTaxe1 = dataRow["DO_CodeTaxe1"] != DBNull.Value ? (string)dataRow["DO_CodeTaxe1"] : null;
 			item.DO_CodeTaxe2 = dataRow["DO_CodeTaxe2"] != DBNull.Value ? (string)dataRow["DO_CodeTaxe2"] : null;
 			item.DO_CodeTaxe3 = dataRow["DO_CodeTaxe3"] != DBNull.Value ? (string)dataRow["DO_CodeTaxe3"] : null;
-			item.DO_TotalHT = dataRow["DO_TotalHT"] != DBNull.Value ? (decimal?)dataRow["DO_TotalHT"] : null;
-			item.DO_StatutBAP = dataRow["DO_StatutBAP"] != DBNull.Value ? (short?)dataRow["DO_StatutBAP"] : null;
+			item.DO_TotalHT = dataRow["DO_TotalHT"] != DBNull.Value ? (decimal?)dataRow["DO_TotalHT"] : (decimal?)null;
+			item.DO_StatutBAP = dataRow["DO_StatutBAP"] != DBNull.Value ? (short?)dataRow["DO_StatutBAP"] : (short?)null;
 			item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
 			// cbModification is read as DateTime? like the other dates, but it is written back as
 			// SmallDateTime (see GetSqlParameter). A value read here can therefore lose its
 			// seconds when it is saved again.
-			item.cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null;
-			item.DO_Escompte = dataRow["DO_Escompte"] != DBNull.Value ? (short?)dataRow["DO_Escompte"] : null;
+			item.cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : (DateTime?)null;
+			item.DO_Escompte = dataRow["DO_Escompte"] != DBNull.Value ? (short?)dataRow["DO_Escompte"] : (short?)null;
 			// The byte array taken from the row is assigned as-is. Casting an array reference does
 			// not create a new array, so the object and the DataRow refer to the same bytes.
 			item.cbHash = dataRow["cbHash"] != DBNull.Value ? (byte[])dataRow["cbHash"] : null;
-			item.DO_DocType = dataRow["DO_DocType"] != DBNull.Value ? (short?)dataRow["DO_DocType"] : null;
-			item.DO_TypeCalcul = dataRow["DO_TypeCalcul"] != DBNull.Value ? (short?)dataRow["DO_TypeCalcul"] : null;
-			item.DO_FactureFile = dataRow["DO_FactureFile"] != DBNull.Value ? (Guid?)dataRow["DO_FactureFile"] : null;
+			item.DO_DocType = dataRow["DO_DocType"] != DBNull.Value ? (short?)dataRow["DO_DocType"] : (short?)null;
+			item.DO_TypeCalcul = dataRow["DO_TypeCalcul"] != DBNull.Value ? (short?)dataRow["DO_TypeCalcul"] : (short?)null;
+			item.DO_FactureFile = dataRow["DO_FactureFile"] != DBNull.Value ? (Guid?)dataRow["DO_FactureFile"] : (Guid?)null;
             // Cleared only on the success path. If any cast above throws, the exception leaves the
             // method and the partly filled object is never returned.
             item.IsInitializing = false;

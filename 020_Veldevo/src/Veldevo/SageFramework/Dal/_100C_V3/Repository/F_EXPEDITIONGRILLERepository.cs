@@ -44,13 +44,13 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Repository
 
             // An explicit unboxing cast requires the column to hold exactly a short (smallint); an
             // int or decimal column throws InvalidCastException rather than converting.
-            item.N_Expedition = dataRow["N_Expedition"] == DBNull.Value ? null : (short?) dataRow["N_Expedition"];
-            item.EG_Borne = dataRow["EG_Borne"] == DBNull.Value ? null : (decimal?) dataRow["EG_Borne"];
-            item.EG_Frais = dataRow["EG_Frais"] == DBNull.Value ? null : (decimal?) dataRow["EG_Frais"];
+            item.N_Expedition = dataRow["N_Expedition"] == DBNull.Value ? (short?) null : (short?) dataRow["N_Expedition"];
+            item.EG_Borne = dataRow["EG_Borne"] == DBNull.Value ? (decimal?) null : (decimal?) dataRow["EG_Borne"];
+            item.EG_Frais = dataRow["EG_Frais"] == DBNull.Value ? (decimal?) null : (decimal?) dataRow["EG_Frais"];
             
             // gestion des champs présents dans toutes les tables gérées par Sage. Ca ne semble pas documenté comme cela.
-            item.cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string) dataRow["cbCreateur"];
-            item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?) dataRow["cbModification"];
+            item.cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? (string) null : (string) dataRow["cbCreateur"];
+            item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?) null : (DateTime?) dataRow["cbModification"];
 
             // Cleared only after every field is set, so change rules fire for edits made by
             // callers, never for values loaded from the row.
@@ -78,19 +78,19 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Repository
                         sqlParameter.SqlDbType = SqlDbType.SmallInt;
                         // DBNull.Value is required because a SqlParameter whose Value is null is
                         // treated as not supplied, not as SQL NULL.
-                        sqlParameter.Value = item.N_Expedition == null ? DBNull.Value : item.N_Expedition;
+                        sqlParameter.Value = item.N_Expedition == null ? (object) DBNull.Value : (object) item.N_Expedition;
                         break;
                     }
                 case "EG_Borne":
                     {
                         sqlParameter.SqlDbType = SqlDbType.Decimal;
-                        sqlParameter.Value = item.EG_Borne == null ? DBNull.Value : item.EG_Borne;
+                        sqlParameter.Value = item.EG_Borne == null ? DBNull.Value : (object) item.EG_Borne;
                         break;
                     }
                 case "EG_Frais":
                     {
                         sqlParameter.SqlDbType = SqlDbType.Decimal;
-                        sqlParameter.Value = item.EG_Frais == null ? DBNull.Value : item.EG_Frais;
+                        sqlParameter.Value = item.EG_Frais == null ? DBNull.Value : (object) item.EG_Frais;
                         break;
                     }
                 // gestion des champs présents dans toutes les tables gérées par Sage. Ca ne semble pas documenté comme cela.
@@ -99,7 +99,7 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Repository
                         // Char is fixed length, so SQL Server may pad the stored value with
                         // trailing spaces, and a value read back can differ from the one written.
                         sqlParameter.SqlDbType = SqlDbType.Char;
-                        sqlParameter.Value = item.cbCreateur == null ? DBNull.Value : item.cbCreateur;
+                        sqlParameter.Value = item.cbCreateur == null ? (object) DBNull.Value : (object) item.cbCreateur;
                         break;
                     }
                 case "cbModification":
@@ -108,7 +108,7 @@ namespace Veldevo.SageFramework.Dal._100C_V3.Repository
                         // DateTime, so seconds are rounded on write and dates outside that range
                         // fail.
                         sqlParameter.SqlDbType = SqlDbType.SmallDateTime;
-                        sqlParameter.Value = item.cbModification == null ? DBNull.Value : item.cbModification;
+                        sqlParameter.Value = item.cbModification == null ? (object) DBNull.Value : (object) item.cbModification;
                         break;
                     }
                 // An unknown field name yields null instead of throwing; callers must check for

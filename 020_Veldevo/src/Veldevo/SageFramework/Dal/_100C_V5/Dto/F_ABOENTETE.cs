@@ -556,38 +556,38 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
         public override void Initialize()
         {
             // The key fields AB_No and DE_No start at 0, not at a database-assigned value.
-            this.AB_No = 0;
+            this.AB_No = (int)0;
             this.AE_Ref = default(string);
             // Nullable numeric fields start at 0 rather than null. A freshly initialized record
             // therefore writes zeros, not NULLs, for these columns.
-            this.CO_No = 0;
-            this.AE_Period = 0;
-            this.AE_Devise = 0;
+            this.CO_No = (int?)0;
+            this.AE_Period = (short?)0;
+            this.AE_Devise = (short?)0;
             // Nullable decimals start at zero, not null, in line with the other numeric fields.
             this.AE_Cours = decimal.Zero;
-            this.DE_No = 0;
-            this.LI_No = 0;
+            this.DE_No = (int)0;
+            this.LI_No = (int?)0;
             // String fields, unlike numeric ones, start as null.
             this.CT_NumPayeur = default(string);
-            this.AE_Expedit = 0;
-            this.AE_NbFacture = 0;
-            this.AE_BLFact = 0;
+            this.AE_Expedit = (short?)0;
+            this.AE_NbFacture = (short?)0;
+            this.AE_BLFact = (short?)0;
             this.AE_TxEscompte = decimal.Zero;
             this.CA_Num = default(string);
             this.AE_Coord01 = default(string);
             this.AE_Coord02 = default(string);
             this.AE_Coord03 = default(string);
             this.AE_Coord04 = default(string);
-            this.AE_Condition = 0;
-            this.AE_Tarif = 0;
-            this.AE_Colisage = 0;
-            this.AE_TypeColis = 0;
-            this.AE_Transaction = 0;
-            this.AE_Langue = 0;
-            this.AE_Regime = 0;
-            this.N_CatCompta = 0;
-            this.AE_BaseCalcul = 0;
-            this.AE_Genere = 0;
+            this.AE_Condition = (short?)0;
+            this.AE_Tarif = (short?)0;
+            this.AE_Colisage = (short?)0;
+            this.AE_TypeColis = (short?)0;
+            this.AE_Transaction = (short?)0;
+            this.AE_Langue = (short?)0;
+            this.AE_Regime = (short?)0;
+            this.N_CatCompta = (short?)0;
+            this.AE_BaseCalcul = (short?)0;
+            this.AE_Genere = (short?)0;
             this.CG_Num = default(string);
             this.CA_NumIFRS = default(string);
             this.CT_NumCentrale = default(string);

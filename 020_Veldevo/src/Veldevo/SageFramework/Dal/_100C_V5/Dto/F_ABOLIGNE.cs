@@ -1264,8 +1264,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             // String columns reset to null, not to an empty string, so a length check against
             // MaxLength sees no value at all after a reset.
             AL_Ref = default(string);
-            AL_TRemPied = 0;
-            AL_TRemExep = 0;
+            AL_TRemPied = (short)0;
+            AL_TRemExep = (short)0;
             AR_Ref = default(string);
             AL_Design = default(string);
             // Decimal columns reset to zero rather than null, so after Initialize a zero quantity,
@@ -1274,18 +1274,18 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             AL_PoidsNet = decimal.Zero;
             AL_PoidsBrut = decimal.Zero;
             AL_Remise01REM_Valeur = decimal.Zero;
-            AL_Remise01REM_Type = 0;
+            AL_Remise01REM_Type = (short)0;
             AL_Remise02REM_Valeur = decimal.Zero;
-            AL_Remise02REM_Type = 0;
+            AL_Remise02REM_Type = (short)0;
             AL_Remise03REM_Valeur = decimal.Zero;
-            AL_Remise03REM_Type = 0;
+            AL_Remise03REM_Type = (short)0;
             AL_PrixUnitaire = decimal.Zero;
             AL_Taxe1 = decimal.Zero;
-            AL_TypeTaux1 = 0;
-            AL_TypeTaxe1 = 0;
+            AL_TypeTaux1 = (short)0;
+            AL_TypeTaxe1 = (short)0;
             AL_Taxe2 = decimal.Zero;
-            AL_TypeTaux2 = 0;
-            AL_TypeTaxe2 = 0;
+            AL_TypeTaux2 = (short)0;
+            AL_TypeTaxe2 = (short)0;
             CO_No = 0;
             AG_No1 = 0;
             AG_No2 = 0;
@@ -1293,32 +1293,32 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             AF_RefFourniss = default(string);
             EU_Enumere = default(string);
             EU_Qte = decimal.Zero;
-            AL_TTC = 0;
+            AL_TTC = (short)0;
             DE_No = 0;
             AL_PUDevise = decimal.Zero;
             AL_PUTTC = decimal.Zero;
             CA_Num = default(string);
             AL_Taxe3 = decimal.Zero;
-            AL_TypeTaux3 = 0;
-            AL_TypeTaxe3 = 0;
-            AL_Period = 0;
+            AL_TypeTaux3 = (short)0;
+            AL_TypeTaxe3 = (short)0;
+            AL_Period = (short)0;
             // SqlDateTime.MinValue stands in for "no date" rather than null, so a reset line still
             // carries a value the database date type can hold; DateTime.MinValue would fall
             // outside that range.
             AL_Debut = SqlDateTime.MinValue;
             AL_Fin = SqlDateTime.MinValue;
-            AL_GestAnnee = 0;
-            AL_Prorata = 0;
-            AL_Reconduction = 0;
+            AL_GestAnnee = (short)0;
+            AL_Prorata = (short)0;
+            AL_Reconduction = (short)0;
             AL_PrixRU = decimal.Zero;
             AL_CMUP = decimal.Zero;
-            AL_Valorise = 0;
+            AL_Valorise = (short)0;
             AR_RefCompose = default(string);
             AC_RefClient = default(string);
             AL_MontantHT = decimal.Zero;
             AL_MontantTTC = decimal.Zero;
-            AL_FactPoids = 0;
-            AL_Escompte = 0;
+            AL_FactPoids = (short)0;
+            AL_Escompte = (short)0;
             RP_Code = default(string);
             AL_QteRessource = 0;
             AL_No = 0;

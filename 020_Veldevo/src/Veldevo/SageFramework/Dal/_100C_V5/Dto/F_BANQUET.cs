@@ -593,8 +593,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             // The explicit casts are needed because a plain 0 literal is an int and does not
             // convert implicitly to short? in an assignment of this form; the resulting value is
             // 0, the default structure named in the field's description.
-            this.BT_Struct = 0;
-            this.N_Devise = 0;
+            this.BT_Struct = (short)0;
+            this.N_Devise = (short)0;
             this.BT_Adresse = null;
             this.BT_Complement = null;
             this.BT_CodePostal = null;
@@ -604,7 +604,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             this.BT_IBAN = null;
             // IBAN computation is switched off on reset; any IBAN wanted afterwards has to be
             // assigned directly through BT_IBAN or the flag set back to 1.
-            this.BT_CalculIBAN = 0;
+            this.BT_CalculIBAN = (short)0;
             this.BT_NomAgence = null;
             this.BT_CodeRegion = null;
             this.BT_PaysAgence = null;

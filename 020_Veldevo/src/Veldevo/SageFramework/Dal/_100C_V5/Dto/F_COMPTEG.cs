@@ -212,31 +212,31 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             this.CG_Num = String.Empty;
             // Numeric flags default to 0, not null, so a reset record has concrete values for
             // every short column.
-            this.CG_Type = 0;
+            this.CG_Type = (short)0;
             this.CG_Intitule = null;
             this.CG_Classement = null;
-            this.N_Nature = 0;
-            this.CG_Report = 0;
+            this.N_Nature = (short)0;
+            this.CG_Report = (short)0;
             this.CR_Num = null;
             this.CG_Raccourci = null;
-            this.CG_Saut = 0;
-            this.CG_Regroup = 0;
-            this.CG_Analytique = 0;
-            this.CG_Echeance = 0;
-            this.CG_Quantite = 0;
-            this.CG_Lettrage = 0;
-            this.CG_Tiers = 0;
-            this.CG_Devise = 0;
-            this.N_Devise = 0;
+            this.CG_Saut = (short)0;
+            this.CG_Regroup = (short)0;
+            this.CG_Analytique = (short)0;
+            this.CG_Echeance = (short)0;
+            this.CG_Quantite = (short)0;
+            this.CG_Lettrage = (short)0;
+            this.CG_Tiers = (short)0;
+            this.CG_Devise = (short)0;
+            this.N_Devise = (short)0;
             this.TA_Code = null;
-            this.CG_Sommeil = 0;
-            this.CG_ReportAnal = 0;
+            this.CG_Sommeil = (short)0;
+            this.CG_ReportAnal = (short)0;
             this.cbCreateur = null;
             // Audit dates default to SqlDateTime.MinValue rather than null, keeping the value
             // inside the range a SQL Server datetime column accepts (DateTime.MinValue would fall
             // outside it).
             this.cbModification = SqlDateTime.MinValue;
-            this.CG_LettrageSaisie = 0;
+            this.CG_LettrageSaisie = (short)0;
             // Same SqlDateTime.MinValue default as the modification date, so creation and
             // modification start equal after a reset.
             this.cbCreation = SqlDateTime.MinValue;

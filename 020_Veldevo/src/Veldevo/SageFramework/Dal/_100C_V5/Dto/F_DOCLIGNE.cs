@@ -1341,10 +1341,10 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 		{
             // The (short) casts produce short values, which then convert to short? holding zero,
             // not null.
-            this.DO_Domaine = 0;
+            this.DO_Domaine = (short)0;
             // DO_Type is the only non-nullable numeric property. It can never hold null, so 0 is
             // its only "unset" state.
-            this.DO_Type = 0;
+            this.DO_Type = (short)0;
             this.CT_Num = null;
             // DO_Piece is set to an empty string, while most other string columns are reset to
             // null. Code that tests for null and code that tests for empty will see different
@@ -1363,9 +1363,9 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             // HasValue true for DL_Ligne, DL_No, CO_No, DE_No and the similar int? columns.
             this.DL_Ligne = 0;
             this.DO_Ref = null;
-            this.DL_TNomencl = 0;
-            this.DL_TRemPied = 0;
-            this.DL_TRemExep = 0;
+            this.DL_TNomencl = (short)0;
+            this.DL_TRemPied = (short)0;
+            this.DL_TRemExep = (short)0;
             this.AR_Ref = null;
             this.DL_Design = null;
             // The integer literal 0 converts to a decimal? holding zero. After the reset, HasValue
@@ -1376,19 +1376,19 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             this.DL_PoidsNet = 0;
             this.DL_PoidsBrut = 0;
             this.DL_Remise01REM_Valeur = 0;
-            this.DL_Remise01REM_Type = 0;
+            this.DL_Remise01REM_Type = (short)0;
             this.DL_Remise02REM_Valeur = 0;
-            this.DL_Remise02REM_Type = 0;
+            this.DL_Remise02REM_Type = (short)0;
             this.DL_Remise03REM_Valeur = 0;
-            this.DL_Remise03REM_Type = 0;
+            this.DL_Remise03REM_Type = (short)0;
             this.DL_PrixUnitaire = 0;
             this.DL_PUBC = 0;
             this.DL_Taxe1 = 0;
-            this.DL_TypeTaux1 = 0;
-            this.DL_TypeTaxe1 = 0;
+            this.DL_TypeTaux1 = (short)0;
+            this.DL_TypeTaxe1 = (short)0;
             this.DL_Taxe2 = 0;
-            this.DL_TypeTaux2 = 0;
-            this.DL_TypeTaxe2 = 0;
+            this.DL_TypeTaux2 = (short)0;
+            this.DL_TypeTaxe2 = (short)0;
             // CO_No, AG_No1 and AG_No2 reset to 0 like the other int? columns. Any code that reads
             // 0 here sees a value, not null.
             this.CO_No = 0;
@@ -1396,15 +1396,15 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             this.AG_No2 = 0;
             this.DL_PrixRU = 0;
             this.DL_CMUP = 0;
-            this.DL_MvtStock = 0;
+            this.DL_MvtStock = (short)0;
             this.DT_No = 0;
             this.AF_RefFourniss = null;
             this.EU_Enumere = null;
             this.EU_Qte = 0;
-            this.DL_TTC = 0;
+            this.DL_TTC = (short)0;
             this.DE_No = 0;
-            this.DL_NoRef = 0;
-            this.DL_TypePL = 0;
+            this.DL_NoRef = (short)0;
+            this.DL_TypePL = (short)0;
             this.DL_PUDevise = 0;
             this.DL_PUTTC = 0;
             this.DL_No = 0;
@@ -1412,17 +1412,17 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             this.DO_DateLivr = SqlDateTime.MinValue;
             this.CA_Num = null;
             this.DL_Taxe3 = 0;
-            this.DL_TypeTaux3 = 0;
-            this.DL_TypeTaxe3 = 0;
+            this.DL_TypeTaux3 = (short)0;
+            this.DL_TypeTaxe3 = (short)0;
             this.DL_Frais = 0;
-            this.DL_Valorise = 0;
+            this.DL_Valorise = (short)0;
             this.AR_RefCompose = null;
-            this.DL_NonLivre = 0;
+            this.DL_NonLivre = (short)0;
             this.AC_RefClient = null;
             this.DL_MontantHT = 0;
             this.DL_MontantTTC = 0;
-            this.DL_FactPoids = 0;
-            this.DL_Escompte = 0;
+            this.DL_FactPoids = (short)0;
+            this.DL_Escompte = (short)0;
             this.DL_PiecePL = null;
             // DL_DatePL follows the same 1753 default as the other date columns.
             this.DL_DatePL = SqlDateTime.MinValue;
@@ -1454,7 +1454,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             // the setter, this raises cbHash only when an array was held before, or while
             // IsInitializing is true.
             this.cbHash = null;
-            this.DO_DocType = 0;
+            this.DO_DocType = (short)0;
             // cbCreation resets to the 1753 minimum, the same as cbModification.
             this.cbCreation = SqlDateTime.MinValue;
             // cbCreationUser is the only Guid column, and it resets to null, not Guid.Empty.

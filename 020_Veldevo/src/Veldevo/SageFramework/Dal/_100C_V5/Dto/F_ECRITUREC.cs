@@ -942,14 +942,14 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             // change check. Outside initialization, a field already at its default raises no
             // notification; while IsInitializing is true, every field notifies.
             JO_Num = string.Empty;
-            EC_No = 0;
+            EC_No = (int)0;
             // A nullable int reset to 0 rather than null; the same applies to EC_RIB and
             // EC_NoCloture.
-            EC_NoLink = 0;
+            EC_NoLink = (int)0;
             // The minimal SQL date replaces any earlier value. The nullable date fields below also
             // get this value instead of null.
             JM_Date = SqlDateTime.MinValue;
-            EC_Jour = 0;
+            EC_Jour = (short)0;
             EC_Date = SqlDateTime.MinValue;
             // Optional text fields reset to null, while JO_Num and CG_Num reset to an empty
             // string. Code that tests for null sees these two groups differently.
@@ -960,50 +960,50 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             CG_NumCont = null;
             CT_Num = null;
             EC_Intitule = null;
-            N_Reglement = 0;
+            N_Reglement = (short)0;
             EC_Echeance = SqlDateTime.MinValue;
             // decimal.Zero has scale 0; if an equal zero with another scale is already stored, it
             // is not replaced unless IsInitializing is true.
             EC_Parite = decimal.Zero;
             EC_Quantite = decimal.Zero;
-            N_Devise = 0;
-            EC_Sens = 0;
+            N_Devise = (short)0;
+            EC_Sens = (short)0;
             EC_Montant = decimal.Zero;
-            EC_Lettre = 0;
+            EC_Lettre = (short)0;
             EC_Lettrage = null;
-            EC_Point = 0;
+            EC_Point = (short)0;
             EC_Pointage = null;
-            EC_Impression = 0;
-            EC_Cloture = 0;
-            EC_CType = 0;
-            EC_Rappel = 0;
+            EC_Impression = (short)0;
+            EC_Cloture = (short)0;
+            EC_CType = (short)0;
+            EC_Rappel = (short)0;
             CT_NumCont = null;
-            EC_LettreQ = 0;
+            EC_LettreQ = (short)0;
             EC_LettrageQ = null;
-            EC_ANType = 0;
-            EC_RType = 0;
+            EC_ANType = (short)0;
+            EC_RType = (short)0;
             EC_Devise = decimal.Zero;
-            EC_Remise = 0;
-            EC_ExportExpert = 0;
+            EC_Remise = (short)0;
+            EC_ExportExpert = (short)0;
             TA_Code = null;
-            EC_Norme = 0;
-            TA_Provenance = 0;
-            EC_PenalType = 0;
+            EC_Norme = (short)0;
+            TA_Provenance = (short)0;
+            EC_PenalType = (short)0;
             EC_DatePenal = SqlDateTime.MinValue;
             EC_DateRelance = SqlDateTime.MinValue;
             EC_DateRappro = SqlDateTime.MinValue;
             EC_Reference = null;
-            EC_StatusRegle = 0;
+            EC_StatusRegle = (short)0;
             EC_MontantRegle = decimal.Zero;
             EC_DateRegle = SqlDateTime.MinValue;
-            EC_RIB = 0;
+            EC_RIB = (int)0;
             EC_DateOp = SqlDateTime.MinValue;
-            EC_NoCloture = 0;
-            EC_ExportRappro = 0;
+            EC_NoCloture = (int)0;
+            EC_ExportRappro = (short)0;
             // Guid fields reset to null, so after a reset HasValue is false for them.
             EC_FactureGUID = null;
             EC_DateCloture = SqlDateTime.MinValue;
-            EC_StatFinexKap = 0;
+            EC_StatFinexKap = (short)0;
             cbCreateur = null;
             // Audit dates also reset to the minimal date, not null.
             cbModification = SqlDateTime.MinValue;

@@ -1005,17 +1005,17 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             FA_CodeFamille = string.Empty;
             // The casts make each literal the nullable type of the property. A plain 0 would
             // convert implicitly as well; the cast states the intent.
-            FA_Type = 0;
+            FA_Type = (short?)0;
             // Title reset to null rather than empty. After a reset, FA_Intitule == null while
             // FA_CodeFamille == "".
             FA_Intitule = null;
-            FA_UniteVen = 0;
+            FA_UniteVen = (short?)0;
             // Decimal zero with scale 0. A later assignment of 0.00m compares equal to it and is
             // not stored, so after a reset the coefficient stays at scale 0 until a non-zero value
             // arrives.
-            FA_Coef = 0;
-            FA_SuiviStock = 0;
-            FA_Garantie = 0;
+            FA_Coef = (decimal?)0;
+            FA_SuiviStock = (short?)0;
+            FA_Garantie = (short?)0;
             FA_Central = null;
             FA_Stat01 = null;
             FA_Stat02 = null;
@@ -1024,52 +1024,52 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             FA_Stat05 = null;
             FA_CodeFiscal = null;
             FA_Pays = null;
-            FA_UnitePoids = 0;
-            FA_Escompte = 0;
-            FA_Delai = 0;
-            FA_HorsStat = 0;
-            FA_VteDebit = 0;
-            FA_NotImp = 0;
+            FA_UnitePoids = (short?)0;
+            FA_Escompte = (short?)0;
+            FA_Delai = (short?)0;
+            FA_HorsStat = (short?)0;
+            FA_VteDebit = (short?)0;
+            FA_NotImp = (short?)0;
             // Each fee slot resets as a group: name null, then three value/type pairs at 0. The
             // order inside a slot only affects the order of notifications, not the resulting
             // state.
             FA_Frais01FR_Denomination = null;
-            FA_Frais01FR_Rem01REM_Valeur = 0;
-            FA_Frais01FR_Rem01REM_Type = 0;
-            FA_Frais01FR_Rem02REM_Valeur = 0;
-            FA_Frais01FR_Rem02REM_Type = 0;
-            FA_Frais01FR_Rem03REM_Valeur = 0;
-            FA_Frais01FR_Rem03REM_Type = 0;
+            FA_Frais01FR_Rem01REM_Valeur = (decimal?)0;
+            FA_Frais01FR_Rem01REM_Type = (short?)0;
+            FA_Frais01FR_Rem02REM_Valeur = (decimal?)0;
+            FA_Frais01FR_Rem02REM_Type = (short?)0;
+            FA_Frais01FR_Rem03REM_Valeur = (decimal?)0;
+            FA_Frais01FR_Rem03REM_Type = (short?)0;
             FA_Frais02FR_Denomination = null;
-            FA_Frais02FR_Rem01REM_Valeur = 0;
-            FA_Frais02FR_Rem01REM_Type = 0;
-            FA_Frais02FR_Rem02REM_Valeur = 0;
-            FA_Frais02FR_Rem02REM_Type = 0;
-            FA_Frais02FR_Rem03REM_Valeur = 0;
-            FA_Frais02FR_Rem03REM_Type = 0;
+            FA_Frais02FR_Rem01REM_Valeur = (decimal?)0;
+            FA_Frais02FR_Rem01REM_Type = (short?)0;
+            FA_Frais02FR_Rem02REM_Valeur = (decimal?)0;
+            FA_Frais02FR_Rem02REM_Type = (short?)0;
+            FA_Frais02FR_Rem03REM_Valeur = (decimal?)0;
+            FA_Frais02FR_Rem03REM_Type = (short?)0;
             FA_Frais03FR_Denomination = null;
-            FA_Frais03FR_Rem01REM_Valeur = 0;
-            FA_Frais03FR_Rem01REM_Type = 0;
-            FA_Frais03FR_Rem02REM_Valeur = 0;
-            FA_Frais03FR_Rem02REM_Type = 0;
-            FA_Frais03FR_Rem03REM_Valeur = 0;
-            FA_Frais03FR_Rem03REM_Type = 0;
-            FA_Contremarque = 0;
-            FA_FactPoids = 0;
-            FA_FactForfait = 0;
-            FA_Publie = 0;
+            FA_Frais03FR_Rem01REM_Valeur = (decimal?)0;
+            FA_Frais03FR_Rem01REM_Type = (short?)0;
+            FA_Frais03FR_Rem02REM_Valeur = (decimal?)0;
+            FA_Frais03FR_Rem02REM_Type = (short?)0;
+            FA_Frais03FR_Rem03REM_Valeur = (decimal?)0;
+            FA_Frais03FR_Rem03REM_Type = (short?)0;
+            FA_Contremarque = (short?)0;
+            FA_FactPoids = (short?)0;
+            FA_FactForfait = (short?)0;
+            FA_Publie = (short?)0;
             FA_RacineRef = null;
             FA_RacineCB = null;
             // Set to 0 rather than null.
-            CL_No1 = 0;
-            CL_No2 = 0;
-            CL_No3 = 0;
-            CL_No4 = 0;
-            FA_Nature = 0;
-            FA_NbColis = 0;
-            FA_SousTraitance = 0;
-            FA_Fictif = 0;
-            FA_Criticite = 0;
+            CL_No1 = (int?)0;
+            CL_No2 = (int?)0;
+            CL_No3 = (int?)0;
+            CL_No4 = (int?)0;
+            FA_Nature = (short?)0;
+            FA_NbColis = (short?)0;
+            FA_SousTraitance = (short?)0;
+            FA_Fictif = (short?)0;
+            FA_Criticite = (short?)0;
             cbCreateur = null;
             // The dates start at SqlDateTime.MinValue rather than null or DateTime.MinValue.
             // DateTime.MinValue (year 1) is outside the range of the SQL Server datetime type,

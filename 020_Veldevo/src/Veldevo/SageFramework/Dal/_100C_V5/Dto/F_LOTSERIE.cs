@@ -422,12 +422,12 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
             LS_Qte = decimal.Zero;
             LS_QteRestant = decimal.Zero;
             LS_QteRes = decimal.Zero;
-            LS_LotEpuise = 0;
+            LS_LotEpuise = ((short)(0));
             DE_No = 0;
             // Set to 0, not null, so after the reset the row reads as having a value here.
             DL_NoIn = 0;
             DL_NoOut = 0;
-            LS_MvtStock = 0;
+            LS_MvtStock = ((short)(0));
             LS_Complement = null;
             cbCreateur = null;
             cbModification = SqlDateTime.MinValue;

@@ -72,8 +72,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 				// the pair counts as equal only when both are null or both hold the same number.
 				// For example, null against 0 counts as a change, because the HasValue flags
 				// differ even though GetValueOrDefault gives 0 for both.
-				int? nullable = prot_right != null ? prot_right.GetValueOrDefault() : new int?();
-				int? protRight = value != null ? value.GetValueOrDefault() : new int?();
+				int? nullable = prot_right != null ? (int?)prot_right.GetValueOrDefault() : new int?();
+				int? protRight = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				// The non-short-circuit & evaluates both halves on every call. The ||
 				// IsInitializing term forces the store and the event even when the value is
 				// unchanged.
@@ -132,8 +132,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			get { return prot_administrator; }
 			set
 			{
-				int? nullable1 = prot_administrator != null ? prot_administrator.GetValueOrDefault() : new int?();
-				int? nullable2 = value != null ? value.GetValueOrDefault() : new int?();
+				int? nullable1 = prot_administrator != null ? (int?)prot_administrator.GetValueOrDefault() : new int?();
+				int? nullable2 = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(nullable1.GetValueOrDefault() == nullable2.GetValueOrDefault() & nullable1.HasValue == nullable2.HasValue) || IsInitializing)
 				{
 					prot_administrator = value;
@@ -194,8 +194,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			get { return prot_pwdstatus; }
 			set
 			{
-				int? nullable1 = prot_pwdstatus != null ? prot_pwdstatus.GetValueOrDefault() : new int?();
-				int? nullable2 = value != null ? value.GetValueOrDefault() : new int?();
+				int? nullable1 = prot_pwdstatus != null ? (int?)prot_pwdstatus.GetValueOrDefault() : new int?();
+				int? nullable2 = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(nullable1.GetValueOrDefault() == nullable2.GetValueOrDefault() & nullable1.HasValue == nullable2.HasValue) || IsInitializing)
 				{
 					prot_pwdstatus = value;
@@ -209,8 +209,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			get { return prot_disabled; }
 			set
 			{
-				int? nullable1 = prot_disabled != null ? prot_disabled.GetValueOrDefault() : new int?();
-				int? nullable2 = value != null ? value.GetValueOrDefault() : new int?();
+				int? nullable1 = prot_disabled != null ? (int?)prot_disabled.GetValueOrDefault() : new int?();
+				int? nullable2 = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(nullable1.GetValueOrDefault() == nullable2.GetValueOrDefault() & nullable1.HasValue == nullable2.HasValue) || IsInitializing)
 				{
 					prot_disabled = value;
@@ -238,8 +238,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			get { return prot_allowexternalaccess; }
 			set
 			{
-				int? nullable1 = prot_allowexternalaccess != null ? prot_allowexternalaccess.GetValueOrDefault() : new int?();
-				int? nullable2 = value != null ? value.GetValueOrDefault() : new int?();
+				int? nullable1 = prot_allowexternalaccess != null ? (int?)prot_allowexternalaccess.GetValueOrDefault() : new int?();
+				int? nullable2 = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(nullable1.GetValueOrDefault() == nullable2.GetValueOrDefault() & nullable1.HasValue == nullable2.HasValue) || IsInitializing)
 				{
 					prot_allowexternalaccess = value;
@@ -376,8 +376,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			get { return prot_serviceoffice365actif; }
 			set
 			{
-				int? nullable1 = prot_serviceoffice365actif != null ? prot_serviceoffice365actif.GetValueOrDefault() : new int?();
-				int? nullable2 = value != null ? value.GetValueOrDefault() : new int?();
+				int? nullable1 = prot_serviceoffice365actif != null ? (int?)prot_serviceoffice365actif.GetValueOrDefault() : new int?();
+				int? nullable2 = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(nullable1.GetValueOrDefault() == nullable2.GetValueOrDefault() & nullable1.HasValue == nullable2.HasValue) || IsInitializing)
 				{
 					prot_serviceoffice365actif = value;
@@ -405,8 +405,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			get { return prot_servicesageidactif; }
 			set
 			{
-				int? nullable1 = prot_servicesageidactif != null ? prot_servicesageidactif.GetValueOrDefault() : new int?();
-				int? nullable2 = value != null ? value.GetValueOrDefault() : new int?();
+				int? nullable1 = prot_servicesageidactif != null ? (int?)prot_servicesageidactif.GetValueOrDefault() : new int?();
+				int? nullable2 = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(nullable1.GetValueOrDefault() == nullable2.GetValueOrDefault() & nullable1.HasValue == nullable2.HasValue) || IsInitializing)
 				{
 					prot_servicesageidactif = value;

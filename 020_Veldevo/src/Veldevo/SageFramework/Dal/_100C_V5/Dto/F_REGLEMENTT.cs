@@ -46,8 +46,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			{
 				// The short value is widened to int? so that null and 0 count as different: in
 				// that case HasValue differs, so the value is stored and the event is raised.
-				int? nreglement = n_reglement != null ? n_reglement.GetValueOrDefault() : new int?();
-				int? nullable = value != null ? value.GetValueOrDefault() : new int?();
+				int? nreglement = n_reglement != null ? (int?)n_reglement.GetValueOrDefault() : new int?();
+				int? nullable = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(nreglement.GetValueOrDefault() == nullable.GetValueOrDefault() & nreglement.HasValue == nullable.HasValue) || IsInitializing)
 				{
 					n_reglement = value;
@@ -61,8 +61,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			get { return rt_condition; }
 			set
 			{
-				int? rtCondition = rt_condition != null ? rt_condition.GetValueOrDefault() : new int?();
-				int? nullable = value != null ? value.GetValueOrDefault() : new int?();
+				int? rtCondition = rt_condition != null ? (int?)rt_condition.GetValueOrDefault() : new int?();
+				int? nullable = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(rtCondition.GetValueOrDefault() == nullable.GetValueOrDefault() & rtCondition.HasValue == nullable.HasValue) || IsInitializing)
 				{
 					rt_condition = value;
@@ -76,8 +76,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			get { return rt_nbjour; }
 			set
 			{
-				int? rtNbjour = rt_nbjour != null ? rt_nbjour.GetValueOrDefault() : new int?();
-				int? nullable = value != null ? value.GetValueOrDefault() : new int?();
+				int? rtNbjour = rt_nbjour != null ? (int?)rt_nbjour.GetValueOrDefault() : new int?();
+				int? nullable = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(rtNbjour.GetValueOrDefault() == nullable.GetValueOrDefault() & rtNbjour.HasValue == nullable.HasValue) || IsInitializing)
 				{
 					rt_nbjour = value;
@@ -95,8 +95,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			get { return rt_jourtb01; }
 			set
 			{
-				int? rtJourtb01 = rt_jourtb01 != null ? rt_jourtb01.GetValueOrDefault() : new int?();
-				int? nullable = value != null ? value.GetValueOrDefault() : new int?();
+				int? rtJourtb01 = rt_jourtb01 != null ? (int?)rt_jourtb01.GetValueOrDefault() : new int?();
+				int? nullable = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(rtJourtb01.GetValueOrDefault() == nullable.GetValueOrDefault() & rtJourtb01.HasValue == nullable.HasValue) || IsInitializing)
 				{
 					rt_jourtb01 = value;
@@ -110,8 +110,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			get { return rt_jourtb02; }
 			set
 			{
-				int? rtJourtb02 = rt_jourtb02 != null ? rt_jourtb02.GetValueOrDefault() : new int?();
-				int? nullable = value != null ? value.GetValueOrDefault() : new int?();
+				int? rtJourtb02 = rt_jourtb02 != null ? (int?)rt_jourtb02.GetValueOrDefault() : new int?();
+				int? nullable = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(rtJourtb02.GetValueOrDefault() == nullable.GetValueOrDefault() & rtJourtb02.HasValue == nullable.HasValue) || IsInitializing)
 				{
 					rt_jourtb02 = value;
@@ -125,8 +125,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			get { return rt_jourtb03; }
 			set
 			{
-				int? rtJourtb03 = rt_jourtb03 != null ? rt_jourtb03.GetValueOrDefault() : new int?();
-				int? nullable = value != null ? value.GetValueOrDefault() : new int?();
+				int? rtJourtb03 = rt_jourtb03 != null ? (int?)rt_jourtb03.GetValueOrDefault() : new int?();
+				int? nullable = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(rtJourtb03.GetValueOrDefault() == nullable.GetValueOrDefault() & rtJourtb03.HasValue == nullable.HasValue) || IsInitializing)
 				{
 					rt_jourtb03 = value;
@@ -140,8 +140,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			get { return rt_jourtb04; }
 			set
 			{
-				int? rtJourtb04 = rt_jourtb04 != null ? rt_jourtb04.GetValueOrDefault() : new int?();
-				int? nullable = value != null ? value.GetValueOrDefault() : new int?();
+				int? rtJourtb04 = rt_jourtb04 != null ? (int?)rt_jourtb04.GetValueOrDefault() : new int?();
+				int? nullable = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(rtJourtb04.GetValueOrDefault() == nullable.GetValueOrDefault() & rtJourtb04.HasValue == nullable.HasValue) || IsInitializing)
 				{
 					rt_jourtb04 = value;
@@ -155,8 +155,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			get { return rt_jourtb05; }
 			set
 			{
-				int? rtJourtb05 = rt_jourtb05 != null ? rt_jourtb05.GetValueOrDefault() : new int?();
-				int? nullable = value != null ? value.GetValueOrDefault() : new int?();
+				int? rtJourtb05 = rt_jourtb05 != null ? (int?)rt_jourtb05.GetValueOrDefault() : new int?();
+				int? nullable = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(rtJourtb05.GetValueOrDefault() == nullable.GetValueOrDefault() & rtJourtb05.HasValue == nullable.HasValue) || IsInitializing)
 				{
 					rt_jourtb05 = value;
@@ -170,8 +170,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			get { return rt_jourtb06; }
 			set
 			{
-				int? rtJourtb06 = rt_jourtb06 != null ? rt_jourtb06.GetValueOrDefault() : new int?();
-				int? nullable = value != null ? value.GetValueOrDefault() : new int?();
+				int? rtJourtb06 = rt_jourtb06 != null ? (int?)rt_jourtb06.GetValueOrDefault() : new int?();
+				int? nullable = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(rtJourtb06.GetValueOrDefault() == nullable.GetValueOrDefault() & rtJourtb06.HasValue == nullable.HasValue) || IsInitializing)
 				{
 					rt_jourtb06 = value;
@@ -185,8 +185,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Dto
 			get { return rt_trepart; }
 			set
 			{
-				int? rtTrepart = rt_trepart != null ? rt_trepart.GetValueOrDefault() : new int?();
-				int? nullable = value != null ? value.GetValueOrDefault() : new int?();
+				int? rtTrepart = rt_trepart != null ? (int?)rt_trepart.GetValueOrDefault() : new int?();
+				int? nullable = value != null ? (int?)value.GetValueOrDefault() : new int?();
 				if (!(rtTrepart.GetValueOrDefault() == nullable.GetValueOrDefault() & rtTrepart.HasValue == nullable.HasValue) || IsInitializing)
 				{
 					rt_trepart = value;

@@ -47,62 +47,62 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 			// unboxed directly. The unbox only succeeds if the column's runtime type matches
 			// exactly, so an int column read as short, or the reverse, throws InvalidCastException
 			// instead of converting.
-			obj.AB_No = (dataRow["AB_No"]==DBNull.Value?null:(int?)dataRow["AB_No"]);
+			obj.AB_No = (dataRow["AB_No"]==DBNull.Value?(int?)null:(int?)dataRow["AB_No"]);
 			// Most numeric columns are read as short, matching the SmallInt type used when writing
 			// them in GetSqlParameter.
-			obj.AB_TypeTiers = (dataRow["AB_TypeTiers"]==DBNull.Value?null:(short?)dataRow["AB_TypeTiers"]);
-			obj.AB_Type = (dataRow["AB_Type"]==DBNull.Value?null:(short?)dataRow["AB_Type"]);
+			obj.AB_TypeTiers = (dataRow["AB_TypeTiers"]==DBNull.Value?(short?)null:(short?)dataRow["AB_TypeTiers"]);
+			obj.AB_Type = (dataRow["AB_Type"]==DBNull.Value?(short?)null:(short?)dataRow["AB_Type"]);
 			// String columns are cast straight to string; an empty string is kept as empty and
 			// only DBNull becomes null.
 			obj.CT_Num = (dataRow["CT_Num"]==DBNull.Value?null:(string)dataRow["CT_Num"]);
 			obj.AB_Modele = (dataRow["AB_Modele"]==DBNull.Value?null:(string)dataRow["AB_Modele"]);
 			obj.AB_Intitule = (dataRow["AB_Intitule"]==DBNull.Value?null:(string)dataRow["AB_Intitule"]);
 			obj.AB_Contrat = (dataRow["AB_Contrat"]==DBNull.Value?null:(string)dataRow["AB_Contrat"]);
-			obj.AB_Periodicite = (dataRow["AB_Periodicite"]==DBNull.Value?null:(short?)dataRow["AB_Periodicite"]);
-			obj.AB_TypePeriod = (dataRow["AB_TypePeriod"]==DBNull.Value?null:(short?)dataRow["AB_TypePeriod"]);
-			obj.AB_Duree = (dataRow["AB_Duree"]==DBNull.Value?null:(short?)dataRow["AB_Duree"]);
-			obj.AB_TypeDuree = (dataRow["AB_TypeDuree"]==DBNull.Value?null:(short?)dataRow["AB_TypeDuree"]);
-			obj.AB_Debut = (dataRow["AB_Debut"]==DBNull.Value?null:(DateTime?)dataRow["AB_Debut"]);
-			obj.AB_Fin = (dataRow["AB_Fin"]==DBNull.Value?null:(DateTime?)dataRow["AB_Fin"]);
-			obj.AB_Resiliation = (dataRow["AB_Resiliation"]==DBNull.Value?null:(DateTime?)dataRow["AB_Resiliation"]);
-			obj.AB_Motif = (dataRow["AB_Motif"]==DBNull.Value?null:(short?)dataRow["AB_Motif"]);
-			obj.AB_Delai = (dataRow["AB_Delai"]==DBNull.Value?null:(short?)dataRow["AB_Delai"]);
-			obj.AB_TypeDelai = (dataRow["AB_TypeDelai"]==DBNull.Value?null:(short?)dataRow["AB_TypeDelai"]);
-			obj.AB_FinAbo = (dataRow["AB_FinAbo"]==DBNull.Value?null:(DateTime?)dataRow["AB_FinAbo"]);
-			obj.AB_Reconduction = (dataRow["AB_Reconduction"]==DBNull.Value?null:(short?)dataRow["AB_Reconduction"]);
-			obj.AB_PieceGen = (dataRow["AB_PieceGen"]==DBNull.Value?null:(short?)dataRow["AB_PieceGen"]);
-			obj.AB_Souche = (dataRow["AB_Souche"]==DBNull.Value?null:(short?)dataRow["AB_Souche"]);
-			obj.AB_NbJoursGen = (dataRow["AB_NbJoursGen"]==DBNull.Value?null:(short?)dataRow["AB_NbJoursGen"]);
-			obj.AB_TypeGen = (dataRow["AB_TypeGen"]==DBNull.Value?null:(short?)dataRow["AB_TypeGen"]);
-			obj.AB_JourTbGen01 = (dataRow["AB_JourTbGen01"]==DBNull.Value?null:(short?)dataRow["AB_JourTbGen01"]);
-			obj.AB_JourTbGen02 = (dataRow["AB_JourTbGen02"]==DBNull.Value?null:(short?)dataRow["AB_JourTbGen02"]);
-			obj.AB_JourTbGen03 = (dataRow["AB_JourTbGen03"]==DBNull.Value?null:(short?)dataRow["AB_JourTbGen03"]);
-			obj.AB_JourTbGen04 = (dataRow["AB_JourTbGen04"]==DBNull.Value?null:(short?)dataRow["AB_JourTbGen04"]);
-			obj.AB_JourTbGen05 = (dataRow["AB_JourTbGen05"]==DBNull.Value?null:(short?)dataRow["AB_JourTbGen05"]);
-			obj.AB_JourTbGen06 = (dataRow["AB_JourTbGen06"]==DBNull.Value?null:(short?)dataRow["AB_JourTbGen06"]);
-			obj.AB_NbJoursLivr = (dataRow["AB_NbJoursLivr"]==DBNull.Value?null:(short?)dataRow["AB_NbJoursLivr"]);
-			obj.AB_TypeLivr = (dataRow["AB_TypeLivr"]==DBNull.Value?null:(short?)dataRow["AB_TypeLivr"]);
-			obj.AB_JourTbLivr01 = (dataRow["AB_JourTbLivr01"]==DBNull.Value?null:(short?)dataRow["AB_JourTbLivr01"]);
-			obj.AB_JourTbLivr02 = (dataRow["AB_JourTbLivr02"]==DBNull.Value?null:(short?)dataRow["AB_JourTbLivr02"]);
-			obj.AB_JourTbLivr03 = (dataRow["AB_JourTbLivr03"]==DBNull.Value?null:(short?)dataRow["AB_JourTbLivr03"]);
-			obj.AB_JourTbLivr04 = (dataRow["AB_JourTbLivr04"]==DBNull.Value?null:(short?)dataRow["AB_JourTbLivr04"]);
-			obj.AB_JourTbLivr05 = (dataRow["AB_JourTbLivr05"]==DBNull.Value?null:(short?)dataRow["AB_JourTbLivr05"]);
-			obj.AB_JourTbLivr06 = (dataRow["AB_JourTbLivr06"]==DBNull.Value?null:(short?)dataRow["AB_JourTbLivr06"]);
-			obj.AB_Entete = (dataRow["AB_Entete"]==DBNull.Value?null:(short?)dataRow["AB_Entete"]);
-			obj.AB_Tarif = (dataRow["AB_Tarif"]==DBNull.Value?null:(short?)dataRow["AB_Tarif"]);
-			obj.AB_Remise = (dataRow["AB_Remise"]==DBNull.Value?null:(short?)dataRow["AB_Remise"]);
-			obj.AB_CatCompta = (dataRow["AB_CatCompta"]==DBNull.Value?null:(short?)dataRow["AB_CatCompta"]);
-			obj.AB_Represent = (dataRow["AB_Represent"]==DBNull.Value?null:(short?)dataRow["AB_Represent"]);
-			obj.AB_Depot = (dataRow["AB_Depot"]==DBNull.Value?null:(short?)dataRow["AB_Depot"]);
-			obj.AB_Escompte = (dataRow["AB_Escompte"]==DBNull.Value?null:(short?)dataRow["AB_Escompte"]);
-			obj.AB_Echeance = (dataRow["AB_Echeance"]==DBNull.Value?null:(short?)dataRow["AB_Echeance"]);
-			obj.AB_Contact = (dataRow["AB_Contact"]==DBNull.Value?null:(short?)dataRow["AB_Contact"]);
+			obj.AB_Periodicite = (dataRow["AB_Periodicite"]==DBNull.Value?(short?)null:(short?)dataRow["AB_Periodicite"]);
+			obj.AB_TypePeriod = (dataRow["AB_TypePeriod"]==DBNull.Value?(short?)null:(short?)dataRow["AB_TypePeriod"]);
+			obj.AB_Duree = (dataRow["AB_Duree"]==DBNull.Value?(short?)null:(short?)dataRow["AB_Duree"]);
+			obj.AB_TypeDuree = (dataRow["AB_TypeDuree"]==DBNull.Value?(short?)null:(short?)dataRow["AB_TypeDuree"]);
+			obj.AB_Debut = (dataRow["AB_Debut"]==DBNull.Value?(DateTime?)null:(DateTime?)dataRow["AB_Debut"]);
+			obj.AB_Fin = (dataRow["AB_Fin"]==DBNull.Value?(DateTime?)null:(DateTime?)dataRow["AB_Fin"]);
+			obj.AB_Resiliation = (dataRow["AB_Resiliation"]==DBNull.Value?(DateTime?)null:(DateTime?)dataRow["AB_Resiliation"]);
+			obj.AB_Motif = (dataRow["AB_Motif"]==DBNull.Value?(short?)null:(short?)dataRow["AB_Motif"]);
+			obj.AB_Delai = (dataRow["AB_Delai"]==DBNull.Value?(short?)null:(short?)dataRow["AB_Delai"]);
+			obj.AB_TypeDelai = (dataRow["AB_TypeDelai"]==DBNull.Value?(short?)null:(short?)dataRow["AB_TypeDelai"]);
+			obj.AB_FinAbo = (dataRow["AB_FinAbo"]==DBNull.Value?(DateTime?)null:(DateTime?)dataRow["AB_FinAbo"]);
+			obj.AB_Reconduction = (dataRow["AB_Reconduction"]==DBNull.Value?(short?)null:(short?)dataRow["AB_Reconduction"]);
+			obj.AB_PieceGen = (dataRow["AB_PieceGen"]==DBNull.Value?(short?)null:(short?)dataRow["AB_PieceGen"]);
+			obj.AB_Souche = (dataRow["AB_Souche"]==DBNull.Value?(short?)null:(short?)dataRow["AB_Souche"]);
+			obj.AB_NbJoursGen = (dataRow["AB_NbJoursGen"]==DBNull.Value?(short?)null:(short?)dataRow["AB_NbJoursGen"]);
+			obj.AB_TypeGen = (dataRow["AB_TypeGen"]==DBNull.Value?(short?)null:(short?)dataRow["AB_TypeGen"]);
+			obj.AB_JourTbGen01 = (dataRow["AB_JourTbGen01"]==DBNull.Value?(short?)null:(short?)dataRow["AB_JourTbGen01"]);
+			obj.AB_JourTbGen02 = (dataRow["AB_JourTbGen02"]==DBNull.Value?(short?)null:(short?)dataRow["AB_JourTbGen02"]);
+			obj.AB_JourTbGen03 = (dataRow["AB_JourTbGen03"]==DBNull.Value?(short?)null:(short?)dataRow["AB_JourTbGen03"]);
+			obj.AB_JourTbGen04 = (dataRow["AB_JourTbGen04"]==DBNull.Value?(short?)null:(short?)dataRow["AB_JourTbGen04"]);
+			obj.AB_JourTbGen05 = (dataRow["AB_JourTbGen05"]==DBNull.Value?(short?)null:(short?)dataRow["AB_JourTbGen05"]);
+			obj.AB_JourTbGen06 = (dataRow["AB_JourTbGen06"]==DBNull.Value?(short?)null:(short?)dataRow["AB_JourTbGen06"]);
+			obj.AB_NbJoursLivr = (dataRow["AB_NbJoursLivr"]==DBNull.Value?(short?)null:(short?)dataRow["AB_NbJoursLivr"]);
+			obj.AB_TypeLivr = (dataRow["AB_TypeLivr"]==DBNull.Value?(short?)null:(short?)dataRow["AB_TypeLivr"]);
+			obj.AB_JourTbLivr01 = (dataRow["AB_JourTbLivr01"]==DBNull.Value?(short?)null:(short?)dataRow["AB_JourTbLivr01"]);
+			obj.AB_JourTbLivr02 = (dataRow["AB_JourTbLivr02"]==DBNull.Value?(short?)null:(short?)dataRow["AB_JourTbLivr02"]);
+			obj.AB_JourTbLivr03 = (dataRow["AB_JourTbLivr03"]==DBNull.Value?(short?)null:(short?)dataRow["AB_JourTbLivr03"]);
+			obj.AB_JourTbLivr04 = (dataRow["AB_JourTbLivr04"]==DBNull.Value?(short?)null:(short?)dataRow["AB_JourTbLivr04"]);
+			obj.AB_JourTbLivr05 = (dataRow["AB_JourTbLivr05"]==DBNull.Value?(short?)null:(short?)dataRow["AB_JourTbLivr05"]);
+			obj.AB_JourTbLivr06 = (dataRow["AB_JourTbLivr06"]==DBNull.Value?(short?)null:(short?)dataRow["AB_JourTbLivr06"]);
+			obj.AB_Entete = (dataRow["AB_Entete"]==DBNull.Value?(short?)null:(short?)dataRow["AB_Entete"]);
+			obj.AB_Tarif = (dataRow["AB_Tarif"]==DBNull.Value?(short?)null:(short?)dataRow["AB_Tarif"]);
+			obj.AB_Remise = (dataRow["AB_Remise"]==DBNull.Value?(short?)null:(short?)dataRow["AB_Remise"]);
+			obj.AB_CatCompta = (dataRow["AB_CatCompta"]==DBNull.Value?(short?)null:(short?)dataRow["AB_CatCompta"]);
+			obj.AB_Represent = (dataRow["AB_Represent"]==DBNull.Value?(short?)null:(short?)dataRow["AB_Represent"]);
+			obj.AB_Depot = (dataRow["AB_Depot"]==DBNull.Value?(short?)null:(short?)dataRow["AB_Depot"]);
+			obj.AB_Escompte = (dataRow["AB_Escompte"]==DBNull.Value?(short?)null:(short?)dataRow["AB_Escompte"]);
+			obj.AB_Echeance = (dataRow["AB_Echeance"]==DBNull.Value?(short?)null:(short?)dataRow["AB_Echeance"]);
+			obj.AB_Contact = (dataRow["AB_Contact"]==DBNull.Value?(short?)null:(short?)dataRow["AB_Contact"]);
 			obj.cbCreateur = (dataRow["cbCreateur"]==DBNull.Value?null:(string)dataRow["cbCreateur"]);
-			obj.cbModification = (dataRow["cbModification"]==DBNull.Value?null:(DateTime?)dataRow["cbModification"]);
-			obj.cbCreation = (dataRow["cbCreation"]==DBNull.Value?null:(DateTime?)dataRow["cbCreation"]);
+			obj.cbModification = (dataRow["cbModification"]==DBNull.Value?(DateTime?)null:(DateTime?)dataRow["cbModification"]);
+			obj.cbCreation = (dataRow["cbCreation"]==DBNull.Value?(DateTime?)null:(DateTime?)dataRow["cbCreation"]);
 			// The creating user is held as a Guid, matching the UniqueIdentifier parameter type
 			// used on write.
-			obj.cbCreationUser = (dataRow["cbCreationUser"]==DBNull.Value?null:(Guid?)dataRow["cbCreationUser"]);
+			obj.cbCreationUser = (dataRow["cbCreationUser"]==DBNull.Value?(Guid?)null:(Guid?)dataRow["cbCreationUser"]);
 			// Cleared only after all fields are set; moving this earlier would make the remaining
 			// assignments look like user changes.
 			obj.IsInitializing = false;

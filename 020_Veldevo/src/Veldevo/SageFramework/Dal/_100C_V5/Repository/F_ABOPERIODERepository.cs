@@ -35,15 +35,15 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
             // IsInitializing is set to true first and back to false last; object initializers
             // assign in written order, so every column assignment happens while the flag is true.
             F_ABOPERIODE obj = new F_ABOPERIODE(){IsInitializing = true,AB_No = (int)dataRow["AB_No"],
-             PE_Debut=dataRow["PE_Debut"] == DBNull.Value ? null :( DateTime?) dataRow["PE_Debut"],
-             PE_Fin=dataRow["PE_Fin"] == DBNull.Value ? null :( DateTime?) dataRow["PE_Fin"],
-             PE_Generation=dataRow["PE_Generation"] == DBNull.Value ? null :( DateTime?) dataRow["PE_Generation"],
-             PE_Livraison=dataRow["PE_Livraison"] == DBNull.Value ? null :( DateTime?) dataRow["PE_Livraison"],
-             PE_Etat=dataRow["PE_Etat"] == DBNull.Value ? null :( short?) dataRow["PE_Etat"],
+             PE_Debut=dataRow["PE_Debut"] == DBNull.Value ? (DateTime?) null :( DateTime?) dataRow["PE_Debut"],
+             PE_Fin=dataRow["PE_Fin"] == DBNull.Value ? (DateTime?) null :( DateTime?) dataRow["PE_Fin"],
+             PE_Generation=dataRow["PE_Generation"] == DBNull.Value ? (DateTime?) null :( DateTime?) dataRow["PE_Generation"],
+             PE_Livraison=dataRow["PE_Livraison"] == DBNull.Value ? (DateTime?) null :( DateTime?) dataRow["PE_Livraison"],
+             PE_Etat=dataRow["PE_Etat"] == DBNull.Value ? (short?) null :( short?) dataRow["PE_Etat"],
              cbCreateur= dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-             cbModification=dataRow["cbModification"] == DBNull.Value ? null :( DateTime?) dataRow["cbModification"],
-             cbCreation=dataRow["cbCreation"] == DBNull.Value ? null :( DateTime?) dataRow["cbCreation"],
-             cbCreationUser=dataRow["cbCreationUser"] == DBNull.Value ? null :( System.Guid?) dataRow["cbCreationUser"]};
+             cbModification=dataRow["cbModification"] == DBNull.Value ? (DateTime?) null :( DateTime?) dataRow["cbModification"],
+             cbCreation=dataRow["cbCreation"] == DBNull.Value ? (DateTime?) null :( DateTime?) dataRow["cbCreation"],
+             cbCreationUser=dataRow["cbCreationUser"] == DBNull.Value ? (System.Guid?) null :( System.Guid?) dataRow["cbCreationUser"]};
             obj.IsInitializing = false;
             return obj;
         }

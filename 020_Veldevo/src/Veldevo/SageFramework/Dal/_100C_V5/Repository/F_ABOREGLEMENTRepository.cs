@@ -34,21 +34,21 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
             // Initializer assignments run in the order written, so IsInitializing stays true while
             // every column below is set and goes back to false only at the end.
             F_ABOREGLEMENT obj = new F_ABOREGLEMENT(){IsInitializing = true,AB_No = (int)dataRow["AB_No"],
-             N_Reglement=dataRow["N_Reglement"] == DBNull.Value ? null :( short?) dataRow["N_Reglement"],
-             RA_Condition=dataRow["RA_Condition"] == DBNull.Value ? null :( short?) dataRow["RA_Condition"],
-             RA_NbJour=dataRow["RA_NbJour"] == DBNull.Value ? null :( short?) dataRow["RA_NbJour"],
-             RA_JourTb01=dataRow["RA_JourTb01"] == DBNull.Value ? null :( short?) dataRow["RA_JourTb01"],
-             RA_JourTb02=dataRow["RA_JourTb02"] == DBNull.Value ? null :( short?) dataRow["RA_JourTb02"],
-             RA_JourTb03=dataRow["RA_JourTb03"] == DBNull.Value ? null :( short?) dataRow["RA_JourTb03"],
-             RA_JourTb04=dataRow["RA_JourTb04"] == DBNull.Value ? null :( short?) dataRow["RA_JourTb04"],
-             RA_JourTb05=dataRow["RA_JourTb05"] == DBNull.Value ? null :( short?) dataRow["RA_JourTb05"],
-             RA_JourTb06=dataRow["RA_JourTb06"] == DBNull.Value ? null :( short?) dataRow["RA_JourTb06"],
-             RA_TRepart=dataRow["RA_TRepart"] == DBNull.Value ? null :( short?) dataRow["RA_TRepart"],
-             RA_VRepart=dataRow["RA_VRepart"] == DBNull.Value ? null :( decimal?) dataRow["RA_VRepart"],
+             N_Reglement=dataRow["N_Reglement"] == DBNull.Value ? (short?) null :( short?) dataRow["N_Reglement"],
+             RA_Condition=dataRow["RA_Condition"] == DBNull.Value ? (short?) null :( short?) dataRow["RA_Condition"],
+             RA_NbJour=dataRow["RA_NbJour"] == DBNull.Value ? (short?) null :( short?) dataRow["RA_NbJour"],
+             RA_JourTb01=dataRow["RA_JourTb01"] == DBNull.Value ? (short?) null :( short?) dataRow["RA_JourTb01"],
+             RA_JourTb02=dataRow["RA_JourTb02"] == DBNull.Value ? (short?) null :( short?) dataRow["RA_JourTb02"],
+             RA_JourTb03=dataRow["RA_JourTb03"] == DBNull.Value ? (short?) null :( short?) dataRow["RA_JourTb03"],
+             RA_JourTb04=dataRow["RA_JourTb04"] == DBNull.Value ? (short?) null :( short?) dataRow["RA_JourTb04"],
+             RA_JourTb05=dataRow["RA_JourTb05"] == DBNull.Value ? (short?) null :( short?) dataRow["RA_JourTb05"],
+             RA_JourTb06=dataRow["RA_JourTb06"] == DBNull.Value ? (short?) null :( short?) dataRow["RA_JourTb06"],
+             RA_TRepart=dataRow["RA_TRepart"] == DBNull.Value ? (short?) null :( short?) dataRow["RA_TRepart"],
+             RA_VRepart=dataRow["RA_VRepart"] == DBNull.Value ? (decimal?) null :( decimal?) dataRow["RA_VRepart"],
              cbCreateur= dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-             cbModification=dataRow["cbModification"] == DBNull.Value ? null :( DateTime?) dataRow["cbModification"],
-             cbCreation=dataRow["cbCreation"] == DBNull.Value ? null :( DateTime?) dataRow["cbCreation"],
-             cbCreationUser=dataRow["cbCreationUser"] == DBNull.Value ? null :( System.Guid?) dataRow["cbCreationUser"]};
+             cbModification=dataRow["cbModification"] == DBNull.Value ? (DateTime?) null :( DateTime?) dataRow["cbModification"],
+             cbCreation=dataRow["cbCreation"] == DBNull.Value ? (DateTime?) null :( DateTime?) dataRow["cbCreation"],
+             cbCreationUser=dataRow["cbCreationUser"] == DBNull.Value ? (System.Guid?) null :( System.Guid?) dataRow["cbCreationUser"]};
             obj.IsInitializing = false;
             return obj;
         }

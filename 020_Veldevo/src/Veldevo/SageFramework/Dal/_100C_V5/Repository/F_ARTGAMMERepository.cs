@@ -61,7 +61,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 				// DBNull.
 				case "AR_Ref":
 					sqlParam.SqlDbType = SqlDbType.VarChar;
-					sqlParam.Value = item.AR_Ref;
+					sqlParam.Value = (string)item.AR_Ref;
 					break;
 				case "AG_No":
 					sqlParam.SqlDbType = SqlDbType.Int;
@@ -82,7 +82,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 					}
 					else
 					{
-						sqlParam.Value = item.EG_Enumere;	
+						sqlParam.Value = (string)item.EG_Enumere;	
 					}
 					break;
 				case "AG_Type":
@@ -105,7 +105,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 					}
 					else
 					{
-						sqlParam.Value = item.cbCreateur;	
+						sqlParam.Value = (string)item.cbCreateur;	
 					}
 					break;
 				case "cbModification":

@@ -62,7 +62,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 				// DBNull.
 				case "AR_Ref":
 					sqlParam.SqlDbType = SqlDbType.VarChar;
-					sqlParam.Value = item.AR_Ref;
+					sqlParam.Value = (string)item.AR_Ref;
 					break;
 				case "ME_Commentaire":
 					sqlParam.SqlDbType = SqlDbType.VarChar;
@@ -72,7 +72,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 					}
 					else
 					{
-						sqlParam.Value = item.ME_Commentaire;	
+						sqlParam.Value = (string)item.ME_Commentaire;	
 					}
 					break;
 				case "ME_Fichier":
@@ -83,7 +83,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 					}
 					else
 					{
-						sqlParam.Value = item.ME_Fichier;	
+						sqlParam.Value = (string)item.ME_Fichier;	
 					}
 					break;
 				case "cbCreateur":
@@ -95,7 +95,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 					}
 					else
 					{
-						sqlParam.Value = item.cbCreateur;	
+						sqlParam.Value = (string)item.cbCreateur;	
 					}
 					break;
 				case "cbModification":
@@ -117,7 +117,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 					}
 					else
 					{
-						sqlParam.Value = item.ME_TypeMIME;	
+						sqlParam.Value = (string)item.ME_TypeMIME;	
 					}
 					break;
 				case "ME_Origine":
@@ -128,7 +128,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 					}
 					else
 					{
-						sqlParam.Value = item.ME_Origine;	
+						sqlParam.Value = (string)item.ME_Origine;	
 					}
 					break;
 				case "cbCreation":

@@ -37,8 +37,8 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                 BT_Compte = dataRow["BT_Compte"] != DBNull.Value ? (string)dataRow["BT_Compte"] : null,
                 BT_Cle = dataRow["BT_Cle"] != DBNull.Value ? (string)dataRow["BT_Cle"] : null,
                 BT_Commentaire = dataRow["BT_Commentaire"] != DBNull.Value ? (string)dataRow["BT_Commentaire"] : null,
-                BT_Struct = dataRow["BT_Struct"] == DBNull.Value ? null : (Int16?)dataRow["BT_Struct"],
-                N_Devise = dataRow["N_Devise"] == DBNull.Value ? null : (Int16?)dataRow["N_Devise"],
+                BT_Struct = dataRow["BT_Struct"] == DBNull.Value ? (Int16?) null : (Int16?)dataRow["BT_Struct"],
+                N_Devise = dataRow["N_Devise"] == DBNull.Value ? (Int16?) null : (Int16?)dataRow["N_Devise"],
                 BT_Adresse = dataRow["BT_Adresse"] != DBNull.Value ? (string)dataRow["BT_Adresse"] : null,
                 BT_Complement = dataRow["BT_Complement"] != DBNull.Value ? (string)dataRow["BT_Complement"] : null,
                 BT_CodePostal = dataRow["BT_CodePostal"] != DBNull.Value ? (string)dataRow["BT_CodePostal"] : null,
@@ -46,15 +46,15 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                 BT_Pays = dataRow["BT_Pays"] != DBNull.Value ? (string)dataRow["BT_Pays"] : null,
                 BT_BIC = dataRow["BT_BIC"] != DBNull.Value ? (string)dataRow["BT_BIC"] : null,
                 BT_IBAN = dataRow["BT_IBAN"] != DBNull.Value ? (string)dataRow["BT_IBAN"] : null,
-                BT_CalculIBAN = dataRow["BT_CalculIBAN"] == DBNull.Value ? null : (Int16?)dataRow["BT_CalculIBAN"],
+                BT_CalculIBAN = dataRow["BT_CalculIBAN"] == DBNull.Value ? (Int16?) null : (Int16?)dataRow["BT_CalculIBAN"],
                 BT_NomAgence = dataRow["BT_NomAgence"] != DBNull.Value ? (string)dataRow["BT_NomAgence"] : null,
                 BT_CodeRegion = dataRow["BT_CodeRegion"] != DBNull.Value ? (string)dataRow["BT_CodeRegion"] : null,
                 BT_PaysAgence = dataRow["BT_PaysAgence"] != DBNull.Value ? (string)dataRow["BT_PaysAgence"] : null,
-                MD_No = dataRow["MD_No"] == DBNull.Value ? null : (Int32?)dataRow["MD_No"],
+                MD_No = dataRow["MD_No"] == DBNull.Value ? (Int32?) null : (Int32?)dataRow["MD_No"],
                 cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null,
-                cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"],
-                cbCreation = dataRow["cbCreation"] == DBNull.Value ? null : (DateTime?)dataRow["cbCreation"],
-                cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? null : (Guid?)dataRow["cbCreationUser"]
+                cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?) null : (DateTime?)dataRow["cbModification"],
+                cbCreation = dataRow["cbCreation"] == DBNull.Value ? (DateTime?) null : (DateTime?)dataRow["cbCreation"],
+                cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid?) null : (Guid?)dataRow["cbCreationUser"]
             };
             // Cleared only after every column is assigned. While it is true the object is still
             // being built from the row, so the setters run in that state.

@@ -122,17 +122,17 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                     // The (object) cast gives both branches of the conditional a common type. A
                     // nullable that has a value boxes as its underlying int, so the parameter
                     // receives a plain int, and an empty one becomes DBNull.
-                    parameter.Value = item.CAL_No.HasValue ? item.CAL_No : DBNull.Value;
+                    parameter.Value = item.CAL_No.HasValue ? (object)item.CAL_No : DBNull.Value;
                     break;
 
                 case "CAL_FirstWeekDay":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.CAL_FirstWeekDay.HasValue ? item.CAL_FirstWeekDay : DBNull.Value;
+                    parameter.Value = item.CAL_FirstWeekDay.HasValue ? (object)item.CAL_FirstWeekDay : DBNull.Value;
                     break;
 
                 case "CAL_FirstWeek":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.CAL_FirstWeek.HasValue ? item.CAL_FirstWeek : DBNull.Value;
+                    parameter.Value = item.CAL_FirstWeek.HasValue ? (object)item.CAL_FirstWeek : DBNull.Value;
                     break;
 
                 // The seven CAL_Ouvre columns are each bound as SmallInt, matching the short
@@ -140,37 +140,37 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                 // places changed together.
                 case "CAL_Ouvre01":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.CAL_Ouvre01.HasValue ? item.CAL_Ouvre01 : DBNull.Value;
+                    parameter.Value = item.CAL_Ouvre01.HasValue ? (object)item.CAL_Ouvre01 : DBNull.Value;
                     break;
 
                 case "CAL_Ouvre02":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.CAL_Ouvre02.HasValue ? item.CAL_Ouvre02 : DBNull.Value;
+                    parameter.Value = item.CAL_Ouvre02.HasValue ? (object)item.CAL_Ouvre02 : DBNull.Value;
                     break;
 
                 case "CAL_Ouvre03":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.CAL_Ouvre03.HasValue ? item.CAL_Ouvre03 : DBNull.Value;
+                    parameter.Value = item.CAL_Ouvre03.HasValue ? (object)item.CAL_Ouvre03 : DBNull.Value;
                     break;
 
                 case "CAL_Ouvre04":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.CAL_Ouvre04.HasValue ? item.CAL_Ouvre04 : DBNull.Value;
+                    parameter.Value = item.CAL_Ouvre04.HasValue ? (object)item.CAL_Ouvre04 : DBNull.Value;
                     break;
 
                 case "CAL_Ouvre05":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.CAL_Ouvre05.HasValue ? item.CAL_Ouvre05 : DBNull.Value;
+                    parameter.Value = item.CAL_Ouvre05.HasValue ? (object)item.CAL_Ouvre05 : DBNull.Value;
                     break;
 
                 case "CAL_Ouvre06":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.CAL_Ouvre06.HasValue ? item.CAL_Ouvre06 : DBNull.Value;
+                    parameter.Value = item.CAL_Ouvre06.HasValue ? (object)item.CAL_Ouvre06 : DBNull.Value;
                     break;
 
                 case "CAL_Ouvre07":
                     parameter.SqlDbType = SqlDbType.SmallInt;
-                    parameter.Value = item.CAL_Ouvre07.HasValue ? item.CAL_Ouvre07 : DBNull.Value;
+                    parameter.Value = item.CAL_Ouvre07.HasValue ? (object)item.CAL_Ouvre07 : DBNull.Value;
                     break;
 
                 case "CAL_Horaire0101CAL_PlageDebut":
@@ -180,149 +180,149 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                     // Only a null reference becomes DBNull. An empty string is sent as-is and
                     // stored as a value. With a fixed-length Char type, SQL Server pads shorter
                     // values with spaces, so strings read back may carry trailing blanks.
-                    parameter.Value = item.CAL_Horaire0101CAL_PlageDebut == null ? DBNull.Value : item.CAL_Horaire0101CAL_PlageDebut;
+                    parameter.Value = item.CAL_Horaire0101CAL_PlageDebut == null ? DBNull.Value : (object)item.CAL_Horaire0101CAL_PlageDebut;
                     break;
 
                 case "CAL_Horaire0101CAL_PlageFin":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0101CAL_PlageFin == null ? DBNull.Value : item.CAL_Horaire0101CAL_PlageFin;
+                    parameter.Value = item.CAL_Horaire0101CAL_PlageFin == null ? DBNull.Value : (object)item.CAL_Horaire0101CAL_PlageFin;
                     break;
 
                 case "CAL_Horaire0102CAL_PlageDebut":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0102CAL_PlageDebut == null ? DBNull.Value : item.CAL_Horaire0102CAL_PlageDebut;
+                    parameter.Value = item.CAL_Horaire0102CAL_PlageDebut == null ? DBNull.Value : (object)item.CAL_Horaire0102CAL_PlageDebut;
                     break;
 
                 case "CAL_Horaire0102CAL_PlageFin":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0102CAL_PlageFin == null ? DBNull.Value : item.CAL_Horaire0102CAL_PlageFin;
+                    parameter.Value = item.CAL_Horaire0102CAL_PlageFin == null ? DBNull.Value : (object)item.CAL_Horaire0102CAL_PlageFin;
                     break;
 
                 case "CAL_Horaire0201CAL_PlageDebut":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0201CAL_PlageDebut == null ? DBNull.Value : item.CAL_Horaire0201CAL_PlageDebut;
+                    parameter.Value = item.CAL_Horaire0201CAL_PlageDebut == null ? DBNull.Value : (object)item.CAL_Horaire0201CAL_PlageDebut;
                     break;
 
                 case "CAL_Horaire0201CAL_PlageFin":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0201CAL_PlageFin == null ? DBNull.Value : item.CAL_Horaire0201CAL_PlageFin;
+                    parameter.Value = item.CAL_Horaire0201CAL_PlageFin == null ? DBNull.Value : (object)item.CAL_Horaire0201CAL_PlageFin;
                     break;
 
                 case "CAL_Horaire0202CAL_PlageDebut":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0202CAL_PlageDebut == null ? DBNull.Value : item.CAL_Horaire0202CAL_PlageDebut;
+                    parameter.Value = item.CAL_Horaire0202CAL_PlageDebut == null ? DBNull.Value : (object)item.CAL_Horaire0202CAL_PlageDebut;
                     break;
 
                 case "CAL_Horaire0202CAL_PlageFin":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0202CAL_PlageFin == null ? DBNull.Value : item.CAL_Horaire0202CAL_PlageFin;
+                    parameter.Value = item.CAL_Horaire0202CAL_PlageFin == null ? DBNull.Value : (object)item.CAL_Horaire0202CAL_PlageFin;
                     break;
 
                 case "CAL_Horaire0301CAL_PlageDebut":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0301CAL_PlageDebut == null ? DBNull.Value : item.CAL_Horaire0301CAL_PlageDebut;
+                    parameter.Value = item.CAL_Horaire0301CAL_PlageDebut == null ? DBNull.Value : (object)item.CAL_Horaire0301CAL_PlageDebut;
                     break;
 
                 case "CAL_Horaire0301CAL_PlageFin":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0301CAL_PlageFin == null ? DBNull.Value : item.CAL_Horaire0301CAL_PlageFin;
+                    parameter.Value = item.CAL_Horaire0301CAL_PlageFin == null ? DBNull.Value : (object)item.CAL_Horaire0301CAL_PlageFin;
                     break;
 
                 case "CAL_Horaire0302CAL_PlageDebut":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0302CAL_PlageDebut == null ? DBNull.Value : item.CAL_Horaire0302CAL_PlageDebut;
+                    parameter.Value = item.CAL_Horaire0302CAL_PlageDebut == null ? DBNull.Value : (object)item.CAL_Horaire0302CAL_PlageDebut;
                     break;
 
                 case "CAL_Horaire0302CAL_PlageFin":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0302CAL_PlageFin == null ? DBNull.Value : item.CAL_Horaire0302CAL_PlageFin;
+                    parameter.Value = item.CAL_Horaire0302CAL_PlageFin == null ? DBNull.Value : (object)item.CAL_Horaire0302CAL_PlageFin;
                     break;
 
                 case "CAL_Horaire0401CAL_PlageDebut":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0401CAL_PlageDebut == null ? DBNull.Value : item.CAL_Horaire0401CAL_PlageDebut;
+                    parameter.Value = item.CAL_Horaire0401CAL_PlageDebut == null ? DBNull.Value : (object)item.CAL_Horaire0401CAL_PlageDebut;
                     break;
 
                 case "CAL_Horaire0401CAL_PlageFin":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0401CAL_PlageFin == null ? DBNull.Value : item.CAL_Horaire0401CAL_PlageFin;
+                    parameter.Value = item.CAL_Horaire0401CAL_PlageFin == null ? DBNull.Value : (object)item.CAL_Horaire0401CAL_PlageFin;
                     break;
 
                 case "CAL_Horaire0402CAL_PlageDebut":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0402CAL_PlageDebut == null ? DBNull.Value : item.CAL_Horaire0402CAL_PlageDebut;
+                    parameter.Value = item.CAL_Horaire0402CAL_PlageDebut == null ? DBNull.Value : (object)item.CAL_Horaire0402CAL_PlageDebut;
                     break;
 
                 case "CAL_Horaire0402CAL_PlageFin":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0402CAL_PlageFin == null ? DBNull.Value : item.CAL_Horaire0402CAL_PlageFin;
+                    parameter.Value = item.CAL_Horaire0402CAL_PlageFin == null ? DBNull.Value : (object)item.CAL_Horaire0402CAL_PlageFin;
                     break;
 
                 case "CAL_Horaire0501CAL_PlageDebut":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0501CAL_PlageDebut == null ? DBNull.Value : item.CAL_Horaire0501CAL_PlageDebut;
+                    parameter.Value = item.CAL_Horaire0501CAL_PlageDebut == null ? DBNull.Value : (object)item.CAL_Horaire0501CAL_PlageDebut;
                     break;
 
                 case "CAL_Horaire0501CAL_PlageFin":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0501CAL_PlageFin == null ? DBNull.Value : item.CAL_Horaire0501CAL_PlageFin;
+                    parameter.Value = item.CAL_Horaire0501CAL_PlageFin == null ? DBNull.Value : (object)item.CAL_Horaire0501CAL_PlageFin;
                     break;
 
                 case "CAL_Horaire0502CAL_PlageDebut":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0502CAL_PlageDebut == null ? DBNull.Value : item.CAL_Horaire0502CAL_PlageDebut;
+                    parameter.Value = item.CAL_Horaire0502CAL_PlageDebut == null ? DBNull.Value : (object)item.CAL_Horaire0502CAL_PlageDebut;
                     break;
 
                 case "CAL_Horaire0502CAL_PlageFin":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0502CAL_PlageFin == null ? DBNull.Value : item.CAL_Horaire0502CAL_PlageFin;
+                    parameter.Value = item.CAL_Horaire0502CAL_PlageFin == null ? DBNull.Value : (object)item.CAL_Horaire0502CAL_PlageFin;
                     break;
 
                 case "CAL_Horaire0601CAL_PlageDebut":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0601CAL_PlageDebut == null ? DBNull.Value : item.CAL_Horaire0601CAL_PlageDebut;
+                    parameter.Value = item.CAL_Horaire0601CAL_PlageDebut == null ? DBNull.Value : (object)item.CAL_Horaire0601CAL_PlageDebut;
                     break;
 
                 case "CAL_Horaire0601CAL_PlageFin":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0601CAL_PlageFin == null ? DBNull.Value : item.CAL_Horaire0601CAL_PlageFin;
+                    parameter.Value = item.CAL_Horaire0601CAL_PlageFin == null ? DBNull.Value : (object)item.CAL_Horaire0601CAL_PlageFin;
                     break;
 
                 case "CAL_Horaire0602CAL_PlageDebut":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0602CAL_PlageDebut == null ? DBNull.Value : item.CAL_Horaire0602CAL_PlageDebut;
+                    parameter.Value = item.CAL_Horaire0602CAL_PlageDebut == null ? DBNull.Value : (object)item.CAL_Horaire0602CAL_PlageDebut;
                     break;
 
                 case "CAL_Horaire0602CAL_PlageFin":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0602CAL_PlageFin == null ? DBNull.Value : item.CAL_Horaire0602CAL_PlageFin;
+                    parameter.Value = item.CAL_Horaire0602CAL_PlageFin == null ? DBNull.Value : (object)item.CAL_Horaire0602CAL_PlageFin;
                     break;
 
                 case "CAL_Horaire0701CAL_PlageDebut":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0701CAL_PlageDebut == null ? DBNull.Value : item.CAL_Horaire0701CAL_PlageDebut;
+                    parameter.Value = item.CAL_Horaire0701CAL_PlageDebut == null ? DBNull.Value : (object)item.CAL_Horaire0701CAL_PlageDebut;
                     break;
 
                 case "CAL_Horaire0701CAL_PlageFin":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0701CAL_PlageFin == null ? DBNull.Value : item.CAL_Horaire0701CAL_PlageFin;
+                    parameter.Value = item.CAL_Horaire0701CAL_PlageFin == null ? DBNull.Value : (object)item.CAL_Horaire0701CAL_PlageFin;
                     break;
 
                 case "CAL_Horaire0702CAL_PlageDebut":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0702CAL_PlageDebut == null ? DBNull.Value : item.CAL_Horaire0702CAL_PlageDebut;
+                    parameter.Value = item.CAL_Horaire0702CAL_PlageDebut == null ? DBNull.Value : (object)item.CAL_Horaire0702CAL_PlageDebut;
                     break;
 
                 case "CAL_Horaire0702CAL_PlageFin":
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.CAL_Horaire0702CAL_PlageFin == null ? DBNull.Value : item.CAL_Horaire0702CAL_PlageFin;
+                    parameter.Value = item.CAL_Horaire0702CAL_PlageFin == null ? DBNull.Value : (object)item.CAL_Horaire0702CAL_PlageFin;
                     break;
 
                 case "cbCreateur":
                     // The creator field is bound as fixed-length Char like the time slots, so any
                     // padding rules for those apply here too.
                     parameter.SqlDbType = SqlDbType.Char;
-                    parameter.Value = item.cbCreateur == null ? DBNull.Value : item.cbCreateur;
+                    parameter.Value = item.cbCreateur == null ? DBNull.Value : (object)item.cbCreateur;
                     break;
 
                 case "cbModification":
@@ -330,20 +330,20 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                     // DateTime.MinValue or other earlier value makes the command fail when it
                     // executes.
                     parameter.SqlDbType = SqlDbType.DateTime;
-                    parameter.Value = item.cbModification.HasValue ? item.cbModification : DBNull.Value;
+                    parameter.Value = item.cbModification.HasValue ? (object)item.cbModification : DBNull.Value;
                     break;
 
                 case "cbCreation":
                     // The same DateTime range limit applies to the creation timestamp.
                     parameter.SqlDbType = SqlDbType.DateTime;
-                    parameter.Value = item.cbCreation.HasValue ? item.cbCreation : DBNull.Value;
+                    parameter.Value = item.cbCreation.HasValue ? (object)item.cbCreation : DBNull.Value;
                     break;
 
                 case "cbCreationUser":
                     // The Guid is boxed from the nullable the same way as the numeric fields, and
                     // an empty nullable is sent as DBNull.
                     parameter.SqlDbType = SqlDbType.UniqueIdentifier;
-                    parameter.Value = item.cbCreationUser.HasValue ? item.cbCreationUser : DBNull.Value;
+                    parameter.Value = item.cbCreationUser.HasValue ? (object)item.cbCreationUser : DBNull.Value;
                     break;
 
                 // An unrecognised field name yields null rather than a parameter. Callers must

@@ -31,16 +31,16 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 			var result = new F_CATALOGUE()
 			{
 				IsInitializing = true,
-				CL_No = dataRow["CL_No"] == DBNull.Value ? null : (int?)dataRow["CL_No"],
+				CL_No = dataRow["CL_No"] == DBNull.Value ? (int?)null : (int?)dataRow["CL_No"],
 				CL_Intitule = (string)dataRow["CL_Intitule"],
-				CL_Code = dataRow["CL_Code"] == DBNull.Value ? null : (string)dataRow["CL_Code"],
-				CL_Stock = dataRow["CL_Stock"] == DBNull.Value ? null : (short?)dataRow["CL_Stock"],
-				CL_NoParent = dataRow["CL_NoParent"] == DBNull.Value ? null : (int?)dataRow["CL_NoParent"],
-				CL_Niveau = dataRow["CL_Niveau"] == DBNull.Value ? null : (short?)dataRow["CL_Niveau"],
-				cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"],
-				cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"],
-				cbCreation = dataRow["cbCreation"] == DBNull.Value ? null : (DateTime?)dataRow["cbCreation"],
-				cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? null : (Guid?)dataRow["cbCreationUser"]
+				CL_Code = dataRow["CL_Code"] == DBNull.Value ? (string)null : (string)dataRow["CL_Code"],
+				CL_Stock = dataRow["CL_Stock"] == DBNull.Value ? (short?)null : (short?)dataRow["CL_Stock"],
+				CL_NoParent = dataRow["CL_NoParent"] == DBNull.Value ? (int?)null : (int?)dataRow["CL_NoParent"],
+				CL_Niveau = dataRow["CL_Niveau"] == DBNull.Value ? (short?)null : (short?)dataRow["CL_Niveau"],
+				cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? (string)null : (string)dataRow["cbCreateur"],
+				cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
+				cbCreation = dataRow["cbCreation"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbCreation"],
+				cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid?)null : (Guid?)dataRow["cbCreationUser"]
 			};
 			result.IsInitializing = false;
 			return result;
@@ -59,7 +59,7 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 			{
 					case "CL_No":
 					parameter.SqlDbType = SqlDbType.Int;
-					parameter.Value = !item.CL_No.HasValue ? DBNull.Value : item.CL_No;
+					parameter.Value = !item.CL_No.HasValue ? (object)DBNull.Value : item.CL_No;
 					break;
 					case "CL_Intitule":
 					parameter.SqlDbType = SqlDbType.VarChar;
@@ -69,35 +69,35 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 					break;
 					case "CL_Code":
 					parameter.SqlDbType = SqlDbType.VarChar;
-					parameter.Value = item.CL_Code == null ? DBNull.Value : item.CL_Code;
+					parameter.Value = item.CL_Code == null ? (object)DBNull.Value : item.CL_Code;
 					break;
 					case "CL_Stock":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = !item.CL_Stock.HasValue ? DBNull.Value : item.CL_Stock;
+					parameter.Value = !item.CL_Stock.HasValue ? (object)DBNull.Value : item.CL_Stock;
 					break;
 					case "CL_NoParent":
 					parameter.SqlDbType = SqlDbType.Int;
-					parameter.Value = !item.CL_NoParent.HasValue ? DBNull.Value : item.CL_NoParent;
+					parameter.Value = !item.CL_NoParent.HasValue ? (object)DBNull.Value : item.CL_NoParent;
 					break;
 					case "CL_Niveau":
 					parameter.SqlDbType = SqlDbType.SmallInt;
-					parameter.Value = !item.CL_Niveau.HasValue ? DBNull.Value : item.CL_Niveau;
+					parameter.Value = !item.CL_Niveau.HasValue ? (object)DBNull.Value : item.CL_Niveau;
 					break;
 					case "cbCreateur":
 					parameter.SqlDbType = SqlDbType.Char;
-					parameter.Value = item.cbCreateur == null ? DBNull.Value : item.cbCreateur;
+					parameter.Value = item.cbCreateur == null ? (object)DBNull.Value : item.cbCreateur;
 					break;
 					case "cbModification":
 					parameter.SqlDbType = SqlDbType.DateTime;
-					parameter.Value = !item.cbModification.HasValue ? DBNull.Value : item.cbModification;
+					parameter.Value = !item.cbModification.HasValue ? (object)DBNull.Value : item.cbModification;
 					break;
 					case "cbCreation":
 					parameter.SqlDbType = SqlDbType.DateTime;
-					parameter.Value = !item.cbCreation.HasValue ? DBNull.Value : item.cbCreation;
+					parameter.Value = !item.cbCreation.HasValue ? (object)DBNull.Value : item.cbCreation;
 					break;
 					case "cbCreationUser":
 					parameter.SqlDbType = SqlDbType.UniqueIdentifier;
-					parameter.Value = !item.cbCreationUser.HasValue ? DBNull.Value : item.cbCreationUser;
+					parameter.Value = !item.cbCreationUser.HasValue ? (object)DBNull.Value : item.cbCreationUser;
 					break;
 				default:
 					// An unknown field name returns null instead of throwing, so callers must

@@ -25,17 +25,17 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository {
         {
             IsInitializing = true,
             AR_Ref = (String)dataRow["AR_Ref"],
-            CO_No = dataRow["CO_No"] != DBNull.Value ? (Int32?)dataRow["CO_No"] : null,
-            EC_Enumere = dataRow["EC_Enumere"] != DBNull.Value ? (String)dataRow["EC_Enumere"] : null,
-            EC_Quantite = dataRow["EC_Quantite"] != DBNull.Value ? (Decimal?)dataRow["EC_Quantite"] : null,
-            CO_Ref = dataRow["CO_Ref"] != DBNull.Value ? (String)dataRow["CO_Ref"] : null,
-            CO_CodeBarre = dataRow["CO_CodeBarre"] != DBNull.Value ? (String)dataRow["CO_CodeBarre"] : null,
-            CO_Principal = dataRow["CO_Principal"] != DBNull.Value ? (Int16?)dataRow["CO_Principal"] : null,
-            CO_EdiCode = dataRow["CO_EdiCode"] != DBNull.Value ? (String)dataRow["CO_EdiCode"] : null,
-            cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (String)dataRow["cbCreateur"] : null,
-            cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null,
-            cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : null,
-            cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : null
+            CO_No = dataRow["CO_No"] != DBNull.Value ? (Int32?)dataRow["CO_No"] : (Int32?)null,
+            EC_Enumere = dataRow["EC_Enumere"] != DBNull.Value ? (String)dataRow["EC_Enumere"] : (String)null,
+            EC_Quantite = dataRow["EC_Quantite"] != DBNull.Value ? (Decimal?)dataRow["EC_Quantite"] : (Decimal?)null,
+            CO_Ref = dataRow["CO_Ref"] != DBNull.Value ? (String)dataRow["CO_Ref"] : (String)null,
+            CO_CodeBarre = dataRow["CO_CodeBarre"] != DBNull.Value ? (String)dataRow["CO_CodeBarre"] : (String)null,
+            CO_Principal = dataRow["CO_Principal"] != DBNull.Value ? (Int16?)dataRow["CO_Principal"] : (Int16?)null,
+            CO_EdiCode = dataRow["CO_EdiCode"] != DBNull.Value ? (String)dataRow["CO_EdiCode"] : (String)null,
+            cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (String)dataRow["cbCreateur"] : (String)null,
+            cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : (DateTime?)null,
+            cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : (DateTime?)null,
+            cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null
         }; item.IsInitializing = false; return item; }
 
         /// <summary>

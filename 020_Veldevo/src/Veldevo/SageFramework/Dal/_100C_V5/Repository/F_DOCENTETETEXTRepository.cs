@@ -39,12 +39,12 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 
 			// A database null in ET_No becomes a null int; any other value must already be boxed
 			// as int, or the cast throws.
-			obj.ET_No = dataRow["ET_No"] == System.DBNull.Value ? null : (int?)dataRow["ET_No"];
+			obj.ET_No = dataRow["ET_No"] == System.DBNull.Value ? (int?)null : (int?)dataRow["ET_No"];
 			obj.ET_Text = dataRow["ET_Text"] != System.DBNull.Value ? (string)dataRow["ET_Text"] : null;
 			obj.cbCreateur = dataRow["cbCreateur"] != System.DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-			obj.cbModification = dataRow["cbModification"] == System.DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
-			obj.cbCreation = dataRow["cbCreation"] == System.DBNull.Value ? null : (DateTime?)dataRow["cbCreation"];
-			obj.cbCreationUser = dataRow["cbCreationUser"] == System.DBNull.Value ? null : (Guid?)dataRow["cbCreationUser"];
+			obj.cbModification = dataRow["cbModification"] == System.DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
+			obj.cbCreation = dataRow["cbCreation"] == System.DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbCreation"];
+			obj.cbCreationUser = dataRow["cbCreationUser"] == System.DBNull.Value ? (Guid?)null : (Guid?)dataRow["cbCreationUser"];
 
 			obj.IsInitializing = false;
 
@@ -66,27 +66,27 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 					param.SqlDbType = System.Data.SqlDbType.Int;
 					// A null property value is sent as DBNull.Value, which the query treats as a
 					// database null.
-					param.Value = item.ET_No == null ? DBNull.Value : item.ET_No;
+					param.Value = item.ET_No == null ? (object)DBNull.Value : item.ET_No;
 					break;
 				case "ET_Text":
 					param.SqlDbType = System.Data.SqlDbType.VarChar;
-					param.Value = item.ET_Text == null ? DBNull.Value : item.ET_Text;
+					param.Value = item.ET_Text == null ? (object)DBNull.Value : item.ET_Text;
 					break;
 				case "cbCreateur":
 					param.SqlDbType = System.Data.SqlDbType.Char;
-					param.Value = item.cbCreateur == null ? DBNull.Value : item.cbCreateur;
+					param.Value = item.cbCreateur == null ? (object)DBNull.Value : item.cbCreateur;
 					break;
 				case "cbModification":
 					param.SqlDbType = System.Data.SqlDbType.DateTime;
-					param.Value = item.cbModification == null ? DBNull.Value : item.cbModification;
+					param.Value = item.cbModification == null ? (object)DBNull.Value : item.cbModification;
 					break;
 				case "cbCreation":
 					param.SqlDbType = System.Data.SqlDbType.DateTime;
-					param.Value = item.cbCreation == null ? DBNull.Value : item.cbCreation;
+					param.Value = item.cbCreation == null ? (object)DBNull.Value : item.cbCreation;
 					break;
 				case "cbCreationUser":
 					param.SqlDbType = System.Data.SqlDbType.UniqueIdentifier;
-					param.Value = item.cbCreationUser == null ? DBNull.Value : item.cbCreationUser;
+					param.Value = item.cbCreationUser == null ? (object)DBNull.Value : item.cbCreationUser;
 					break;
 				default:
 					return null;

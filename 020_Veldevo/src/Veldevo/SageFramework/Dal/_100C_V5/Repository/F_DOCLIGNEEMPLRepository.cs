@@ -38,12 +38,12 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 			F_DOCLIGNEEMPL obj = new F_DOCLIGNEEMPL() { IsInitializing = true, DL_No = (int)dataRow["DL_No"], DP_No = (int)dataRow["DP_No"] };
 
 			// The quantity columns must come back as decimal; a null gives a null decimal.
-			obj.DL_Qte = dataRow["DL_Qte"] == System.DBNull.Value ? null : (decimal?)dataRow["DL_Qte"];
-			obj.DL_QteAControler = dataRow["DL_QteAControler"] == System.DBNull.Value ? null : (decimal?)dataRow["DL_QteAControler"];
+			obj.DL_Qte = dataRow["DL_Qte"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_Qte"];
+			obj.DL_QteAControler = dataRow["DL_QteAControler"] == System.DBNull.Value ? (decimal?)null : (decimal?)dataRow["DL_QteAControler"];
 			obj.cbCreateur = dataRow["cbCreateur"] != System.DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-			obj.cbModification = dataRow["cbModification"] == System.DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
-			obj.cbCreation = dataRow["cbCreation"] == System.DBNull.Value ? null : (DateTime?)dataRow["cbCreation"];
-			obj.cbCreationUser = dataRow["cbCreationUser"] == System.DBNull.Value ? null : (Guid?)dataRow["cbCreationUser"];
+			obj.cbModification = dataRow["cbModification"] == System.DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
+			obj.cbCreation = dataRow["cbCreation"] == System.DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbCreation"];
+			obj.cbCreationUser = dataRow["cbCreationUser"] == System.DBNull.Value ? (Guid?)null : (Guid?)dataRow["cbCreationUser"];
 
 			obj.IsInitializing = false;
 
@@ -71,27 +71,27 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 					// No precision or scale is set on the decimal parameter, so the client derives
 					// them from the value.
 					param.SqlDbType = System.Data.SqlDbType.Decimal;
-					param.Value = item.DL_Qte == null ? DBNull.Value : item.DL_Qte;
+					param.Value = item.DL_Qte == null ? (object)DBNull.Value : item.DL_Qte;
 					break;
 				case "DL_QteAControler":
 					param.SqlDbType = System.Data.SqlDbType.Decimal;
-					param.Value = item.DL_QteAControler == null ? DBNull.Value : item.DL_QteAControler;
+					param.Value = item.DL_QteAControler == null ? (object)DBNull.Value : item.DL_QteAControler;
 					break;
 				case "cbCreateur":
 					param.SqlDbType = System.Data.SqlDbType.Char;
-					param.Value = item.cbCreateur == null ? DBNull.Value : item.cbCreateur;
+					param.Value = item.cbCreateur == null ? (object)DBNull.Value : item.cbCreateur;
 					break;
 				case "cbModification":
 					param.SqlDbType = System.Data.SqlDbType.DateTime;
-					param.Value = item.cbModification == null ? DBNull.Value : item.cbModification;
+					param.Value = item.cbModification == null ? (object)DBNull.Value : item.cbModification;
 					break;
 				case "cbCreation":
 					param.SqlDbType = System.Data.SqlDbType.DateTime;
-					param.Value = item.cbCreation == null ? DBNull.Value : item.cbCreation;
+					param.Value = item.cbCreation == null ? (object)DBNull.Value : item.cbCreation;
 					break;
 				case "cbCreationUser":
 					param.SqlDbType = System.Data.SqlDbType.UniqueIdentifier;
-					param.Value = item.cbCreationUser == null ? DBNull.Value : item.cbCreationUser;
+					param.Value = item.cbCreationUser == null ? (object)DBNull.Value : item.cbCreationUser;
 					break;
 				default:
 					// An unrecognized field name returns null, so callers must test the result

@@ -42,12 +42,12 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 			// An explicit unboxing cast needs the boxed type to match exactly: an int column
 			// unboxes to int?, but a bigint or smallint column throws InvalidCastException. A
 			// column missing from the row throws ArgumentException.
-			obj.DT_No = dataRow["DT_No"] == DBNull.Value ? null : (int?)dataRow["DT_No"];
-			obj.DT_Text = dataRow["DT_Text"] == DBNull.Value ? null : (string)dataRow["DT_Text"];
-			obj.cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"];
-			obj.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
-			obj.cbCreation = dataRow["cbCreation"] == DBNull.Value ? null : (DateTime?)dataRow["cbCreation"];
-			obj.cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? null : (Guid?)dataRow["cbCreationUser"];
+			obj.DT_No = dataRow["DT_No"] == DBNull.Value ? (int?)null : (int?)dataRow["DT_No"];
+			obj.DT_Text = dataRow["DT_Text"] == DBNull.Value ? (string)null : (string)dataRow["DT_Text"];
+			obj.cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? (string)null : (string)dataRow["cbCreateur"];
+			obj.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
+			obj.cbCreation = dataRow["cbCreation"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbCreation"];
+			obj.cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid?)null : (Guid?)dataRow["cbCreationUser"];
 			obj.IsInitializing = false;
 			return obj;
 		}

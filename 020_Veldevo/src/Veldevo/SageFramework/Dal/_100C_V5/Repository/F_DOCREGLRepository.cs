@@ -39,30 +39,30 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 			// Properties are assigned while IsInitializing is true and it is reset only after the
 			// last column, so the returned object always has it false.
 			F_DOCREGL obj = new F_DOCREGL { IsInitializing = true };
-			obj.DR_No = dataRow["DR_No"] == DBNull.Value ? null : (int?)dataRow["DR_No"];
+			obj.DR_No = dataRow["DR_No"] == DBNull.Value ? (int?)null : (int?)dataRow["DR_No"];
 			// A smallint column unboxes only to short. Reading an int column here, or a smallint
 			// through an int? cast, throws InvalidCastException.
-			obj.DO_Domaine = dataRow["DO_Domaine"] == DBNull.Value ? null : (short?)dataRow["DO_Domaine"];
-			obj.DO_Type = dataRow["DO_Type"] == DBNull.Value ? null : (short?)dataRow["DO_Type"];
-			obj.DO_Piece = dataRow["DO_Piece"] == DBNull.Value ? null : (string)dataRow["DO_Piece"];
-			obj.DR_TypeRegl = dataRow["DR_TypeRegl"] == DBNull.Value ? null : (short?)dataRow["DR_TypeRegl"];
-			obj.DR_Date = dataRow["DR_Date"] == DBNull.Value ? null : (DateTime?)dataRow["DR_Date"];
-			obj.DR_Libelle = dataRow["DR_Libelle"] == DBNull.Value ? null : (string)dataRow["DR_Libelle"];
+			obj.DO_Domaine = dataRow["DO_Domaine"] == DBNull.Value ? (short?)null : (short?)dataRow["DO_Domaine"];
+			obj.DO_Type = dataRow["DO_Type"] == DBNull.Value ? (short?)null : (short?)dataRow["DO_Type"];
+			obj.DO_Piece = dataRow["DO_Piece"] == DBNull.Value ? (string)null : (string)dataRow["DO_Piece"];
+			obj.DR_TypeRegl = dataRow["DR_TypeRegl"] == DBNull.Value ? (short?)null : (short?)dataRow["DR_TypeRegl"];
+			obj.DR_Date = dataRow["DR_Date"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["DR_Date"];
+			obj.DR_Libelle = dataRow["DR_Libelle"] == DBNull.Value ? (string)null : (string)dataRow["DR_Libelle"];
 			// Decimal columns unbox to decimal. A float or money column read through a different
 			// CLR type would fail this cast.
-			obj.DR_Pourcent = dataRow["DR_Pourcent"] == DBNull.Value ? null : (decimal?)dataRow["DR_Pourcent"];
-			obj.DR_Montant = dataRow["DR_Montant"] == DBNull.Value ? null : (decimal?)dataRow["DR_Montant"];
-			obj.DR_MontantDev = dataRow["DR_MontantDev"] == DBNull.Value ? null : (decimal?)dataRow["DR_MontantDev"];
-			obj.DR_Equil = dataRow["DR_Equil"] == DBNull.Value ? null : (short?)dataRow["DR_Equil"];
-			obj.EC_No = dataRow["EC_No"] == DBNull.Value ? null : (int?)dataRow["EC_No"];
-			obj.DR_Regle = dataRow["DR_Regle"] == DBNull.Value ? null : (short?)dataRow["DR_Regle"];
-			obj.N_Reglement = dataRow["N_Reglement"] == DBNull.Value ? null : (short?)dataRow["N_Reglement"];
-			obj.cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (string)dataRow["cbCreateur"];
-			obj.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime?)dataRow["cbModification"];
-			obj.CA_No = dataRow["CA_No"] == DBNull.Value ? null : (int?)dataRow["CA_No"];
-			obj.DO_DocType = dataRow["DO_DocType"] == DBNull.Value ? null : (short?)dataRow["DO_DocType"];
-			obj.cbCreation = dataRow["cbCreation"] == DBNull.Value ? null : (DateTime?)dataRow["cbCreation"];
-			obj.cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? null : (Guid?)dataRow["cbCreationUser"];
+			obj.DR_Pourcent = dataRow["DR_Pourcent"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DR_Pourcent"];
+			obj.DR_Montant = dataRow["DR_Montant"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DR_Montant"];
+			obj.DR_MontantDev = dataRow["DR_MontantDev"] == DBNull.Value ? (decimal?)null : (decimal?)dataRow["DR_MontantDev"];
+			obj.DR_Equil = dataRow["DR_Equil"] == DBNull.Value ? (short?)null : (short?)dataRow["DR_Equil"];
+			obj.EC_No = dataRow["EC_No"] == DBNull.Value ? (int?)null : (int?)dataRow["EC_No"];
+			obj.DR_Regle = dataRow["DR_Regle"] == DBNull.Value ? (short?)null : (short?)dataRow["DR_Regle"];
+			obj.N_Reglement = dataRow["N_Reglement"] == DBNull.Value ? (short?)null : (short?)dataRow["N_Reglement"];
+			obj.cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? (string)null : (string)dataRow["cbCreateur"];
+			obj.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbModification"];
+			obj.CA_No = dataRow["CA_No"] == DBNull.Value ? (int?)null : (int?)dataRow["CA_No"];
+			obj.DO_DocType = dataRow["DO_DocType"] == DBNull.Value ? (short?)null : (short?)dataRow["DO_DocType"];
+			obj.cbCreation = dataRow["cbCreation"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["cbCreation"];
+			obj.cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid?)null : (Guid?)dataRow["cbCreationUser"];
 			obj.IsInitializing = false;
 			return obj;
 		}

@@ -32,21 +32,21 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 			{
 				IsInitializing = true,
 				MR_No = (Int32)dataRow["MR_No"],
-				N_Reglement = (dataRow["N_Reglement"] == DBNull.Value) ? null : (Int16?)dataRow["N_Reglement"],
-				ER_Condition = (dataRow["ER_Condition"] == DBNull.Value) ? null : (Int16?)dataRow["ER_Condition"],
-				ER_NbJour = (dataRow["ER_NbJour"] == DBNull.Value) ? null : (Int16?)dataRow["ER_NbJour"],
-				ER_JourTb01 = (dataRow["ER_JourTb01"] == DBNull.Value) ? null : (Int16?)dataRow["ER_JourTb01"],
-				ER_JourTb02 = (dataRow["ER_JourTb02"] == DBNull.Value) ? null : (Int16?)dataRow["ER_JourTb02"],
-				ER_JourTb03 = (dataRow["ER_JourTb03"] == DBNull.Value) ? null : (Int16?)dataRow["ER_JourTb03"],
-				ER_JourTb04 = (dataRow["ER_JourTb04"] == DBNull.Value) ? null : (Int16?)dataRow["ER_JourTb04"],
-				ER_JourTb05 = (dataRow["ER_JourTb05"] == DBNull.Value) ? null : (Int16?)dataRow["ER_JourTb05"],
-				ER_JourTb06 = (dataRow["ER_JourTb06"] == DBNull.Value) ? null : (Int16?)dataRow["ER_JourTb06"],
-				ER_TRepart = (dataRow["ER_TRepart"] == DBNull.Value) ? null : (Int16?)dataRow["ER_TRepart"],
-				ER_VRepart = (dataRow["ER_VRepart"] == DBNull.Value) ? null : (Decimal?)dataRow["ER_VRepart"],
-				cbCreateur = (dataRow["cbCreateur"] != DBNull.Value) ? (String)dataRow["cbCreateur"] : null,
-				cbModification = (dataRow["cbModification"] == DBNull.Value) ? null : (DateTime?)dataRow["cbModification"],
-				cbCreation = (dataRow["cbCreation"] == DBNull.Value) ? null : (DateTime?)dataRow["cbCreation"],
-				cbCreationUser = (dataRow["cbCreationUser"] == DBNull.Value) ? null : (Guid?)dataRow["cbCreationUser"]
+				N_Reglement = (dataRow["N_Reglement"] == DBNull.Value) ? (Int16?)null : (Int16?)dataRow["N_Reglement"],
+				ER_Condition = (dataRow["ER_Condition"] == DBNull.Value) ? (Int16?)null : (Int16?)dataRow["ER_Condition"],
+				ER_NbJour = (dataRow["ER_NbJour"] == DBNull.Value) ? (Int16?)null : (Int16?)dataRow["ER_NbJour"],
+				ER_JourTb01 = (dataRow["ER_JourTb01"] == DBNull.Value) ? (Int16?)null : (Int16?)dataRow["ER_JourTb01"],
+				ER_JourTb02 = (dataRow["ER_JourTb02"] == DBNull.Value) ? (Int16?)null : (Int16?)dataRow["ER_JourTb02"],
+				ER_JourTb03 = (dataRow["ER_JourTb03"] == DBNull.Value) ? (Int16?)null : (Int16?)dataRow["ER_JourTb03"],
+				ER_JourTb04 = (dataRow["ER_JourTb04"] == DBNull.Value) ? (Int16?)null : (Int16?)dataRow["ER_JourTb04"],
+				ER_JourTb05 = (dataRow["ER_JourTb05"] == DBNull.Value) ? (Int16?)null : (Int16?)dataRow["ER_JourTb05"],
+				ER_JourTb06 = (dataRow["ER_JourTb06"] == DBNull.Value) ? (Int16?)null : (Int16?)dataRow["ER_JourTb06"],
+				ER_TRepart = (dataRow["ER_TRepart"] == DBNull.Value) ? (Int16?)null : (Int16?)dataRow["ER_TRepart"],
+				ER_VRepart = (dataRow["ER_VRepart"] == DBNull.Value) ? (Decimal?)null : (Decimal?)dataRow["ER_VRepart"],
+				cbCreateur = (dataRow["cbCreateur"] != DBNull.Value) ? (String)dataRow["cbCreateur"] : (String)null,
+				cbModification = (dataRow["cbModification"] == DBNull.Value) ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
+				cbCreation = (dataRow["cbCreation"] == DBNull.Value) ? (DateTime?)null : (DateTime?)dataRow["cbCreation"],
+				cbCreationUser = (dataRow["cbCreationUser"] == DBNull.Value) ? (Guid?)null : (Guid?)dataRow["cbCreationUser"]
 			};
 			item.IsInitializing = false;
 			return item;

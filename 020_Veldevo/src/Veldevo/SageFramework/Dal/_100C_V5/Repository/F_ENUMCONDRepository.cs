@@ -29,14 +29,14 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 			var item = new F_ENUMCOND
 			{
 				IsInitializing = true,
-				EC_Champ = (dataRow["EC_Champ"] == DBNull.Value) ? null : (Int16?)dataRow["EC_Champ"],
-				EC_Enumere = (dataRow["EC_Enumere"] != DBNull.Value) ? (String)dataRow["EC_Enumere"] : null,
-				EC_Quantite = (dataRow["EC_Quantite"] == DBNull.Value) ? null : (Decimal?)dataRow["EC_Quantite"],
-				EC_EdiCode = (dataRow["EC_EdiCode"] != DBNull.Value) ? (String)dataRow["EC_EdiCode"] : null,
-				cbCreateur = (dataRow["cbCreateur"] != DBNull.Value) ? (String)dataRow["cbCreateur"] : null,
-				cbModification = (dataRow["cbModification"] == DBNull.Value) ? null : (DateTime?)dataRow["cbModification"],
-				cbCreation = (dataRow["cbCreation"] == DBNull.Value) ? null : (DateTime?)dataRow["cbCreation"],
-				cbCreationUser = (dataRow["cbCreationUser"] == DBNull.Value) ? null : (Guid?)dataRow["cbCreationUser"]
+				EC_Champ = (dataRow["EC_Champ"] == DBNull.Value) ? (Int16?)null : (Int16?)dataRow["EC_Champ"],
+				EC_Enumere = (dataRow["EC_Enumere"] != DBNull.Value) ? (String)dataRow["EC_Enumere"] : (String)null,
+				EC_Quantite = (dataRow["EC_Quantite"] == DBNull.Value) ? (Decimal?)null : (Decimal?)dataRow["EC_Quantite"],
+				EC_EdiCode = (dataRow["EC_EdiCode"] != DBNull.Value) ? (String)dataRow["EC_EdiCode"] : (String)null,
+				cbCreateur = (dataRow["cbCreateur"] != DBNull.Value) ? (String)dataRow["cbCreateur"] : (String)null,
+				cbModification = (dataRow["cbModification"] == DBNull.Value) ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
+				cbCreation = (dataRow["cbCreation"] == DBNull.Value) ? (DateTime?)null : (DateTime?)dataRow["cbCreation"],
+				cbCreationUser = (dataRow["cbCreationUser"] == DBNull.Value) ? (Guid?)null : (Guid?)dataRow["cbCreationUser"]
 			};
 			item.IsInitializing = false;
 			return item;

@@ -29,14 +29,14 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 			var item = new F_ENUMGAMME
 			{
 				IsInitializing = true,
-				EG_Champ = (dataRow["EG_Champ"] == DBNull.Value) ? null : (Int16?)dataRow["EG_Champ"],
-				EG_Ligne = (dataRow["EG_Ligne"] == DBNull.Value) ? null : (Int16?)dataRow["EG_Ligne"],
-				EG_Enumere = (dataRow["EG_Enumere"] != DBNull.Value) ? (String)dataRow["EG_Enumere"] : null,
-				EG_BorneSup = (dataRow["EG_BorneSup"] == DBNull.Value) ? null : (Decimal?)dataRow["EG_BorneSup"],
-				cbCreateur = (dataRow["cbCreateur"] != DBNull.Value) ? (String)dataRow["cbCreateur"] : null,
-				cbModification = (dataRow["cbModification"] == DBNull.Value) ? null : (DateTime?)dataRow["cbModification"],
-				cbCreation = (dataRow["cbCreation"] == DBNull.Value) ? null : (DateTime?)dataRow["cbCreation"],
-				cbCreationUser = (dataRow["cbCreationUser"] == DBNull.Value) ? null : (Guid?)dataRow["cbCreationUser"]
+				EG_Champ = (dataRow["EG_Champ"] == DBNull.Value) ? (Int16?)null : (Int16?)dataRow["EG_Champ"],
+				EG_Ligne = (dataRow["EG_Ligne"] == DBNull.Value) ? (Int16?)null : (Int16?)dataRow["EG_Ligne"],
+				EG_Enumere = (dataRow["EG_Enumere"] != DBNull.Value) ? (String)dataRow["EG_Enumere"] : (String)null,
+				EG_BorneSup = (dataRow["EG_BorneSup"] == DBNull.Value) ? (Decimal?)null : (Decimal?)dataRow["EG_BorneSup"],
+				cbCreateur = (dataRow["cbCreateur"] != DBNull.Value) ? (String)dataRow["cbCreateur"] : (String)null,
+				cbModification = (dataRow["cbModification"] == DBNull.Value) ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
+				cbCreation = (dataRow["cbCreation"] == DBNull.Value) ? (DateTime?)null : (DateTime?)dataRow["cbCreation"],
+				cbCreationUser = (dataRow["cbCreationUser"] == DBNull.Value) ? (Guid?)null : (Guid?)dataRow["cbCreationUser"]
 			};
 			item.IsInitializing = false;
 			return item;

@@ -28,13 +28,13 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
 			var item = new F_ENUMLIBRECIAL
 			{
 				IsInitializing = true,
-				N_Info = (dataRow["N_Info"] == DBNull.Value) ? null : (Int16?)dataRow["N_Info"],
-				N_File = (dataRow["N_File"] == DBNull.Value) ? null : (Int16?)dataRow["N_File"],
-				EL_Intitule = (dataRow["EL_Intitule"] != DBNull.Value) ? (String)dataRow["EL_Intitule"] : null,
-				cbCreateur = (dataRow["cbCreateur"] != DBNull.Value) ? (String)dataRow["cbCreateur"] : null,
-				cbModification = (dataRow["cbModification"] == DBNull.Value) ? null : (DateTime?)dataRow["cbModification"],
-				cbCreation = (dataRow["cbCreation"] == DBNull.Value) ? null : (DateTime?)dataRow["cbCreation"],
-				cbCreationUser = (dataRow["cbCreationUser"] == DBNull.Value) ? null : (Guid?)dataRow["cbCreationUser"]
+				N_Info = (dataRow["N_Info"] == DBNull.Value) ? (Int16?)null : (Int16?)dataRow["N_Info"],
+				N_File = (dataRow["N_File"] == DBNull.Value) ? (Int16?)null : (Int16?)dataRow["N_File"],
+				EL_Intitule = (dataRow["EL_Intitule"] != DBNull.Value) ? (String)dataRow["EL_Intitule"] : (String)null,
+				cbCreateur = (dataRow["cbCreateur"] != DBNull.Value) ? (String)dataRow["cbCreateur"] : (String)null,
+				cbModification = (dataRow["cbModification"] == DBNull.Value) ? (DateTime?)null : (DateTime?)dataRow["cbModification"],
+				cbCreation = (dataRow["cbCreation"] == DBNull.Value) ? (DateTime?)null : (DateTime?)dataRow["cbCreation"],
+				cbCreationUser = (dataRow["cbCreationUser"] == DBNull.Value) ? (Guid?)null : (Guid?)dataRow["cbCreationUser"]
 			};
 			item.IsInitializing = false;
 			return item;

@@ -40,22 +40,22 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                 IsInitializing = true, 
                  AR_Ref = (string) dataRow["AR_Ref"],
                  NO_RefDet = (string) dataRow["NO_RefDet"],
-                 NO_Qte = dataRow["NO_Qte"] == DBNull.Value ? null : (decimal ? ) dataRow["NO_Qte"],
-                 AG_No1 = dataRow["AG_No1"] == DBNull.Value ? null : (int ? ) dataRow["AG_No1"],
-                 AG_No2 = dataRow["AG_No2"] == DBNull.Value ? null : (int ? ) dataRow["AG_No2"],
-                 NO_Type = dataRow["NO_Type"] == DBNull.Value ? null : (short ? ) dataRow["NO_Type"],
-                 NO_Repartition = dataRow["NO_Repartition"] == DBNull.Value ? null : (decimal ? ) dataRow["NO_Repartition"],
+                 NO_Qte = dataRow["NO_Qte"] == DBNull.Value ? (decimal ? ) null : (decimal ? ) dataRow["NO_Qte"],
+                 AG_No1 = dataRow["AG_No1"] == DBNull.Value ? (int ? ) null : (int ? ) dataRow["AG_No1"],
+                 AG_No2 = dataRow["AG_No2"] == DBNull.Value ? (int ? ) null : (int ? ) dataRow["AG_No2"],
+                 NO_Type = dataRow["NO_Type"] == DBNull.Value ? (short ? ) null : (short ? ) dataRow["NO_Type"],
+                 NO_Repartition = dataRow["NO_Repartition"] == DBNull.Value ? (decimal ? ) null : (decimal ? ) dataRow["NO_Repartition"],
                  NO_Operation = dataRow["NO_Operation"]==DBNull.Value ? null : (string)dataRow["NO_Operation"],
                  NO_Commentaire = dataRow["NO_Commentaire"]==DBNull.Value ? null : (string)dataRow["NO_Commentaire"],
-                 DE_No = dataRow["DE_No"] == DBNull.Value ? null : (int ? ) dataRow["DE_No"],
-                 NO_Ordre = dataRow["NO_Ordre"] == DBNull.Value ? null : (short ? ) dataRow["NO_Ordre"],
-                 AG_No1Comp = dataRow["AG_No1Comp"] == DBNull.Value ? null : (int ? ) dataRow["AG_No1Comp"],
-                 AG_No2Comp = dataRow["AG_No2Comp"] == DBNull.Value ? null : (int ? ) dataRow["AG_No2Comp"],
-                 NO_SousTraitance = dataRow["NO_SousTraitance"] == DBNull.Value ? null : (short ? ) dataRow["NO_SousTraitance"],
+                 DE_No = dataRow["DE_No"] == DBNull.Value ? (int ? ) null : (int ? ) dataRow["DE_No"],
+                 NO_Ordre = dataRow["NO_Ordre"] == DBNull.Value ? (short ? ) null : (short ? ) dataRow["NO_Ordre"],
+                 AG_No1Comp = dataRow["AG_No1Comp"] == DBNull.Value ? (int ? ) null : (int ? ) dataRow["AG_No1Comp"],
+                 AG_No2Comp = dataRow["AG_No2Comp"] == DBNull.Value ? (int ? ) null : (int ? ) dataRow["AG_No2Comp"],
+                 NO_SousTraitance = dataRow["NO_SousTraitance"] == DBNull.Value ? (short ? ) null : (short ? ) dataRow["NO_SousTraitance"],
                  cbCreateur = dataRow["cbCreateur"]==DBNull.Value ? null : (string)dataRow["cbCreateur"],
-                 cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime ? ) dataRow["cbModification"],
-                 cbCreation = dataRow["cbCreation"] == DBNull.Value ? null : (DateTime ? ) dataRow["cbCreation"],
-                 cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? null : (Guid ? ) dataRow["cbCreationUser"]
+                 cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime ? ) null : (DateTime ? ) dataRow["cbModification"],
+                 cbCreation = dataRow["cbCreation"] == DBNull.Value ? (DateTime ? ) null : (DateTime ? ) dataRow["cbCreation"],
+                 cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid ? ) null : (Guid ? ) dataRow["cbCreationUser"]
                  
              };
              // The flag is cleared only after every column has been assigned, so the DTO sees a
@@ -92,72 +92,72 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                     parameter.SqlDbType = System.Data.SqlDbType.Decimal;
                     // A null nullable becomes DBNull.Value so the column is written as SQL NULL.
                     // When a value is present, it is boxed as the underlying decimal.
-                    parameter.Value = (item.NO_Qte.HasValue ?item.NO_Qte:DBNull.Value);
+                    parameter.Value = (item.NO_Qte.HasValue ?item.NO_Qte:(object)DBNull.Value);
                 break;
 				case "AG_No1": 
                     parameter.SqlDbType = System.Data.SqlDbType.Int;
-                    parameter.Value = (item.AG_No1.HasValue ?item.AG_No1:DBNull.Value);
+                    parameter.Value = (item.AG_No1.HasValue ?item.AG_No1:(object)DBNull.Value);
                 break;
 				case "AG_No2": 
                     parameter.SqlDbType = System.Data.SqlDbType.Int;
-                    parameter.Value = (item.AG_No2.HasValue ?item.AG_No2:DBNull.Value);
+                    parameter.Value = (item.AG_No2.HasValue ?item.AG_No2:(object)DBNull.Value);
                 break;
 				case "NO_Type": 
                     parameter.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    parameter.Value = (item.NO_Type.HasValue ?item.NO_Type:DBNull.Value);
+                    parameter.Value = (item.NO_Type.HasValue ?item.NO_Type:(object)DBNull.Value);
                 break;
 				case "NO_Repartition": 
                     parameter.SqlDbType = System.Data.SqlDbType.Decimal;
-                    parameter.Value = (item.NO_Repartition.HasValue ?item.NO_Repartition:DBNull.Value);
+                    parameter.Value = (item.NO_Repartition.HasValue ?item.NO_Repartition:(object)DBNull.Value);
                 break;
 				case "NO_Operation": 
                     parameter.SqlDbType = System.Data.SqlDbType.VarChar;
-                    parameter.Value = (item.NO_Operation == null?DBNull.Value:item.NO_Operation);
+                    parameter.Value = (item.NO_Operation == null?(object)DBNull.Value:item.NO_Operation);
                 break;
 				case "NO_Commentaire": 
                     parameter.SqlDbType = System.Data.SqlDbType.VarChar;
-                    parameter.Value = (item.NO_Commentaire == null?DBNull.Value:item.NO_Commentaire);
+                    parameter.Value = (item.NO_Commentaire == null?(object)DBNull.Value:item.NO_Commentaire);
                 break;
 				case "DE_No": 
                     parameter.SqlDbType = System.Data.SqlDbType.Int;
-                    parameter.Value = (item.DE_No.HasValue ?item.DE_No:DBNull.Value);
+                    parameter.Value = (item.DE_No.HasValue ?item.DE_No:(object)DBNull.Value);
                 break;
 				case "NO_Ordre": 
                     parameter.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    parameter.Value = (item.NO_Ordre.HasValue ?item.NO_Ordre:DBNull.Value);
+                    parameter.Value = (item.NO_Ordre.HasValue ?item.NO_Ordre:(object)DBNull.Value);
                 break;
 				case "AG_No1Comp": 
                     parameter.SqlDbType = System.Data.SqlDbType.Int;
-                    parameter.Value = (item.AG_No1Comp.HasValue ?item.AG_No1Comp:DBNull.Value);
+                    parameter.Value = (item.AG_No1Comp.HasValue ?item.AG_No1Comp:(object)DBNull.Value);
                 break;
 				case "AG_No2Comp": 
                     parameter.SqlDbType = System.Data.SqlDbType.Int;
-                    parameter.Value = (item.AG_No2Comp.HasValue ?item.AG_No2Comp:DBNull.Value);
+                    parameter.Value = (item.AG_No2Comp.HasValue ?item.AG_No2Comp:(object)DBNull.Value);
                 break;
 				case "NO_SousTraitance": 
                     parameter.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    parameter.Value = (item.NO_SousTraitance.HasValue ?item.NO_SousTraitance:DBNull.Value);
+                    parameter.Value = (item.NO_SousTraitance.HasValue ?item.NO_SousTraitance:(object)DBNull.Value);
                 break;
 				case "cbCreateur": 
                     // cbCreateur is sent as fixed-length Char, unlike the VarChar text columns
                     // above.
                     parameter.SqlDbType = System.Data.SqlDbType.Char;
-                    parameter.Value = (item.cbCreateur == null?DBNull.Value:item.cbCreateur);
+                    parameter.Value = (item.cbCreateur == null?(object)DBNull.Value:item.cbCreateur);
                 break;
 				case "cbModification": 
                     // With SqlDbType.DateTime, values before 1753 fall outside the SQL datetime
                     // range. Passing DateTime.MinValue for a set value fails when the command
                     // runs.
                     parameter.SqlDbType = System.Data.SqlDbType.DateTime;
-                    parameter.Value = (item.cbModification.HasValue ?item.cbModification:DBNull.Value);
+                    parameter.Value = (item.cbModification.HasValue ?item.cbModification:(object)DBNull.Value);
                 break;
 				case "cbCreation": 
                     parameter.SqlDbType = System.Data.SqlDbType.DateTime;
-                    parameter.Value = (item.cbCreation.HasValue ?item.cbCreation:DBNull.Value);
+                    parameter.Value = (item.cbCreation.HasValue ?item.cbCreation:(object)DBNull.Value);
                 break;
 				case "cbCreationUser": 
                     parameter.SqlDbType = System.Data.SqlDbType.UniqueIdentifier;
-                    parameter.Value = (item.cbCreationUser.HasValue ?item.cbCreationUser:DBNull.Value);
+                    parameter.Value = (item.cbCreationUser.HasValue ?item.cbCreationUser:(object)DBNull.Value);
                 break;
 				default: 
                     // Returning null here is the only signal that a field name has no mapping.

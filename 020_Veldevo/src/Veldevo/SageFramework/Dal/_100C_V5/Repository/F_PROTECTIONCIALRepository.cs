@@ -38,31 +38,31 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                 IsInitializing = true, 
                  PROT_User = (string) dataRow["PROT_User"],
                  PROT_Description = dataRow["PROT_Description"]==DBNull.Value ? null : (string)dataRow["PROT_Description"],
-                 PROT_Right = dataRow["PROT_Right"] == DBNull.Value ? null : (short ? ) dataRow["PROT_Right"],
-                 PROT_No = dataRow["PROT_No"] == DBNull.Value ? null : (int ? ) dataRow["PROT_No"],
+                 PROT_Right = dataRow["PROT_Right"] == DBNull.Value ? (short ? ) null : (short ? ) dataRow["PROT_Right"],
+                 PROT_No = dataRow["PROT_No"] == DBNull.Value ? (int ? ) null : (int ? ) dataRow["PROT_No"],
                  PROT_EMail = dataRow["PROT_EMail"]==DBNull.Value ? null : (string)dataRow["PROT_EMail"],
-                 PROT_UserProfil = dataRow["PROT_UserProfil"] == DBNull.Value ? null : (int ? ) dataRow["PROT_UserProfil"],
-                 PROT_Administrator = dataRow["PROT_Administrator"] == DBNull.Value ? null : (short ? ) dataRow["PROT_Administrator"],
-                 PROT_DatePwd = dataRow["PROT_DatePwd"] == DBNull.Value ? null : (DateTime ? ) dataRow["PROT_DatePwd"],
-                 PROT_LastLoginDate = dataRow["PROT_LastLoginDate"] == DBNull.Value ? null : (DateTime ? ) dataRow["PROT_LastLoginDate"],
+                 PROT_UserProfil = dataRow["PROT_UserProfil"] == DBNull.Value ? (int ? ) null : (int ? ) dataRow["PROT_UserProfil"],
+                 PROT_Administrator = dataRow["PROT_Administrator"] == DBNull.Value ? (short ? ) null : (short ? ) dataRow["PROT_Administrator"],
+                 PROT_DatePwd = dataRow["PROT_DatePwd"] == DBNull.Value ? (DateTime ? ) null : (DateTime ? ) dataRow["PROT_DatePwd"],
+                 PROT_LastLoginDate = dataRow["PROT_LastLoginDate"] == DBNull.Value ? (DateTime ? ) null : (DateTime ? ) dataRow["PROT_LastLoginDate"],
                  PROT_LastLoginTime = dataRow["PROT_LastLoginTime"]==DBNull.Value ? null : (string)dataRow["PROT_LastLoginTime"],
-                 PROT_PwdStatus = dataRow["PROT_PwdStatus"] == DBNull.Value ? null : (short ? ) dataRow["PROT_PwdStatus"],
-                 PROT_Disabled = dataRow["PROT_Disabled"] == DBNull.Value ? null : (short ? ) dataRow["PROT_Disabled"],
-                 PROT_ApplicationRight = dataRow["PROT_ApplicationRight"] == DBNull.Value ? null : (int ? ) dataRow["PROT_ApplicationRight"],
-                 PROT_AllowExternalAccess = dataRow["PROT_AllowExternalAccess"] == DBNull.Value ? null : (short ? ) dataRow["PROT_AllowExternalAccess"],
+                 PROT_PwdStatus = dataRow["PROT_PwdStatus"] == DBNull.Value ? (short ? ) null : (short ? ) dataRow["PROT_PwdStatus"],
+                 PROT_Disabled = dataRow["PROT_Disabled"] == DBNull.Value ? (short ? ) null : (short ? ) dataRow["PROT_Disabled"],
+                 PROT_ApplicationRight = dataRow["PROT_ApplicationRight"] == DBNull.Value ? (int ? ) null : (int ? ) dataRow["PROT_ApplicationRight"],
+                 PROT_AllowExternalAccess = dataRow["PROT_AllowExternalAccess"] == DBNull.Value ? (short ? ) null : (short ? ) dataRow["PROT_AllowExternalAccess"],
                  cbCreateur = dataRow["cbCreateur"]==DBNull.Value ? null : (string)dataRow["cbCreateur"],
-                 cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime ? ) dataRow["cbModification"],
-                 PROT_Guid = dataRow["PROT_Guid"] == DBNull.Value ? null : (Guid ? ) dataRow["PROT_Guid"],
+                 cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime ? ) null : (DateTime ? ) dataRow["cbModification"],
+                 PROT_Guid = dataRow["PROT_Guid"] == DBNull.Value ? (Guid ? ) null : (Guid ? ) dataRow["PROT_Guid"],
                  PROT_Hash = dataRow["PROT_Hash"]==DBNull.Value ? null : (byte[])dataRow["PROT_Hash"],
-                 cbCreation = dataRow["cbCreation"] == DBNull.Value ? null : (DateTime ? ) dataRow["cbCreation"],
-                 cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? null : (Guid ? ) dataRow["cbCreationUser"],
+                 cbCreation = dataRow["cbCreation"] == DBNull.Value ? (DateTime ? ) null : (DateTime ? ) dataRow["cbCreation"],
+                 cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid ? ) null : (Guid ? ) dataRow["cbCreationUser"],
                  PROT_ProviderType = dataRow["PROT_ProviderType"]==DBNull.Value ? null : (string)dataRow["PROT_ProviderType"],
-                 PROT_ProviderID_AAD = dataRow["PROT_ProviderID_AAD"] == DBNull.Value ? null : (Guid ? ) dataRow["PROT_ProviderID_AAD"],
+                 PROT_ProviderID_AAD = dataRow["PROT_ProviderID_AAD"] == DBNull.Value ? (Guid ? ) null : (Guid ? ) dataRow["PROT_ProviderID_AAD"],
                  PROT_ProviderID_AD = dataRow["PROT_ProviderID_AD"]==DBNull.Value ? null : (byte[])dataRow["PROT_ProviderID_AD"],
-                 PROT_ServiceOffice365Actif = dataRow["PROT_ServiceOffice365Actif"] == DBNull.Value ? null : (short ? ) dataRow["PROT_ServiceOffice365Actif"],
-                 PROT_ServiceOffice365UserId = dataRow["PROT_ServiceOffice365UserId"] == DBNull.Value ? null : (Guid ? ) dataRow["PROT_ServiceOffice365UserId"],
-                 PROT_ServiceSageIDActif = dataRow["PROT_ServiceSageIDActif"] == DBNull.Value ? null : (short ? ) dataRow["PROT_ServiceSageIDActif"],
-                 PROT_ServiceSageIDUserId = dataRow["PROT_ServiceSageIDUserId"] == DBNull.Value ? null : (Guid ? ) dataRow["PROT_ServiceSageIDUserId"]
+                 PROT_ServiceOffice365Actif = dataRow["PROT_ServiceOffice365Actif"] == DBNull.Value ? (short ? ) null : (short ? ) dataRow["PROT_ServiceOffice365Actif"],
+                 PROT_ServiceOffice365UserId = dataRow["PROT_ServiceOffice365UserId"] == DBNull.Value ? (Guid ? ) null : (Guid ? ) dataRow["PROT_ServiceOffice365UserId"],
+                 PROT_ServiceSageIDActif = dataRow["PROT_ServiceSageIDActif"] == DBNull.Value ? (short ? ) null : (short ? ) dataRow["PROT_ServiceSageIDActif"],
+                 PROT_ServiceSageIDUserId = dataRow["PROT_ServiceSageIDUserId"] == DBNull.Value ? (Guid ? ) null : (Guid ? ) dataRow["PROT_ServiceSageIDUserId"]
                  
              };
              // The flag is reset only after the whole initializer has run, so partial objects are
@@ -94,118 +94,118 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                     parameter.SqlDbType = System.Data.SqlDbType.VarChar;
                     // Null strings are turned into DBNull.Value so that the column is written as
                     // SQL NULL.
-                    parameter.Value = (item.PROT_Description == null?DBNull.Value:item.PROT_Description);
+                    parameter.Value = (item.PROT_Description == null?(object)DBNull.Value:item.PROT_Description);
                 break;
 				case "PROT_Right": 
                     parameter.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    parameter.Value = (item.PROT_Right.HasValue ?item.PROT_Right:DBNull.Value);
+                    parameter.Value = (item.PROT_Right.HasValue ?item.PROT_Right:(object)DBNull.Value);
                 break;
 				case "PROT_No": 
                     parameter.SqlDbType = System.Data.SqlDbType.Int;
-                    parameter.Value = (item.PROT_No.HasValue ?item.PROT_No:DBNull.Value);
+                    parameter.Value = (item.PROT_No.HasValue ?item.PROT_No:(object)DBNull.Value);
                 break;
 				case "PROT_EMail": 
                     parameter.SqlDbType = System.Data.SqlDbType.VarChar;
-                    parameter.Value = (item.PROT_EMail == null?DBNull.Value:item.PROT_EMail);
+                    parameter.Value = (item.PROT_EMail == null?(object)DBNull.Value:item.PROT_EMail);
                 break;
 				case "PROT_UserProfil": 
                     parameter.SqlDbType = System.Data.SqlDbType.Int;
-                    parameter.Value = (item.PROT_UserProfil.HasValue ?item.PROT_UserProfil:DBNull.Value);
+                    parameter.Value = (item.PROT_UserProfil.HasValue ?item.PROT_UserProfil:(object)DBNull.Value);
                 break;
 				case "PROT_Administrator": 
                     parameter.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    parameter.Value = (item.PROT_Administrator.HasValue ?item.PROT_Administrator:DBNull.Value);
+                    parameter.Value = (item.PROT_Administrator.HasValue ?item.PROT_Administrator:(object)DBNull.Value);
                 break;
 				case "PROT_DatePwd": 
                     // DateTime parameters accept only values from 1753 onward. PROT_DatePwd and
                     // PROT_LastLoginDate must stay within that range when set.
                     parameter.SqlDbType = System.Data.SqlDbType.DateTime;
-                    parameter.Value = (item.PROT_DatePwd.HasValue ?item.PROT_DatePwd:DBNull.Value);
+                    parameter.Value = (item.PROT_DatePwd.HasValue ?item.PROT_DatePwd:(object)DBNull.Value);
                 break;
 				case "PROT_LastLoginDate": 
                     parameter.SqlDbType = System.Data.SqlDbType.DateTime;
-                    parameter.Value = (item.PROT_LastLoginDate.HasValue ?item.PROT_LastLoginDate:DBNull.Value);
+                    parameter.Value = (item.PROT_LastLoginDate.HasValue ?item.PROT_LastLoginDate:(object)DBNull.Value);
                 break;
 				case "PROT_LastLoginTime": 
                     // PROT_LastLoginTime is a string column sent as fixed-length Char, while the
                     // two columns above are sent as DateTime.
                     parameter.SqlDbType = System.Data.SqlDbType.Char;
-                    parameter.Value = (item.PROT_LastLoginTime == null?DBNull.Value:item.PROT_LastLoginTime);
+                    parameter.Value = (item.PROT_LastLoginTime == null?(object)DBNull.Value:item.PROT_LastLoginTime);
                 break;
 				case "PROT_PwdStatus": 
                     parameter.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    parameter.Value = (item.PROT_PwdStatus.HasValue ?item.PROT_PwdStatus:DBNull.Value);
+                    parameter.Value = (item.PROT_PwdStatus.HasValue ?item.PROT_PwdStatus:(object)DBNull.Value);
                 break;
 				case "PROT_Disabled": 
                     parameter.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    parameter.Value = (item.PROT_Disabled.HasValue ?item.PROT_Disabled:DBNull.Value);
+                    parameter.Value = (item.PROT_Disabled.HasValue ?item.PROT_Disabled:(object)DBNull.Value);
                 break;
 				case "PROT_ApplicationRight": 
                     parameter.SqlDbType = System.Data.SqlDbType.Int;
-                    parameter.Value = (item.PROT_ApplicationRight.HasValue ?item.PROT_ApplicationRight:DBNull.Value);
+                    parameter.Value = (item.PROT_ApplicationRight.HasValue ?item.PROT_ApplicationRight:(object)DBNull.Value);
                 break;
 				case "PROT_AllowExternalAccess": 
                     parameter.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    parameter.Value = (item.PROT_AllowExternalAccess.HasValue ?item.PROT_AllowExternalAccess:DBNull.Value);
+                    parameter.Value = (item.PROT_AllowExternalAccess.HasValue ?item.PROT_AllowExternalAccess:(object)DBNull.Value);
                 break;
 				case "cbCreateur": 
                     parameter.SqlDbType = System.Data.SqlDbType.Char;
-                    parameter.Value = (item.cbCreateur == null?DBNull.Value:item.cbCreateur);
+                    parameter.Value = (item.cbCreateur == null?(object)DBNull.Value:item.cbCreateur);
                 break;
 				case "cbModification": 
                     parameter.SqlDbType = System.Data.SqlDbType.DateTime;
-                    parameter.Value = (item.cbModification.HasValue ?item.cbModification:DBNull.Value);
+                    parameter.Value = (item.cbModification.HasValue ?item.cbModification:(object)DBNull.Value);
                 break;
 				case "PROT_Guid": 
                     parameter.SqlDbType = System.Data.SqlDbType.UniqueIdentifier;
-                    parameter.Value = (item.PROT_Guid.HasValue ?item.PROT_Guid:DBNull.Value);
+                    parameter.Value = (item.PROT_Guid.HasValue ?item.PROT_Guid:(object)DBNull.Value);
                 break;
 				case "PROT_Hash": 
                     // Hash bytes are sent as Binary. A null array becomes DBNull.Value, while an
                     // empty array is passed as a zero-length value rather than NULL.
                     parameter.SqlDbType = System.Data.SqlDbType.Binary;
-                    parameter.Value = (item.PROT_Hash == null?DBNull.Value:item.PROT_Hash);
+                    parameter.Value = (item.PROT_Hash == null?(object)DBNull.Value:item.PROT_Hash);
                 break;
 				case "cbCreation": 
                     parameter.SqlDbType = System.Data.SqlDbType.DateTime;
-                    parameter.Value = (item.cbCreation.HasValue ?item.cbCreation:DBNull.Value);
+                    parameter.Value = (item.cbCreation.HasValue ?item.cbCreation:(object)DBNull.Value);
                 break;
 				case "cbCreationUser": 
                     parameter.SqlDbType = System.Data.SqlDbType.UniqueIdentifier;
-                    parameter.Value = (item.cbCreationUser.HasValue ?item.cbCreationUser:DBNull.Value);
+                    parameter.Value = (item.cbCreationUser.HasValue ?item.cbCreationUser:(object)DBNull.Value);
                 break;
 				case "PROT_ProviderType": 
                     parameter.SqlDbType = System.Data.SqlDbType.VarChar;
-                    parameter.Value = (item.PROT_ProviderType == null?DBNull.Value:item.PROT_ProviderType);
+                    parameter.Value = (item.PROT_ProviderType == null?(object)DBNull.Value:item.PROT_ProviderType);
                 break;
 				case "PROT_ProviderID_AAD": 
                     parameter.SqlDbType = System.Data.SqlDbType.UniqueIdentifier;
-                    parameter.Value = (item.PROT_ProviderID_AAD.HasValue ?item.PROT_ProviderID_AAD:DBNull.Value);
+                    parameter.Value = (item.PROT_ProviderID_AAD.HasValue ?item.PROT_ProviderID_AAD:(object)DBNull.Value);
                 break;
 				case "PROT_ProviderID_AD": 
                     // This column is sent as Binary to match the byte[] read in
                     // GetObjectFromDataRow. The Guid-based AAD column above uses UniqueIdentifier
                     // instead.
                     parameter.SqlDbType = System.Data.SqlDbType.Binary;
-                    parameter.Value = (item.PROT_ProviderID_AD == null?DBNull.Value:item.PROT_ProviderID_AD);
+                    parameter.Value = (item.PROT_ProviderID_AD == null?(object)DBNull.Value:item.PROT_ProviderID_AD);
                 break;
 				case "PROT_ServiceOffice365Actif": 
                     // Flag-style columns are SmallInt on both read and write. The DTO must hold
                     // short? values for the casts and parameters to agree.
                     parameter.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    parameter.Value = (item.PROT_ServiceOffice365Actif.HasValue ?item.PROT_ServiceOffice365Actif:DBNull.Value);
+                    parameter.Value = (item.PROT_ServiceOffice365Actif.HasValue ?item.PROT_ServiceOffice365Actif:(object)DBNull.Value);
                 break;
 				case "PROT_ServiceOffice365UserId": 
                     parameter.SqlDbType = System.Data.SqlDbType.UniqueIdentifier;
-                    parameter.Value = (item.PROT_ServiceOffice365UserId.HasValue ?item.PROT_ServiceOffice365UserId:DBNull.Value);
+                    parameter.Value = (item.PROT_ServiceOffice365UserId.HasValue ?item.PROT_ServiceOffice365UserId:(object)DBNull.Value);
                 break;
 				case "PROT_ServiceSageIDActif": 
                     parameter.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    parameter.Value = (item.PROT_ServiceSageIDActif.HasValue ?item.PROT_ServiceSageIDActif:DBNull.Value);
+                    parameter.Value = (item.PROT_ServiceSageIDActif.HasValue ?item.PROT_ServiceSageIDActif:(object)DBNull.Value);
                 break;
 				case "PROT_ServiceSageIDUserId": 
                     parameter.SqlDbType = System.Data.SqlDbType.UniqueIdentifier;
-                    parameter.Value = (item.PROT_ServiceSageIDUserId.HasValue ?item.PROT_ServiceSageIDUserId:DBNull.Value);
+                    parameter.Value = (item.PROT_ServiceSageIDUserId.HasValue ?item.PROT_ServiceSageIDUserId:(object)DBNull.Value);
                 break;
 				default: 
                     // Any column name missing from this switch produces no parameter at all.

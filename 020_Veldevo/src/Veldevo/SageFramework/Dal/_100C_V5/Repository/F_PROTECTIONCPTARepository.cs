@@ -39,39 +39,39 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
             tableObj.PROT_Description = dataRow["PROT_Description"] != DBNull.Value ? (string)dataRow["PROT_Description"] : null;
             // Unboxing needs the exact stored type. The column must arrive as Int16 (smallint); an
             // int value here would throw even though it fits.
-            tableObj.PROT_Right = dataRow["PROT_Right"] != DBNull.Value ? (Int16?)dataRow["PROT_Right"] : null;
+            tableObj.PROT_Right = dataRow["PROT_Right"] != DBNull.Value ? (Int16?)dataRow["PROT_Right"] : (short?)null;
             // The value must arrive boxed as Int32. A smallint or bigint column type would make
             // this unbox throw.
-            tableObj.PROT_No = dataRow["PROT_No"] != DBNull.Value ? (int?)dataRow["PROT_No"] : null;
+            tableObj.PROT_No = dataRow["PROT_No"] != DBNull.Value ? (int?)dataRow["PROT_No"] : (int?)null;
             tableObj.PROT_EMail = dataRow["PROT_EMail"] != DBNull.Value ? (string)dataRow["PROT_EMail"] : null;
-            tableObj.PROT_UserProfil = dataRow["PROT_UserProfil"] != DBNull.Value ? (int?)dataRow["PROT_UserProfil"] : null;
-            tableObj.PROT_Administrator = dataRow["PROT_Administrator"] != DBNull.Value ? (Int16?)dataRow["PROT_Administrator"] : null;
-            tableObj.PROT_DatePwd = dataRow["PROT_DatePwd"] != DBNull.Value ? (DateTime?)dataRow["PROT_DatePwd"] : null;
-            tableObj.PROT_LastLoginDate = dataRow["PROT_LastLoginDate"] != DBNull.Value ? (DateTime?)dataRow["PROT_LastLoginDate"] : null;
+            tableObj.PROT_UserProfil = dataRow["PROT_UserProfil"] != DBNull.Value ? (int?)dataRow["PROT_UserProfil"] : (int?)null;
+            tableObj.PROT_Administrator = dataRow["PROT_Administrator"] != DBNull.Value ? (Int16?)dataRow["PROT_Administrator"] : (short?)null;
+            tableObj.PROT_DatePwd = dataRow["PROT_DatePwd"] != DBNull.Value ? (DateTime?)dataRow["PROT_DatePwd"] : (DateTime?)null;
+            tableObj.PROT_LastLoginDate = dataRow["PROT_LastLoginDate"] != DBNull.Value ? (DateTime?)dataRow["PROT_LastLoginDate"] : (DateTime?)null;
             // The login time is kept as text, not as a DateTime, and it is paired with a Char
             // parameter on write.
             tableObj.PROT_LastLoginTime = dataRow["PROT_LastLoginTime"] != DBNull.Value ? (string)dataRow["PROT_LastLoginTime"] : null;
-            tableObj.PROT_PwdStatus = dataRow["PROT_PwdStatus"] != DBNull.Value ? (Int16?)dataRow["PROT_PwdStatus"] : null;
-            tableObj.PROT_Disabled = dataRow["PROT_Disabled"] != DBNull.Value ? (Int16?)dataRow["PROT_Disabled"] : null;
-            tableObj.PROT_ApplicationRight = dataRow["PROT_ApplicationRight"] != DBNull.Value ? (int?)dataRow["PROT_ApplicationRight"] : null;
-            tableObj.PROT_AllowExternalAccess = dataRow["PROT_AllowExternalAccess"] != DBNull.Value ? (Int16?)dataRow["PROT_AllowExternalAccess"] : null;
+            tableObj.PROT_PwdStatus = dataRow["PROT_PwdStatus"] != DBNull.Value ? (Int16?)dataRow["PROT_PwdStatus"] : (short?)null;
+            tableObj.PROT_Disabled = dataRow["PROT_Disabled"] != DBNull.Value ? (Int16?)dataRow["PROT_Disabled"] : (short?)null;
+            tableObj.PROT_ApplicationRight = dataRow["PROT_ApplicationRight"] != DBNull.Value ? (int?)dataRow["PROT_ApplicationRight"] : (int?)null;
+            tableObj.PROT_AllowExternalAccess = dataRow["PROT_AllowExternalAccess"] != DBNull.Value ? (Int16?)dataRow["PROT_AllowExternalAccess"] : (short?)null;
             tableObj.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-            tableObj.cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null;
-            tableObj.PROT_Guid = dataRow["PROT_Guid"] != DBNull.Value ? (Guid?)dataRow["PROT_Guid"] : null;
+            tableObj.cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : (DateTime?)null;
+            tableObj.PROT_Guid = dataRow["PROT_Guid"] != DBNull.Value ? (Guid?)dataRow["PROT_Guid"] : (Guid?)null;
             // The byte array is the one held by the DataRow. Changing its contents through the Dto
             // also changes the row's data.
             tableObj.PROT_Hash = dataRow["PROT_Hash"] != DBNull.Value ? (byte[])dataRow["PROT_Hash"] : null;
-            tableObj.cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : null;
-            tableObj.cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : null;
+            tableObj.cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : (DateTime?)null;
+            tableObj.cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null;
             tableObj.PROT_ProviderType = dataRow["PROT_ProviderType"] != DBNull.Value ? (string)dataRow["PROT_ProviderType"] : null;
-            tableObj.PROT_ProviderID_AAD = dataRow["PROT_ProviderID_AAD"] != DBNull.Value ? (Guid?)dataRow["PROT_ProviderID_AAD"] : null;
+            tableObj.PROT_ProviderID_AAD = dataRow["PROT_ProviderID_AAD"] != DBNull.Value ? (Guid?)dataRow["PROT_ProviderID_AAD"] : (Guid?)null;
             // This is byte[] while PROT_ProviderID_AAD is a Guid. The two provider identifiers use
             // different column types and must not be swapped.
             tableObj.PROT_ProviderID_AD = dataRow["PROT_ProviderID_AD"] != DBNull.Value ? (byte[])dataRow["PROT_ProviderID_AD"] : null;
-            tableObj.PROT_ServiceOffice365Actif = dataRow["PROT_ServiceOffice365Actif"] != DBNull.Value ? (Int16?)dataRow["PROT_ServiceOffice365Actif"] : null;
-            tableObj.PROT_ServiceOffice365UserId = dataRow["PROT_ServiceOffice365UserId"] != DBNull.Value ? (Guid?)dataRow["PROT_ServiceOffice365UserId"] : null;
-            tableObj.PROT_ServiceSageIDActif = dataRow["PROT_ServiceSageIDActif"] != DBNull.Value ? (Int16?)dataRow["PROT_ServiceSageIDActif"] : null;
-            tableObj.PROT_ServiceSageIDUserId = dataRow["PROT_ServiceSageIDUserId"] != DBNull.Value ? (Guid?)dataRow["PROT_ServiceSageIDUserId"] : null;
+            tableObj.PROT_ServiceOffice365Actif = dataRow["PROT_ServiceOffice365Actif"] != DBNull.Value ? (Int16?)dataRow["PROT_ServiceOffice365Actif"] : (short?)null;
+            tableObj.PROT_ServiceOffice365UserId = dataRow["PROT_ServiceOffice365UserId"] != DBNull.Value ? (Guid?)dataRow["PROT_ServiceOffice365UserId"] : (Guid?)null;
+            tableObj.PROT_ServiceSageIDActif = dataRow["PROT_ServiceSageIDActif"] != DBNull.Value ? (Int16?)dataRow["PROT_ServiceSageIDActif"] : (short?)null;
+            tableObj.PROT_ServiceSageIDUserId = dataRow["PROT_ServiceSageIDUserId"] != DBNull.Value ? (Guid?)dataRow["PROT_ServiceSageIDUserId"] : (Guid?)null;
             // IsInitializing must be cleared before returning. A caller would otherwise receive an
             // object still flagged as loading.
             tableObj.IsInitializing = false;

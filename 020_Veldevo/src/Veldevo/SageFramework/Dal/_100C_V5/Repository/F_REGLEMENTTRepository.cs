@@ -37,23 +37,23 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
             tableObj.CT_Num = (string)dataRow["CT_Num"];
             // The value must be stored as smallint. An int column would make the Int16 unbox
             // throw.
-            tableObj.N_Reglement = dataRow["N_Reglement"] != DBNull.Value ? (Int16?)dataRow["N_Reglement"] : null;
-            tableObj.RT_Condition = dataRow["RT_Condition"] != DBNull.Value ? (Int16?)dataRow["RT_Condition"] : null;
-            tableObj.RT_NbJour = dataRow["RT_NbJour"] != DBNull.Value ? (Int16?)dataRow["RT_NbJour"] : null;
-            tableObj.RT_JourTb01 = dataRow["RT_JourTb01"] != DBNull.Value ? (Int16?)dataRow["RT_JourTb01"] : null;
-            tableObj.RT_JourTb02 = dataRow["RT_JourTb02"] != DBNull.Value ? (Int16?)dataRow["RT_JourTb02"] : null;
-            tableObj.RT_JourTb03 = dataRow["RT_JourTb03"] != DBNull.Value ? (Int16?)dataRow["RT_JourTb03"] : null;
-            tableObj.RT_JourTb04 = dataRow["RT_JourTb04"] != DBNull.Value ? (Int16?)dataRow["RT_JourTb04"] : null;
-            tableObj.RT_JourTb05 = dataRow["RT_JourTb05"] != DBNull.Value ? (Int16?)dataRow["RT_JourTb05"] : null;
-            tableObj.RT_JourTb06 = dataRow["RT_JourTb06"] != DBNull.Value ? (Int16?)dataRow["RT_JourTb06"] : null;
-            tableObj.RT_TRepart = dataRow["RT_TRepart"] != DBNull.Value ? (Int16?)dataRow["RT_TRepart"] : null;
+            tableObj.N_Reglement = dataRow["N_Reglement"] != DBNull.Value ? (Int16?)dataRow["N_Reglement"] : (short?)null;
+            tableObj.RT_Condition = dataRow["RT_Condition"] != DBNull.Value ? (Int16?)dataRow["RT_Condition"] : (short?)null;
+            tableObj.RT_NbJour = dataRow["RT_NbJour"] != DBNull.Value ? (Int16?)dataRow["RT_NbJour"] : (short?)null;
+            tableObj.RT_JourTb01 = dataRow["RT_JourTb01"] != DBNull.Value ? (Int16?)dataRow["RT_JourTb01"] : (short?)null;
+            tableObj.RT_JourTb02 = dataRow["RT_JourTb02"] != DBNull.Value ? (Int16?)dataRow["RT_JourTb02"] : (short?)null;
+            tableObj.RT_JourTb03 = dataRow["RT_JourTb03"] != DBNull.Value ? (Int16?)dataRow["RT_JourTb03"] : (short?)null;
+            tableObj.RT_JourTb04 = dataRow["RT_JourTb04"] != DBNull.Value ? (Int16?)dataRow["RT_JourTb04"] : (short?)null;
+            tableObj.RT_JourTb05 = dataRow["RT_JourTb05"] != DBNull.Value ? (Int16?)dataRow["RT_JourTb05"] : (short?)null;
+            tableObj.RT_JourTb06 = dataRow["RT_JourTb06"] != DBNull.Value ? (Int16?)dataRow["RT_JourTb06"] : (short?)null;
+            tableObj.RT_TRepart = dataRow["RT_TRepart"] != DBNull.Value ? (Int16?)dataRow["RT_TRepart"] : (short?)null;
             // RT_VRepart is the only decimal column. It must arrive boxed as decimal; a float or
             // money value read as double would throw.
-            tableObj.RT_VRepart = dataRow["RT_VRepart"] != DBNull.Value ? (decimal?)dataRow["RT_VRepart"] : null;
+            tableObj.RT_VRepart = dataRow["RT_VRepart"] != DBNull.Value ? (decimal?)dataRow["RT_VRepart"] : (decimal?)null;
             tableObj.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-            tableObj.cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null;
-            tableObj.cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : null;
-            tableObj.cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : null;
+            tableObj.cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : (DateTime?)null;
+            tableObj.cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : (DateTime?)null;
+            tableObj.cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null;
             // The flag is cleared last so that later property sets count as edits.
             tableObj.IsInitializing = false;
             

@@ -77,48 +77,48 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                     // The (object) cast gives both branches of the conditional a common type; a
                     // null value is sent as DBNull.Value so the column is stored as a database
                     // null.
-                    result.Value = item.RR_Debut != null ? item.RR_Debut : System.DBNull.Value;
+                    result.Value = item.RR_Debut != null ? (object)item.RR_Debut : System.DBNull.Value;
                     break;
                 case "RR_Fin":
                     result.SqlDbType = System.Data.SqlDbType.DateTime;
-                    result.Value = item.RR_Fin != null ? item.RR_Fin : System.DBNull.Value;
+                    result.Value = item.RR_Fin != null ? (object)item.RR_Fin : System.DBNull.Value;
                     break;
                 case "RR_Reviseur":
                     result.SqlDbType = System.Data.SqlDbType.VarChar;
-                    result.Value = item.RR_Reviseur != null ? item.RR_Reviseur : System.DBNull.Value;
+                    result.Value = item.RR_Reviseur != null ? (object)item.RR_Reviseur : System.DBNull.Value;
                     break;
                 case "RR_Commentaire":
                     result.SqlDbType = System.Data.SqlDbType.VarChar;
-                    result.Value = item.RR_Commentaire != null ? item.RR_Commentaire : System.DBNull.Value;
+                    result.Value = item.RR_Commentaire != null ? (object)item.RR_Commentaire : System.DBNull.Value;
                     break;
                 case "RR_Controleur":
                     result.SqlDbType = System.Data.SqlDbType.VarChar;
-                    result.Value = item.RR_Controleur != null ? item.RR_Controleur : System.DBNull.Value;
+                    result.Value = item.RR_Controleur != null ? (object)item.RR_Controleur : System.DBNull.Value;
                     break;
                 case "RR_DateRev":
                     result.SqlDbType = System.Data.SqlDbType.DateTime;
-                    result.Value = item.RR_DateRev != null ? item.RR_DateRev : System.DBNull.Value;
+                    result.Value = item.RR_DateRev != null ? (object)item.RR_DateRev : System.DBNull.Value;
                     break;
                 case "RR_DateCont":
                     result.SqlDbType = System.Data.SqlDbType.DateTime;
-                    result.Value = item.RR_DateCont != null ? item.RR_DateCont : System.DBNull.Value;
+                    result.Value = item.RR_DateCont != null ? (object)item.RR_DateCont : System.DBNull.Value;
                     break;
                 case "cbCreateur":
                     // cbCreateur is sent as Char, not VarChar, unlike the other text fields here.
                     result.SqlDbType = System.Data.SqlDbType.Char;
-                    result.Value = item.cbCreateur != null ? item.cbCreateur : System.DBNull.Value;
+                    result.Value = item.cbCreateur != null ? (object)item.cbCreateur : System.DBNull.Value;
                     break;
                 case "cbModification":
                     result.SqlDbType = System.Data.SqlDbType.DateTime;
-                    result.Value = item.cbModification != null ? item.cbModification : System.DBNull.Value;
+                    result.Value = item.cbModification != null ? (object)item.cbModification : System.DBNull.Value;
                     break;
                 case "cbCreation":
                     result.SqlDbType = System.Data.SqlDbType.DateTime;
-                    result.Value = item.cbCreation != null ? item.cbCreation : System.DBNull.Value;
+                    result.Value = item.cbCreation != null ? (object)item.cbCreation : System.DBNull.Value;
                     break;
                 case "cbCreationUser":
                     result.SqlDbType = System.Data.SqlDbType.UniqueIdentifier;
-                    result.Value = item.cbCreationUser != null ? item.cbCreationUser : System.DBNull.Value;
+                    result.Value = item.cbCreationUser != null ? (object)item.cbCreationUser : System.DBNull.Value;
                     break;
                 
                 default:

@@ -74,50 +74,50 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                     result.SqlDbType = System.Data.SqlDbType.VarChar;
                     // A null value becomes DBNull.Value so the column is stored as a database
                     // null.
-                    result.Value = item.TG_RefCF != null ? item.TG_RefCF : System.DBNull.Value;
+                    result.Value = item.TG_RefCF != null ? (object)item.TG_RefCF : System.DBNull.Value;
                     break;
                 case "AG_No1":
                     result.SqlDbType = System.Data.SqlDbType.Int;
-                    result.Value = item.AG_No1 != null ? item.AG_No1 : System.DBNull.Value;
+                    result.Value = item.AG_No1 != null ? (object)item.AG_No1 : System.DBNull.Value;
                     break;
                 case "AG_No2":
                     result.SqlDbType = System.Data.SqlDbType.Int;
-                    result.Value = item.AG_No2 != null ? item.AG_No2 : System.DBNull.Value;
+                    result.Value = item.AG_No2 != null ? (object)item.AG_No2 : System.DBNull.Value;
                     break;
                 case "TG_Prix":
                     // No precision or scale is set on the Decimal parameter here, so the value is
                     // sent with whatever the provider infers.
                     result.SqlDbType = System.Data.SqlDbType.Decimal;
-                    result.Value = item.TG_Prix != null ? item.TG_Prix : System.DBNull.Value;
+                    result.Value = item.TG_Prix != null ? (object)item.TG_Prix : System.DBNull.Value;
                     break;
                 case "TG_Ref":
                     result.SqlDbType = System.Data.SqlDbType.VarChar;
-                    result.Value = item.TG_Ref != null ? item.TG_Ref : System.DBNull.Value;
+                    result.Value = item.TG_Ref != null ? (object)item.TG_Ref : System.DBNull.Value;
                     break;
                 case "TG_CodeBarre":
                     result.SqlDbType = System.Data.SqlDbType.VarChar;
-                    result.Value = item.TG_CodeBarre != null ? item.TG_CodeBarre : System.DBNull.Value;
+                    result.Value = item.TG_CodeBarre != null ? (object)item.TG_CodeBarre : System.DBNull.Value;
                     break;
                 case "TG_PrixNouv":
                     result.SqlDbType = System.Data.SqlDbType.Decimal;
-                    result.Value = item.TG_PrixNouv != null ? item.TG_PrixNouv : System.DBNull.Value;
+                    result.Value = item.TG_PrixNouv != null ? (object)item.TG_PrixNouv : System.DBNull.Value;
                     break;
                 case "cbCreateur":
                     // cbCreateur is sent as Char, not VarChar.
                     result.SqlDbType = System.Data.SqlDbType.Char;
-                    result.Value = item.cbCreateur != null ? item.cbCreateur : System.DBNull.Value;
+                    result.Value = item.cbCreateur != null ? (object)item.cbCreateur : System.DBNull.Value;
                     break;
                 case "cbModification":
                     result.SqlDbType = System.Data.SqlDbType.DateTime;
-                    result.Value = item.cbModification != null ? item.cbModification : System.DBNull.Value;
+                    result.Value = item.cbModification != null ? (object)item.cbModification : System.DBNull.Value;
                     break;
                 case "cbCreation":
                     result.SqlDbType = System.Data.SqlDbType.DateTime;
-                    result.Value = item.cbCreation != null ? item.cbCreation : System.DBNull.Value;
+                    result.Value = item.cbCreation != null ? (object)item.cbCreation : System.DBNull.Value;
                     break;
                 case "cbCreationUser":
                     result.SqlDbType = System.Data.SqlDbType.UniqueIdentifier;
-                    result.Value = item.cbCreationUser != null ? item.cbCreationUser : System.DBNull.Value;
+                    result.Value = item.cbCreationUser != null ? (object)item.cbCreationUser : System.DBNull.Value;
                     break;
                 
                 default:

@@ -69,49 +69,49 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
                     result.SqlDbType = System.Data.SqlDbType.VarChar;
                     // A null value becomes DBNull.Value so the column is stored as a database
                     // null.
-                    result.Value = item.D_RaisonS != null ? item.D_RaisonS : System.DBNull.Value;
+                    result.Value = item.D_RaisonS != null ? (object)item.D_RaisonS : System.DBNull.Value;
                     break;
                 case "D_FormatQte":
                     result.SqlDbType = System.Data.SqlDbType.VarChar;
-                    result.Value = item.D_FormatQte != null ? item.D_FormatQte : System.DBNull.Value;
+                    result.Value = item.D_FormatQte != null ? (object)item.D_FormatQte : System.DBNull.Value;
                     break;
                 case "D_FormatPrix":
                     result.SqlDbType = System.Data.SqlDbType.VarChar;
-                    result.Value = item.D_FormatPrix != null ? item.D_FormatPrix : System.DBNull.Value;
+                    result.Value = item.D_FormatPrix != null ? (object)item.D_FormatPrix : System.DBNull.Value;
                     break;
                 case "N_DeviseCompte":
                     // SmallInt matches the Int16? read in GetObjectFromDataRow; a wider type would
                     // no longer match that read.
                     result.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    result.Value = item.N_DeviseCompte != null ? item.N_DeviseCompte : System.DBNull.Value;
+                    result.Value = item.N_DeviseCompte != null ? (object)item.N_DeviseCompte : System.DBNull.Value;
                     break;
                 case "N_DeviseEquival":
                     result.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    result.Value = item.N_DeviseEquival != null ? item.N_DeviseEquival : System.DBNull.Value;
+                    result.Value = item.N_DeviseEquival != null ? (object)item.N_DeviseEquival : System.DBNull.Value;
                     break;
                 case "D_ArchivePeriod":
                     result.SqlDbType = System.Data.SqlDbType.DateTime;
-                    result.Value = item.D_ArchivePeriod != null ? item.D_ArchivePeriod : System.DBNull.Value;
+                    result.Value = item.D_ArchivePeriod != null ? (object)item.D_ArchivePeriod : System.DBNull.Value;
                     break;
                 case "D_ValiditePeriod":
                     result.SqlDbType = System.Data.SqlDbType.SmallInt;
-                    result.Value = item.D_ValiditePeriod != null ? item.D_ValiditePeriod : System.DBNull.Value;
+                    result.Value = item.D_ValiditePeriod != null ? (object)item.D_ValiditePeriod : System.DBNull.Value;
                     break;
                 case "D_DerniereCloture":
                     result.SqlDbType = System.Data.SqlDbType.DateTime;
-                    result.Value = item.D_DerniereCloture != null ? item.D_DerniereCloture : System.DBNull.Value;
+                    result.Value = item.D_DerniereCloture != null ? (object)item.D_DerniereCloture : System.DBNull.Value;
                     break;
                 case "D_ImprimeFacture":
                     result.SqlDbType = System.Data.SqlDbType.VarChar;
-                    result.Value = item.D_ImprimeFacture != null ? item.D_ImprimeFacture : System.DBNull.Value;
+                    result.Value = item.D_ImprimeFacture != null ? (object)item.D_ImprimeFacture : System.DBNull.Value;
                     break;
                 case "D_ImprimeCGV":
                     result.SqlDbType = System.Data.SqlDbType.VarChar;
-                    result.Value = item.D_ImprimeCGV != null ? item.D_ImprimeCGV : System.DBNull.Value;
+                    result.Value = item.D_ImprimeCGV != null ? (object)item.D_ImprimeCGV : System.DBNull.Value;
                     break;
                 case "D_FormatParamCpta":
                     result.SqlDbType = System.Data.SqlDbType.VarChar;
-                    result.Value = item.D_FormatParamCpta != null ? item.D_FormatParamCpta : System.DBNull.Value;
+                    result.Value = item.D_FormatParamCpta != null ? (object)item.D_FormatParamCpta : System.DBNull.Value;
                     break;
                 
                 default:

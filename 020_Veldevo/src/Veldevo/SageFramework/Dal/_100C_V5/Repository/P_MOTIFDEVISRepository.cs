@@ -39,11 +39,11 @@ namespace Veldevo.SageFramework.Dal._100C_V5.Repository
             {
                 case "M_MotifDevis":
                     ret.SqlDbType = SqlDbType.VarChar;
-                    ret.Value = item.M_MotifDevis == null ? DBNull.Value : item.M_MotifDevis;
+                    ret.Value = item.M_MotifDevis == null ? (object)DBNull.Value : item.M_MotifDevis;
                     break;
                 case "cbIndice":
                     ret.SqlDbType = SqlDbType.SmallInt;
-                    ret.Value = item.cbIndice == null ? DBNull.Value : item.cbIndice;
+                    ret.Value = item.cbIndice == null ? (object)DBNull.Value : item.cbIndice;
                     break;
                 // Unknown field names yield null, so callers must check the result before adding
                 // it to a command.

@@ -1863,8 +1863,8 @@ namespace Veldevo.SageFramework.Dal._100C_V6.Dto
         {
             // (short)0 is needed because a bare 0 literal is an int, which has no implicit
             // conversion to short?. Keep the cast when adding short fields.
-            DO_Domaine = 0;
-            DO_Type = 0;
+            DO_Domaine = (short)0;
+            DO_Type = (short)0;
             // Strings reset to null, not to "". Code that checks for a missing piece number must
             // test for null.
             DO_Piece = null;
@@ -1876,39 +1876,39 @@ namespace Veldevo.SageFramework.Dal._100C_V6.Dto
             DO_Tiers = null;
             // Int fields take a plain 0, because an int literal converts implicitly to int?.
             CO_No = 0;
-            DO_Period = 0;
-            DO_Devise = 0;
+            DO_Period = (short)0;
+            DO_Devise = (short)0;
             // default(decimal) is 0m, so the exchange rate starts at zero and not null. Any
             // division by DO_Cours on a reset record would divide by zero.
             DO_Cours = default(decimal);
             DE_No = 0;
             LI_No = 0;
             CT_NumPayeur = null;
-            DO_Expedit = 0;
-            DO_NbFacture = 0;
-            DO_BLFact = 0;
+            DO_Expedit = (short)0;
+            DO_NbFacture = (short)0;
+            DO_BLFact = (short)0;
             DO_TxEscompte = default(decimal);
-            DO_Reliquat = 0;
-            DO_Imprim = 0;
+            DO_Reliquat = (short)0;
+            DO_Imprim = (short)0;
             CA_Num = null;
             DO_Coord01 = null;
             DO_Coord02 = null;
             DO_Coord03 = null;
             DO_Coord04 = null;
-            DO_Souche = 0;
+            DO_Souche = (short)0;
             // Same date floor as DO_Date. Every date field in this method uses it, so they all
             // stay non-null after a reset.
             DO_DateLivr = SqlDateTime.MinValue;
-            DO_Condition = 0;
-            DO_Tarif = 0;
-            DO_Colisage = 0;
-            DO_TypeColis = 0;
-            DO_Transaction = 0;
-            DO_Langue = 0;
+            DO_Condition = (short)0;
+            DO_Tarif = (short)0;
+            DO_Colisage = (short)0;
+            DO_TypeColis = (short)0;
+            DO_Transaction = (short)0;
+            DO_Langue = (short)0;
             DO_Ecart = default(decimal);
-            DO_Regime = 0;
-            N_CatCompta = 0;
-            DO_Ventile = 0;
+            DO_Regime = (short)0;
+            N_CatCompta = (short)0;
+            DO_Ventile = (short)0;
             AB_No = 0;
             // The subscription and period bounds all reset to the same floor value. After a reset,
             // start equals end for both pairs.
@@ -1917,40 +1917,40 @@ namespace Veldevo.SageFramework.Dal._100C_V6.Dto
             DO_DebutPeriod = SqlDateTime.MinValue;
             DO_FinPeriod = SqlDateTime.MinValue;
             CG_Num = null;
-            DO_Statut = 0;
+            DO_Statut = (short)0;
             DO_Heure = null;
             CA_No = 0;
             CO_NoCaissier = 0;
-            DO_Transfere = 0;
-            DO_Cloture = 0;
+            DO_Transfere = (short)0;
+            DO_Cloture = (short)0;
             DO_NoWeb = null;
-            DO_Attente = 0;
-            DO_Provenance = 0;
+            DO_Attente = (short)0;
+            DO_Provenance = (short)0;
             CA_NumIFRS = null;
             MR_No = 0;
-            DO_TypeFrais = 0;
+            DO_TypeFrais = (short)0;
             DO_ValFrais = default(decimal);
-            DO_TypeLigneFrais = 0;
-            DO_TypeFranco = 0;
+            DO_TypeLigneFrais = (short)0;
+            DO_TypeFranco = (short)0;
             DO_ValFranco = default(decimal);
-            DO_TypeLigneFranco = 0;
+            DO_TypeLigneFranco = (short)0;
             // The three tax slots reset as a group: amount 0m and both type codes 0. Their
             // matching code strings, DO_CodeTaxe1 to 3, reset to null further down.
             DO_Taxe1 = default(decimal);
-            DO_TypeTaux1 = 0;
-            DO_TypeTaxe1 = 0;
+            DO_TypeTaux1 = (short)0;
+            DO_TypeTaxe1 = (short)0;
             DO_Taxe2 = default(decimal);
-            DO_TypeTaux2 = 0;
-            DO_TypeTaxe2 = 0;
+            DO_TypeTaux2 = (short)0;
+            DO_TypeTaxe2 = (short)0;
             DO_Taxe3 = default(decimal);
-            DO_TypeTaux3 = 0;
-            DO_TypeTaxe3 = 0;
-            DO_MajCpta = 0;
+            DO_TypeTaux3 = (short)0;
+            DO_TypeTaxe3 = (short)0;
+            DO_MajCpta = (short)0;
             DO_Motif = null;
             CT_NumCentrale = null;
             DO_Contact = null;
-            DO_FactureElec = 0;
-            DO_TypeTransac = 0;
+            DO_FactureElec = (short)0;
+            DO_TypeTransac = (short)0;
             DO_DateLivrRealisee = SqlDateTime.MinValue;
             DO_DateExpedition = SqlDateTime.MinValue;
             DO_FactureFrs = null;
@@ -1958,11 +1958,11 @@ namespace Veldevo.SageFramework.Dal._100C_V6.Dto
             // Guid fields reset to null, not Guid.Empty, unlike the numeric fields, which reset to
             // zero.
             DO_GUID = default(Guid?);
-            DO_EStatut = 0;
-            DO_DemandeRegul = 0;
+            DO_EStatut = (short)0;
+            DO_DemandeRegul = (short)0;
             ET_No = 0;
-            DO_Valide = 0;
-            DO_Coffre = 0;
+            DO_Valide = (short)0;
+            DO_Coffre = (short)0;
             DO_CodeTaxe1 = null;
             DO_CodeTaxe2 = null;
             DO_CodeTaxe3 = null;
@@ -1970,14 +1970,14 @@ namespace Veldevo.SageFramework.Dal._100C_V6.Dto
             // DO_NetAPayer and DO_MontantRegle below. A reset record therefore reads as a
             // zero-value document, not as one with unknown totals.
             DO_TotalHT = default(decimal);
-            DO_StatutBAP = 0;
+            DO_StatutBAP = (short)0;
             cbCreateur = null;
             // The tracking dates cbModification and cbCreation also take the date floor, so they
             // are never null after Initialize.
             cbModification = SqlDateTime.MinValue;
-            DO_Escompte = 0;
-            DO_DocType = 0;
-            DO_TypeCalcul = 0;
+            DO_Escompte = (short)0;
+            DO_DocType = (short)0;
+            DO_TypeCalcul = (short)0;
             DO_FactureFile = default(Guid?);
             cbCreation = SqlDateTime.MinValue;
             // cbCreationUser resets to null, the same as the other Guid fields.
@@ -1988,11 +1988,11 @@ namespace Veldevo.SageFramework.Dal._100C_V6.Dto
             DO_MontantRegle = default(decimal);
             DO_RefPaiement = default(Guid?);
             DO_AdressePaiement = null;
-            DO_PaiementLigne = 0;
-            DO_MotifDevis = 0;
+            DO_PaiementLigne = (short)0;
+            DO_MotifDevis = (short)0;
             // Last field in declaration order. A new column needs a matching reset line here, or
             // it keeps its previous value across a call to Initialize.
-            DO_Conversion = 0;
+            DO_Conversion = (short)0;
         }
     }
 }

@@ -64,8 +64,8 @@ namespace Veldevo.SageFramework.Dal._100C_V6.Dto
         /// Comparison on nullable values is lifted: null equals only null, so going from null to a
         /// date, or back, counts as a change and raises the notice.
         /// </summary>
-        public DateTime? cbModification { get => cbmodification; set { if (cbmodification != value || IsInitializing) { cbmodification = value; OnPropertyChanged("cbModification"); } } }
-        public DateTime? cbCreation { get => cbcreation; set { if (cbcreation != value || IsInitializing) { cbcreation = value; OnPropertyChanged("cbCreation"); } } }
+        public DateTime? cbModification { get => cbmodification; set { if ((DateTime?)cbmodification != value || IsInitializing) { cbmodification = value; OnPropertyChanged("cbModification"); } } }
+        public DateTime? cbCreation { get => cbcreation; set { if ((DateTime?)cbcreation != value || IsInitializing) { cbcreation = value; OnPropertyChanged("cbCreation"); } } }
         public Guid? cbCreationUser { get => cbcreationuser; set { if (cbcreationuser != value || IsInitializing) { cbcreationuser = value; OnPropertyChanged("cbCreationUser"); } } }
         public string LI_Commentaire { get => li_commentaire; set { if (li_commentaire != value || IsInitializing) { li_commentaire = value; OnPropertyChanged("LI_Commentaire"); } } }
         public short? LI_DelaiTransport { get => li_delaitransport; set { if (li_delaitransport != value || IsInitializing) { li_delaitransport = value; OnPropertyChanged("LI_DelaiTransport"); } } }

@@ -31,15 +31,15 @@ namespace Veldevo.SageFramework.Dal._100C_V6.Repository
             {
                 IsInitializing = true,
                     AR_Ref = (string)dataRow["AR_Ref"],
-                    ME_Commentaire = (dataRow["ME_Commentaire"] != DBNull.Value ? (string)dataRow["ME_Commentaire"] : null),
-                    ME_Fichier = (dataRow["ME_Fichier"] != DBNull.Value ? (string)dataRow["ME_Fichier"] : null),
-                    cbCreateur = (dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null),
+                    ME_Commentaire = (dataRow["ME_Commentaire"] != DBNull.Value ? (string)dataRow["ME_Commentaire"] : (string)null),
+                    ME_Fichier = (dataRow["ME_Fichier"] != DBNull.Value ? (string)dataRow["ME_Fichier"] : (string)null),
+                    cbCreateur = (dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : (string)null),
                     cbModification = (dataRow["cbModification"] != DBNull.Value ? (DateTime?)dataRow["cbModification"] : null),
-                    ME_TypeMIME = (dataRow["ME_TypeMIME"] != DBNull.Value ? (string)dataRow["ME_TypeMIME"] : null),
-                    ME_Origine = (dataRow["ME_Origine"] != DBNull.Value ? (string)dataRow["ME_Origine"] : null),
+                    ME_TypeMIME = (dataRow["ME_TypeMIME"] != DBNull.Value ? (string)dataRow["ME_TypeMIME"] : (string)null),
+                    ME_Origine = (dataRow["ME_Origine"] != DBNull.Value ? (string)dataRow["ME_Origine"] : (string)null),
                     cbCreation = (dataRow["cbCreation"] != DBNull.Value ? (DateTime?)dataRow["cbCreation"] : null),
                     cbCreationUser = (dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : null),
-                    ME_GedId = (dataRow["ME_GedId"] != DBNull.Value ? (string)dataRow["ME_GedId"] : null)
+                    ME_GedId = (dataRow["ME_GedId"] != DBNull.Value ? (string)dataRow["ME_GedId"] : (string)null)
             };
             item.IsInitializing = false;
 

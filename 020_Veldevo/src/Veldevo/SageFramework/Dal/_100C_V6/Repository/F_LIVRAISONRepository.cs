@@ -49,20 +49,20 @@ namespace Veldevo.SageFramework.Dal._100C_V6.Repository
             // type. The string columns need no cast because null converts to string. Unboxing
             // requires the exact stored type: a smallint column comes back as Int16, and casting
             // it to Int32 here would throw.
-            item.N_Expedition = dataRow["N_Expedition"] == DBNull.Value ? null : (Int16)dataRow["N_Expedition"];
-            item.N_Condition = dataRow["N_Condition"] == DBNull.Value ? null : (Int16)dataRow["N_Condition"];
-            item.LI_Principal = dataRow["LI_Principal"] == DBNull.Value ? null : (Int16)dataRow["LI_Principal"];
+            item.N_Expedition = dataRow["N_Expedition"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["N_Expedition"];
+            item.N_Condition = dataRow["N_Condition"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["N_Condition"];
+            item.LI_Principal = dataRow["LI_Principal"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["LI_Principal"];
             item.LI_Telephone = dataRow["LI_Telephone"] == DBNull.Value ? null : (String)dataRow["LI_Telephone"];
             item.LI_Telecopie = dataRow["LI_Telecopie"] == DBNull.Value ? null : (String)dataRow["LI_Telecopie"];
             item.LI_EMail = dataRow["LI_EMail"] == DBNull.Value ? null : (String)dataRow["LI_EMail"];
             item.cbCreateur = dataRow["cbCreateur"] == DBNull.Value ? null : (String)dataRow["cbCreateur"];
             // DateTime and Guid follow the same rule. The boxed value must already be a DateTime
             // or Guid, or the cast fails.
-            item.cbModification = dataRow["cbModification"] == DBNull.Value ? null : (DateTime)dataRow["cbModification"];
-            item.cbCreation = dataRow["cbCreation"] == DBNull.Value ? null : (DateTime)dataRow["cbCreation"];
-            item.cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? null : (Guid)dataRow["cbCreationUser"];
+            item.cbModification = dataRow["cbModification"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbModification"];
+            item.cbCreation = dataRow["cbCreation"] == DBNull.Value ? (DateTime?)null : (DateTime)dataRow["cbCreation"];
+            item.cbCreationUser = dataRow["cbCreationUser"] == DBNull.Value ? (Guid?)null : (Guid)dataRow["cbCreationUser"];
             item.LI_Commentaire = dataRow["LI_Commentaire"] == DBNull.Value ? null : (String)dataRow["LI_Commentaire"];
-            item.LI_DelaiTransport = dataRow["LI_DelaiTransport"] == DBNull.Value ? null : (Int16)dataRow["LI_DelaiTransport"];
+            item.LI_DelaiTransport = dataRow["LI_DelaiTransport"] == DBNull.Value ? (Int16?)null : (Int16)dataRow["LI_DelaiTransport"];
             // This must stay the last step before returning; moving it earlier would make the
             // remaining assignments look like edits.
             item.IsInitializing = false;

@@ -1428,33 +1428,33 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             // Int16 defaults are cast explicitly so that the literal matches the Int16? property
             // type. Each flag and enum-like column restarts at 0 and not null, so callers see
             // HasValue as true after a reset.
-            AR_Garantie = 0;
-            AR_UnitePoids = 0;
+            AR_Garantie = (Int16)0;
+            AR_UnitePoids = (Int16)0;
             // A decimal literal 0 converts to Decimal? with no cast. Decimal equality ignores
             // scale, so a later assignment of 0.00m compares equal to this 0 and raises no
             // notification outside initialization.
             AR_PoidsNet = 0;
             AR_PoidsBrut = 0;
-            AR_UniteVen = 0;
+            AR_UniteVen = (Int16)0;
             AR_PrixAch = 0;
             AR_Coef = 0;
             AR_PrixVen = 0;
-            AR_PrixTTC = 0;
-            AR_Gamme1 = 0;
-            AR_Gamme2 = 0;
-            AR_SuiviStock = 0;
-            AR_Nomencl = 0;
+            AR_PrixTTC = (Int16)0;
+            AR_Gamme1 = (Int16)0;
+            AR_Gamme2 = (Int16)0;
+            AR_SuiviStock = (Int16)0;
+            AR_Nomencl = (Int16)0;
             AR_Stat01 = null;
             AR_Stat02 = null;
             AR_Stat03 = null;
             AR_Stat04 = null;
             AR_Stat05 = null;
-            AR_Escompte = 0;
-            AR_Delai = 0;
-            AR_HorsStat = 0;
-            AR_VteDebit = 0;
-            AR_NotImp = 0;
-            AR_Sommeil = 0;
+            AR_Escompte = (Int16)0;
+            AR_Delai = (Int16)0;
+            AR_HorsStat = (Int16)0;
+            AR_VteDebit = (Int16)0;
+            AR_NotImp = (Int16)0;
+            AR_Sommeil = (Int16)0;
             AR_Langue1 = null;
             AR_Langue2 = null;
             AR_EdiCode = null;
@@ -1466,33 +1466,33 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             // to 0 together, so a group never keeps a value with a stale type, or a type with a
             // stale value, across a reset.
             AR_Frais01FR_Rem01REM_Valeur = 0;
-            AR_Frais01FR_Rem01REM_Type = 0;
+            AR_Frais01FR_Rem01REM_Type = (Int16)0;
             AR_Frais01FR_Rem02REM_Valeur = 0;
-            AR_Frais01FR_Rem02REM_Type = 0;
+            AR_Frais01FR_Rem02REM_Type = (Int16)0;
             AR_Frais01FR_Rem03REM_Valeur = 0;
-            AR_Frais01FR_Rem03REM_Type = 0;
+            AR_Frais01FR_Rem03REM_Type = (Int16)0;
             AR_Frais02FR_Denomination = null;
             AR_Frais02FR_Rem01REM_Valeur = 0;
-            AR_Frais02FR_Rem01REM_Type = 0;
+            AR_Frais02FR_Rem01REM_Type = (Int16)0;
             AR_Frais02FR_Rem02REM_Valeur = 0;
-            AR_Frais02FR_Rem02REM_Type = 0;
+            AR_Frais02FR_Rem02REM_Type = (Int16)0;
             AR_Frais02FR_Rem03REM_Valeur = 0;
-            AR_Frais02FR_Rem03REM_Type = 0;
+            AR_Frais02FR_Rem03REM_Type = (Int16)0;
             AR_Frais03FR_Denomination = null;
             AR_Frais03FR_Rem01REM_Valeur = 0;
-            AR_Frais03FR_Rem01REM_Type = 0;
+            AR_Frais03FR_Rem01REM_Type = (Int16)0;
             AR_Frais03FR_Rem02REM_Valeur = 0;
-            AR_Frais03FR_Rem02REM_Type = 0;
+            AR_Frais03FR_Rem02REM_Type = (Int16)0;
             AR_Frais03FR_Rem03REM_Valeur = 0;
-            AR_Frais03FR_Rem03REM_Type = 0;
-            AR_Condition = 0;
+            AR_Frais03FR_Rem03REM_Type = (Int16)0;
+            AR_Condition = (Int16)0;
             AR_PUNet = 0;
-            AR_Contremarque = 0;
-            AR_FactPoids = 0;
-            AR_FactForfait = 0;
-            AR_SaisieVar = 0;
-            AR_Transfere = 0;
-            AR_Publie = 0;
+            AR_Contremarque = (Int16)0;
+            AR_FactPoids = (Int16)0;
+            AR_FactForfait = (Int16)0;
+            AR_SaisieVar = (Int16)0;
+            AR_Transfere = (Int16)0;
+            AR_Publie = (Int16)0;
             // Date columns are given SqlDateTime.MinValue instead of null, so after a reset these
             // fields have a value rather than being empty. A check such as HasValue will be true
             // even though no real date was ever set.
@@ -1509,23 +1509,23 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             // therefore always has a value after Initialize, and a test for "no link" must compare
             // against 0 rather than check for null.
             CO_No = 0;
-            AR_Prevision = 0;
+            AR_Prevision = (Int16)0;
             CL_No1 = 0;
             CL_No2 = 0;
             CL_No3 = 0;
             CL_No4 = 0;
-            AR_Type = 0;
+            AR_Type = (Int16)0;
             RP_CodeDefaut = null;
-            AR_Nature = 0;
-            AR_DelaiFabrication = 0;
-            AR_NbColis = 0;
-            AR_DelaiPeremption = 0;
-            AR_DelaiSecurite = 0;
-            AR_Fictif = 0;
-            AR_SousTraitance = 0;
-            AR_TypeLancement = 0;
-            AR_Cycle = 0;
-            AR_Criticite = 0;
+            AR_Nature = (Int16)0;
+            AR_DelaiFabrication = (Int16)0;
+            AR_NbColis = (Int16)0;
+            AR_DelaiPeremption = (Int16)0;
+            AR_DelaiSecurite = (Int16)0;
+            AR_Fictif = (Int16)0;
+            AR_SousTraitance = (Int16)0;
+            AR_TypeLancement = (Int16)0;
+            AR_Cycle = (Int16)0;
+            AR_Criticite = (Int16)0;
             cbCreateur = null;
             // Both audit timestamps take the same SqlDateTime.MinValue default as the article
             // dates above, not null.
@@ -1535,8 +1535,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             // value. After Initialize, HasValue is false here, while it is true for every number
             // and date column.
             cbCreationUser = null;
-            AR_InterdireCommande = 0;
-            AR_Exclure = 0;
+            AR_InterdireCommande = (Int16)0;
+            AR_Exclure = (Int16)0;
         }
     }
 }

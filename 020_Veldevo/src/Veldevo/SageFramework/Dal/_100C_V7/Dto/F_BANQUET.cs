@@ -504,8 +504,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             BT_Commentaire = null;
             // The nullable codes are reset to 0, not null, so after Initialize HasValue is true
             // for BT_Struct, N_Devise, BT_CalculIBAN and MD_No.
-            BT_Struct = 0;
-            N_Devise = 0;
+            BT_Struct = (short)0;
+            N_Devise = (short)0;
             BT_Adresse = null;
             BT_Complement = null;
             BT_CodePostal = null;
@@ -513,12 +513,12 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             BT_Pays = null;
             BT_BIC = null;
             BT_IBAN = null;
-            BT_CalculIBAN = 0;
+            BT_CalculIBAN = (short)0;
             BT_NomAgence = null;
             BT_CodeRegion = null;
             BT_PaysAgence = null;
             // MD_No resets to 0 like the other numeric codes, not to null.
-            MD_No = 0;
+            MD_No = (int)0;
             cbCreateur = null;
             // The base-library DateTime.MinValue is not used here; the framework's own SqlDateTime
             // minimum is, so the default stays within the range that SqlDateTime defines.

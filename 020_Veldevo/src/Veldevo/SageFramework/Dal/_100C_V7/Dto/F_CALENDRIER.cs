@@ -73,8 +73,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 				// The short? is widened to int? only for the comparison. A null short stays null
 				// rather than becoming 0, so the null-versus-0 distinction still decides whether
 				// anything changed. The same pattern is used in every short? setter below.
-				int? nullable = ((int?)this.cal_firstweekday == null) ? null : new int?((int)this.cal_firstweekday);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_firstweekday == null) ? ((int?)null) : new int?((int)this.cal_firstweekday);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				// Same rule as CAL_No: unequal values, or a differing HasValue, or IsInitializing,
 				// causes the assignment and the notification. For example, null to 0 notifies, 3
 				// to 3 does not.
@@ -94,8 +94,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_firstweek == null) ? null : new int?((int)this.cal_firstweek);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_firstweek == null) ? ((int?)null) : new int?((int)this.cal_firstweek);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_firstweek = value;
@@ -116,8 +116,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_ouvre01 == null) ? null : new int?((int)this.cal_ouvre01);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_ouvre01 == null) ? ((int?)null) : new int?((int)this.cal_ouvre01);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_ouvre01 = value;
@@ -134,8 +134,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_ouvre02 == null) ? null : new int?((int)this.cal_ouvre02);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_ouvre02 == null) ? ((int?)null) : new int?((int)this.cal_ouvre02);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_ouvre02 = value;
@@ -152,8 +152,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_ouvre03 == null) ? null : new int?((int)this.cal_ouvre03);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_ouvre03 == null) ? ((int?)null) : new int?((int)this.cal_ouvre03);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_ouvre03 = value;
@@ -170,8 +170,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_ouvre04 == null) ? null : new int?((int)this.cal_ouvre04);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_ouvre04 == null) ? ((int?)null) : new int?((int)this.cal_ouvre04);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_ouvre04 = value;
@@ -188,8 +188,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_ouvre05 == null) ? null : new int?((int)this.cal_ouvre05);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_ouvre05 == null) ? ((int?)null) : new int?((int)this.cal_ouvre05);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_ouvre05 = value;
@@ -206,8 +206,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_ouvre06 == null) ? null : new int?((int)this.cal_ouvre06);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_ouvre06 == null) ? ((int?)null) : new int?((int)this.cal_ouvre06);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_ouvre06 = value;
@@ -224,8 +224,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_ouvre07 == null) ? null : new int?((int)this.cal_ouvre07);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_ouvre07 == null) ? ((int?)null) : new int?((int)this.cal_ouvre07);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_ouvre07 = value;
@@ -791,8 +791,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_orderday01 == null) ? null : new int?((int)this.cal_orderday01);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_orderday01 == null) ? ((int?)null) : new int?((int)this.cal_orderday01);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				// Order days use the widened int? comparison, so null to 0 notifies and 0 to 0
 				// does not, unless IsInitializing is set.
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
@@ -811,8 +811,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_orderday02 == null) ? null : new int?((int)this.cal_orderday02);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_orderday02 == null) ? ((int?)null) : new int?((int)this.cal_orderday02);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_orderday02 = value;
@@ -829,8 +829,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_orderday03 == null) ? null : new int?((int)this.cal_orderday03);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_orderday03 == null) ? ((int?)null) : new int?((int)this.cal_orderday03);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_orderday03 = value;
@@ -847,8 +847,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_orderday04 == null) ? null : new int?((int)this.cal_orderday04);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_orderday04 == null) ? ((int?)null) : new int?((int)this.cal_orderday04);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_orderday04 = value;
@@ -865,8 +865,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_orderday05 == null) ? null : new int?((int)this.cal_orderday05);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_orderday05 == null) ? ((int?)null) : new int?((int)this.cal_orderday05);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_orderday05 = value;
@@ -883,8 +883,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_orderday06 == null) ? null : new int?((int)this.cal_orderday06);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_orderday06 == null) ? ((int?)null) : new int?((int)this.cal_orderday06);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_orderday06 = value;
@@ -901,8 +901,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_orderday07 == null) ? null : new int?((int)this.cal_orderday07);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_orderday07 == null) ? ((int?)null) : new int?((int)this.cal_orderday07);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_orderday07 = value;
@@ -923,8 +923,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_deliveryday01 == null) ? null : new int?((int)this.cal_deliveryday01);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_deliveryday01 == null) ? ((int?)null) : new int?((int)this.cal_deliveryday01);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				// The delivery days use the same rule. An assignment of an equal value outside
 				// initialization leaves the field as it was and raises nothing.
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
@@ -943,8 +943,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_deliveryday02 == null) ? null : new int?((int)this.cal_deliveryday02);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_deliveryday02 == null) ? ((int?)null) : new int?((int)this.cal_deliveryday02);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_deliveryday02 = value;
@@ -961,8 +961,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_deliveryday03 == null) ? null : new int?((int)this.cal_deliveryday03);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_deliveryday03 == null) ? ((int?)null) : new int?((int)this.cal_deliveryday03);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_deliveryday03 = value;
@@ -979,8 +979,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_deliveryday04 == null) ? null : new int?((int)this.cal_deliveryday04);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_deliveryday04 == null) ? ((int?)null) : new int?((int)this.cal_deliveryday04);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_deliveryday04 = value;
@@ -997,8 +997,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_deliveryday05 == null) ? null : new int?((int)this.cal_deliveryday05);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_deliveryday05 == null) ? ((int?)null) : new int?((int)this.cal_deliveryday05);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_deliveryday05 = value;
@@ -1015,8 +1015,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_deliveryday06 == null) ? null : new int?((int)this.cal_deliveryday06);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_deliveryday06 == null) ? ((int?)null) : new int?((int)this.cal_deliveryday06);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_deliveryday06 = value;
@@ -1033,8 +1033,8 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			}
 			set
 			{
-				int? nullable = ((int?)this.cal_deliveryday07 == null) ? null : new int?((int)this.cal_deliveryday07);
-				int? nullable1 = ((int?)value == null) ? null : new int?((int)value);
+				int? nullable = ((int?)this.cal_deliveryday07 == null) ? ((int?)null) : new int?((int)this.cal_deliveryday07);
+				int? nullable1 = ((int?)value == null) ? ((int?)null) : new int?((int)value);
 				if ((((nullable.GetValueOrDefault() == nullable1.GetValueOrDefault()) && (nullable.HasValue == nullable1.HasValue)) == false) || this.IsInitializing)
 				{
 					this.cal_deliveryday07 = value;

@@ -401,20 +401,20 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             // Numeric flags and rights reset to zero instead of null. Zero and null are different
             // values to the lifted != in the setters, so setting null after a reset still
             // notifies.
-            this.PROT_Right = 0;
-            this.PROT_No = 0;
+            this.PROT_Right = ((short)(0));
+            this.PROT_No = ((int)(0));
             this.PROT_EMail = null;
-            this.PROT_UserProfil = 0;
-            this.PROT_Administrator = 0;
+            this.PROT_UserProfil = ((int)(0));
+            this.PROT_Administrator = ((short)(0));
             // Dates reset to SqlDateTime.MinValue rather than null. Code that checks for "no date"
             // must test for this value, not only for a missing one.
             this.PROT_DatePwd = SqlDateTime.MinValue;
             this.PROT_LastLoginDate = SqlDateTime.MinValue;
             this.PROT_LastLoginTime = null;
-            this.PROT_PwdStatus = 0;
-            this.PROT_Disabled = 0;
-            this.PROT_ApplicationRight = 0;
-            this.PROT_AllowExternalAccess = 0;
+            this.PROT_PwdStatus = ((short)(0));
+            this.PROT_Disabled = ((short)(0));
+            this.PROT_ApplicationRight = ((int)(0));
+            this.PROT_AllowExternalAccess = ((short)(0));
             this.cbCreateur = null;
             this.cbModification = SqlDateTime.MinValue;
             // Identifiers, the password hash and the external sign-in ids all reset to null,
@@ -428,9 +428,9 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             this.PROT_ProviderID_AD = null;
             // Both service activation flags reset to zero while their user ids reset to null. A
             // reset record therefore shows the service as inactive and with no linked identity.
-            this.PROT_ServiceOffice365Actif = 0;
+            this.PROT_ServiceOffice365Actif = ((short)(0));
             this.PROT_ServiceOffice365UserId = null;
-            this.PROT_ServiceSageIDActif = 0;
+            this.PROT_ServiceSageIDActif = ((short)(0));
             this.PROT_ServiceSageIDUserId = null;
         }
 

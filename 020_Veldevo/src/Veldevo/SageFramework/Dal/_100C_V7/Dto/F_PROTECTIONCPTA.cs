@@ -20,7 +20,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
         /// Both sides are widened to int? before comparing; null still differs from 0, so a
         /// null-to-zero assignment notifies.
         /// </summary>
-        public Int16? PROT_Right { get { return prot_right; } set { if (prot_right != value || IsInitializing) { prot_right = value; OnPropertyChanged(nameof(PROT_Right)); } } }
+        public Int16? PROT_Right { get { return prot_right; } set { if ((int?)prot_right != (int?)value || IsInitializing) { prot_right = value; OnPropertyChanged(nameof(PROT_Right)); } } }
 
         private Int32? prot_no;
         public Int32? PROT_No { get { return prot_no; } set { if (prot_no != value || IsInitializing) { prot_no = value; OnPropertyChanged(nameof(PROT_No)); } } }
@@ -32,7 +32,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
         public Int32? PROT_UserProfil { get { return prot_userprofil; } set { if (prot_userprofil != value || IsInitializing) { prot_userprofil = value; OnPropertyChanged(nameof(PROT_UserProfil)); } } }
 
         private Int16? prot_administrator;
-        public Int16? PROT_Administrator { get { return prot_administrator; } set { if (prot_administrator != value || IsInitializing) { prot_administrator = value; OnPropertyChanged(nameof(PROT_Administrator)); } } }
+        public Int16? PROT_Administrator { get { return prot_administrator; } set { if ((int?)prot_administrator != (int?)value || IsInitializing) { prot_administrator = value; OnPropertyChanged(nameof(PROT_Administrator)); } } }
 
         private DateTime? prot_datepwd;
         public DateTime? PROT_DatePwd { get { return prot_datepwd; } set { if (prot_datepwd != value || IsInitializing) { prot_datepwd = value; OnPropertyChanged(nameof(PROT_DatePwd)); } } }
@@ -48,16 +48,16 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
         public string PROT_LastLoginTime { get { return prot_lastlogintime; } set { if (prot_lastlogintime != value || IsInitializing) { prot_lastlogintime = value; OnPropertyChanged(nameof(PROT_LastLoginTime)); } } }
 
         private Int16? prot_pwdstatus;
-        public Int16? PROT_PwdStatus { get { return prot_pwdstatus; } set { if (prot_pwdstatus != value || IsInitializing) { prot_pwdstatus = value; OnPropertyChanged(nameof(PROT_PwdStatus)); } } }
+        public Int16? PROT_PwdStatus { get { return prot_pwdstatus; } set { if ((int?)prot_pwdstatus != (int?)value || IsInitializing) { prot_pwdstatus = value; OnPropertyChanged(nameof(PROT_PwdStatus)); } } }
 
         private Int16? prot_disabled;
-        public Int16? PROT_Disabled { get { return prot_disabled; } set { if (prot_disabled != value || IsInitializing) { prot_disabled = value; OnPropertyChanged(nameof(PROT_Disabled)); } } }
+        public Int16? PROT_Disabled { get { return prot_disabled; } set { if ((int?)prot_disabled != (int?)value || IsInitializing) { prot_disabled = value; OnPropertyChanged(nameof(PROT_Disabled)); } } }
 
         private Int32? prot_applicationright;
         public Int32? PROT_ApplicationRight { get { return prot_applicationright; } set { if (prot_applicationright != value || IsInitializing) { prot_applicationright = value; OnPropertyChanged(nameof(PROT_ApplicationRight)); } } }
 
         private Int16? prot_allowexternalaccess;
-        public Int16? PROT_AllowExternalAccess { get { return prot_allowexternalaccess; } set { if (prot_allowexternalaccess != value || IsInitializing) { prot_allowexternalaccess = value; OnPropertyChanged(nameof(PROT_AllowExternalAccess)); } } }
+        public Int16? PROT_AllowExternalAccess { get { return prot_allowexternalaccess; } set { if ((int?)prot_allowexternalaccess != (int?)value || IsInitializing) { prot_allowexternalaccess = value; OnPropertyChanged(nameof(PROT_AllowExternalAccess)); } } }
 
         private string cbcreateur;
         public string cbCreateur { get { return cbcreateur; } set { if (cbcreateur != value || IsInitializing) { cbcreateur = value; OnPropertyChanged(nameof(cbCreateur)); } } }
@@ -95,13 +95,13 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
         public byte[] PROT_ProviderID_AD { get { return prot_providerid_ad; } set { if (prot_providerid_ad != value || IsInitializing) { prot_providerid_ad = value; OnPropertyChanged(nameof(PROT_ProviderID_AD)); } } }
 
         private Int16? prot_serviceoffice365actif;
-        public Int16? PROT_ServiceOffice365Actif { get { return prot_serviceoffice365actif; } set { if (prot_serviceoffice365actif != value || IsInitializing) { prot_serviceoffice365actif = value; OnPropertyChanged(nameof(PROT_ServiceOffice365Actif)); } } }
+        public Int16? PROT_ServiceOffice365Actif { get { return prot_serviceoffice365actif; } set { if ((int?)prot_serviceoffice365actif != (int?)value || IsInitializing) { prot_serviceoffice365actif = value; OnPropertyChanged(nameof(PROT_ServiceOffice365Actif)); } } }
 
         private Guid? prot_serviceoffice365userid;
         public Guid? PROT_ServiceOffice365UserId { get { return prot_serviceoffice365userid; } set { if (prot_serviceoffice365userid != value || IsInitializing) { prot_serviceoffice365userid = value; OnPropertyChanged(nameof(PROT_ServiceOffice365UserId)); } } }
 
         private Int16? prot_servicesageidactif;
-        public Int16? PROT_ServiceSageIDActif { get { return prot_servicesageidactif; } set { if (prot_servicesageidactif != value || IsInitializing) { prot_servicesageidactif = value; OnPropertyChanged(nameof(PROT_ServiceSageIDActif)); } } }
+        public Int16? PROT_ServiceSageIDActif { get { return prot_servicesageidactif; } set { if ((int?)prot_servicesageidactif != (int?)value || IsInitializing) { prot_servicesageidactif = value; OnPropertyChanged(nameof(PROT_ServiceSageIDActif)); } } }
 
         private string prot_servicesageiduserid;
         public string PROT_ServiceSageIDUserId { get { return prot_servicesageiduserid; } set { if (prot_servicesageiduserid != value || IsInitializing) { prot_servicesageiduserid = value; OnPropertyChanged(nameof(PROT_ServiceSageIDUserId)); } } }

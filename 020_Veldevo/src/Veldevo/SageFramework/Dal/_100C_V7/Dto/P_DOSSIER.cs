@@ -2053,50 +2053,50 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			D_FinExo05 = SqlDateTime.MinValue;
 			// Short flags and codes reset to 0. The cast makes the literal short so it converts to
 			// short? without widening.
-			D_LgCg = 0;
-			D_LgAn = 0;
+			D_LgCg = (short) 0;
+			D_LgAn = (short) 0;
 			D_FormatQtes = null;
-			D_CodeTrait = 0;
-			D_ConfSupp = 0;
-			D_AnalyseGL01 = 0;
-			D_AnalyseGL02 = 0;
-			D_AnalyseGL03 = 0;
-			D_Delai = 0;
-			D_OuvCompte = 0;
-			D_Budget = 0;
-			D_SuppEc = 0;
-			D_RegTaxe = 0;
-			D_Ventil = 0;
-			D_Edi = 0;
-			D_Archivage01 = 0;
-			D_Archivage02 = 0;
-			D_Archivage03 = 0;
-			D_Archivage04 = 0;
-			D_Archivage05 = 0;
-			D_RBSupp = 0;
-			D_MajImport = 0;
-			D_SaisCab = 0;
-			D_TypeValid = 0;
-			D_ImpressZero = 0;
-			N_DeviseCompte = 0;
-			N_DeviseEquival = 0;
-			D_ANSais = 0;
+			D_CodeTrait = (short) 0;
+			D_ConfSupp = (short) 0;
+			D_AnalyseGL01 = (short) 0;
+			D_AnalyseGL02 = (short) 0;
+			D_AnalyseGL03 = (short) 0;
+			D_Delai = (short) 0;
+			D_OuvCompte = (short) 0;
+			D_Budget = (short) 0;
+			D_SuppEc = (short) 0;
+			D_RegTaxe = (short) 0;
+			D_Ventil = (short) 0;
+			D_Edi = (short) 0;
+			D_Archivage01 = (short) 0;
+			D_Archivage02 = (short) 0;
+			D_Archivage03 = (short) 0;
+			D_Archivage04 = (short) 0;
+			D_Archivage05 = (short) 0;
+			D_RBSupp = (short) 0;
+			D_MajImport = (short) 0;
+			D_SaisCab = (short) 0;
+			D_TypeValid = (short) 0;
+			D_ImpressZero = (short) 0;
+			N_DeviseCompte = (short) 0;
+			N_DeviseEquival = (short) 0;
+			D_ANSais = (short) 0;
 			JO_NumAN = null;
 			CG_NumANOuv = null;
 			CG_NumANBenef = null;
 			CG_NumANPerte = null;
-			D_TVAEncReg = 0;
-			D_TVAEncAffect = 0;
-			D_DeviseEq = 0;
-			D_AnAffect = 0;
-			D_ReglPiece = 0;
-			D_ExtNeg = 0;
-			D_RapproDevise = 0;
-			D_ImportEqJo = 0;
-			D_ImportEqAn = 0;
+			D_TVAEncReg = (short) 0;
+			D_TVAEncAffect = (short) 0;
+			D_DeviseEq = (short) 0;
+			D_AnAffect = (short) 0;
+			D_ReglPiece = (short) 0;
+			D_ExtNeg = (short) 0;
+			D_RapproDevise = (short) 0;
+			D_ImportEqJo = (short) 0;
+			D_ImportEqAn = (short) 0;
 			CG_NumImportDebit = null;
 			CG_NumImportCredit = null;
-			N_Analytique = 0;
+			N_Analytique = (short) 0;
 			D_NumDoss = null;
 			D_EMail = null;
 			D_EMailExpert = null;
@@ -2105,54 +2105,54 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			D_Telecopie = null;
 			D_EMailSoc = null;
 			D_Site = null;
-			D_AppelTiers = 0;
-			D_AppelSection = 0;
-			D_ProtPiece = 0;
-			D_NumCont = 0;
+			D_AppelTiers = (short) 0;
+			D_AppelSection = (short) 0;
+			D_ProtPiece = (short) 0;
+			D_NumCont = (short) 0;
 			// The closing date gets the same SqlDateTime.MinValue default as the fiscal-year
 			// dates, not null.
 			D_DateClot = SqlDateTime.MinValue;
-			D_CompteGTotal = 0;
-			D_RapproRecherche = 0;
+			D_CompteGTotal = (short) 0;
+			D_RapproRecherche = (short) 0;
 			// The int literal 0 converts implicitly to decimal? here. The stored value is 0 with
 			// scale 0.
 			D_RapproEcart = 0;
 			CG_NumRappro = null;
-			D_RapproContrepartie = 0;
-			D_ComSens = 0;
-			D_ComType = 0;
-			D_ComMoyen = 0;
-			D_ComSoft = 0;
+			D_RapproContrepartie = (short) 0;
+			D_ComSens = (short) 0;
+			D_ComType = (short) 0;
+			D_ComMoyen = (short) 0;
+			D_ComSoft = (short) 0;
 			D_ComCodeExpert = null;
 			// The sync date follows the date rule, while D_ComGUID on the next line resets to
 			// null. After a reset, the date has a value but the identifier is empty.
 			D_ComDateSynchro = SqlDateTime.MinValue;
 			D_ComGUID = null;
-			D_RapproTypeEcart = 0;
-			D_RapproReport = 0;
+			D_RapproTypeEcart = (short) 0;
+			D_RapproReport = (short) 0;
 			JO_NumRapproEscCl = null;
 			// PI_ numbers reset to 0 while their JO_ partners reset to null, so after a reset a
 			// zero number sits beside a missing key.
 			PI_NoRapproEscCl = 0;
 			JO_NumRapproEscFr = null;
 			PI_NoRapproEscFr = 0;
-			D_GestionIFRS = 0;
-			D_SaisieIFRS = 0;
-			N_AnalytiqueIFRS = 0;
+			D_GestionIFRS = (short) 0;
+			D_SaisieIFRS = (short) 0;
+			N_AnalytiqueIFRS = (short) 0;
 			JA_NumAN = null;
 			JO_NumANIFRS = null;
 			JA_NumANIFRS = null;
 			D_RappelSoldeMin = 0;
-			D_ImportVentil = 0;
+			D_ImportVentil = (short) 0;
 			D_PenalTaux = 0;
-			D_PenalImputation = 0;
+			D_PenalImputation = (short) 0;
 			JO_NumPenal = null;
 			PI_NoPenal = 0;
 			JO_NumImpayes = null;
 			PI_NoImpayes = 0;
-			D_ImpressFactRef = 0;
+			D_ImpressFactRef = (short) 0;
 			D_SeuilTVA = 0;
-			D_NotSaisieSommeil = 0;
+			D_NotSaisieSommeil = (short) 0;
 			// The archive and closing period dates reset to SqlDateTime.MinValue, the same as
 			// every other date member.
 			D_ArchivePeriod = SqlDateTime.MinValue;
@@ -2163,25 +2163,25 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
 			D_ECNoCloture04 = 0;
 			D_ECNoCloture05 = 0;
 			D_CloturePeriod = SqlDateTime.MinValue;
-			D_MaterialPiece = 0;
-			D_BudgetAn = 0;
+			D_MaterialPiece = (short) 0;
+			D_BudgetAn = (short) 0;
 			D_Capital = 0;
 			D_FormeJuridique = null;
 			D_ForfaitImpayes = 0;
 			D_CodeOctave = null;
 			D_Facebook = null;
 			D_LinkedIn = null;
-			D_UpdateDevise = 0;
-			D_UpdateDeviseSaisie = 0;
-			D_Laf = 0;
+			D_UpdateDevise = (short) 0;
+			D_UpdateDeviseSaisie = (short) 0;
+			D_Laf = (short) 0;
 			D_PasEcriture = 0;
 			// The logo identifier is one of the few value-typed members that resets to null rather
 			// than to a zero value.
 			D_Logo = null;
-			D_InsereLogo = 0;
+			D_InsereLogo = (short) 0;
 			// This is the last assignment in the reset. A listener waiting for the whole reset to
 			// finish cannot rely on any single notice and should use IsInitializing instead.
-			D_CreateProspect = 0;
+			D_CreateProspect = (short) 0;
 		}
 
 	}

@@ -113,7 +113,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
                 // IsInitializing is true. When IsInitializing is true, assigning the same value
                 // still raises the event. Null and 0 count as different, so going from null to 0
                 // raises an event, while null to null and 0 to 0 do not.
-                if (this.p_chpanal != value || IsInitializing)
+                if ((int?) this.p_chpanal != (int?) value || IsInitializing)
                 {
                     this.p_chpanal = value;
                     // The event name must match the property name exactly, because it is passed as
@@ -129,7 +129,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_chpanaldoc; }
             set
             {
-                if (this.p_chpanaldoc != value || IsInitializing)
+                if ((int?) this.p_chpanaldoc != (int?) value || IsInitializing)
                 {
                     this.p_chpanaldoc = value;
                     OnPropertyChanged("P_ChpAnalDoc");
@@ -142,7 +142,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_conversion; }
             set
             {
-                if (this.p_conversion != value || IsInitializing)
+                if ((int?) this.p_conversion != (int?) value || IsInitializing)
                 {
                     this.p_conversion = value;
                     OnPropertyChanged("P_Conversion");
@@ -155,7 +155,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_indispo; }
             set
             {
-                if (this.p_indispo != value || IsInitializing)
+                if ((int?) this.p_indispo != (int?) value || IsInitializing)
                 {
                     this.p_indispo = value;
                     OnPropertyChanged("P_Indispo");
@@ -168,7 +168,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_echeances; }
             set
             {
-                if (this.p_echeances != value || IsInitializing)
+                if ((int?) this.p_echeances != (int?) value || IsInitializing)
                 {
                     this.p_echeances = value;
                     OnPropertyChanged("P_Echeances");
@@ -181,7 +181,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_stocksaisie; }
             set
             {
-                if (this.p_stocksaisie != value || IsInitializing)
+                if ((int?) this.p_stocksaisie != (int?) value || IsInitializing)
                 {
                     this.p_stocksaisie = value;
                     OnPropertyChanged("P_StockSaisie");
@@ -194,7 +194,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_periodencours; }
             set
             {
-                if (this.p_periodencours != value || IsInitializing)
+                if ((int?) this.p_periodencours != (int?) value || IsInitializing)
                 {
                     this.p_periodencours = value;
                     OnPropertyChanged("P_PeriodEncours");
@@ -207,7 +207,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_baseencours; }
             set
             {
-                if (this.p_baseencours != value || IsInitializing)
+                if ((int?) this.p_baseencours != (int?) value || IsInitializing)
                 {
                     this.p_baseencours = value;
                     OnPropertyChanged("P_BaseEncours");
@@ -220,7 +220,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_contremarque; }
             set
             {
-                if (this.p_contremarque != value || IsInitializing)
+                if ((int?) this.p_contremarque != (int?) value || IsInitializing)
                 {
                     this.p_contremarque = value;
                     OnPropertyChanged("P_Contremarque");
@@ -233,7 +233,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_reportachat; }
             set
             {
-                if (this.p_reportachat != value || IsInitializing)
+                if ((int?) this.p_reportachat != (int?) value || IsInitializing)
                 {
                     this.p_reportachat = value;
                     OnPropertyChanged("P_ReportAchat");
@@ -246,7 +246,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_analytique; }
             set
             {
-                if (this.p_analytique != value || IsInitializing)
+                if ((int?) this.p_analytique != (int?) value || IsInitializing)
                 {
                     this.p_analytique = value;
                     OnPropertyChanged("P_Analytique");
@@ -259,7 +259,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_devise; }
             set
             {
-                if (this.p_devise != value || IsInitializing)
+                if ((int?) this.p_devise != (int?) value || IsInitializing)
                 {
                     this.p_devise = value;
                     OnPropertyChanged("P_Devise");
@@ -272,7 +272,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_transfertdevise; }
             set
             {
-                if (this.p_transfertdevise != value || IsInitializing)
+                if ((int?) this.p_transfertdevise != (int?) value || IsInitializing)
                 {
                     this.p_transfertdevise = value;
                     OnPropertyChanged("P_TransfertDevise");
@@ -369,7 +369,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_piece01; }
             set
             {
-                if (this.p_piece01 != value || IsInitializing)
+                if ((int?) this.p_piece01 != (int?) value || IsInitializing)
                 {
                     this.p_piece01 = value;
                     OnPropertyChanged("P_Piece01");
@@ -382,7 +382,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_piece02; }
             set
             {
-                if (this.p_piece02 != value || IsInitializing)
+                if ((int?) this.p_piece02 != (int?) value || IsInitializing)
                 {
                     this.p_piece02 = value;
                     OnPropertyChanged("P_Piece02");
@@ -395,7 +395,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_piece03; }
             set
             {
-                if (this.p_piece03 != value || IsInitializing)
+                if ((int?) this.p_piece03 != (int?) value || IsInitializing)
                 {
                     this.p_piece03 = value;
                     OnPropertyChanged("P_Piece03");
@@ -408,7 +408,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_piece04; }
             set
             {
-                if (this.p_piece04 != value || IsInitializing)
+                if ((int?) this.p_piece04 != (int?) value || IsInitializing)
                 {
                     this.p_piece04 = value;
                     OnPropertyChanged("P_Piece04");
@@ -473,7 +473,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_ligneneg; }
             set
             {
-                if (this.p_ligneneg != value || IsInitializing)
+                if ((int?) this.p_ligneneg != (int?) value || IsInitializing)
                 {
                     this.p_ligneneg = value;
                     OnPropertyChanged("P_LigneNeg");
@@ -486,7 +486,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_quantite; }
             set
             {
-                if (this.p_quantite != value || IsInitializing)
+                if ((int?) this.p_quantite != (int?) value || IsInitializing)
                 {
                     this.p_quantite = value;
                     OnPropertyChanged("P_Quantite");
@@ -499,7 +499,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_infolibre; }
             set
             {
-                if (this.p_infolibre != value || IsInitializing)
+                if ((int?) this.p_infolibre != (int?) value || IsInitializing)
                 {
                     this.p_infolibre = value;
                     OnPropertyChanged("P_InfoLibre");
@@ -512,7 +512,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_seuil; }
             set
             {
-                if (this.p_seuil != value || IsInitializing)
+                if ((int?) this.p_seuil != (int?) value || IsInitializing)
                 {
                     this.p_seuil = value;
                     OnPropertyChanged("P_Seuil");
@@ -525,7 +525,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_appel; }
             set
             {
-                if (this.p_appel != value || IsInitializing)
+                if ((int?) this.p_appel != (int?) value || IsInitializing)
                 {
                     this.p_appel = value;
                     OnPropertyChanged("P_Appel");
@@ -538,7 +538,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_arrondi; }
             set
             {
-                if (this.p_arrondi != value || IsInitializing)
+                if ((int?) this.p_arrondi != (int?) value || IsInitializing)
                 {
                     this.p_arrondi = value;
                     OnPropertyChanged("P_Arrondi");
@@ -551,7 +551,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_transfertcaisse; }
             set
             {
-                if (this.p_transfertcaisse != value || IsInitializing)
+                if ((int?) this.p_transfertcaisse != (int?) value || IsInitializing)
                 {
                     this.p_transfertcaisse = value;
                     OnPropertyChanged("P_TransfertCaisse");
@@ -577,7 +577,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_pieceecrreg; }
             set
             {
-                if (this.p_pieceecrreg != value || IsInitializing)
+                if ((int?) this.p_pieceecrreg != (int?) value || IsInitializing)
                 {
                     this.p_pieceecrreg = value;
                     OnPropertyChanged("P_PieceEcrReg");
@@ -590,7 +590,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_refecrreg; }
             set
             {
-                if (this.p_refecrreg != value || IsInitializing)
+                if ((int?) this.p_refecrreg != (int?) value || IsInitializing)
                 {
                     this.p_refecrreg = value;
                     OnPropertyChanged("P_RefEcrReg");
@@ -603,7 +603,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_mvtcaisse; }
             set
             {
-                if (this.p_mvtcaisse != value || IsInitializing)
+                if ((int?) this.p_mvtcaisse != (int?) value || IsInitializing)
                 {
                     this.p_mvtcaisse = value;
                     OnPropertyChanged("P_MvtCaisse");
@@ -672,7 +672,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_cptacaisse; }
             set
             {
-                if (this.p_cptacaisse != value || IsInitializing)
+                if ((int?) this.p_cptacaisse != (int?) value || IsInitializing)
                 {
                     this.p_cptacaisse = value;
                     OnPropertyChanged("P_CptaCaisse");
@@ -741,7 +741,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_unicitelot; }
             set
             {
-                if (this.p_unicitelot != value || IsInitializing)
+                if ((int?) this.p_unicitelot != (int?) value || IsInitializing)
                 {
                     this.p_unicitelot = value;
                     OnPropertyChanged("P_UniciteLot");
@@ -754,7 +754,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_unitetemps; }
             set
             {
-                if (this.p_unitetemps != value || IsInitializing)
+                if ((int?) this.p_unitetemps != (int?) value || IsInitializing)
                 {
                     this.p_unitetemps = value;
                     OnPropertyChanged("P_UniteTemps");
@@ -767,7 +767,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_transfertifrs; }
             set
             {
-                if (this.p_transfertifrs != value || IsInitializing)
+                if ((int?) this.p_transfertifrs != (int?) value || IsInitializing)
                 {
                     this.p_transfertifrs = value;
                     OnPropertyChanged("P_TransfertIFRS");
@@ -780,7 +780,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_conversioneng; }
             set
             {
-                if (this.p_conversioneng != value || IsInitializing)
+                if ((int?) this.p_conversioneng != (int?) value || IsInitializing)
                 {
                     this.p_conversioneng = value;
                     OnPropertyChanged("P_ConversionEng");
@@ -793,7 +793,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_analytiqueeng; }
             set
             {
-                if (this.p_analytiqueeng != value || IsInitializing)
+                if ((int?) this.p_analytiqueeng != (int?) value || IsInitializing)
                 {
                     this.p_analytiqueeng = value;
                     OnPropertyChanged("P_AnalytiqueEng");
@@ -806,7 +806,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_deviseeng; }
             set
             {
-                if (this.p_deviseeng != value || IsInitializing)
+                if ((int?) this.p_deviseeng != (int?) value || IsInitializing)
                 {
                     this.p_deviseeng = value;
                     OnPropertyChanged("P_DeviseEng");
@@ -819,7 +819,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_transfertdeviseeng; }
             set
             {
-                if (this.p_transfertdeviseeng != value || IsInitializing)
+                if ((int?) this.p_transfertdeviseeng != (int?) value || IsInitializing)
                 {
                     this.p_transfertdeviseeng = value;
                     OnPropertyChanged("P_TransfertDeviseEng");
@@ -832,7 +832,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_lignenegeng; }
             set
             {
-                if (this.p_lignenegeng != value || IsInitializing)
+                if ((int?) this.p_lignenegeng != (int?) value || IsInitializing)
                 {
                     this.p_lignenegeng = value;
                     OnPropertyChanged("P_LigneNegEng");
@@ -845,7 +845,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_quantiteeng; }
             set
             {
-                if (this.p_quantiteeng != value || IsInitializing)
+                if ((int?) this.p_quantiteeng != (int?) value || IsInitializing)
                 {
                     this.p_quantiteeng = value;
                     OnPropertyChanged("P_QuantiteEng");
@@ -858,7 +858,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_infolibreeng; }
             set
             {
-                if (this.p_infolibreeng != value || IsInitializing)
+                if ((int?) this.p_infolibreeng != (int?) value || IsInitializing)
                 {
                     this.p_infolibreeng = value;
                     OnPropertyChanged("P_InfoLibreEng");
@@ -871,7 +871,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_transfertifrseng; }
             set
             {
-                if (this.p_transfertifrseng != value || IsInitializing)
+                if ((int?) this.p_transfertifrseng != (int?) value || IsInitializing)
                 {
                     this.p_transfertifrseng = value;
                     OnPropertyChanged("P_TransfertIFRSEng");
@@ -884,7 +884,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_valserie01; }
             set
             {
-                if (this.p_valserie01 != value || IsInitializing)
+                if ((int?) this.p_valserie01 != (int?) value || IsInitializing)
                 {
                     this.p_valserie01 = value;
                     OnPropertyChanged("P_ValSerie01");
@@ -897,7 +897,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_valserie02; }
             set
             {
-                if (this.p_valserie02 != value || IsInitializing)
+                if ((int?) this.p_valserie02 != (int?) value || IsInitializing)
                 {
                     this.p_valserie02 = value;
                     OnPropertyChanged("P_ValSerie02");
@@ -927,7 +927,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_periodiciteprevision; }
             set
             {
-                if (this.p_periodiciteprevision != value || IsInitializing)
+                if ((int?) this.p_periodiciteprevision != (int?) value || IsInitializing)
                 {
                     this.p_periodiciteprevision = value;
                     OnPropertyChanged("P_PeriodicitePrevision");
@@ -940,7 +940,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_interditsommeil; }
             set
             {
-                if (this.p_interditsommeil != value || IsInitializing)
+                if ((int?) this.p_interditsommeil != (int?) value || IsInitializing)
                 {
                     this.p_interditsommeil = value;
                     OnPropertyChanged("P_InterditSommeil");
@@ -953,7 +953,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_gestionmulti; }
             set
             {
-                if (this.p_gestionmulti != value || IsInitializing)
+                if ((int?) this.p_gestionmulti != (int?) value || IsInitializing)
                 {
                     this.p_gestionmulti = value;
                     OnPropertyChanged("P_GestionMulti");
@@ -966,7 +966,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_priorite; }
             set
             {
-                if (this.p_priorite != value || IsInitializing)
+                if ((int?) this.p_priorite != (int?) value || IsInitializing)
                 {
                     this.p_priorite = value;
                     OnPropertyChanged("P_Priorite");
@@ -979,7 +979,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_gestioncontrole; }
             set
             {
-                if (this.p_gestioncontrole != value || IsInitializing)
+                if ((int?) this.p_gestioncontrole != (int?) value || IsInitializing)
                 {
                     this.p_gestioncontrole = value;
                     OnPropertyChanged("P_GestionControle");
@@ -992,7 +992,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_reportinfos; }
             set
             {
-                if (this.p_reportinfos != value || IsInitializing)
+                if ((int?) this.p_reportinfos != (int?) value || IsInitializing)
                 {
                     this.p_reportinfos = value;
                     OnPropertyChanged("P_ReportInfos");
@@ -1005,7 +1005,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_reportprixrev; }
             set
             {
-                if (this.p_reportprixrev != value || IsInitializing)
+                if ((int?) this.p_reportprixrev != (int?) value || IsInitializing)
                 {
                     this.p_reportprixrev = value;
                     OnPropertyChanged("P_ReportPrixRev");
@@ -1018,7 +1018,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_comptaregl; }
             set
             {
-                if (this.p_comptaregl != value || IsInitializing)
+                if ((int?) this.p_comptaregl != (int?) value || IsInitializing)
                 {
                     this.p_comptaregl = value;
                     OnPropertyChanged("P_ComptaRegl");
@@ -1031,7 +1031,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_basecalculmarge; }
             set
             {
-                if (this.p_basecalculmarge != value || IsInitializing)
+                if ((int?) this.p_basecalculmarge != (int?) value || IsInitializing)
                 {
                     this.p_basecalculmarge = value;
                     OnPropertyChanged("P_BaseCalculMarge");
@@ -1044,7 +1044,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_gestionplanning; }
             set
             {
-                if (this.p_gestionplanning != value || IsInitializing)
+                if ((int?) this.p_gestionplanning != (int?) value || IsInitializing)
                 {
                     this.p_gestionplanning = value;
                     OnPropertyChanged("P_GestionPlanning");
@@ -1057,7 +1057,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_evtplanning; }
             set
             {
-                if (this.p_evtplanning != value || IsInitializing)
+                if ((int?) this.p_evtplanning != (int?) value || IsInitializing)
                 {
                     this.p_evtplanning = value;
                     OnPropertyChanged("P_EvtPlanning");
@@ -1070,7 +1070,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_refstructuree; }
             set
             {
-                if (this.p_refstructuree != value || IsInitializing)
+                if ((int?) this.p_refstructuree != (int?) value || IsInitializing)
                 {
                     this.p_refstructuree = value;
                     OnPropertyChanged("P_RefStructuree");
@@ -1234,7 +1234,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Dto
             get { return this.p_calendrier; }
             set
             {
-                if (this.p_calendrier != value || IsInitializing)
+                if ((int?) this.p_calendrier != (int?) value || IsInitializing)
                 {
                     this.p_calendrier = value;
                     OnPropertyChanged("P_Calendrier");

@@ -50,34 +50,34 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
             item.AR_Raccourci = dataRow["AR_Raccourci"] != DBNull.Value ? (string)dataRow["AR_Raccourci"] : null;
             // The smallint columns are unboxed as short. Unboxing needs the exact boxed type, so a
             // column that comes back as int would throw here, even for a small value such as 5.
-            item.AR_Garantie = dataRow["AR_Garantie"] != DBNull.Value ? (short)dataRow["AR_Garantie"] : null;
-            item.AR_UnitePoids = dataRow["AR_UnitePoids"] != DBNull.Value ? (short)dataRow["AR_UnitePoids"] : null;
+            item.AR_Garantie = dataRow["AR_Garantie"] != DBNull.Value ? (short)dataRow["AR_Garantie"] : (short?)null;
+            item.AR_UnitePoids = dataRow["AR_UnitePoids"] != DBNull.Value ? (short)dataRow["AR_UnitePoids"] : (short?)null;
             // Numeric and decimal columns unbox to decimal. The precision and scale are whatever
             // the provider returns for the column.
-            item.AR_PoidsNet = dataRow["AR_PoidsNet"] != DBNull.Value ? (decimal)dataRow["AR_PoidsNet"] : null;
-            item.AR_PoidsBrut = dataRow["AR_PoidsBrut"] != DBNull.Value ? (decimal)dataRow["AR_PoidsBrut"] : null;
-            item.AR_UniteVen = dataRow["AR_UniteVen"] != DBNull.Value ? (short)dataRow["AR_UniteVen"] : null;
-            item.AR_PrixAch = dataRow["AR_PrixAch"] != DBNull.Value ? (decimal)dataRow["AR_PrixAch"] : null;
-            item.AR_Coef = dataRow["AR_Coef"] != DBNull.Value ? (decimal)dataRow["AR_Coef"] : null;
-            item.AR_PrixVen = dataRow["AR_PrixVen"] != DBNull.Value ? (decimal)dataRow["AR_PrixVen"] : null;
+            item.AR_PoidsNet = dataRow["AR_PoidsNet"] != DBNull.Value ? (decimal)dataRow["AR_PoidsNet"] : (decimal?)null;
+            item.AR_PoidsBrut = dataRow["AR_PoidsBrut"] != DBNull.Value ? (decimal)dataRow["AR_PoidsBrut"] : (decimal?)null;
+            item.AR_UniteVen = dataRow["AR_UniteVen"] != DBNull.Value ? (short)dataRow["AR_UniteVen"] : (short?)null;
+            item.AR_PrixAch = dataRow["AR_PrixAch"] != DBNull.Value ? (decimal)dataRow["AR_PrixAch"] : (decimal?)null;
+            item.AR_Coef = dataRow["AR_Coef"] != DBNull.Value ? (decimal)dataRow["AR_Coef"] : (decimal?)null;
+            item.AR_PrixVen = dataRow["AR_PrixVen"] != DBNull.Value ? (decimal)dataRow["AR_PrixVen"] : (decimal?)null;
             // AR_PrixTTC is read as a short, not a decimal, and is written back as SmallInt
             // further down, so the two places agree.
-            item.AR_PrixTTC = dataRow["AR_PrixTTC"] != DBNull.Value ? (short)dataRow["AR_PrixTTC"] : null;
-            item.AR_Gamme1 = dataRow["AR_Gamme1"] != DBNull.Value ? (short)dataRow["AR_Gamme1"] : null;
-            item.AR_Gamme2 = dataRow["AR_Gamme2"] != DBNull.Value ? (short)dataRow["AR_Gamme2"] : null;
-            item.AR_SuiviStock = dataRow["AR_SuiviStock"] != DBNull.Value ? (short)dataRow["AR_SuiviStock"] : null;
-            item.AR_Nomencl = dataRow["AR_Nomencl"] != DBNull.Value ? (short)dataRow["AR_Nomencl"] : null;
+            item.AR_PrixTTC = dataRow["AR_PrixTTC"] != DBNull.Value ? (short)dataRow["AR_PrixTTC"] : (short?)null;
+            item.AR_Gamme1 = dataRow["AR_Gamme1"] != DBNull.Value ? (short)dataRow["AR_Gamme1"] : (short?)null;
+            item.AR_Gamme2 = dataRow["AR_Gamme2"] != DBNull.Value ? (short)dataRow["AR_Gamme2"] : (short?)null;
+            item.AR_SuiviStock = dataRow["AR_SuiviStock"] != DBNull.Value ? (short)dataRow["AR_SuiviStock"] : (short?)null;
+            item.AR_Nomencl = dataRow["AR_Nomencl"] != DBNull.Value ? (short)dataRow["AR_Nomencl"] : (short?)null;
             item.AR_Stat01 = dataRow["AR_Stat01"] != DBNull.Value ? (string)dataRow["AR_Stat01"] : null;
             item.AR_Stat02 = dataRow["AR_Stat02"] != DBNull.Value ? (string)dataRow["AR_Stat02"] : null;
             item.AR_Stat03 = dataRow["AR_Stat03"] != DBNull.Value ? (string)dataRow["AR_Stat03"] : null;
             item.AR_Stat04 = dataRow["AR_Stat04"] != DBNull.Value ? (string)dataRow["AR_Stat04"] : null;
             item.AR_Stat05 = dataRow["AR_Stat05"] != DBNull.Value ? (string)dataRow["AR_Stat05"] : null;
-            item.AR_Escompte = dataRow["AR_Escompte"] != DBNull.Value ? (short)dataRow["AR_Escompte"] : null;
-            item.AR_Delai = dataRow["AR_Delai"] != DBNull.Value ? (short)dataRow["AR_Delai"] : null;
-            item.AR_HorsStat = dataRow["AR_HorsStat"] != DBNull.Value ? (short)dataRow["AR_HorsStat"] : null;
-            item.AR_VteDebit = dataRow["AR_VteDebit"] != DBNull.Value ? (short)dataRow["AR_VteDebit"] : null;
-            item.AR_NotImp = dataRow["AR_NotImp"] != DBNull.Value ? (short)dataRow["AR_NotImp"] : null;
-            item.AR_Sommeil = dataRow["AR_Sommeil"] != DBNull.Value ? (short)dataRow["AR_Sommeil"] : null;
+            item.AR_Escompte = dataRow["AR_Escompte"] != DBNull.Value ? (short)dataRow["AR_Escompte"] : (short?)null;
+            item.AR_Delai = dataRow["AR_Delai"] != DBNull.Value ? (short)dataRow["AR_Delai"] : (short?)null;
+            item.AR_HorsStat = dataRow["AR_HorsStat"] != DBNull.Value ? (short)dataRow["AR_HorsStat"] : (short?)null;
+            item.AR_VteDebit = dataRow["AR_VteDebit"] != DBNull.Value ? (short)dataRow["AR_VteDebit"] : (short?)null;
+            item.AR_NotImp = dataRow["AR_NotImp"] != DBNull.Value ? (short)dataRow["AR_NotImp"] : (short?)null;
+            item.AR_Sommeil = dataRow["AR_Sommeil"] != DBNull.Value ? (short)dataRow["AR_Sommeil"] : (short?)null;
             item.AR_Langue1 = dataRow["AR_Langue1"] != DBNull.Value ? (string)dataRow["AR_Langue1"] : null;
             item.AR_Langue2 = dataRow["AR_Langue2"] != DBNull.Value ? (string)dataRow["AR_Langue2"] : null;
             item.AR_EdiCode = dataRow["AR_EdiCode"] != DBNull.Value ? (string)dataRow["AR_EdiCode"] : null;
@@ -85,75 +85,75 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
             item.AR_CodeFiscal = dataRow["AR_CodeFiscal"] != DBNull.Value ? (string)dataRow["AR_CodeFiscal"] : null;
             item.AR_Pays = dataRow["AR_Pays"] != DBNull.Value ? (string)dataRow["AR_Pays"] : null;
             item.AR_Frais01FR_Denomination = dataRow["AR_Frais01FR_Denomination"] != DBNull.Value ? (string)dataRow["AR_Frais01FR_Denomination"] : null;
-            item.AR_Frais01FR_Rem01REM_Valeur = dataRow["AR_Frais01FR_Rem01REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais01FR_Rem01REM_Valeur"] : null;
-            item.AR_Frais01FR_Rem01REM_Type = dataRow["AR_Frais01FR_Rem01REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais01FR_Rem01REM_Type"] : null;
-            item.AR_Frais01FR_Rem02REM_Valeur = dataRow["AR_Frais01FR_Rem02REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais01FR_Rem02REM_Valeur"] : null;
-            item.AR_Frais01FR_Rem02REM_Type = dataRow["AR_Frais01FR_Rem02REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais01FR_Rem02REM_Type"] : null;
-            item.AR_Frais01FR_Rem03REM_Valeur = dataRow["AR_Frais01FR_Rem03REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais01FR_Rem03REM_Valeur"] : null;
-            item.AR_Frais01FR_Rem03REM_Type = dataRow["AR_Frais01FR_Rem03REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais01FR_Rem03REM_Type"] : null;
+            item.AR_Frais01FR_Rem01REM_Valeur = dataRow["AR_Frais01FR_Rem01REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais01FR_Rem01REM_Valeur"] : (decimal?)null;
+            item.AR_Frais01FR_Rem01REM_Type = dataRow["AR_Frais01FR_Rem01REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais01FR_Rem01REM_Type"] : (short?)null;
+            item.AR_Frais01FR_Rem02REM_Valeur = dataRow["AR_Frais01FR_Rem02REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais01FR_Rem02REM_Valeur"] : (decimal?)null;
+            item.AR_Frais01FR_Rem02REM_Type = dataRow["AR_Frais01FR_Rem02REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais01FR_Rem02REM_Type"] : (short?)null;
+            item.AR_Frais01FR_Rem03REM_Valeur = dataRow["AR_Frais01FR_Rem03REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais01FR_Rem03REM_Valeur"] : (decimal?)null;
+            item.AR_Frais01FR_Rem03REM_Type = dataRow["AR_Frais01FR_Rem03REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais01FR_Rem03REM_Type"] : (short?)null;
             item.AR_Frais02FR_Denomination = dataRow["AR_Frais02FR_Denomination"] != DBNull.Value ? (string)dataRow["AR_Frais02FR_Denomination"] : null;
-            item.AR_Frais02FR_Rem01REM_Valeur = dataRow["AR_Frais02FR_Rem01REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais02FR_Rem01REM_Valeur"] : null;
-            item.AR_Frais02FR_Rem01REM_Type = dataRow["AR_Frais02FR_Rem01REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais02FR_Rem01REM_Type"] : null;
-            item.AR_Frais02FR_Rem02REM_Valeur = dataRow["AR_Frais02FR_Rem02REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais02FR_Rem02REM_Valeur"] : null;
-            item.AR_Frais02FR_Rem02REM_Type = dataRow["AR_Frais02FR_Rem02REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais02FR_Rem02REM_Type"] : null;
-            item.AR_Frais02FR_Rem03REM_Valeur = dataRow["AR_Frais02FR_Rem03REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais02FR_Rem03REM_Valeur"] : null;
-            item.AR_Frais02FR_Rem03REM_Type = dataRow["AR_Frais02FR_Rem03REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais02FR_Rem03REM_Type"] : null;
+            item.AR_Frais02FR_Rem01REM_Valeur = dataRow["AR_Frais02FR_Rem01REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais02FR_Rem01REM_Valeur"] : (decimal?)null;
+            item.AR_Frais02FR_Rem01REM_Type = dataRow["AR_Frais02FR_Rem01REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais02FR_Rem01REM_Type"] : (short?)null;
+            item.AR_Frais02FR_Rem02REM_Valeur = dataRow["AR_Frais02FR_Rem02REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais02FR_Rem02REM_Valeur"] : (decimal?)null;
+            item.AR_Frais02FR_Rem02REM_Type = dataRow["AR_Frais02FR_Rem02REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais02FR_Rem02REM_Type"] : (short?)null;
+            item.AR_Frais02FR_Rem03REM_Valeur = dataRow["AR_Frais02FR_Rem03REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais02FR_Rem03REM_Valeur"] : (decimal?)null;
+            item.AR_Frais02FR_Rem03REM_Type = dataRow["AR_Frais02FR_Rem03REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais02FR_Rem03REM_Type"] : (short?)null;
             item.AR_Frais03FR_Denomination = dataRow["AR_Frais03FR_Denomination"] != DBNull.Value ? (string)dataRow["AR_Frais03FR_Denomination"] : null;
-            item.AR_Frais03FR_Rem01REM_Valeur = dataRow["AR_Frais03FR_Rem01REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais03FR_Rem01REM_Valeur"] : null;
-            item.AR_Frais03FR_Rem01REM_Type = dataRow["AR_Frais03FR_Rem01REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais03FR_Rem01REM_Type"] : null;
-            item.AR_Frais03FR_Rem02REM_Valeur = dataRow["AR_Frais03FR_Rem02REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais03FR_Rem02REM_Valeur"] : null;
-            item.AR_Frais03FR_Rem02REM_Type = dataRow["AR_Frais03FR_Rem02REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais03FR_Rem02REM_Type"] : null;
-            item.AR_Frais03FR_Rem03REM_Valeur = dataRow["AR_Frais03FR_Rem03REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais03FR_Rem03REM_Valeur"] : null;
-            item.AR_Frais03FR_Rem03REM_Type = dataRow["AR_Frais03FR_Rem03REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais03FR_Rem03REM_Type"] : null;
-            item.AR_Condition = dataRow["AR_Condition"] != DBNull.Value ? (short)dataRow["AR_Condition"] : null;
-            item.AR_PUNet = dataRow["AR_PUNet"] != DBNull.Value ? (decimal)dataRow["AR_PUNet"] : null;
-            item.AR_Contremarque = dataRow["AR_Contremarque"] != DBNull.Value ? (short)dataRow["AR_Contremarque"] : null;
-            item.AR_FactPoids = dataRow["AR_FactPoids"] != DBNull.Value ? (short)dataRow["AR_FactPoids"] : null;
-            item.AR_FactForfait = dataRow["AR_FactForfait"] != DBNull.Value ? (short)dataRow["AR_FactForfait"] : null;
-            item.AR_SaisieVar = dataRow["AR_SaisieVar"] != DBNull.Value ? (short)dataRow["AR_SaisieVar"] : null;
-            item.AR_Transfere = dataRow["AR_Transfere"] != DBNull.Value ? (short)dataRow["AR_Transfere"] : null;
-            item.AR_Publie = dataRow["AR_Publie"] != DBNull.Value ? (short)dataRow["AR_Publie"] : null;
+            item.AR_Frais03FR_Rem01REM_Valeur = dataRow["AR_Frais03FR_Rem01REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais03FR_Rem01REM_Valeur"] : (decimal?)null;
+            item.AR_Frais03FR_Rem01REM_Type = dataRow["AR_Frais03FR_Rem01REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais03FR_Rem01REM_Type"] : (short?)null;
+            item.AR_Frais03FR_Rem02REM_Valeur = dataRow["AR_Frais03FR_Rem02REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais03FR_Rem02REM_Valeur"] : (decimal?)null;
+            item.AR_Frais03FR_Rem02REM_Type = dataRow["AR_Frais03FR_Rem02REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais03FR_Rem02REM_Type"] : (short?)null;
+            item.AR_Frais03FR_Rem03REM_Valeur = dataRow["AR_Frais03FR_Rem03REM_Valeur"] != DBNull.Value ? (decimal)dataRow["AR_Frais03FR_Rem03REM_Valeur"] : (decimal?)null;
+            item.AR_Frais03FR_Rem03REM_Type = dataRow["AR_Frais03FR_Rem03REM_Type"] != DBNull.Value ? (short)dataRow["AR_Frais03FR_Rem03REM_Type"] : (short?)null;
+            item.AR_Condition = dataRow["AR_Condition"] != DBNull.Value ? (short)dataRow["AR_Condition"] : (short?)null;
+            item.AR_PUNet = dataRow["AR_PUNet"] != DBNull.Value ? (decimal)dataRow["AR_PUNet"] : (decimal?)null;
+            item.AR_Contremarque = dataRow["AR_Contremarque"] != DBNull.Value ? (short)dataRow["AR_Contremarque"] : (short?)null;
+            item.AR_FactPoids = dataRow["AR_FactPoids"] != DBNull.Value ? (short)dataRow["AR_FactPoids"] : (short?)null;
+            item.AR_FactForfait = dataRow["AR_FactForfait"] != DBNull.Value ? (short)dataRow["AR_FactForfait"] : (short?)null;
+            item.AR_SaisieVar = dataRow["AR_SaisieVar"] != DBNull.Value ? (short)dataRow["AR_SaisieVar"] : (short?)null;
+            item.AR_Transfere = dataRow["AR_Transfere"] != DBNull.Value ? (short)dataRow["AR_Transfere"] : (short?)null;
+            item.AR_Publie = dataRow["AR_Publie"] != DBNull.Value ? (short)dataRow["AR_Publie"] : (short?)null;
             // Date columns unbox to DateTime. The DateTimeKind is whatever the provider sets;
             // nothing is converted here.
-            item.AR_DateModif = dataRow["AR_DateModif"] != DBNull.Value ? (DateTime)dataRow["AR_DateModif"] : null;
+            item.AR_DateModif = dataRow["AR_DateModif"] != DBNull.Value ? (DateTime)dataRow["AR_DateModif"] : (DateTime?)null;
             item.AR_Photo = dataRow["AR_Photo"] != DBNull.Value ? (string)dataRow["AR_Photo"] : null;
-            item.AR_PrixAchNouv = dataRow["AR_PrixAchNouv"] != DBNull.Value ? (decimal)dataRow["AR_PrixAchNouv"] : null;
-            item.AR_CoefNouv = dataRow["AR_CoefNouv"] != DBNull.Value ? (decimal)dataRow["AR_CoefNouv"] : null;
-            item.AR_PrixVenNouv = dataRow["AR_PrixVenNouv"] != DBNull.Value ? (decimal)dataRow["AR_PrixVenNouv"] : null;
-            item.AR_DateApplication = dataRow["AR_DateApplication"] != DBNull.Value ? (DateTime)dataRow["AR_DateApplication"] : null;
-            item.AR_CoutStd = dataRow["AR_CoutStd"] != DBNull.Value ? (decimal)dataRow["AR_CoutStd"] : null;
-            item.AR_QteComp = dataRow["AR_QteComp"] != DBNull.Value ? (decimal)dataRow["AR_QteComp"] : null;
-            item.AR_QteOperatoire = dataRow["AR_QteOperatoire"] != DBNull.Value ? (decimal)dataRow["AR_QteOperatoire"] : null;
+            item.AR_PrixAchNouv = dataRow["AR_PrixAchNouv"] != DBNull.Value ? (decimal)dataRow["AR_PrixAchNouv"] : (decimal?)null;
+            item.AR_CoefNouv = dataRow["AR_CoefNouv"] != DBNull.Value ? (decimal)dataRow["AR_CoefNouv"] : (decimal?)null;
+            item.AR_PrixVenNouv = dataRow["AR_PrixVenNouv"] != DBNull.Value ? (decimal)dataRow["AR_PrixVenNouv"] : (decimal?)null;
+            item.AR_DateApplication = dataRow["AR_DateApplication"] != DBNull.Value ? (DateTime)dataRow["AR_DateApplication"] : (DateTime?)null;
+            item.AR_CoutStd = dataRow["AR_CoutStd"] != DBNull.Value ? (decimal)dataRow["AR_CoutStd"] : (decimal?)null;
+            item.AR_QteComp = dataRow["AR_QteComp"] != DBNull.Value ? (decimal)dataRow["AR_QteComp"] : (decimal?)null;
+            item.AR_QteOperatoire = dataRow["AR_QteOperatoire"] != DBNull.Value ? (decimal)dataRow["AR_QteOperatoire"] : (decimal?)null;
             // CO_No and the CL_No columns are read as int, not short, and are written back as
             // SqlDbType.Int. Both sides must change together.
-            item.CO_No = dataRow["CO_No"] != DBNull.Value ? (int)dataRow["CO_No"] : null;
-            item.AR_Prevision = dataRow["AR_Prevision"] != DBNull.Value ? (short)dataRow["AR_Prevision"] : null;
-            item.CL_No1 = dataRow["CL_No1"] != DBNull.Value ? (int)dataRow["CL_No1"] : null;
-            item.CL_No2 = dataRow["CL_No2"] != DBNull.Value ? (int)dataRow["CL_No2"] : null;
-            item.CL_No3 = dataRow["CL_No3"] != DBNull.Value ? (int)dataRow["CL_No3"] : null;
-            item.CL_No4 = dataRow["CL_No4"] != DBNull.Value ? (int)dataRow["CL_No4"] : null;
-            item.AR_Type = dataRow["AR_Type"] != DBNull.Value ? (short)dataRow["AR_Type"] : null;
+            item.CO_No = dataRow["CO_No"] != DBNull.Value ? (int)dataRow["CO_No"] : (int?)null;
+            item.AR_Prevision = dataRow["AR_Prevision"] != DBNull.Value ? (short)dataRow["AR_Prevision"] : (short?)null;
+            item.CL_No1 = dataRow["CL_No1"] != DBNull.Value ? (int)dataRow["CL_No1"] : (int?)null;
+            item.CL_No2 = dataRow["CL_No2"] != DBNull.Value ? (int)dataRow["CL_No2"] : (int?)null;
+            item.CL_No3 = dataRow["CL_No3"] != DBNull.Value ? (int)dataRow["CL_No3"] : (int?)null;
+            item.CL_No4 = dataRow["CL_No4"] != DBNull.Value ? (int)dataRow["CL_No4"] : (int?)null;
+            item.AR_Type = dataRow["AR_Type"] != DBNull.Value ? (short)dataRow["AR_Type"] : (short?)null;
             item.RP_CodeDefaut = dataRow["RP_CodeDefaut"] != DBNull.Value ? (string)dataRow["RP_CodeDefaut"] : null;
-            item.AR_Nature = dataRow["AR_Nature"] != DBNull.Value ? (short)dataRow["AR_Nature"] : null;
-            item.AR_DelaiFabrication = dataRow["AR_DelaiFabrication"] != DBNull.Value ? (short)dataRow["AR_DelaiFabrication"] : null;
-            item.AR_NbColis = dataRow["AR_NbColis"] != DBNull.Value ? (short)dataRow["AR_NbColis"] : null;
-            item.AR_DelaiPeremption = dataRow["AR_DelaiPeremption"] != DBNull.Value ? (short)dataRow["AR_DelaiPeremption"] : null;
-            item.AR_DelaiSecurite = dataRow["AR_DelaiSecurite"] != DBNull.Value ? (short)dataRow["AR_DelaiSecurite"] : null;
-            item.AR_Fictif = dataRow["AR_Fictif"] != DBNull.Value ? (short)dataRow["AR_Fictif"] : null;
-            item.AR_SousTraitance = dataRow["AR_SousTraitance"] != DBNull.Value ? (short)dataRow["AR_SousTraitance"] : null;
-            item.AR_TypeLancement = dataRow["AR_TypeLancement"] != DBNull.Value ? (short)dataRow["AR_TypeLancement"] : null;
-            item.AR_Cycle = dataRow["AR_Cycle"] != DBNull.Value ? (short)dataRow["AR_Cycle"] : null;
-            item.AR_Criticite = dataRow["AR_Criticite"] != DBNull.Value ? (short)dataRow["AR_Criticite"] : null;
+            item.AR_Nature = dataRow["AR_Nature"] != DBNull.Value ? (short)dataRow["AR_Nature"] : (short?)null;
+            item.AR_DelaiFabrication = dataRow["AR_DelaiFabrication"] != DBNull.Value ? (short)dataRow["AR_DelaiFabrication"] : (short?)null;
+            item.AR_NbColis = dataRow["AR_NbColis"] != DBNull.Value ? (short)dataRow["AR_NbColis"] : (short?)null;
+            item.AR_DelaiPeremption = dataRow["AR_DelaiPeremption"] != DBNull.Value ? (short)dataRow["AR_DelaiPeremption"] : (short?)null;
+            item.AR_DelaiSecurite = dataRow["AR_DelaiSecurite"] != DBNull.Value ? (short)dataRow["AR_DelaiSecurite"] : (short?)null;
+            item.AR_Fictif = dataRow["AR_Fictif"] != DBNull.Value ? (short)dataRow["AR_Fictif"] : (short?)null;
+            item.AR_SousTraitance = dataRow["AR_SousTraitance"] != DBNull.Value ? (short)dataRow["AR_SousTraitance"] : (short?)null;
+            item.AR_TypeLancement = dataRow["AR_TypeLancement"] != DBNull.Value ? (short)dataRow["AR_TypeLancement"] : (short?)null;
+            item.AR_Cycle = dataRow["AR_Cycle"] != DBNull.Value ? (short)dataRow["AR_Cycle"] : (short?)null;
+            item.AR_Criticite = dataRow["AR_Criticite"] != DBNull.Value ? (short)dataRow["AR_Criticite"] : (short?)null;
             // cbCreateur is read as string but written back as SqlDbType.Char, so any fixed-length
             // padding of the column comes back unchanged in the string.
             item.cbCreateur = dataRow["cbCreateur"] != DBNull.Value ? (string)dataRow["cbCreateur"] : null;
-            item.cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime)dataRow["cbModification"] : null;
-            item.cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime)dataRow["cbCreation"] : null;
+            item.cbModification = dataRow["cbModification"] != DBNull.Value ? (DateTime)dataRow["cbModification"] : (DateTime?)null;
+            item.cbCreation = dataRow["cbCreation"] != DBNull.Value ? (DateTime)dataRow["cbCreation"] : (DateTime?)null;
             // Casting to Guid? works both for a boxed Guid and for null. The DBNull check still
             // matters, because a cast of DBNull to Guid? would throw.
-            item.cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : null;
-            item.AR_InterdireCommande = dataRow["AR_InterdireCommande"] != DBNull.Value ? (short)dataRow["AR_InterdireCommande"] : null;
-            item.AR_Exclure = dataRow["AR_Exclure"] != DBNull.Value ? (short)dataRow["AR_Exclure"] : null;
+            item.cbCreationUser = dataRow["cbCreationUser"] != DBNull.Value ? (Guid?)dataRow["cbCreationUser"] : (Guid?)null;
+            item.AR_InterdireCommande = dataRow["AR_InterdireCommande"] != DBNull.Value ? (short)dataRow["AR_InterdireCommande"] : (short?)null;
+            item.AR_Exclure = dataRow["AR_Exclure"] != DBNull.Value ? (short)dataRow["AR_Exclure"] : (short?)null;
 
             // Cleared only after every field is set. An exception in any cast above leaves the
             // object unreturned, so a half-loaded item with the flag still true never reaches the

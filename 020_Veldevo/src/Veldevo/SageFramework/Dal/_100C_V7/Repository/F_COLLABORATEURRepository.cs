@@ -104,9 +104,9 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
                     // throwing, so this branch always sends DBNull.Value. A value such as 0 goes
                     // through the other branch and is sent as 0, not as null.
                     if (item.CO_No == null)
-                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_No.ToString()) ? DBNull.Value : item.CO_No;
+                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_No.ToString()) ? (object)DBNull.Value : item.CO_No;
                     else
-                    sqlParameter.Value = item.CO_No == null ? DBNull.Value : item.CO_No;
+                    sqlParameter.Value = item.CO_No == null ? (object)DBNull.Value : item.CO_No;
                     break;
                 case "CO_Nom":
 
@@ -199,25 +199,25 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
                     // As with CO_No, a null short? has an empty ToString() and is sent as
                     // DBNull.Value. Any real value, including 0, is sent unchanged.
                     if (item.CO_Vendeur == null)
-                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_Vendeur.ToString()) ? DBNull.Value : item.CO_Vendeur;
+                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_Vendeur.ToString()) ? (object)DBNull.Value : item.CO_Vendeur;
                     else
-                    sqlParameter.Value = item.CO_Vendeur == null ? DBNull.Value : item.CO_Vendeur;
+                    sqlParameter.Value = item.CO_Vendeur == null ? (object)DBNull.Value : item.CO_Vendeur;
                     break;
                 case "CO_Caissier":
 
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
                     if (item.CO_Caissier == null)
-                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_Caissier.ToString()) ? DBNull.Value : item.CO_Caissier;
+                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_Caissier.ToString()) ? (object)DBNull.Value : item.CO_Caissier;
                     else
-                    sqlParameter.Value = item.CO_Caissier == null ? DBNull.Value : item.CO_Caissier;
+                    sqlParameter.Value = item.CO_Caissier == null ? (object)DBNull.Value : item.CO_Caissier;
                     break;
                 case "CO_Acheteur":
 
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
                     if (item.CO_Acheteur == null)
-                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_Acheteur.ToString()) ? DBNull.Value : item.CO_Acheteur;
+                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_Acheteur.ToString()) ? (object)DBNull.Value : item.CO_Acheteur;
                     else
-                    sqlParameter.Value = item.CO_Acheteur == null ? DBNull.Value : item.CO_Acheteur;
+                    sqlParameter.Value = item.CO_Acheteur == null ? (object)DBNull.Value : item.CO_Acheteur;
                     break;
                 case "CO_Telephone":
 
@@ -247,17 +247,17 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
 
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
                     if (item.CO_Receptionnaire == null)
-                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_Receptionnaire.ToString()) ? DBNull.Value : item.CO_Receptionnaire;
+                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_Receptionnaire.ToString()) ? (object)DBNull.Value : item.CO_Receptionnaire;
                     else
-                    sqlParameter.Value = item.CO_Receptionnaire == null ? DBNull.Value : item.CO_Receptionnaire;
+                    sqlParameter.Value = item.CO_Receptionnaire == null ? (object)DBNull.Value : item.CO_Receptionnaire;
                     break;
                 case "PROT_No":
 
                     sqlParameter.SqlDbType = SqlDbType.Int;
                     if (item.PROT_No == null)
-                    sqlParameter.Value = string.IsNullOrEmpty(item.PROT_No.ToString()) ? DBNull.Value : item.PROT_No;
+                    sqlParameter.Value = string.IsNullOrEmpty(item.PROT_No.ToString()) ? (object)DBNull.Value : item.PROT_No;
                     else
-                    sqlParameter.Value = item.PROT_No == null ? DBNull.Value : item.PROT_No;
+                    sqlParameter.Value = item.PROT_No == null ? (object)DBNull.Value : item.PROT_No;
                     break;
                 case "CO_TelPortable":
 
@@ -271,9 +271,9 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
 
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
                     if (item.CO_ChargeRecouvr == null)
-                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_ChargeRecouvr.ToString()) ? DBNull.Value : item.CO_ChargeRecouvr;
+                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_ChargeRecouvr.ToString()) ? (object)DBNull.Value : item.CO_ChargeRecouvr;
                     else
-                    sqlParameter.Value = item.CO_ChargeRecouvr == null ? DBNull.Value : item.CO_ChargeRecouvr;
+                    sqlParameter.Value = item.CO_ChargeRecouvr == null ? (object)DBNull.Value : item.CO_ChargeRecouvr;
                     break;
                 case "CO_Matricule":
 
@@ -287,17 +287,17 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
 
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
                     if (item.CO_Financier == null)
-                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_Financier.ToString()) ? DBNull.Value : item.CO_Financier;
+                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_Financier.ToString()) ? (object)DBNull.Value : item.CO_Financier;
                     else
-                    sqlParameter.Value = item.CO_Financier == null ? DBNull.Value : item.CO_Financier;
+                    sqlParameter.Value = item.CO_Financier == null ? (object)DBNull.Value : item.CO_Financier;
                     break;
                 case "CO_Transmission":
 
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
                     if (item.CO_Transmission == null)
-                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_Transmission.ToString()) ? DBNull.Value : item.CO_Transmission;
+                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_Transmission.ToString()) ? (object)DBNull.Value : item.CO_Transmission;
                     else
-                    sqlParameter.Value = item.CO_Transmission == null ? DBNull.Value : item.CO_Transmission;
+                    sqlParameter.Value = item.CO_Transmission == null ? (object)DBNull.Value : item.CO_Transmission;
                     break;
                 case "cbCreateur":
 
@@ -315,9 +315,9 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
                     // unchanged as a DateTime parameter, and no date-range check is made here.
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
                     if (item.cbModification == null)
-                    sqlParameter.Value = string.IsNullOrEmpty(item.cbModification.ToString()) ? DBNull.Value : item.cbModification;
+                    sqlParameter.Value = string.IsNullOrEmpty(item.cbModification.ToString()) ? (object)DBNull.Value : item.cbModification;
                     else
-                    sqlParameter.Value = item.cbModification == null ? DBNull.Value : item.cbModification;
+                    sqlParameter.Value = item.cbModification == null ? (object)DBNull.Value : item.cbModification;
                     break;
                 case "CO_Facebook":
 
@@ -347,9 +347,9 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
 
                     sqlParameter.SqlDbType = SqlDbType.DateTime;
                     if (item.cbCreation == null)
-                    sqlParameter.Value = string.IsNullOrEmpty(item.cbCreation.ToString()) ? DBNull.Value : item.cbCreation;
+                    sqlParameter.Value = string.IsNullOrEmpty(item.cbCreation.ToString()) ? (object)DBNull.Value : item.cbCreation;
                     else
-                    sqlParameter.Value = item.cbCreation == null ? DBNull.Value : item.cbCreation;
+                    sqlParameter.Value = item.cbCreation == null ? (object)DBNull.Value : item.cbCreation;
                     break;
                 case "cbCreationUser":
 
@@ -357,25 +357,25 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
                     // as a real value.
                     sqlParameter.SqlDbType = SqlDbType.UniqueIdentifier;
                     if (item.cbCreationUser == null)
-                    sqlParameter.Value = string.IsNullOrEmpty(item.cbCreationUser.ToString()) ? DBNull.Value : item.cbCreationUser;
+                    sqlParameter.Value = string.IsNullOrEmpty(item.cbCreationUser.ToString()) ? (object)DBNull.Value : item.cbCreationUser;
                     else
-                    sqlParameter.Value = item.cbCreationUser == null ? DBNull.Value : item.cbCreationUser;
+                    sqlParameter.Value = item.cbCreationUser == null ? (object)DBNull.Value : item.cbCreationUser;
                     break;
                 case "CO_Sommeil":
 
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
                     if (item.CO_Sommeil == null)
-                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_Sommeil.ToString()) ? DBNull.Value : item.CO_Sommeil;
+                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_Sommeil.ToString()) ? (object)DBNull.Value : item.CO_Sommeil;
                     else
-                    sqlParameter.Value = item.CO_Sommeil == null ? DBNull.Value : item.CO_Sommeil;
+                    sqlParameter.Value = item.CO_Sommeil == null ? (object)DBNull.Value : item.CO_Sommeil;
                     break;
                 case "CO_ChefVentes":
 
                     sqlParameter.SqlDbType = SqlDbType.SmallInt;
                     if (item.CO_ChefVentes == null)
-                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_ChefVentes.ToString()) ? DBNull.Value : item.CO_ChefVentes;
+                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_ChefVentes.ToString()) ? (object)DBNull.Value : item.CO_ChefVentes;
                     else
-                    sqlParameter.Value = item.CO_ChefVentes == null ? DBNull.Value : item.CO_ChefVentes;
+                    sqlParameter.Value = item.CO_ChefVentes == null ? (object)DBNull.Value : item.CO_ChefVentes;
                     break;
                 case "CO_NoChefVentes":
 
@@ -383,9 +383,9 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
                     // cast used when reading the row.
                     sqlParameter.SqlDbType = SqlDbType.Int;
                     if (item.CO_NoChefVentes == null)
-                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_NoChefVentes.ToString()) ? DBNull.Value : item.CO_NoChefVentes;
+                    sqlParameter.Value = string.IsNullOrEmpty(item.CO_NoChefVentes.ToString()) ? (object)DBNull.Value : item.CO_NoChefVentes;
                     else
-                    sqlParameter.Value = item.CO_NoChefVentes == null ? DBNull.Value : item.CO_NoChefVentes;
+                    sqlParameter.Value = item.CO_NoChefVentes == null ? (object)DBNull.Value : item.CO_NoChefVentes;
                     break;
                 // Any field name without its own case lands here, so adding a column to the DTO
                 // also needs a new case in this switch, or the column is never parameterised.

@@ -244,7 +244,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
                     // nullable, which boxes to the underlying value, is passed on. The (object)
                     // cast makes both branches of the conditional the same type, so that it
                     // compiles.
-                    param.Value = item.EC_NoLink.HasValue ? item.EC_NoLink : DBNull.Value;
+                    param.Value = item.EC_NoLink.HasValue ? item.EC_NoLink : (object) DBNull.Value;
                     break;
                 case nameof(item.JM_Date):
                     param.SqlDbType = SqlDbType.DateTime;
@@ -252,11 +252,11 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
                     break;
                 case nameof(item.EC_Jour):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.EC_Jour.HasValue ? item.EC_Jour : DBNull.Value;
+                    param.Value = item.EC_Jour.HasValue ? item.EC_Jour : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_Date):
                     param.SqlDbType = SqlDbType.DateTime;
-                    param.Value = item.EC_Date.HasValue ? item.EC_Date : DBNull.Value;
+                    param.Value = item.EC_Date.HasValue ? item.EC_Date : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_Piece):
                     param.SqlDbType = SqlDbType.VarChar;
@@ -290,37 +290,37 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
                     break;
                 case nameof(item.N_Reglement):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.N_Reglement.HasValue ? item.N_Reglement : DBNull.Value;
+                    param.Value = item.N_Reglement.HasValue ? item.N_Reglement : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_Echeance):
                     param.SqlDbType = SqlDbType.DateTime;
-                    param.Value = item.EC_Echeance.HasValue ? item.EC_Echeance : DBNull.Value;
+                    param.Value = item.EC_Echeance.HasValue ? item.EC_Echeance : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_Parite):
                     // Decimal parameters are given no precision or scale here, so the provider
                     // works them out from the value being sent.
                     param.SqlDbType = SqlDbType.Decimal;
-                    param.Value = item.EC_Parite.HasValue ? item.EC_Parite : DBNull.Value;
+                    param.Value = item.EC_Parite.HasValue ? item.EC_Parite : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_Quantite):
                     param.SqlDbType = SqlDbType.Decimal;
-                    param.Value = item.EC_Quantite.HasValue ? item.EC_Quantite : DBNull.Value;
+                    param.Value = item.EC_Quantite.HasValue ? item.EC_Quantite : (object) DBNull.Value;
                     break;
                 case nameof(item.N_Devise):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.N_Devise.HasValue ? item.N_Devise : DBNull.Value;
+                    param.Value = item.N_Devise.HasValue ? item.N_Devise : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_Sens):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.EC_Sens.HasValue ? item.EC_Sens : DBNull.Value;
+                    param.Value = item.EC_Sens.HasValue ? item.EC_Sens : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_Montant):
                     param.SqlDbType = SqlDbType.Decimal;
-                    param.Value = item.EC_Montant.HasValue ? item.EC_Montant : DBNull.Value;
+                    param.Value = item.EC_Montant.HasValue ? item.EC_Montant : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_Lettre):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.EC_Lettre.HasValue ? item.EC_Lettre : DBNull.Value;
+                    param.Value = item.EC_Lettre.HasValue ? item.EC_Lettre : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_Lettrage):
                     param.SqlDbType = SqlDbType.VarChar;
@@ -328,7 +328,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
                     break;
                 case nameof(item.EC_Point):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.EC_Point.HasValue ? item.EC_Point : DBNull.Value;
+                    param.Value = item.EC_Point.HasValue ? item.EC_Point : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_Pointage):
                     param.SqlDbType = SqlDbType.VarChar;
@@ -336,19 +336,19 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
                     break;
                 case nameof(item.EC_Impression):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.EC_Impression.HasValue ? item.EC_Impression : DBNull.Value;
+                    param.Value = item.EC_Impression.HasValue ? item.EC_Impression : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_Cloture):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.EC_Cloture.HasValue ? item.EC_Cloture : DBNull.Value;
+                    param.Value = item.EC_Cloture.HasValue ? item.EC_Cloture : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_CType):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.EC_CType.HasValue ? item.EC_CType : DBNull.Value;
+                    param.Value = item.EC_CType.HasValue ? item.EC_CType : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_Rappel):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.EC_Rappel.HasValue ? item.EC_Rappel : DBNull.Value;
+                    param.Value = item.EC_Rappel.HasValue ? item.EC_Rappel : (object) DBNull.Value;
                     break;
                 case nameof(item.CT_NumCont):
                     param.SqlDbType = SqlDbType.VarChar;
@@ -356,7 +356,7 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
                     break;
                 case nameof(item.EC_LettreQ):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.EC_LettreQ.HasValue ? item.EC_LettreQ : DBNull.Value;
+                    param.Value = item.EC_LettreQ.HasValue ? item.EC_LettreQ : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_LettrageQ):
                     param.SqlDbType = SqlDbType.VarChar;
@@ -364,25 +364,25 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
                     break;
                 case nameof(item.EC_ANType):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.EC_ANType.HasValue ? item.EC_ANType : DBNull.Value;
+                    param.Value = item.EC_ANType.HasValue ? item.EC_ANType : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_RType):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.EC_RType.HasValue ? item.EC_RType : DBNull.Value;
+                    param.Value = item.EC_RType.HasValue ? item.EC_RType : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_Devise):
                     param.SqlDbType = SqlDbType.Decimal;
-                    param.Value = item.EC_Devise.HasValue ? item.EC_Devise : DBNull.Value;
+                    param.Value = item.EC_Devise.HasValue ? item.EC_Devise : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_Remise):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.EC_Remise.HasValue ? item.EC_Remise : DBNull.Value;
+                    param.Value = item.EC_Remise.HasValue ? item.EC_Remise : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_ExportExpert):
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.EC_ExportExpert.HasValue
                         ? item.EC_ExportExpert
-                        : DBNull.Value;
+                        : (object) DBNull.Value;
                     break;
                 case nameof(item.TA_Code):
                     param.SqlDbType = SqlDbType.VarChar;
@@ -390,35 +390,35 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
                     break;
                 case nameof(item.EC_Norme):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.EC_Norme.HasValue ? item.EC_Norme : DBNull.Value;
+                    param.Value = item.EC_Norme.HasValue ? item.EC_Norme : (object) DBNull.Value;
                     break;
                 case nameof(item.TA_Provenance):
                     param.SqlDbType = SqlDbType.SmallInt;
-                    param.Value = item.TA_Provenance.HasValue ? item.TA_Provenance : DBNull.Value;
+                    param.Value = item.TA_Provenance.HasValue ? item.TA_Provenance : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_PenalType):
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.EC_PenalType.HasValue
                         ? item.EC_PenalType
-                        : DBNull.Value;
+                        : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_DatePenal):
                     param.SqlDbType = SqlDbType.DateTime;
                     param.Value = item.EC_DatePenal.HasValue
                         ? item.EC_DatePenal
-                        : DBNull.Value;
+                        : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_DateRelance):
                     param.SqlDbType = SqlDbType.DateTime;
                     param.Value = item.EC_DateRelance.HasValue
                         ? item.EC_DateRelance
-                        : DBNull.Value;
+                        : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_DateRappro):
                     param.SqlDbType = SqlDbType.DateTime;
                     param.Value = item.EC_DateRappro.HasValue
                         ? item.EC_DateRappro
-                        : DBNull.Value;
+                        : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_Reference):
                     param.SqlDbType = SqlDbType.VarChar;
@@ -428,47 +428,47 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.EC_StatusRegle.HasValue
                         ? item.EC_StatusRegle
-                        : DBNull.Value;
+                        : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_MontantRegle):
                     param.SqlDbType = SqlDbType.Decimal;
                     param.Value = item.EC_MontantRegle.HasValue
                         ? item.EC_MontantRegle
-                        : DBNull.Value;
+                        : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_DateRegle):
                     param.SqlDbType = SqlDbType.DateTime;
-                    param.Value = item.EC_DateRegle.HasValue ? item.EC_DateRegle : DBNull.Value;
+                    param.Value = item.EC_DateRegle.HasValue ? item.EC_DateRegle : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_RIB):
                     param.SqlDbType = SqlDbType.Int;
-                    param.Value = item.EC_RIB.HasValue ? item.EC_RIB : DBNull.Value;
+                    param.Value = item.EC_RIB.HasValue ? item.EC_RIB : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_DateOp):
                     param.SqlDbType = SqlDbType.DateTime;
-                    param.Value = item.EC_DateOp.HasValue ? item.EC_DateOp : DBNull.Value;
+                    param.Value = item.EC_DateOp.HasValue ? item.EC_DateOp : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_NoCloture):
                     param.SqlDbType = SqlDbType.Int;
-                    param.Value = item.EC_NoCloture.HasValue ? item.EC_NoCloture : DBNull.Value;
+                    param.Value = item.EC_NoCloture.HasValue ? item.EC_NoCloture : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_ExportRappro):
                     param.SqlDbType = SqlDbType.SmallInt;
                     param.Value = item.EC_ExportRappro.HasValue
                         ? item.EC_ExportRappro
-                        : DBNull.Value;
+                        : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_FactureGUID):
                     param.SqlDbType = SqlDbType.UniqueIdentifier;
                     param.Value = item.EC_FactureGUID.HasValue
                         ? item.EC_FactureGUID
-                        : DBNull.Value;
+                        : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_DateCloture):
                     param.SqlDbType = SqlDbType.DateTime;
                     param.Value = item.EC_DateCloture.HasValue
                         ? item.EC_DateCloture
-                        : DBNull.Value;
+                        : (object) DBNull.Value;
                     break;
                 // cbMarq is read as a non-null int and is sent the same way, with no DBNull
                 // branch. A default entry therefore sends 0.
@@ -486,35 +486,35 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
                     param.SqlDbType = SqlDbType.DateTime;
                     param.Value = item.cbModification.HasValue
                         ? item.cbModification
-                        : DBNull.Value;
+                        : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_FactureFile):
                     param.SqlDbType = SqlDbType.UniqueIdentifier;
                     param.Value = item.EC_FactureFile.HasValue
                         ? item.EC_FactureFile
-                        : DBNull.Value;
+                        : (object) DBNull.Value;
                     break;
                 case nameof(item.cbHashDate):
                     param.SqlDbType = SqlDbType.DateTime;
                     param.Value = item.cbHashDate.HasValue
                         ? item.cbHashDate
-                        : DBNull.Value;
+                        : (object) DBNull.Value;
                     break;
                 case nameof(item.cbCreation):
                     param.SqlDbType = SqlDbType.DateTime;
-                    param.Value = item.cbCreation.HasValue ? item.cbCreation : DBNull.Value;
+                    param.Value = item.cbCreation.HasValue ? item.cbCreation : (object) DBNull.Value;
                     break;
                 case nameof(item.cbCreationUser):
                     param.SqlDbType = SqlDbType.UniqueIdentifier;
                     param.Value = item.cbCreationUser.HasValue
                         ? item.cbCreationUser
-                        : DBNull.Value;
+                        : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_PaymentID):
                     param.SqlDbType = SqlDbType.UniqueIdentifier;
                     param.Value = item.EC_PaymentID.HasValue
                         ? item.EC_PaymentID
-                        : DBNull.Value;
+                        : (object) DBNull.Value;
                     break;
                 case nameof(item.EC_PayNowUrl):
                     param.SqlDbType = SqlDbType.VarChar;

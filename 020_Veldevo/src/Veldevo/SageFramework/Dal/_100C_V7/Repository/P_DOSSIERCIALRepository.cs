@@ -36,15 +36,15 @@ namespace Veldevo.SageFramework.Dal._100C_V7.Repository
 				IsInitializing = true ,
 				D_FormatQte = dataRow["D_FormatQte"] == DBNull.Value ? null : (string)dataRow["D_FormatQte"], 
 				D_FormatPrix = dataRow["D_FormatPrix"] == DBNull.Value ? null : (string)dataRow["D_FormatPrix"], 
-				N_DeviseCompte = dataRow["N_DeviseCompte"] == DBNull.Value ? null : (short)dataRow["N_DeviseCompte"], 
-				N_DeviseEquival = dataRow["N_DeviseEquival"] == DBNull.Value ? null : (short)dataRow["N_DeviseEquival"], 
-				D_ArchivePeriod = dataRow["D_ArchivePeriod"] == DBNull.Value ? null : (DateTime?)dataRow["D_ArchivePeriod"], 
-				D_ValiditePeriod = dataRow["D_ValiditePeriod"] == DBNull.Value ? null : (short)dataRow["D_ValiditePeriod"], 
-				D_DerniereCloture = dataRow["D_DerniereCloture"] == DBNull.Value ? null : (DateTime?)dataRow["D_DerniereCloture"], 
+				N_DeviseCompte = dataRow["N_DeviseCompte"] == DBNull.Value ? (short?)null : (short)dataRow["N_DeviseCompte"], 
+				N_DeviseEquival = dataRow["N_DeviseEquival"] == DBNull.Value ? (short?)null : (short)dataRow["N_DeviseEquival"], 
+				D_ArchivePeriod = dataRow["D_ArchivePeriod"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["D_ArchivePeriod"], 
+				D_ValiditePeriod = dataRow["D_ValiditePeriod"] == DBNull.Value ? (short?)null : (short)dataRow["D_ValiditePeriod"], 
+				D_DerniereCloture = dataRow["D_DerniereCloture"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["D_DerniereCloture"], 
 				D_ImprimeFacture = dataRow["D_ImprimeFacture"] == DBNull.Value ? null : (string)dataRow["D_ImprimeFacture"], 
 				D_ImprimeCGV = dataRow["D_ImprimeCGV"] == DBNull.Value ? null : (string)dataRow["D_ImprimeCGV"], 
 				D_FormatParamCpta = dataRow["D_FormatParamCpta"] == DBNull.Value ? null : (string)dataRow["D_FormatParamCpta"], 
-				CAL_No = dataRow["CAL_No"] == DBNull.Value ? null : (int)dataRow["CAL_No"]
+				CAL_No = dataRow["CAL_No"] == DBNull.Value ? (int?)null : (int)dataRow["CAL_No"]
 			};
 			// Cleared last, so the object counts as loaded only after all of its columns have been
 			// copied.

@@ -1260,7 +1260,7 @@ namespace Veldevo.SageFramework.Dal._100C_V8.Dto
             this.JM_Date = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
             // The short casts select the short overload for the Nullable<short> conversion. A bare
             // 0 literal would also convert implicitly, so the cast is only explicit.
-            this.EC_Jour = 0;
+            this.EC_Jour = ((short)(0));
             this.EC_Date = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
             // default(string) is null, so EC_Piece is null after a reset, unlike JO_Num.
             this.EC_Piece = default(string);
@@ -1270,46 +1270,46 @@ namespace Veldevo.SageFramework.Dal._100C_V8.Dto
             this.CG_NumCont = default(string);
             this.CT_Num = default(string);
             this.EC_Intitule = default(string);
-            this.N_Reglement = 0;
+            this.N_Reglement = ((short)(0));
             this.EC_Echeance = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
             // 0.0m carries one decimal place of scale. Its ToString gives "0.0", which matters if
             // the value is formatted, although it equals 0m.
             this.EC_Parite = 0.0m;
             this.EC_Quantite = 0.0m;
-            this.N_Devise = 0;
-            this.EC_Sens = 0;
+            this.N_Devise = ((short)(0));
+            this.EC_Sens = ((short)(0));
             this.EC_Montant = 0.0m;
-            this.EC_Lettre = 0;
+            this.EC_Lettre = ((short)(0));
             this.EC_Lettrage = default(string);
-            this.EC_Point = 0;
+            this.EC_Point = ((short)(0));
             this.EC_Pointage = default(string);
-            this.EC_Impression = 0;
-            this.EC_Cloture = 0;
-            this.EC_CType = 0;
-            this.EC_Rappel = 0;
+            this.EC_Impression = ((short)(0));
+            this.EC_Cloture = ((short)(0));
+            this.EC_CType = ((short)(0));
+            this.EC_Rappel = ((short)(0));
             this.CT_NumCont = default(string);
-            this.EC_LettreQ = 0;
+            this.EC_LettreQ = ((short)(0));
             this.EC_LettrageQ = default(string);
-            this.EC_ANType = 0;
-            this.EC_RType = 0;
+            this.EC_ANType = ((short)(0));
+            this.EC_RType = ((short)(0));
             this.EC_Devise = 0.0m;
-            this.EC_Remise = 0;
-            this.EC_ExportExpert = 0;
+            this.EC_Remise = ((short)(0));
+            this.EC_ExportExpert = ((short)(0));
             this.TA_Code = default(string);
-            this.EC_Norme = 0;
-            this.TA_Provenance = 0;
-            this.EC_PenalType = 0;
+            this.EC_Norme = ((short)(0));
+            this.TA_Provenance = ((short)(0));
+            this.EC_PenalType = ((short)(0));
             this.EC_DatePenal = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
             this.EC_DateRelance = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
             this.EC_DateRappro = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
             this.EC_Reference = default(string);
-            this.EC_StatusRegle = 0;
+            this.EC_StatusRegle = ((short)(0));
             this.EC_MontantRegle = 0.0m;
             this.EC_DateRegle = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
             this.EC_RIB = 0;
             this.EC_DateOp = Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue;
             this.EC_NoCloture = 0;
-            this.EC_ExportRappro = 0;
+            this.EC_ExportRappro = ((short)(0));
             // GUID fields are the only non-string fields reset to null. HasValue is false for them
             // after Initialize.
             this.EC_FactureGUID = default(System.Nullable<System.Guid>);
@@ -1325,7 +1325,7 @@ namespace Veldevo.SageFramework.Dal._100C_V8.Dto
             this.cbCreationUser = default(System.Nullable<System.Guid>);
             this.EC_PaymentID = default(System.Nullable<System.Guid>);
             this.EC_PayNowUrl = default(string);
-            this.EC_ExtProvenance = 0;
+            this.EC_ExtProvenance = ((short)(0));
             // EC_ExtSequence is the last assignment. Listeners watching for the end of a reset see
             // EC_ExtSequence notified last, in declaration order.
             this.EC_ExtSequence = 0;

@@ -518,9 +518,9 @@ namespace Veldevo.SageFramework.Dal._100C_V8.Dto
 			this.LI_Contact = null; // Null = True
 			// These short? columns allow null but default to 0. A fresh record therefore holds 0,
 			// not null, and a test for "unset" must check for 0 as well as null.
-			this.N_Expedition = 0; // Null = True
-			this.N_Condition = 0; // Null = True
-			this.LI_Principal = 0; // Null = True
+			this.N_Expedition = (short)0; // Null = True
+			this.N_Condition = (short)0; // Null = True
+			this.LI_Principal = (short)0; // Null = True
 			this.LI_Telephone = null; // Null = True
 			this.LI_Telecopie = null; // Null = True
 			this.LI_EMail = null; // Null = True
@@ -533,8 +533,8 @@ namespace Veldevo.SageFramework.Dal._100C_V8.Dto
 			this.LI_Commentaire = null; // Null = True
 			// LI_DelaiTransport and LI_AdresseFact also default to 0 rather than null, in line
 			// with the other short? fields above.
-			this.LI_DelaiTransport = 0; // Null = True
-			this.LI_AdresseFact = 0; // Null = True
+			this.LI_DelaiTransport = (short)0; // Null = True
+			this.LI_AdresseFact = (short)0; // Null = True
 		}
 
 		#endregion

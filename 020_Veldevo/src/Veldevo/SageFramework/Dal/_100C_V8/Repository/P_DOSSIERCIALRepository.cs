@@ -37,13 +37,13 @@ namespace Veldevo.SageFramework.Dal._100C_V8.Repository
 
                 D_FormatQte = dataRow["D_FormatQte"] == DBNull.Value ? null : (string)dataRow["D_FormatQte"],
                 D_FormatPrix = dataRow["D_FormatPrix"] == DBNull.Value ? null : (string)dataRow["D_FormatPrix"],
-                D_ArchivePeriod = dataRow["D_ArchivePeriod"] == DBNull.Value ? null : (DateTime?)dataRow["D_ArchivePeriod"],
-                D_ValiditePeriod = dataRow["D_ValiditePeriod"] == DBNull.Value ? null : (Int16?)dataRow["D_ValiditePeriod"],
-                D_DerniereCloture = dataRow["D_DerniereCloture"] == DBNull.Value ? null : (DateTime?)dataRow["D_DerniereCloture"],
+                D_ArchivePeriod = dataRow["D_ArchivePeriod"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["D_ArchivePeriod"],
+                D_ValiditePeriod = dataRow["D_ValiditePeriod"] == DBNull.Value ? (Int16?)null : (Int16?)dataRow["D_ValiditePeriod"],
+                D_DerniereCloture = dataRow["D_DerniereCloture"] == DBNull.Value ? (DateTime?)null : (DateTime?)dataRow["D_DerniereCloture"],
                 D_ImprimeFacture = dataRow["D_ImprimeFacture"] == DBNull.Value ? null : (string)dataRow["D_ImprimeFacture"],
                 D_ImprimeCGV = dataRow["D_ImprimeCGV"] == DBNull.Value ? null : (string)dataRow["D_ImprimeCGV"],
                 D_FormatParamCpta = dataRow["D_FormatParamCpta"] == DBNull.Value ? null : (string)dataRow["D_FormatParamCpta"],
-                CAL_No = dataRow["CAL_No"] == DBNull.Value ? null : (int?)dataRow["CAL_No"],
+                CAL_No = dataRow["CAL_No"] == DBNull.Value ? (int?)null : (int?)dataRow["CAL_No"],
             };
             // Cleared only after all properties are assigned, so code watching IsInitializing sees
             // the object as loaded only when it is complete.

@@ -47,19 +47,19 @@ namespace Veldevo.SageFramework.Dal._100C_V8.Repository
             // DBNull.Value to short would throw, so a database NULL becomes a null short? instead.
             // The unbox also requires the boxed value to be exactly Int16. A column typed int in
             // the row would throw InvalidCastException here even for small values.
-            item.P_ChpAnal = (dataRow["P_ChpAnal"] == System.DBNull.Value ? null : (short)dataRow["P_ChpAnal"]);//smallint
-            item.P_ChpAnalDoc = (dataRow["P_ChpAnalDoc"] == System.DBNull.Value ? null : (short)dataRow["P_ChpAnalDoc"]);//smallint
-            item.P_Conversion = (dataRow["P_Conversion"] == System.DBNull.Value ? null : (short)dataRow["P_Conversion"]);//smallint
-            item.P_Indispo = (dataRow["P_Indispo"] == System.DBNull.Value ? null : (short)dataRow["P_Indispo"]);//smallint
-            item.P_Echeances = (dataRow["P_Echeances"] == System.DBNull.Value ? null : (short)dataRow["P_Echeances"]);//smallint
-            item.P_StockSaisie = (dataRow["P_StockSaisie"] == System.DBNull.Value ? null : (short)dataRow["P_StockSaisie"]);//smallint
-            item.P_PeriodEncours = (dataRow["P_PeriodEncours"] == System.DBNull.Value ? null : (short)dataRow["P_PeriodEncours"]);//smallint
-            item.P_BaseEncours = (dataRow["P_BaseEncours"] == System.DBNull.Value ? null : (short)dataRow["P_BaseEncours"]);//smallint
-            item.P_Contremarque = (dataRow["P_Contremarque"] == System.DBNull.Value ? null : (short)dataRow["P_Contremarque"]);//smallint
-            item.P_ReportAchat = (dataRow["P_ReportAchat"] == System.DBNull.Value ? null : (short)dataRow["P_ReportAchat"]);//smallint
-            item.P_Analytique = (dataRow["P_Analytique"] == System.DBNull.Value ? null : (short)dataRow["P_Analytique"]);//smallint
-            item.P_Devise = (dataRow["P_Devise"] == System.DBNull.Value ? null : (short)dataRow["P_Devise"]);//smallint
-            item.P_TransfertDevise = (dataRow["P_TransfertDevise"] == System.DBNull.Value ? null : (short)dataRow["P_TransfertDevise"]);//smallint
+            item.P_ChpAnal = (dataRow["P_ChpAnal"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_ChpAnal"]);//smallint
+            item.P_ChpAnalDoc = (dataRow["P_ChpAnalDoc"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_ChpAnalDoc"]);//smallint
+            item.P_Conversion = (dataRow["P_Conversion"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Conversion"]);//smallint
+            item.P_Indispo = (dataRow["P_Indispo"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Indispo"]);//smallint
+            item.P_Echeances = (dataRow["P_Echeances"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Echeances"]);//smallint
+            item.P_StockSaisie = (dataRow["P_StockSaisie"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_StockSaisie"]);//smallint
+            item.P_PeriodEncours = (dataRow["P_PeriodEncours"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_PeriodEncours"]);//smallint
+            item.P_BaseEncours = (dataRow["P_BaseEncours"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_BaseEncours"]);//smallint
+            item.P_Contremarque = (dataRow["P_Contremarque"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Contremarque"]);//smallint
+            item.P_ReportAchat = (dataRow["P_ReportAchat"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_ReportAchat"]);//smallint
+            item.P_Analytique = (dataRow["P_Analytique"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Analytique"]);//smallint
+            item.P_Devise = (dataRow["P_Devise"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Devise"]);//smallint
+            item.P_TransfertDevise = (dataRow["P_TransfertDevise"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_TransfertDevise"]);//smallint
             // For varchar columns the test is inverted (not DBNull, then cast) but the result is
             // the same: a NULL in the database becomes a null string. An empty varchar stays an
             // empty string, so null and "" remain distinct after loading.
@@ -69,64 +69,64 @@ namespace Veldevo.SageFramework.Dal._100C_V8.Repository
             item.P_Journal04 = (dataRow["P_Journal04"] != System.DBNull.Value ? (string)dataRow["P_Journal04"] : null);//varchar
             item.P_Journal05 = (dataRow["P_Journal05"] != System.DBNull.Value ? (string)dataRow["P_Journal05"] : null);//varchar
             item.P_Journal06 = (dataRow["P_Journal06"] != System.DBNull.Value ? (string)dataRow["P_Journal06"] : null);//varchar
-            item.P_Piece01 = (dataRow["P_Piece01"] == System.DBNull.Value ? null : (short)dataRow["P_Piece01"]);//smallint
-            item.P_Piece02 = (dataRow["P_Piece02"] == System.DBNull.Value ? null : (short)dataRow["P_Piece02"]);//smallint
-            item.P_Piece03 = (dataRow["P_Piece03"] == System.DBNull.Value ? null : (short)dataRow["P_Piece03"]);//smallint
-            item.P_Piece04 = (dataRow["P_Piece04"] == System.DBNull.Value ? null : (short)dataRow["P_Piece04"]);//smallint
+            item.P_Piece01 = (dataRow["P_Piece01"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Piece01"]);//smallint
+            item.P_Piece02 = (dataRow["P_Piece02"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Piece02"]);//smallint
+            item.P_Piece03 = (dataRow["P_Piece03"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Piece03"]);//smallint
+            item.P_Piece04 = (dataRow["P_Piece04"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Piece04"]);//smallint
             item.P_Libelle01 = (dataRow["P_Libelle01"] != System.DBNull.Value ? (string)dataRow["P_Libelle01"] : null);//varchar
             item.P_Libelle02 = (dataRow["P_Libelle02"] != System.DBNull.Value ? (string)dataRow["P_Libelle02"] : null);//varchar
             item.P_Libelle03 = (dataRow["P_Libelle03"] != System.DBNull.Value ? (string)dataRow["P_Libelle03"] : null);//varchar
             item.P_Libelle04 = (dataRow["P_Libelle04"] != System.DBNull.Value ? (string)dataRow["P_Libelle04"] : null);//varchar
-            item.P_LigneNeg = (dataRow["P_LigneNeg"] == System.DBNull.Value ? null : (short)dataRow["P_LigneNeg"]);//smallint
-            item.P_Quantite = (dataRow["P_Quantite"] == System.DBNull.Value ? null : (short)dataRow["P_Quantite"]);//smallint
-            item.P_InfoLibre = (dataRow["P_InfoLibre"] == System.DBNull.Value ? null : (short)dataRow["P_InfoLibre"]);//smallint
-            item.P_Seuil = (dataRow["P_Seuil"] == System.DBNull.Value ? null : (short)dataRow["P_Seuil"]);//smallint
-            item.P_Appel = (dataRow["P_Appel"] == System.DBNull.Value ? null : (short)dataRow["P_Appel"]);//smallint
-            item.P_Arrondi = (dataRow["P_Arrondi"] == System.DBNull.Value ? null : (short)dataRow["P_Arrondi"]);//smallint
-            item.P_TransfertCaisse = (dataRow["P_TransfertCaisse"] == System.DBNull.Value ? null : (short)dataRow["P_TransfertCaisse"]);//smallint
+            item.P_LigneNeg = (dataRow["P_LigneNeg"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_LigneNeg"]);//smallint
+            item.P_Quantite = (dataRow["P_Quantite"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Quantite"]);//smallint
+            item.P_InfoLibre = (dataRow["P_InfoLibre"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_InfoLibre"]);//smallint
+            item.P_Seuil = (dataRow["P_Seuil"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Seuil"]);//smallint
+            item.P_Appel = (dataRow["P_Appel"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Appel"]);//smallint
+            item.P_Arrondi = (dataRow["P_Arrondi"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Arrondi"]);//smallint
+            item.P_TransfertCaisse = (dataRow["P_TransfertCaisse"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_TransfertCaisse"]);//smallint
             item.P_JournalCaisse = (dataRow["P_JournalCaisse"] != System.DBNull.Value ? (string)dataRow["P_JournalCaisse"] : null);//varchar
-            item.P_PieceEcrReg = (dataRow["P_PieceEcrReg"] == System.DBNull.Value ? null : (short)dataRow["P_PieceEcrReg"]);//smallint
-            item.P_RefEcrReg = (dataRow["P_RefEcrReg"] == System.DBNull.Value ? null : (short)dataRow["P_RefEcrReg"]);//smallint
-            item.P_MvtCaisse = (dataRow["P_MvtCaisse"] == System.DBNull.Value ? null : (short)dataRow["P_MvtCaisse"]);//smallint
+            item.P_PieceEcrReg = (dataRow["P_PieceEcrReg"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_PieceEcrReg"]);//smallint
+            item.P_RefEcrReg = (dataRow["P_RefEcrReg"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_RefEcrReg"]);//smallint
+            item.P_MvtCaisse = (dataRow["P_MvtCaisse"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_MvtCaisse"]);//smallint
             item.P_JournEcartRegl = (dataRow["P_JournEcartRegl"] != System.DBNull.Value ? (string)dataRow["P_JournEcartRegl"] : null);//varchar
             item.P_DebitRegl = (dataRow["P_DebitRegl"] != System.DBNull.Value ? (string)dataRow["P_DebitRegl"] : null);//varchar
             item.P_CreditRegl = (dataRow["P_CreditRegl"] != System.DBNull.Value ? (string)dataRow["P_CreditRegl"] : null);//varchar
             // Decimal columns are unboxed to decimal. The boxed value must be System.Decimal, or
             // the cast throws. A NULL becomes a null decimal? rather than zero.
-            item.P_MaxEcart = (dataRow["P_MaxEcart"] == System.DBNull.Value ? null : (decimal)dataRow["P_MaxEcart"]);//decimal
-            item.P_CptaCaisse = (dataRow["P_CptaCaisse"] == System.DBNull.Value ? null : (short)dataRow["P_CptaCaisse"]);//smallint
+            item.P_MaxEcart = (dataRow["P_MaxEcart"] == System.DBNull.Value ? (decimal?)null : (decimal)dataRow["P_MaxEcart"]);//decimal
+            item.P_CptaCaisse = (dataRow["P_CptaCaisse"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_CptaCaisse"]);//smallint
             item.P_DebitCaisse = (dataRow["P_DebitCaisse"] != System.DBNull.Value ? (string)dataRow["P_DebitCaisse"] : null);//varchar
             item.P_CreditCaisse = (dataRow["P_CreditCaisse"] != System.DBNull.Value ? (string)dataRow["P_CreditCaisse"] : null);//varchar
             item.P_JournEcartConv = (dataRow["P_JournEcartConv"] != System.DBNull.Value ? (string)dataRow["P_JournEcartConv"] : null);//varchar
-            item.P_MaxEcartConv = (dataRow["P_MaxEcartConv"] == System.DBNull.Value ? null : (decimal)dataRow["P_MaxEcartConv"]);//decimal
-            item.P_UniciteLot = (dataRow["P_UniciteLot"] == System.DBNull.Value ? null : (short)dataRow["P_UniciteLot"]);//smallint
-            item.P_UniteTemps = (dataRow["P_UniteTemps"] == System.DBNull.Value ? null : (short)dataRow["P_UniteTemps"]);//smallint
-            item.P_TransfertIFRS = (dataRow["P_TransfertIFRS"] == System.DBNull.Value ? null : (short)dataRow["P_TransfertIFRS"]);//smallint
-            item.P_ConversionEng = (dataRow["P_ConversionEng"] == System.DBNull.Value ? null : (short)dataRow["P_ConversionEng"]);//smallint
-            item.P_AnalytiqueEng = (dataRow["P_AnalytiqueEng"] == System.DBNull.Value ? null : (short)dataRow["P_AnalytiqueEng"]);//smallint
-            item.P_DeviseEng = (dataRow["P_DeviseEng"] == System.DBNull.Value ? null : (short)dataRow["P_DeviseEng"]);//smallint
-            item.P_TransfertDeviseEng = (dataRow["P_TransfertDeviseEng"] == System.DBNull.Value ? null : (short)dataRow["P_TransfertDeviseEng"]);//smallint
-            item.P_LigneNegEng = (dataRow["P_LigneNegEng"] == System.DBNull.Value ? null : (short)dataRow["P_LigneNegEng"]);//smallint
-            item.P_QuantiteEng = (dataRow["P_QuantiteEng"] == System.DBNull.Value ? null : (short)dataRow["P_QuantiteEng"]);//smallint
-            item.P_InfoLibreEng = (dataRow["P_InfoLibreEng"] == System.DBNull.Value ? null : (short)dataRow["P_InfoLibreEng"]);//smallint
-            item.P_TransfertIFRSEng = (dataRow["P_TransfertIFRSEng"] == System.DBNull.Value ? null : (short)dataRow["P_TransfertIFRSEng"]);//smallint
-            item.P_ValSerie01 = (dataRow["P_ValSerie01"] == System.DBNull.Value ? null : (short)dataRow["P_ValSerie01"]);//smallint
-            item.P_ValSerie02 = (dataRow["P_ValSerie02"] == System.DBNull.Value ? null : (short)dataRow["P_ValSerie02"]);//smallint
+            item.P_MaxEcartConv = (dataRow["P_MaxEcartConv"] == System.DBNull.Value ? (decimal?)null : (decimal)dataRow["P_MaxEcartConv"]);//decimal
+            item.P_UniciteLot = (dataRow["P_UniciteLot"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_UniciteLot"]);//smallint
+            item.P_UniteTemps = (dataRow["P_UniteTemps"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_UniteTemps"]);//smallint
+            item.P_TransfertIFRS = (dataRow["P_TransfertIFRS"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_TransfertIFRS"]);//smallint
+            item.P_ConversionEng = (dataRow["P_ConversionEng"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_ConversionEng"]);//smallint
+            item.P_AnalytiqueEng = (dataRow["P_AnalytiqueEng"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_AnalytiqueEng"]);//smallint
+            item.P_DeviseEng = (dataRow["P_DeviseEng"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_DeviseEng"]);//smallint
+            item.P_TransfertDeviseEng = (dataRow["P_TransfertDeviseEng"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_TransfertDeviseEng"]);//smallint
+            item.P_LigneNegEng = (dataRow["P_LigneNegEng"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_LigneNegEng"]);//smallint
+            item.P_QuantiteEng = (dataRow["P_QuantiteEng"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_QuantiteEng"]);//smallint
+            item.P_InfoLibreEng = (dataRow["P_InfoLibreEng"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_InfoLibreEng"]);//smallint
+            item.P_TransfertIFRSEng = (dataRow["P_TransfertIFRSEng"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_TransfertIFRSEng"]);//smallint
+            item.P_ValSerie01 = (dataRow["P_ValSerie01"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_ValSerie01"]);//smallint
+            item.P_ValSerie02 = (dataRow["P_ValSerie02"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_ValSerie02"]);//smallint
             // A datetime NULL becomes a null DateTime? rather than DateTime.MinValue, so callers
             // can tell an unset date from a real one.
-            item.P_ExercicePrevision = (dataRow["P_ExercicePrevision"] == System.DBNull.Value ? null : (System.DateTime)dataRow["P_ExercicePrevision"]);//datetime
-            item.P_PeriodicitePrevision = (dataRow["P_PeriodicitePrevision"] == System.DBNull.Value ? null : (short)dataRow["P_PeriodicitePrevision"]);//smallint
-            item.P_InterditSommeil = (dataRow["P_InterditSommeil"] == System.DBNull.Value ? null : (short)dataRow["P_InterditSommeil"]);//smallint
-            item.P_GestionMulti = (dataRow["P_GestionMulti"] == System.DBNull.Value ? null : (short)dataRow["P_GestionMulti"]);//smallint
-            item.P_Priorite = (dataRow["P_Priorite"] == System.DBNull.Value ? null : (short)dataRow["P_Priorite"]);//smallint
-            item.P_GestionControle = (dataRow["P_GestionControle"] == System.DBNull.Value ? null : (short)dataRow["P_GestionControle"]);//smallint
-            item.P_ReportInfos = (dataRow["P_ReportInfos"] == System.DBNull.Value ? null : (short)dataRow["P_ReportInfos"]);//smallint
-            item.P_ReportPrixRev = (dataRow["P_ReportPrixRev"] == System.DBNull.Value ? null : (short)dataRow["P_ReportPrixRev"]);//smallint
-            item.P_ComptaRegl = (dataRow["P_ComptaRegl"] == System.DBNull.Value ? null : (short)dataRow["P_ComptaRegl"]);//smallint
-            item.P_BaseCalculMarge = (dataRow["P_BaseCalculMarge"] == System.DBNull.Value ? null : (short)dataRow["P_BaseCalculMarge"]);//smallint
-            item.P_GestionPlanning = (dataRow["P_GestionPlanning"] == System.DBNull.Value ? null : (short)dataRow["P_GestionPlanning"]);//smallint
-            item.P_EvtPlanning = (dataRow["P_EvtPlanning"] == System.DBNull.Value ? null : (short)dataRow["P_EvtPlanning"]);//smallint
-            item.P_RefStructuree = (dataRow["P_RefStructuree"] == System.DBNull.Value ? null : (short)dataRow["P_RefStructuree"]);//smallint
+            item.P_ExercicePrevision = (dataRow["P_ExercicePrevision"] == System.DBNull.Value ? (System.DateTime?)null : (System.DateTime)dataRow["P_ExercicePrevision"]);//datetime
+            item.P_PeriodicitePrevision = (dataRow["P_PeriodicitePrevision"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_PeriodicitePrevision"]);//smallint
+            item.P_InterditSommeil = (dataRow["P_InterditSommeil"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_InterditSommeil"]);//smallint
+            item.P_GestionMulti = (dataRow["P_GestionMulti"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_GestionMulti"]);//smallint
+            item.P_Priorite = (dataRow["P_Priorite"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Priorite"]);//smallint
+            item.P_GestionControle = (dataRow["P_GestionControle"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_GestionControle"]);//smallint
+            item.P_ReportInfos = (dataRow["P_ReportInfos"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_ReportInfos"]);//smallint
+            item.P_ReportPrixRev = (dataRow["P_ReportPrixRev"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_ReportPrixRev"]);//smallint
+            item.P_ComptaRegl = (dataRow["P_ComptaRegl"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_ComptaRegl"]);//smallint
+            item.P_BaseCalculMarge = (dataRow["P_BaseCalculMarge"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_BaseCalculMarge"]);//smallint
+            item.P_GestionPlanning = (dataRow["P_GestionPlanning"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_GestionPlanning"]);//smallint
+            item.P_EvtPlanning = (dataRow["P_EvtPlanning"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_EvtPlanning"]);//smallint
+            item.P_RefStructuree = (dataRow["P_RefStructuree"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_RefStructuree"]);//smallint
             item.P_LibellePoidsNet = (dataRow["P_LibellePoidsNet"] != System.DBNull.Value ? (string)dataRow["P_LibellePoidsNet"] : null);//varchar
             item.P_LibellePoidsBrut = (dataRow["P_LibellePoidsBrut"] != System.DBNull.Value ? (string)dataRow["P_LibellePoidsBrut"] : null);//varchar
             item.P_LibelleCondi = (dataRow["P_LibelleCondi"] != System.DBNull.Value ? (string)dataRow["P_LibelleCondi"] : null);//varchar
@@ -135,15 +135,15 @@ namespace Veldevo.SageFramework.Dal._100C_V8.Repository
             item.P_LibelleEntete3 = (dataRow["P_LibelleEntete3"] != System.DBNull.Value ? (string)dataRow["P_LibelleEntete3"] : null);//varchar
             item.P_LibelleEntete4 = (dataRow["P_LibelleEntete4"] != System.DBNull.Value ? (string)dataRow["P_LibelleEntete4"] : null);//varchar
             item.P_LibelleReference = (dataRow["P_LibelleReference"] != System.DBNull.Value ? (string)dataRow["P_LibelleReference"] : null);//varchar
-            item.P_TauxEscompte = (dataRow["P_TauxEscompte"] == System.DBNull.Value ? null : (decimal)dataRow["P_TauxEscompte"]);//decimal
+            item.P_TauxEscompte = (dataRow["P_TauxEscompte"] == System.DBNull.Value ? (decimal?)null : (decimal)dataRow["P_TauxEscompte"]);//decimal
             item.P_ExonerationTVA = (dataRow["P_ExonerationTVA"] != System.DBNull.Value ? (string)dataRow["P_ExonerationTVA"] : null);//varchar
             item.AR_Ref = (dataRow["AR_Ref"] != System.DBNull.Value ? (string)dataRow["AR_Ref"] : null);//varchar
-            item.P_Calendrier = (dataRow["P_Calendrier"] == System.DBNull.Value ? null : (short)dataRow["P_Calendrier"]);//smallint
-            item.P_AlerteNegatif = (dataRow["P_AlerteNegatif"] == System.DBNull.Value ? null : (short)dataRow["P_AlerteNegatif"]);//smallint
+            item.P_Calendrier = (dataRow["P_Calendrier"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_Calendrier"]);//smallint
+            item.P_AlerteNegatif = (dataRow["P_AlerteNegatif"] == System.DBNull.Value ? (short?)null : (short)dataRow["P_AlerteNegatif"]);//smallint
             item.AR_RefAcompte = (dataRow["AR_RefAcompte"] != System.DBNull.Value ? (string)dataRow["AR_RefAcompte"] : null);//varchar
             // EB_No is the only column here read as int rather than short. Its unbox needs a boxed
             // Int32, and GetSqlParameter pairs it with SqlDbType.Int.
-            item.EB_No = (dataRow["EB_No"] == System.DBNull.Value ? null : (int)dataRow["EB_No"]);//int
+            item.EB_No = (dataRow["EB_No"] == System.DBNull.Value ? (int?)null : (int)dataRow["EB_No"]);//int
 
             // Lowered only once every field has been assigned, so the object leaves this method
             // with the flag false.

@@ -1213,7 +1213,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
 			// After a reset, a date is "unset" when it equals that value, so HasValue alone cannot
 			// detect it.
 			JM_Date = SqlDateTime.MinValue;
-			EC_Jour = 0;
+			EC_Jour = (short)0;
 			EC_Date = SqlDateTime.MinValue;
 			// The piece references reset to null, unlike JO_Num and CG_Num just above and below.
 			EC_Piece = null;
@@ -1223,47 +1223,47 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
 			CG_NumCont = null;
 			CT_Num = null;
 			EC_Intitule = null;
-			N_Reglement = 0;
+			N_Reglement = (short)0;
 			EC_Echeance = SqlDateTime.MinValue;
 			// decimal.Zero carries scale 0, so it prints as "0", not "0.00".
 			EC_Parite = decimal.Zero;
 			EC_Quantite = decimal.Zero;
-			N_Devise = 0;
+			N_Devise = (short)0;
 			// EC_Sens resets to 0 like the other short flags. The direction value 0 is therefore
 			// also the reset state.
-			EC_Sens = 0;
+			EC_Sens = (short)0;
 			EC_Montant = decimal.Zero;
-			EC_Lettre = 0;
+			EC_Lettre = (short)0;
 			EC_Lettrage = null;
-			EC_Point = 0;
+			EC_Point = (short)0;
 			EC_Pointage = null;
-			EC_Impression = 0;
-			EC_Cloture = 0;
-			EC_CType = 0;
-			EC_Rappel = 0;
+			EC_Impression = (short)0;
+			EC_Cloture = (short)0;
+			EC_CType = (short)0;
+			EC_Rappel = (short)0;
 			CT_NumCont = null;
-			EC_LettreQ = 0;
+			EC_LettreQ = (short)0;
 			EC_LettrageQ = null;
-			EC_ANType = 0;
-			EC_RType = 0;
+			EC_ANType = (short)0;
+			EC_RType = (short)0;
 			EC_Devise = decimal.Zero;
-			EC_Remise = 0;
-			EC_ExportExpert = 0;
+			EC_Remise = (short)0;
+			EC_ExportExpert = (short)0;
 			TA_Code = null;
-			EC_Norme = 0;
-			TA_Provenance = 0;
-			EC_PenalType = 0;
+			EC_Norme = (short)0;
+			TA_Provenance = (short)0;
+			EC_PenalType = (short)0;
 			EC_DatePenal = SqlDateTime.MinValue;
 			EC_DateRelance = SqlDateTime.MinValue;
 			EC_DateRappro = SqlDateTime.MinValue;
 			EC_Reference = null;
-			EC_StatusRegle = 0;
+			EC_StatusRegle = (short)0;
 			EC_MontantRegle = decimal.Zero;
 			EC_DateRegle = SqlDateTime.MinValue;
 			EC_RIB = 0;
 			EC_DateOp = SqlDateTime.MinValue;
 			EC_NoCloture = 0;
-			EC_ExportRappro = 0;
+			EC_ExportRappro = (short)0;
 			// The Guid? fields reset to null, not Guid.Empty. This is the only group of nullable
 			// value fields left without a value after Initialize.
 			EC_FactureGUID = default(Guid?);
@@ -1281,7 +1281,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
 			cbCreationUser = default(Guid?);
 			EC_PaymentID = default(Guid?);
 			EC_PayNowUrl = null;
-			EC_ExtProvenance = 0;
+			EC_ExtProvenance = (short)0;
 			// EC_ExtSequence resets to 0, not null, like EC_NoCloture and EC_RIB.
 			EC_ExtSequence = 0;
 			SAC_Id = null;

@@ -1671,8 +1671,8 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
 			EC_No = 0;
 			// Nullable numeric columns are reset to 0, not null. Any test for "unset" must compare
 			// with 0 after a reset.
-			RT_No = 0;
-			RT_Type = 0;
+			RT_No = ((System.Nullable<int>)(0));
+			RT_Type = ((System.Nullable<short>)(0));
 			// The dates are set to SqlDateTime.MinValue instead of null, so the row holds a usable
 			// non-null date after a reset. Code that treats this value as "no date" must compare
 			// with the same constant.
@@ -1681,16 +1681,16 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
 			// Text columns reset to null, not to an empty string. A later assignment of an empty
 			// string counts as a change and raises a notification.
 			CT_Num = null;
-			TA_Provenance01 = 0;
-			TA_Provenance02 = 0;
-			TA_Provenance03 = 0;
-			TA_Provenance04 = 0;
-			TA_Provenance05 = 0;
-			TA_Provenance06 = 0;
-			TA_Provenance07 = 0;
-			TA_Provenance08 = 0;
-			TA_Provenance09 = 0;
-			TA_Provenance10 = 0;
+			TA_Provenance01 = ((System.Nullable<short>)(0));
+			TA_Provenance02 = ((System.Nullable<short>)(0));
+			TA_Provenance03 = ((System.Nullable<short>)(0));
+			TA_Provenance04 = ((System.Nullable<short>)(0));
+			TA_Provenance05 = ((System.Nullable<short>)(0));
+			TA_Provenance06 = ((System.Nullable<short>)(0));
+			TA_Provenance07 = ((System.Nullable<short>)(0));
+			TA_Provenance08 = ((System.Nullable<short>)(0));
+			TA_Provenance09 = ((System.Nullable<short>)(0));
+			TA_Provenance10 = ((System.Nullable<short>)(0));
 			CG_Num01 = null;
 			CG_Num02 = null;
 			CG_Num03 = null;
@@ -1701,16 +1701,16 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
 			CG_Num08 = null;
 			CG_Num09 = null;
 			CG_Num10 = null;
-			TA_TTaux01 = 0;
-			TA_TTaux02 = 0;
-			TA_TTaux03 = 0;
-			TA_TTaux04 = 0;
-			TA_TTaux05 = 0;
-			TA_TTaux06 = 0;
-			TA_TTaux07 = 0;
-			TA_TTaux08 = 0;
-			TA_TTaux09 = 0;
-			TA_TTaux10 = 0;
+			TA_TTaux01 = ((System.Nullable<short>)(0));
+			TA_TTaux02 = ((System.Nullable<short>)(0));
+			TA_TTaux03 = ((System.Nullable<short>)(0));
+			TA_TTaux04 = ((System.Nullable<short>)(0));
+			TA_TTaux05 = ((System.Nullable<short>)(0));
+			TA_TTaux06 = ((System.Nullable<short>)(0));
+			TA_TTaux07 = ((System.Nullable<short>)(0));
+			TA_TTaux08 = ((System.Nullable<short>)(0));
+			TA_TTaux09 = ((System.Nullable<short>)(0));
+			TA_TTaux10 = ((System.Nullable<short>)(0));
 			// Decimal.Zero has scale 0. Setting 0.00m afterwards compares equal, so no
 			// notification is raised and the field keeps this zero.
 			TA_Taux01 = System.Decimal.Zero;
@@ -1757,7 +1757,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
 			// and equal to SqlDateTime.MinValue.
 			JM_Date = ((System.Nullable<System.DateTime>)(Veldevo.SageFramework.Dal.Common.SqlDateTime.MinValue));
 			RT_NbFactures = null;
-			RT_TypeTransac = 0;
+			RT_TypeTransac = ((System.Nullable<short>)(0));
 			RT_NumeroDe = null;
 			RT_NumeroA = null;
 			RT_FactureRectif = null;
@@ -1775,16 +1775,16 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
 			cbCreationUser = default(System.Nullable<System.Guid>);
 			// The line-type columns are reset last, so listeners get their notifications after
 			// those of every other column.
-			RT_TypeLigne01 = 0;
-			RT_TypeLigne02 = 0;
-			RT_TypeLigne03 = 0;
-			RT_TypeLigne04 = 0;
-			RT_TypeLigne05 = 0;
-			RT_TypeLigne06 = 0;
-			RT_TypeLigne07 = 0;
-			RT_TypeLigne08 = 0;
-			RT_TypeLigne09 = 0;
-			RT_TypeLigne10 = 0;
+			RT_TypeLigne01 = ((System.Nullable<short>)(0));
+			RT_TypeLigne02 = ((System.Nullable<short>)(0));
+			RT_TypeLigne03 = ((System.Nullable<short>)(0));
+			RT_TypeLigne04 = ((System.Nullable<short>)(0));
+			RT_TypeLigne05 = ((System.Nullable<short>)(0));
+			RT_TypeLigne06 = ((System.Nullable<short>)(0));
+			RT_TypeLigne07 = ((System.Nullable<short>)(0));
+			RT_TypeLigne08 = ((System.Nullable<short>)(0));
+			RT_TypeLigne09 = ((System.Nullable<short>)(0));
+			RT_TypeLigne10 = ((System.Nullable<short>)(0));
 		}
 
 		#endregion Public Instance Methods

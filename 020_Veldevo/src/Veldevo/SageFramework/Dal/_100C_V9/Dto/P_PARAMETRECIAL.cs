@@ -127,7 +127,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
                 // Both sides are widened to int? before comparing. Two nulls count as equal, so
                 // setting null over null does not notify. Null against 0 counts as different, so
                 // going between "unset" and 0 does notify.
-                if (p_chpanal != value || IsInitializing)
+                if ((int?)p_chpanal != (int?)value || IsInitializing)
                 {
                     p_chpanal = value;
                     // The string passed to OnPropertyChanged must match the property name exactly.
@@ -143,7 +143,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_chpanaldoc; }
             set
             {
-                if (p_chpanaldoc != value || IsInitializing)
+                if ((int?)p_chpanaldoc != (int?)value || IsInitializing)
                 {
                     p_chpanaldoc = value;
                     OnPropertyChanged("P_ChpAnalDoc");
@@ -156,7 +156,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_conversion; }
             set
             {
-                if (p_conversion != value || IsInitializing)
+                if ((int?)p_conversion != (int?)value || IsInitializing)
                 {
                     p_conversion = value;
                     OnPropertyChanged("P_Conversion");
@@ -169,7 +169,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_indispo; }
             set
             {
-                if (p_indispo != value || IsInitializing)
+                if ((int?)p_indispo != (int?)value || IsInitializing)
                 {
                     p_indispo = value;
                     OnPropertyChanged("P_Indispo");
@@ -182,7 +182,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_echeances; }
             set
             {
-                if (p_echeances != value || IsInitializing)
+                if ((int?)p_echeances != (int?)value || IsInitializing)
                 {
                     p_echeances = value;
                     OnPropertyChanged("P_Echeances");
@@ -195,7 +195,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_stocksaisie; }
             set
             {
-                if (p_stocksaisie != value || IsInitializing)
+                if ((int?)p_stocksaisie != (int?)value || IsInitializing)
                 {
                     p_stocksaisie = value;
                     OnPropertyChanged("P_StockSaisie");
@@ -208,7 +208,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_periodencours; }
             set
             {
-                if (p_periodencours != value || IsInitializing)
+                if ((int?)p_periodencours != (int?)value || IsInitializing)
                 {
                     p_periodencours = value;
                     OnPropertyChanged("P_PeriodEncours");
@@ -221,7 +221,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_baseencours; }
             set
             {
-                if (p_baseencours != value || IsInitializing)
+                if ((int?)p_baseencours != (int?)value || IsInitializing)
                 {
                     p_baseencours = value;
                     OnPropertyChanged("P_BaseEncours");
@@ -234,7 +234,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_contremarque; }
             set
             {
-                if (p_contremarque != value || IsInitializing)
+                if ((int?)p_contremarque != (int?)value || IsInitializing)
                 {
                     p_contremarque = value;
                     OnPropertyChanged("P_Contremarque");
@@ -247,7 +247,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_reportachat; }
             set
             {
-                if (p_reportachat != value || IsInitializing)
+                if ((int?)p_reportachat != (int?)value || IsInitializing)
                 {
                     p_reportachat = value;
                     OnPropertyChanged("P_ReportAchat");
@@ -260,7 +260,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_analytique; }
             set
             {
-                if (p_analytique != value || IsInitializing)
+                if ((int?)p_analytique != (int?)value || IsInitializing)
                 {
                     p_analytique = value;
                     OnPropertyChanged("P_Analytique");
@@ -273,7 +273,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_devise; }
             set
             {
-                if (p_devise != value || IsInitializing)
+                if ((int?)p_devise != (int?)value || IsInitializing)
                 {
                     p_devise = value;
                     OnPropertyChanged("P_Devise");
@@ -286,7 +286,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_transfertdevise; }
             set
             {
-                if (p_transfertdevise != value || IsInitializing)
+                if ((int?)p_transfertdevise != (int?)value || IsInitializing)
                 {
                     p_transfertdevise = value;
                     OnPropertyChanged("P_TransfertDevise");
@@ -380,7 +380,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_piece01; }
             set
             {
-                if (p_piece01 != value || IsInitializing)
+                if ((int?)p_piece01 != (int?)value || IsInitializing)
                 {
                     p_piece01 = value;
                     OnPropertyChanged("P_Piece01");
@@ -393,7 +393,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_piece02; }
             set
             {
-                if (p_piece02 != value || IsInitializing)
+                if ((int?)p_piece02 != (int?)value || IsInitializing)
                 {
                     p_piece02 = value;
                     OnPropertyChanged("P_Piece02");
@@ -406,7 +406,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_piece03; }
             set
             {
-                if (p_piece03 != value || IsInitializing)
+                if ((int?)p_piece03 != (int?)value || IsInitializing)
                 {
                     p_piece03 = value;
                     OnPropertyChanged("P_Piece03");
@@ -419,7 +419,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_piece04; }
             set
             {
-                if (p_piece04 != value || IsInitializing)
+                if ((int?)p_piece04 != (int?)value || IsInitializing)
                 {
                     p_piece04 = value;
                     OnPropertyChanged("P_Piece04");
@@ -484,7 +484,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_ligneneg; }
             set
             {
-                if (p_ligneneg != value || IsInitializing)
+                if ((int?)p_ligneneg != (int?)value || IsInitializing)
                 {
                     p_ligneneg = value;
                     OnPropertyChanged("P_LigneNeg");
@@ -497,7 +497,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_quantite; }
             set
             {
-                if (p_quantite != value || IsInitializing)
+                if ((int?)p_quantite != (int?)value || IsInitializing)
                 {
                     p_quantite = value;
                     OnPropertyChanged("P_Quantite");
@@ -510,7 +510,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_infolibre; }
             set
             {
-                if (p_infolibre != value || IsInitializing)
+                if ((int?)p_infolibre != (int?)value || IsInitializing)
                 {
                     p_infolibre = value;
                     OnPropertyChanged("P_InfoLibre");
@@ -523,7 +523,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_seuil; }
             set
             {
-                if (p_seuil != value || IsInitializing)
+                if ((int?)p_seuil != (int?)value || IsInitializing)
                 {
                     p_seuil = value;
                     OnPropertyChanged("P_Seuil");
@@ -536,7 +536,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_appel; }
             set
             {
-                if (p_appel != value || IsInitializing)
+                if ((int?)p_appel != (int?)value || IsInitializing)
                 {
                     p_appel = value;
                     OnPropertyChanged("P_Appel");
@@ -549,7 +549,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_arrondi; }
             set
             {
-                if (p_arrondi != value || IsInitializing)
+                if ((int?)p_arrondi != (int?)value || IsInitializing)
                 {
                     p_arrondi = value;
                     OnPropertyChanged("P_Arrondi");
@@ -562,7 +562,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_transfertcaisse; }
             set
             {
-                if (p_transfertcaisse != value || IsInitializing)
+                if ((int?)p_transfertcaisse != (int?)value || IsInitializing)
                 {
                     p_transfertcaisse = value;
                     OnPropertyChanged("P_TransfertCaisse");
@@ -588,7 +588,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_pieceecrreg; }
             set
             {
-                if (p_pieceecrreg != value || IsInitializing)
+                if ((int?)p_pieceecrreg != (int?)value || IsInitializing)
                 {
                     p_pieceecrreg = value;
                     OnPropertyChanged("P_PieceEcrReg");
@@ -601,7 +601,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_refecrreg; }
             set
             {
-                if (p_refecrreg != value || IsInitializing)
+                if ((int?)p_refecrreg != (int?)value || IsInitializing)
                 {
                     p_refecrreg = value;
                     OnPropertyChanged("P_RefEcrReg");
@@ -614,7 +614,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_mvtcaisse; }
             set
             {
-                if (p_mvtcaisse != value || IsInitializing)
+                if ((int?)p_mvtcaisse != (int?)value || IsInitializing)
                 {
                     p_mvtcaisse = value;
                     OnPropertyChanged("P_MvtCaisse");
@@ -682,7 +682,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_cptacaisse; }
             set
             {
-                if (p_cptacaisse != value || IsInitializing)
+                if ((int?)p_cptacaisse != (int?)value || IsInitializing)
                 {
                     p_cptacaisse = value;
                     OnPropertyChanged("P_CptaCaisse");
@@ -751,7 +751,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_unicitelot; }
             set
             {
-                if (p_unicitelot != value || IsInitializing)
+                if ((int?)p_unicitelot != (int?)value || IsInitializing)
                 {
                     p_unicitelot = value;
                     OnPropertyChanged("P_UniciteLot");
@@ -764,7 +764,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_unitetemps; }
             set
             {
-                if (p_unitetemps != value || IsInitializing)
+                if ((int?)p_unitetemps != (int?)value || IsInitializing)
                 {
                     p_unitetemps = value;
                     OnPropertyChanged("P_UniteTemps");
@@ -777,7 +777,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_transfertifrs; }
             set
             {
-                if (p_transfertifrs != value || IsInitializing)
+                if ((int?)p_transfertifrs != (int?)value || IsInitializing)
                 {
                     p_transfertifrs = value;
                     OnPropertyChanged("P_TransfertIFRS");
@@ -790,7 +790,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_conversioneng; }
             set
             {
-                if (p_conversioneng != value || IsInitializing)
+                if ((int?)p_conversioneng != (int?)value || IsInitializing)
                 {
                     p_conversioneng = value;
                     OnPropertyChanged("P_ConversionEng");
@@ -803,7 +803,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_analytiqueeng; }
             set
             {
-                if (p_analytiqueeng != value || IsInitializing)
+                if ((int?)p_analytiqueeng != (int?)value || IsInitializing)
                 {
                     p_analytiqueeng = value;
                     OnPropertyChanged("P_AnalytiqueEng");
@@ -816,7 +816,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_deviseeng; }
             set
             {
-                if (p_deviseeng != value || IsInitializing)
+                if ((int?)p_deviseeng != (int?)value || IsInitializing)
                 {
                     p_deviseeng = value;
                     OnPropertyChanged("P_DeviseEng");
@@ -829,7 +829,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_transfertdeviseeng; }
             set
             {
-                if (p_transfertdeviseeng != value || IsInitializing)
+                if ((int?)p_transfertdeviseeng != (int?)value || IsInitializing)
                 {
                     p_transfertdeviseeng = value;
                     OnPropertyChanged("P_TransfertDeviseEng");
@@ -842,7 +842,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_lignenegeng; }
             set
             {
-                if (p_lignenegeng != value || IsInitializing)
+                if ((int?)p_lignenegeng != (int?)value || IsInitializing)
                 {
                     p_lignenegeng = value;
                     OnPropertyChanged("P_LigneNegEng");
@@ -855,7 +855,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_quantiteeng; }
             set
             {
-                if (p_quantiteeng != value || IsInitializing)
+                if ((int?)p_quantiteeng != (int?)value || IsInitializing)
                 {
                     p_quantiteeng = value;
                     OnPropertyChanged("P_QuantiteEng");
@@ -868,7 +868,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_infolibreeng; }
             set
             {
-                if (p_infolibreeng != value || IsInitializing)
+                if ((int?)p_infolibreeng != (int?)value || IsInitializing)
                 {
                     p_infolibreeng = value;
                     OnPropertyChanged("P_InfoLibreEng");
@@ -881,7 +881,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_transfertifrseng; }
             set
             {
-                if (p_transfertifrseng != value || IsInitializing)
+                if ((int?)p_transfertifrseng != (int?)value || IsInitializing)
                 {
                     p_transfertifrseng = value;
                     OnPropertyChanged("P_TransfertIFRSEng");
@@ -894,7 +894,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_valserie01; }
             set
             {
-                if (p_valserie01 != value || IsInitializing)
+                if ((int?)p_valserie01 != (int?)value || IsInitializing)
                 {
                     p_valserie01 = value;
                     OnPropertyChanged("P_ValSerie01");
@@ -907,7 +907,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_valserie02; }
             set
             {
-                if (p_valserie02 != value || IsInitializing)
+                if ((int?)p_valserie02 != (int?)value || IsInitializing)
                 {
                     p_valserie02 = value;
                     OnPropertyChanged("P_ValSerie02");
@@ -935,7 +935,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_periodiciteprevision; }
             set
             {
-                if (p_periodiciteprevision != value || IsInitializing)
+                if ((int?)p_periodiciteprevision != (int?)value || IsInitializing)
                 {
                     p_periodiciteprevision = value;
                     OnPropertyChanged("P_PeriodicitePrevision");
@@ -948,7 +948,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_interditsommeil; }
             set
             {
-                if (p_interditsommeil != value || IsInitializing)
+                if ((int?)p_interditsommeil != (int?)value || IsInitializing)
                 {
                     p_interditsommeil = value;
                     OnPropertyChanged("P_InterditSommeil");
@@ -961,7 +961,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_gestionmulti; }
             set
             {
-                if (p_gestionmulti != value || IsInitializing)
+                if ((int?)p_gestionmulti != (int?)value || IsInitializing)
                 {
                     p_gestionmulti = value;
                     OnPropertyChanged("P_GestionMulti");
@@ -974,7 +974,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_priorite; }
             set
             {
-                if (p_priorite != value || IsInitializing)
+                if ((int?)p_priorite != (int?)value || IsInitializing)
                 {
                     p_priorite = value;
                     OnPropertyChanged("P_Priorite");
@@ -987,7 +987,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_gestioncontrole; }
             set
             {
-                if (p_gestioncontrole != value || IsInitializing)
+                if ((int?)p_gestioncontrole != (int?)value || IsInitializing)
                 {
                     p_gestioncontrole = value;
                     OnPropertyChanged("P_GestionControle");
@@ -1000,7 +1000,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_reportinfos; }
             set
             {
-                if (p_reportinfos != value || IsInitializing)
+                if ((int?)p_reportinfos != (int?)value || IsInitializing)
                 {
                     p_reportinfos = value;
                     OnPropertyChanged("P_ReportInfos");
@@ -1013,7 +1013,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_reportprixrev; }
             set
             {
-                if (p_reportprixrev != value || IsInitializing)
+                if ((int?)p_reportprixrev != (int?)value || IsInitializing)
                 {
                     p_reportprixrev = value;
                     OnPropertyChanged("P_ReportPrixRev");
@@ -1026,7 +1026,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_comptaregl; }
             set
             {
-                if (p_comptaregl != value || IsInitializing)
+                if ((int?)p_comptaregl != (int?)value || IsInitializing)
                 {
                     p_comptaregl = value;
                     OnPropertyChanged("P_ComptaRegl");
@@ -1039,7 +1039,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_basecalculmarge; }
             set
             {
-                if (p_basecalculmarge != value || IsInitializing)
+                if ((int?)p_basecalculmarge != (int?)value || IsInitializing)
                 {
                     p_basecalculmarge = value;
                     OnPropertyChanged("P_BaseCalculMarge");
@@ -1052,7 +1052,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_gestionplanning; }
             set
             {
-                if (p_gestionplanning != value || IsInitializing)
+                if ((int?)p_gestionplanning != (int?)value || IsInitializing)
                 {
                     p_gestionplanning = value;
                     OnPropertyChanged("P_GestionPlanning");
@@ -1065,7 +1065,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_evtplanning; }
             set
             {
-                if (p_evtplanning != value || IsInitializing)
+                if ((int?)p_evtplanning != (int?)value || IsInitializing)
                 {
                     p_evtplanning = value;
                     OnPropertyChanged("P_EvtPlanning");
@@ -1078,7 +1078,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_refstructuree; }
             set
             {
-                if (p_refstructuree != value || IsInitializing)
+                if ((int?)p_refstructuree != (int?)value || IsInitializing)
                 {
                     p_refstructuree = value;
                     OnPropertyChanged("P_RefStructuree");
@@ -1238,7 +1238,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_calendrier; }
             set
             {
-                if (p_calendrier != value || IsInitializing)
+                if ((int?)p_calendrier != (int?)value || IsInitializing)
                 {
                     p_calendrier = value;
                     OnPropertyChanged("P_Calendrier");
@@ -1251,7 +1251,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             get { return p_alertenegatif; }
             set
             {
-                if (p_alertenegatif != value || IsInitializing)
+                if ((int?)p_alertenegatif != (int?)value || IsInitializing)
                 {
                     p_alertenegatif = value;
                     OnPropertyChanged("P_AlerteNegatif");
@@ -1280,7 +1280,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             {
                 // The casts are no-ops here because the field and the value are already int?. Null
                 // and 0 still count as different values.
-                if (eb_no != value || IsInitializing)
+                if ((int?)eb_no != (int?)value || IsInitializing)
                 {
                     eb_no = value;
                     OnPropertyChanged("EB_No");
@@ -1295,7 +1295,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             {
                 // Compared as int?, so null and 0 differ. Resetting to 0 from an unset state
                 // raises a notification.
-                if (p_logofacturx != value || IsInitializing)
+                if ((int?)p_logofacturx != (int?)value || IsInitializing)
                 {
                     p_logofacturx = value;
                     OnPropertyChanged("P_LogoFacturX");
@@ -1311,7 +1311,7 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
                 // The property is named P_EmplLogoFacturX and notifies under that name, while the
                 // field is spelled p_empllogofacturex. Anything that binds by name must use the
                 // property name.
-                if (p_empllogofacturex != value || IsInitializing)
+                if ((int?)p_empllogofacturex != (int?)value || IsInitializing)
                 {
                     p_empllogofacturex = value;
                     OnPropertyChanged("P_EmplLogoFacturX");

@@ -1160,65 +1160,65 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Dto
             this.PR_RefEsc = null;
             // Every short column resets to 0 rather than null, so after Initialize no numeric
             // column is left null unless a caller sets it.
-            this.PR_AlerteAg = 0;
-            this.PR_DelaiPreAlert = 0;
-            this.PR_Confirmation = 0;
-            this.PR_ChoixRemise = 0;
-            this.PR_UnitePoids = 0;
-            this.PR_Marge = 0;
-            this.PR_CodeEAN = 0;
-            this.PR_Prefixe20 = 0;
-            this.PR_UnitePrix = 0;
-            this.PR_Poids = 0;
-            this.PR_ModifImport = 0;
-            this.PR_StockNeg = 0;
-            this.PR_DelaiLivr = 0;
+            this.PR_AlerteAg = ((System.Int16)(0));
+            this.PR_DelaiPreAlert = ((System.Int16)(0));
+            this.PR_Confirmation = ((System.Int16)(0));
+            this.PR_ChoixRemise = ((System.Int16)(0));
+            this.PR_UnitePoids = ((System.Int16)(0));
+            this.PR_Marge = ((System.Int16)(0));
+            this.PR_CodeEAN = ((System.Int16)(0));
+            this.PR_Prefixe20 = ((System.Int16)(0));
+            this.PR_UnitePrix = ((System.Int16)(0));
+            this.PR_Poids = ((System.Int16)(0));
+            this.PR_ModifImport = ((System.Int16)(0));
+            this.PR_StockNeg = ((System.Int16)(0));
+            this.PR_DelaiLivr = ((System.Int16)(0));
             this.PR_RefTaxeNP = null;
             this.CG_NumCli = null;
             this.CG_NumFrs = null;
             this.CT_Num = null;
-            this.PR_LignesAfficheur = 0;
-            this.PR_ColonnesAfficheur = 0;
-            this.PR_IdentifCaissier = 0;
-            this.PR_PrixTTC = 0;
+            this.PR_LignesAfficheur = ((System.Int16)(0));
+            this.PR_ColonnesAfficheur = ((System.Int16)(0));
+            this.PR_IdentifCaissier = ((System.Int16)(0));
+            this.PR_PrixTTC = ((System.Int16)(0));
             this.CG_NumVirement = null;
-            this.PR_Souche = 0;
-            this.PR_RegroupTicket = 0;
-            this.PR_RegroupRglt = 0;
+            this.PR_Souche = ((System.Int16)(0));
+            this.PR_RegroupTicket = ((System.Int16)(0));
+            this.PR_RegroupRglt = ((System.Int16)(0));
             this.PR_EMail = null;
             // The default depot reference resets to 0 rather than null; code that treats a
             // non-null DE_No as a real depot must also check for 0.
-            this.DE_No = 0;
-            this.PR_ArtNonLivre = 0;
-            this.PR_RecalculModele = 0;
-            this.PR_MajPAFrs = 0;
-            this.PR_CreeFrs = 0;
-            this.N_Reglement = 0;
-            this.PR_DateFact = 0;
-            this.PR_CliCaisse = 0;
+            this.DE_No = ((System.Int32)(0));
+            this.PR_ArtNonLivre = ((System.Int16)(0));
+            this.PR_RecalculModele = ((System.Int16)(0));
+            this.PR_MajPAFrs = ((System.Int16)(0));
+            this.PR_CreeFrs = ((System.Int16)(0));
+            this.N_Reglement = ((System.Int16)(0));
+            this.PR_DateFact = ((System.Int16)(0));
+            this.PR_CliCaisse = ((System.Int16)(0));
             this.CG_NumComptoirDebit = null;
             this.CG_NumComptoirCredit = null;
-            this.PR_FondCaisse = 0;
-            this.PR_Integration = 0;
-            this.PR_ComptaBonAchat = 0;
+            this.PR_FondCaisse = ((System.Int16)(0));
+            this.PR_Integration = ((System.Int16)(0));
+            this.PR_ComptaBonAchat = ((System.Int16)(0));
             // The money ceiling resets to zero, not null, so code reading HasValue after
             // Initialize sees a value for every numeric column.
             this.PR_MontantMaxTicket = ((decimal)(0D));
             // As with DE_No, the cash-register depot reference resets to 0, not null.
-            this.CD_No = 0;
-            this.PR_FormatFacture = 0;
+            this.CD_No = ((System.Int32)(0));
+            this.PR_FormatFacture = ((System.Int16)(0));
             this.PR_Certificat = null;
-            this.PR_CreeArticle = 0;
-            this.PR_CreeTiers = 0;
-            this.PR_CreeAffaire = 0;
-            this.PR_EFacture = 0;
-            this.PR_ClotureMajCpta = 0;
-            this.PR_ExportStructCpta = 0;
+            this.PR_CreeArticle = ((System.Int16)(0));
+            this.PR_CreeTiers = ((System.Int16)(0));
+            this.PR_CreeAffaire = ((System.Int16)(0));
+            this.PR_EFacture = ((System.Int16)(0));
+            this.PR_ClotureMajCpta = ((System.Int16)(0));
+            this.PR_ExportStructCpta = ((System.Int16)(0));
             // cbMarq is the only member reset here that is not declared in this class, so it comes
             // from SageObjectV1; it is set to zero along with the columns so a reset object
             // carries no record marker from a previous load.
-            this.cbMarq = 0;
-            this.PR_AppliquerFormes = 0;
+            this.cbMarq = ((System.Int32)(0));
+            this.PR_AppliquerFormes = ((System.Int16)(0));
         }
         #endregion
     } // End of class P_PREFERENCES

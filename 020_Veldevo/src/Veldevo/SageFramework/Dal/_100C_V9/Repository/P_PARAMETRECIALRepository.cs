@@ -155,67 +155,67 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Repository
 					// that holds a value yields a boxed short, which SqlClient accepts for
 					// SmallInt.
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_ChpAnal.HasValue ? item.P_ChpAnal : DBNull.Value;
+					param.Value = item.P_ChpAnal.HasValue ? (object)item.P_ChpAnal : DBNull.Value;
 					break;
 
 				case "P_ChpAnalDoc":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_ChpAnalDoc.HasValue ? item.P_ChpAnalDoc : DBNull.Value;
+					param.Value = item.P_ChpAnalDoc.HasValue ? (object)item.P_ChpAnalDoc : DBNull.Value;
 					break;
 
 				case "P_Conversion":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Conversion.HasValue ? item.P_Conversion : DBNull.Value;
+					param.Value = item.P_Conversion.HasValue ? (object)item.P_Conversion : DBNull.Value;
 					break;
 
 				case "P_Indispo":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Indispo.HasValue ? item.P_Indispo : DBNull.Value;
+					param.Value = item.P_Indispo.HasValue ? (object)item.P_Indispo : DBNull.Value;
 					break;
 
 				case "P_Echeances":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Echeances.HasValue ? item.P_Echeances : DBNull.Value;
+					param.Value = item.P_Echeances.HasValue ? (object)item.P_Echeances : DBNull.Value;
 					break;
 
 				case "P_StockSaisie":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_StockSaisie.HasValue ? item.P_StockSaisie : DBNull.Value;
+					param.Value = item.P_StockSaisie.HasValue ? (object)item.P_StockSaisie : DBNull.Value;
 					break;
 
 				case "P_PeriodEncours":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_PeriodEncours.HasValue ? item.P_PeriodEncours : DBNull.Value;
+					param.Value = item.P_PeriodEncours.HasValue ? (object)item.P_PeriodEncours : DBNull.Value;
 					break;
 
 				case "P_BaseEncours":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_BaseEncours.HasValue ? item.P_BaseEncours : DBNull.Value;
+					param.Value = item.P_BaseEncours.HasValue ? (object)item.P_BaseEncours : DBNull.Value;
 					break;
 
 				case "P_Contremarque":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Contremarque.HasValue ? item.P_Contremarque : DBNull.Value;
+					param.Value = item.P_Contremarque.HasValue ? (object)item.P_Contremarque : DBNull.Value;
 					break;
 
 				case "P_ReportAchat":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_ReportAchat.HasValue ? item.P_ReportAchat : DBNull.Value;
+					param.Value = item.P_ReportAchat.HasValue ? (object)item.P_ReportAchat : DBNull.Value;
 					break;
 
 				case "P_Analytique":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Analytique.HasValue ? item.P_Analytique : DBNull.Value;
+					param.Value = item.P_Analytique.HasValue ? (object)item.P_Analytique : DBNull.Value;
 					break;
 
 				case "P_Devise":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Devise.HasValue ? item.P_Devise : DBNull.Value;
+					param.Value = item.P_Devise.HasValue ? (object)item.P_Devise : DBNull.Value;
 					break;
 
 				case "P_TransfertDevise":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_TransfertDevise.HasValue ? item.P_TransfertDevise : DBNull.Value;
+					param.Value = item.P_TransfertDevise.HasValue ? (object)item.P_TransfertDevise : DBNull.Value;
 					break;
 
 				case "P_Journal01":
@@ -225,142 +225,142 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Repository
 					param.SqlDbType = SqlDbType.VarChar;
 					// Only null becomes DBNull. An empty string is sent as an empty string, so a
 					// NULL column and an empty one stay distinct when saved.
-					param.Value = item.P_Journal01 == null ? DBNull.Value : item.P_Journal01;
+					param.Value = item.P_Journal01 == null ? (object)DBNull.Value : item.P_Journal01;
 					break;
 
 				case "P_Journal02":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_Journal02 == null ? DBNull.Value : item.P_Journal02;
+					param.Value = item.P_Journal02 == null ? (object)DBNull.Value : item.P_Journal02;
 					break;
 
 				case "P_Journal03":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_Journal03 == null ? DBNull.Value : item.P_Journal03;
+					param.Value = item.P_Journal03 == null ? (object)DBNull.Value : item.P_Journal03;
 					break;
 
 				case "P_Journal04":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_Journal04 == null ? DBNull.Value : item.P_Journal04;
+					param.Value = item.P_Journal04 == null ? (object)DBNull.Value : item.P_Journal04;
 					break;
 
 				case "P_Journal05":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_Journal05 == null ? DBNull.Value : item.P_Journal05;
+					param.Value = item.P_Journal05 == null ? (object)DBNull.Value : item.P_Journal05;
 					break;
 
 				case "P_Journal06":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_Journal06 == null ? DBNull.Value : item.P_Journal06;
+					param.Value = item.P_Journal06 == null ? (object)DBNull.Value : item.P_Journal06;
 					break;
 
 				case "P_Piece01":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Piece01.HasValue ? item.P_Piece01 : DBNull.Value;
+					param.Value = item.P_Piece01.HasValue ? (object)item.P_Piece01 : DBNull.Value;
 					break;
 
 				case "P_Piece02":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Piece02.HasValue ? item.P_Piece02 : DBNull.Value;
+					param.Value = item.P_Piece02.HasValue ? (object)item.P_Piece02 : DBNull.Value;
 					break;
 
 				case "P_Piece03":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Piece03.HasValue ? item.P_Piece03 : DBNull.Value;
+					param.Value = item.P_Piece03.HasValue ? (object)item.P_Piece03 : DBNull.Value;
 					break;
 
 				case "P_Piece04":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Piece04.HasValue ? item.P_Piece04 : DBNull.Value;
+					param.Value = item.P_Piece04.HasValue ? (object)item.P_Piece04 : DBNull.Value;
 					break;
 
 				case "P_Libelle01":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_Libelle01 == null ? DBNull.Value : item.P_Libelle01;
+					param.Value = item.P_Libelle01 == null ? (object)DBNull.Value : item.P_Libelle01;
 					break;
 
 				case "P_Libelle02":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_Libelle02 == null ? DBNull.Value : item.P_Libelle02;
+					param.Value = item.P_Libelle02 == null ? (object)DBNull.Value : item.P_Libelle02;
 					break;
 
 				case "P_Libelle03":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_Libelle03 == null ? DBNull.Value : item.P_Libelle03;
+					param.Value = item.P_Libelle03 == null ? (object)DBNull.Value : item.P_Libelle03;
 					break;
 
 				case "P_Libelle04":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_Libelle04 == null ? DBNull.Value : item.P_Libelle04;
+					param.Value = item.P_Libelle04 == null ? (object)DBNull.Value : item.P_Libelle04;
 					break;
 
 				case "P_LigneNeg":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_LigneNeg.HasValue ? item.P_LigneNeg : DBNull.Value;
+					param.Value = item.P_LigneNeg.HasValue ? (object)item.P_LigneNeg : DBNull.Value;
 					break;
 
 				case "P_Quantite":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Quantite.HasValue ? item.P_Quantite : DBNull.Value;
+					param.Value = item.P_Quantite.HasValue ? (object)item.P_Quantite : DBNull.Value;
 					break;
 
 				case "P_InfoLibre":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_InfoLibre.HasValue ? item.P_InfoLibre : DBNull.Value;
+					param.Value = item.P_InfoLibre.HasValue ? (object)item.P_InfoLibre : DBNull.Value;
 					break;
 
 				case "P_Seuil":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Seuil.HasValue ? item.P_Seuil : DBNull.Value;
+					param.Value = item.P_Seuil.HasValue ? (object)item.P_Seuil : DBNull.Value;
 					break;
 
 				case "P_Appel":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Appel.HasValue ? item.P_Appel : DBNull.Value;
+					param.Value = item.P_Appel.HasValue ? (object)item.P_Appel : DBNull.Value;
 					break;
 
 				case "P_Arrondi":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Arrondi.HasValue ? item.P_Arrondi : DBNull.Value;
+					param.Value = item.P_Arrondi.HasValue ? (object)item.P_Arrondi : DBNull.Value;
 					break;
 
 				case "P_TransfertCaisse":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_TransfertCaisse.HasValue ? item.P_TransfertCaisse : DBNull.Value;
+					param.Value = item.P_TransfertCaisse.HasValue ? (object)item.P_TransfertCaisse : DBNull.Value;
 					break;
 
 				case "P_JournalCaisse":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_JournalCaisse == null ? DBNull.Value : item.P_JournalCaisse;
+					param.Value = item.P_JournalCaisse == null ? (object)DBNull.Value : item.P_JournalCaisse;
 					break;
 
 				case "P_PieceEcrReg":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_PieceEcrReg.HasValue ? item.P_PieceEcrReg : DBNull.Value;
+					param.Value = item.P_PieceEcrReg.HasValue ? (object)item.P_PieceEcrReg : DBNull.Value;
 					break;
 
 				case "P_RefEcrReg":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_RefEcrReg.HasValue ? item.P_RefEcrReg : DBNull.Value;
+					param.Value = item.P_RefEcrReg.HasValue ? (object)item.P_RefEcrReg : DBNull.Value;
 					break;
 
 				case "P_MvtCaisse":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_MvtCaisse.HasValue ? item.P_MvtCaisse : DBNull.Value;
+					param.Value = item.P_MvtCaisse.HasValue ? (object)item.P_MvtCaisse : DBNull.Value;
 					break;
 
 				case "P_JournEcartRegl":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_JournEcartRegl == null ? DBNull.Value : item.P_JournEcartRegl;
+					param.Value = item.P_JournEcartRegl == null ? (object)DBNull.Value : item.P_JournEcartRegl;
 					break;
 
 				case "P_DebitRegl":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_DebitRegl == null ? DBNull.Value : item.P_DebitRegl;
+					param.Value = item.P_DebitRegl == null ? (object)DBNull.Value : item.P_DebitRegl;
 					break;
 
 				case "P_CreditRegl":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_CreditRegl == null ? DBNull.Value : item.P_CreditRegl;
+					param.Value = item.P_CreditRegl == null ? (object)DBNull.Value : item.P_CreditRegl;
 					break;
 
 				case "P_MaxEcart":
@@ -368,97 +368,97 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Repository
 					// from the decimal value itself. The column's own scale still governs how the
 					// server rounds the stored value.
 					param.SqlDbType = SqlDbType.Decimal;
-					param.Value = item.P_MaxEcart.HasValue ? item.P_MaxEcart : DBNull.Value;
+					param.Value = item.P_MaxEcart.HasValue ? (object)item.P_MaxEcart : DBNull.Value;
 					break;
 
 				case "P_CptaCaisse":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_CptaCaisse.HasValue ? item.P_CptaCaisse : DBNull.Value;
+					param.Value = item.P_CptaCaisse.HasValue ? (object)item.P_CptaCaisse : DBNull.Value;
 					break;
 
 				case "P_DebitCaisse":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_DebitCaisse == null ? DBNull.Value : item.P_DebitCaisse;
+					param.Value = item.P_DebitCaisse == null ? (object)DBNull.Value : item.P_DebitCaisse;
 					break;
 
 				case "P_CreditCaisse":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_CreditCaisse == null ? DBNull.Value : item.P_CreditCaisse;
+					param.Value = item.P_CreditCaisse == null ? (object)DBNull.Value : item.P_CreditCaisse;
 					break;
 
 				case "P_JournEcartConv":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_JournEcartConv == null ? DBNull.Value : item.P_JournEcartConv;
+					param.Value = item.P_JournEcartConv == null ? (object)DBNull.Value : item.P_JournEcartConv;
 					break;
 
 				case "P_MaxEcartConv":
 					param.SqlDbType = SqlDbType.Decimal;
-					param.Value = item.P_MaxEcartConv.HasValue ? item.P_MaxEcartConv : DBNull.Value;
+					param.Value = item.P_MaxEcartConv.HasValue ? (object)item.P_MaxEcartConv : DBNull.Value;
 					break;
 
 				case "P_UniciteLot":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_UniciteLot.HasValue ? item.P_UniciteLot : DBNull.Value;
+					param.Value = item.P_UniciteLot.HasValue ? (object)item.P_UniciteLot : DBNull.Value;
 					break;
 
 				case "P_UniteTemps":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_UniteTemps.HasValue ? item.P_UniteTemps : DBNull.Value;
+					param.Value = item.P_UniteTemps.HasValue ? (object)item.P_UniteTemps : DBNull.Value;
 					break;
 
 				case "P_TransfertIFRS":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_TransfertIFRS.HasValue ? item.P_TransfertIFRS : DBNull.Value;
+					param.Value = item.P_TransfertIFRS.HasValue ? (object)item.P_TransfertIFRS : DBNull.Value;
 					break;
 
 				case "P_ConversionEng":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_ConversionEng.HasValue ? item.P_ConversionEng : DBNull.Value;
+					param.Value = item.P_ConversionEng.HasValue ? (object)item.P_ConversionEng : DBNull.Value;
 					break;
 
 				case "P_AnalytiqueEng":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_AnalytiqueEng.HasValue ? item.P_AnalytiqueEng : DBNull.Value;
+					param.Value = item.P_AnalytiqueEng.HasValue ? (object)item.P_AnalytiqueEng : DBNull.Value;
 					break;
 
 				case "P_DeviseEng":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_DeviseEng.HasValue ? item.P_DeviseEng : DBNull.Value;
+					param.Value = item.P_DeviseEng.HasValue ? (object)item.P_DeviseEng : DBNull.Value;
 					break;
 
 				case "P_TransfertDeviseEng":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_TransfertDeviseEng.HasValue ? item.P_TransfertDeviseEng : DBNull.Value;
+					param.Value = item.P_TransfertDeviseEng.HasValue ? (object)item.P_TransfertDeviseEng : DBNull.Value;
 					break;
 
 				case "P_LigneNegEng":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_LigneNegEng.HasValue ? item.P_LigneNegEng : DBNull.Value;
+					param.Value = item.P_LigneNegEng.HasValue ? (object)item.P_LigneNegEng : DBNull.Value;
 					break;
 
 				case "P_QuantiteEng":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_QuantiteEng.HasValue ? item.P_QuantiteEng : DBNull.Value;
+					param.Value = item.P_QuantiteEng.HasValue ? (object)item.P_QuantiteEng : DBNull.Value;
 					break;
 
 				case "P_InfoLibreEng":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_InfoLibreEng.HasValue ? item.P_InfoLibreEng : DBNull.Value;
+					param.Value = item.P_InfoLibreEng.HasValue ? (object)item.P_InfoLibreEng : DBNull.Value;
 					break;
 
 				case "P_TransfertIFRSEng":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_TransfertIFRSEng.HasValue ? item.P_TransfertIFRSEng : DBNull.Value;
+					param.Value = item.P_TransfertIFRSEng.HasValue ? (object)item.P_TransfertIFRSEng : DBNull.Value;
 					break;
 
 				case "P_ValSerie01":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_ValSerie01.HasValue ? item.P_ValSerie01 : DBNull.Value;
+					param.Value = item.P_ValSerie01.HasValue ? (object)item.P_ValSerie01 : DBNull.Value;
 					break;
 
 				case "P_ValSerie02":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_ValSerie02.HasValue ? item.P_ValSerie02 : DBNull.Value;
+					param.Value = item.P_ValSerie02.HasValue ? (object)item.P_ValSerie02 : DBNull.Value;
 					break;
 
 				case "P_ExercicePrevision":
@@ -467,146 +467,146 @@ namespace Veldevo.SageFramework.Dal._100C_V9.Repository
 					// Because a null value is sent as DBNull here, a missing date does not hit
 					// that limit.
 					param.SqlDbType = SqlDbType.DateTime;
-					param.Value = item.P_ExercicePrevision.HasValue ? item.P_ExercicePrevision : DBNull.Value;
+					param.Value = item.P_ExercicePrevision.HasValue ? (object)item.P_ExercicePrevision : DBNull.Value;
 					break;
 
 				case "P_PeriodicitePrevision":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_PeriodicitePrevision.HasValue ? item.P_PeriodicitePrevision : DBNull.Value;
+					param.Value = item.P_PeriodicitePrevision.HasValue ? (object)item.P_PeriodicitePrevision : DBNull.Value;
 					break;
 
 				case "P_InterditSommeil":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_InterditSommeil.HasValue ? item.P_InterditSommeil : DBNull.Value;
+					param.Value = item.P_InterditSommeil.HasValue ? (object)item.P_InterditSommeil : DBNull.Value;
 					break;
 
 				case "P_GestionMulti":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_GestionMulti.HasValue ? item.P_GestionMulti : DBNull.Value;
+					param.Value = item.P_GestionMulti.HasValue ? (object)item.P_GestionMulti : DBNull.Value;
 					break;
 
 				case "P_Priorite":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Priorite.HasValue ? item.P_Priorite : DBNull.Value;
+					param.Value = item.P_Priorite.HasValue ? (object)item.P_Priorite : DBNull.Value;
 					break;
 
 				case "P_GestionControle":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_GestionControle.HasValue ? item.P_GestionControle : DBNull.Value;
+					param.Value = item.P_GestionControle.HasValue ? (object)item.P_GestionControle : DBNull.Value;
 					break;
 
 				case "P_ReportInfos":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_ReportInfos.HasValue ? item.P_ReportInfos : DBNull.Value;
+					param.Value = item.P_ReportInfos.HasValue ? (object)item.P_ReportInfos : DBNull.Value;
 					break;
 
 				case "P_ReportPrixRev":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_ReportPrixRev.HasValue ? item.P_ReportPrixRev : DBNull.Value;
+					param.Value = item.P_ReportPrixRev.HasValue ? (object)item.P_ReportPrixRev : DBNull.Value;
 					break;
 
 				case "P_ComptaRegl":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_ComptaRegl.HasValue ? item.P_ComptaRegl : DBNull.Value;
+					param.Value = item.P_ComptaRegl.HasValue ? (object)item.P_ComptaRegl : DBNull.Value;
 					break;
 
 				case "P_BaseCalculMarge":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_BaseCalculMarge.HasValue ? item.P_BaseCalculMarge : DBNull.Value;
+					param.Value = item.P_BaseCalculMarge.HasValue ? (object)item.P_BaseCalculMarge : DBNull.Value;
 					break;
 
 				case "P_GestionPlanning":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_GestionPlanning.HasValue ? item.P_GestionPlanning : DBNull.Value;
+					param.Value = item.P_GestionPlanning.HasValue ? (object)item.P_GestionPlanning : DBNull.Value;
 					break;
 
 				case "P_EvtPlanning":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_EvtPlanning.HasValue ? item.P_EvtPlanning : DBNull.Value;
+					param.Value = item.P_EvtPlanning.HasValue ? (object)item.P_EvtPlanning : DBNull.Value;
 					break;
 
 				case "P_RefStructuree":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_RefStructuree.HasValue ? item.P_RefStructuree : DBNull.Value;
+					param.Value = item.P_RefStructuree.HasValue ? (object)item.P_RefStructuree : DBNull.Value;
 					break;
 
 				case "P_LibellePoidsNet":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_LibellePoidsNet == null ? DBNull.Value : item.P_LibellePoidsNet;
+					param.Value = item.P_LibellePoidsNet == null ? (object)DBNull.Value : item.P_LibellePoidsNet;
 					break;
 
 				case "P_LibellePoidsBrut":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_LibellePoidsBrut == null ? DBNull.Value : item.P_LibellePoidsBrut;
+					param.Value = item.P_LibellePoidsBrut == null ? (object)DBNull.Value : item.P_LibellePoidsBrut;
 					break;
 
 				case "P_LibelleCondi":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_LibelleCondi == null ? DBNull.Value : item.P_LibelleCondi;
+					param.Value = item.P_LibelleCondi == null ? (object)DBNull.Value : item.P_LibelleCondi;
 					break;
 
 				case "P_LibelleEntete1":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_LibelleEntete1 == null ? DBNull.Value : item.P_LibelleEntete1;
+					param.Value = item.P_LibelleEntete1 == null ? (object)DBNull.Value : item.P_LibelleEntete1;
 					break;
 
 				case "P_LibelleEntete2":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_LibelleEntete2 == null ? DBNull.Value : item.P_LibelleEntete2;
+					param.Value = item.P_LibelleEntete2 == null ? (object)DBNull.Value : item.P_LibelleEntete2;
 					break;
 
 				case "P_LibelleEntete3":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_LibelleEntete3 == null ? DBNull.Value : item.P_LibelleEntete3;
+					param.Value = item.P_LibelleEntete3 == null ? (object)DBNull.Value : item.P_LibelleEntete3;
 					break;
 
 				case "P_LibelleEntete4":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_LibelleEntete4 == null ? DBNull.Value : item.P_LibelleEntete4;
+					param.Value = item.P_LibelleEntete4 == null ? (object)DBNull.Value : item.P_LibelleEntete4;
 					break;
 
 				case "P_LibelleReference":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_LibelleReference == null ? DBNull.Value : item.P_LibelleReference;
+					param.Value = item.P_LibelleReference == null ? (object)DBNull.Value : item.P_LibelleReference;
 					break;
 
 				case "P_TauxEscompte":
 					param.SqlDbType = SqlDbType.Decimal;
-					param.Value = item.P_TauxEscompte.HasValue ? item.P_TauxEscompte : DBNull.Value;
+					param.Value = item.P_TauxEscompte.HasValue ? (object)item.P_TauxEscompte : DBNull.Value;
 					break;
 
 				case "P_ExonerationTVA":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.P_ExonerationTVA == null ? DBNull.Value : item.P_ExonerationTVA;
+					param.Value = item.P_ExonerationTVA == null ? (object)DBNull.Value : item.P_ExonerationTVA;
 					break;
 
 				case "AR_Ref":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.AR_Ref == null ? DBNull.Value : item.AR_Ref;
+					param.Value = item.AR_Ref == null ? (object)DBNull.Value : item.AR_Ref;
 					break;
 
 				// This case builds a parameter for P_Calendrier from the object's P_Calendrier
 				// value, using the same SmallInt pattern as the other short fields.
 				case "P_Calendrier":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_Calendrier.HasValue ? item.P_Calendrier : DBNull.Value;
+					param.Value = item.P_Calendrier.HasValue ? (object)item.P_Calendrier : DBNull.Value;
 					break;
 
 				case "P_AlerteNegatif":
 					param.SqlDbType = SqlDbType.SmallInt;
-					param.Value = item.P_AlerteNegatif.HasValue ? item.P_AlerteNegatif : DBNull.Value;
+					param.Value = item.P_AlerteNegatif.HasValue ? (object)item.P_AlerteNegatif : DBNull.Value;
 					break;
 
 				case "AR_RefAcompte":
 					param.SqlDbType = SqlDbType.VarChar;
-					param.Value = item.AR_RefAcompte == null ? DBNull.Value : item.AR_RefAcompte;
+					param.Value = item.AR_RefAcompte == null ? (object)DBNull.Value : item.AR_RefAcompte;
 					break;
 
 				case "EB_No":
 					// EB_No is the only Int field in this switch. Its value is sent as a 32-bit
 					// integer, matching the int? cast used when reading the row.
 					param.SqlDbType = SqlDbType.Int;
-					param.Value = item.EB_No.HasValue ? item.EB_No : DBNull.Value;
+					param.Value = item.EB_No.HasValue ? (object)item.EB_No : DBNull.Value;
 					break;
 				// Unknown field names yield null rather than an exception. This lets a caller
 				// iterate over a wider list of column names and skip the ones this table does not
