@@ -24,7 +24,7 @@ namespace Veldevo.SageFramework.DataModel
     // 9 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     // The _100C_V10 helpers read by position against their V5/V6/V7/V8 twins (these files'
     // own names; they override the lines above there, path under Bll/_100C_V10/Helper/Gecomaes):
-    // DocumentInterne <- VenteRetail (in DocumentLigneHelper.GetNewF_DOCLIGNE), Achat (in AbonnementHelper.InsertLignes, the internal
+    // DocumentInterne <- VenteRetail (in DocumentLigneHelper.6), Achat (in AbonnementHelper.InsertLignes, the internal
     //     subscription's domain)
     // SageFramework2/BL/I7_70/LigneArticleConditionnementChecker (as the I8_01 twin, Vente/Planning):
     //     DocumentInterne <- CommandeVente
@@ -49,12 +49,12 @@ namespace Veldevo.SageFramework.DataModel
     //     Immobilisation in DocumentLigneCheckerHelper's RefFournisseur switch and Reservation in DocumentHelper.CheckInfoDocument's seller
     //     check: the switch already holds all four members (DocumentInterne is Tresorerie/Interne there), dropped
     // Bll/_100C_V6/Helper/Gecomaes: Stock <- Piece (DocumentHelper.F_DOCREGLAndDocCurrentPiece GetIndiceOrga; Vente <- ClientFournisseur,
-    //     Achat <- Commercial there); DocumentInterne <- Fabrication (DocumentLigneHelper.GetNewF_DOCLIGNE MapValoriseAndRefCompose), SAV
-    //     (DocumentLigneHelper.MapDatesAndGetNewInstance MapDepot)
+    //     Achat <- Commercial there); DocumentInterne <- Fabrication (DocumentLigneHelper.6 MapValoriseAndRefCompose), SAV
+    //     (DocumentLigneHelper.8 MapDepot)
     // DocumentInterne <- BonVente (in _100C_V7/Helper/Gecomaes/DocumentLigneCheckerHelper, the fourth domain as V5/V8/V10);
-    //     Transfert (in _100C_V7/Helper/Gecomaes/DocumentLigneHelper.GetNewF_DOCLIGNE MapValoriseAndRefCompose, as _100C/V10)
+    //     Transfert (in _100C_V7/Helper/Gecomaes/DocumentLigneHelper.6 MapValoriseAndRefCompose, as _100C/V10)
     // Vente, Achat, Stock <- GC, GP, GI (in _100C_V7/Helper/Gecomaes/DocumentHelper.F_DOCREGLAndDocCurrentPiece)
-    // Ticket stays dropped (in _100C_V7/Helper/Gecomaes/DocumentLigneHelper.ManageTaxeAndMapQuantites GetUniteVente: a no-op case, no sibling member)
+    // Ticket stays dropped (in _100C_V7/Helper/Gecomaes/DocumentLigneHelper.7 GetUniteVente: a no-op case, no sibling member)
     // Bll/_100C_V8/Helper/Gecomaes: Commercial (DocumentLigneCheckerHelper, three "case: break" where the V10 twin has
     //     its default; all four members already used): dropped; SaisieTemps (DocumentHelper.CheckInfoDocument CheckCollaborateur, second label
     //     of the seller group, the twins' DocumentInterne, which V8 already has in its no-check group): dropped

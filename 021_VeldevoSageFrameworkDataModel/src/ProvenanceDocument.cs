@@ -24,14 +24,14 @@ namespace Veldevo.SageFramework.DataModel
     //     FactureAvoir <- Internet (in I8_01/), Import (in _100C_V2/)
     // The _100C_V10 helpers read by position against their V5/V6/V7/V8 twins (these files'
     // own names; they override the lines above there, path under Bll/_100C_V10/Helper/Gecomaes):
-    // Normale <- Classique (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), Gecomaes (DocumentLigneCheckerHelper), Normal
+    // Normale <- Classique (DocumentLigneHelper.5), Gecomaes (DocumentLigneCheckerHelper), Normal
     //     (DocumentLigneStaticFunctionHelper), Utilisateur (DocumentLigneStockHelper)
     // FactureDeRetour <- Client (DocumentLigneStaticFunctionHelper), Comptabilise (DocumentHelper.F_DOCREGLAndDocCurrentPiece), ErpOrigine
     //     (DocumentLigneStockHelper), Gecomaee (DocumentLigneCheckerHelper), Generee (DocumentHelper.CanUpdateChamps), Intersite
-    //     (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE)
-    // FactureAvoir <- ApsOrigine (DocumentLigneStockHelper), AuPoid (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), ComptabiliseExterne
+    //     (DocumentLigneHelper.5)
+    // FactureAvoir <- ApsOrigine (DocumentLigneStockHelper), AuPoid (DocumentLigneHelper.5), ComptabiliseExterne
     //     (DocumentHelper.F_DOCREGLAndDocCurrentPiece), Fournisseur (DocumentLigneStaticFunctionHelper)
-    // Rectificatif <- Refacturation (DocumentLigneHelper.ManageTaxeAndMapQuantites), supprime_OutilTransformation
+    // Rectificatif <- Refacturation (DocumentLigneHelper.7), supprime_OutilTransformation
     //     (DocumentLigneStaticFunctionHelper)
     // Path under 020_Veldevo/src/SageFramework2/BL:
     // _100C_V5/Helpers/PeppolHelper2 (GetMultiplicator): FactureAvoir <- Avoir; FactureDeRetour <- DossierSPC (the two
@@ -91,25 +91,25 @@ namespace Veldevo.SageFramework.DataModel
     // Normale <- Externe; FactureDeRetour <- Interne; FactureAvoir <- Reappro (DocumentLigneStockHelper, RCC/RLC/RPC and
     //     AFC/AFT, as the V10 twin)
     // FactureDeRetour <- Bdc (DocumentLigneCheckerHelper, transit location); FactureDeRetour <- CommandeImmediate
-    //     (DocumentHelper.CanUpdateChamps, depot rule); Rectificatif <- Refacturation (DocumentLigneHelper.ManageTaxeAndMapQuantites, GetTypePL 3)
+    //     (DocumentHelper.CanUpdateChamps, depot rule); Rectificatif <- Refacturation (DocumentLigneHelper.6, GetTypePL 3)
     // Chainage, Copie (DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE, provenance kept on invoices): the V10 twin and the other folders dropped theirs,
     //     dropped
     // Bll/_100C_V6 (path under Bll/_100C_V6/Helper/Gecomaes):
     // FactureDeRetour <- Tactile (DocumentHelper.CanUpdateChamps CanUpdateChampsDepot), Immo (DocumentHelper.F_DOCREGLAndDocCurrentPiece), SaisieRapide
-    //     (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), ParReceptionMarchandise (DocumentLigneHelper.ManageTaxeAndMapQuantites), PrepaCommande (DocumentLigneHelper.MapDatesAndGetNewInstance),
+    //     (DocumentLigneHelper.5), ParReceptionMarchandise (DocumentLigneHelper.7), PrepaCommande (DocumentLigneHelper.8),
     //     Avoir (DocumentLigneStaticFunctionHelper: every invoice case, by the twin's bodies; overrides FactureAvoir <- Avoir there)
-    // FactureAvoir <- Contrat (DocumentHelper.F_DOCREGLAndDocCurrentPiece), SaisieParLot (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), ParPreparationAchatVente
-    //     (DocumentLigneHelper.ManageTaxeAndMapQuantites), ConvertAchats (DocumentLigneHelper.MapDatesAndGetNewInstance), Casse (DocumentLigneStaticFunctionHelper, all cases)
-    // Normale <- Manuelle (DocumentHelper.F_DOCREGLAndDocCurrentPiece), Manuel (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), Normal (DocumentLigneHelper.MapDatesAndGetNewInstance), Undefined
+    // FactureAvoir <- Contrat (DocumentHelper.F_DOCREGLAndDocCurrentPiece), SaisieParLot (DocumentLigneHelper.5), ParPreparationAchatVente
+    //     (DocumentLigneHelper.7), ConvertAchats (DocumentLigneHelper.8), Casse (DocumentLigneStaticFunctionHelper, all cases)
+    // Normale <- Manuelle (DocumentHelper.F_DOCREGLAndDocCurrentPiece), Manuel (DocumentLigneHelper.5), Normal (DocumentLigneHelper.8), Undefined
     //     (DocumentLigneStaticFunctionHelper)
-    // Rectificatif <- ParPreparationPiece (DocumentLigneHelper.ManageTaxeAndMapQuantites GetTypePL, 3)
+    // Rectificatif <- ParPreparationPiece (DocumentLigneHelper.7 GetTypePL, 3)
     // SousTraitance, VenteALaCommande (DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE, the provenances not kept on an invoice): dropped as in the
     //     _100C_V10/_100C_V5/_100C twins and the V3/I7_70 helpers
     // DocumentLigneCheckerHelper: FactureDeRetour <- DocumentStock; Normale <- DocumentCommande (transit location)
     // DocumentLigneStockHelper: Normale <- Auto; FactureDeRetour <- Accessoire; FactureAvoir <- Precommande
     // DocumentLigneStaticFunctionHelper: Normale <- Standard; FactureDeRetour <- Externe; FactureAvoir <- Interne;
     //     Rectificatif <- Magasinier
-    // DocumentLigneHelper.FraisPortAndModeExpedition (shipping fee without a shipping method, as V10): Normale <- ManuelWithInventory;
+    // DocumentLigneHelper.3 (shipping fee without a shipping method, as V10): Normale <- ManuelWithInventory;
     //     FactureDeRetour <- AvoirFinancier; FactureAvoir <- AvoirPeriodique
     // DocumentHelper.CanUpdateChamps: FactureDeRetour <- ECommerce (CanUpdateChampsDepot)
     // DocumentHelper.F_DOCREGLAndDocCurrentPiece: Normale <- Normal; FactureDeRetour <- Magasin; FactureAvoir <- Transfert
@@ -117,11 +117,11 @@ namespace Veldevo.SageFramework.DataModel
     //     dropped, as the V5/V8/V10 twins dropped theirs (the earlier pass had pointed them at FactureDeRetour/FactureAvoir,
     //     which reset every return and credit-note invoice to Normale)
     // Bll/_100C_V8/Helper/Gecomaes read by position against the _100C_V10 twins:
-    // Normale <- Aucune (DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE), Normal (DocumentHelper.F_DOCREGLAndDocCurrentPiece, DocumentLigneHelper.MapDatesAndGetNewInstance)
-    // FactureDeRetour <- NonSaisie (DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE), Abonnement (DocumentHelper.F_DOCREGLAndDocCurrentPiece), NormaleRetour (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE),
-    //     Gecobi (DocumentLigneHelper.MapDatesAndGetNewInstance), Retour (DocumentLigneHelper.FraisPortAndModeExpedition)
-    // FactureAvoir <- QteEn (DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE), PointLIgneInterfacee (DocumentHelper.F_DOCREGLAndDocCurrentPiece), ReliquatSysteme (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE),
-    //     Service (DocumentLigneHelper.MapDatesAndGetNewInstance), RetourDevisFactorise (DocumentLigneHelper.FraisPortAndModeExpedition; this overrides "FactureDeRetour <-
+    // Normale <- Aucune (DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE), Normal (DocumentHelper.F_DOCREGLAndDocCurrentPiece, DocumentLigneHelper.8)
+    // FactureDeRetour <- NonSaisie (DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE), Abonnement (DocumentHelper.F_DOCREGLAndDocCurrentPiece), NormaleRetour (DocumentLigneHelper.5),
+    //     Gecobi (DocumentLigneHelper.8), Retour (DocumentLigneHelper.3)
+    // FactureAvoir <- QteEn (DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE), PointLIgneInterfacee (DocumentHelper.F_DOCREGLAndDocCurrentPiece), ReliquatSysteme (DocumentLigneHelper.5),
+    //     Service (DocumentLigneHelper.8), RetourDevisFactorise (DocumentLigneHelper.3; this overrides "FactureDeRetour <-
     //     RetourDevisFactorise" there)
     // QteSan, Expedition (DocumentHelper.MapUpdateChampsAndGetF_DOCENTETE, the != operands of the provenance-kept test): dropped as in the V10/V3/V5 twins
     // 017_TorveVia/src/ProvenanceDocumentMapper (the stand-in's curDocProv* 0-4): Normale <- DocumentProvenanceVente;

@@ -453,12 +453,12 @@ namespace Veldevo.SageFramework.DataModel
     //     FactureAchat <- SortieStock; MouvementEntreeStock <- OrdreFabrication; BonDeCommandeAchat <- CommandeVente;
     //     MouvementDeSortieStock <- EntreeInventaire; DepreciationDeStock <- BonCommandeEnlevement (the first of the
     //     five consecutive types 22-26); SaisieDuRealise <- CommandeVerre
-    // DocumentLigneHelper.CalculPrixRU (CalculPrixRU): DevisVente <- DevisV; BonDeCommandeVente <- CommandeV;
+    // DocumentLigneHelper.4 (CalculPrixRU): DevisVente <- DevisV; BonDeCommandeVente <- CommandeV;
     //     PreparationDeLivraisonVente <- BonPreparation; BonAvoirVente <- Avoir; FactureVente <- FactureCommerciale;
     //     BonDeLivraisonAchat <- BonReceptionAchat; PreparationDeCommandeAchat <- PreparationCommandeA;
     //     BonDeCommandeAchat <- CommandeA; FactureAchat <- FactureA; BonAvoirAchat <- AvoirA; MouvementEntreeStock <-
     //     Entree; MouvementDeSortieStock <- Sortie (BonDeLivraison, BonRetour: the Vente members)
-    // DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE (CalculCMUP and its neighbours): DevisVente <- DevisStty; BonDeCommandeVente <-
+    // DocumentLigneHelper.5 (CalculCMUP and its neighbours): DevisVente <- DevisStty; BonDeCommandeVente <-
     //     CommandeStty; PreparationDeLivraisonVente <- BonAvoirFinancierVente; BonDeLivraisonVente <- BonDeRetourVente;
     //     BonDeRetourVente <- PreparationLivraison; BonAvoirVente <- ProformaVente; FactureVente <- BonReceptionTransit;
     //     DemandeAchat <- BonLivraisonOu; PreparationDeCommandeAchat <- BonLivraisonIn; BonDeCommandeAchat <-
@@ -466,7 +466,7 @@ namespace Veldevo.SageFramework.DataModel
     //     BonDeRetourAchat <- EntreeNonValorisee; FactureAchat <- BonSortieMagasin; MouvementEntreeStock <-
     //     DemandeDocumentExterne; MouvementDeSortieStock <- BonPreparationCommande; OrdreDeFabricationStock <-
     //     DemandeTransformation; BonDeFabricationStock <- OrdreTransformation
-    // DocumentLigneHelper.ManageTaxeAndMapQuantites and DocumentLigneStockHelper: the names without a domain (Devis, BonCommande, Commande,
+    // DocumentLigneHelper.7 and DocumentLigneStockHelper: the names without a domain (Devis, BonCommande, Commande,
     //     PreparationLivraison, BonLivraison, Livraison, BonRetour, BonAvoir, Facture, FactureComptabilisee) are the
     //     Vente members; BonDeCommandeAchat <- CdeFournisseur; BonDeLivraisonAchat <- Reception; BonDeRetourAchat <-
     //     RetourFournisseur; BonAvoirAchat <- AvoirFournisseur; MouvementEntreeStock <- TransfertEntrant;
@@ -868,10 +868,10 @@ namespace Veldevo.SageFramework.DataModel
     //     V6/V7/V10 twins)
     // Helper/Gecomaes/DocumentHelper.CheckInfoDocument (base labels, by list position): FactureComptabiliseeVente <- FactureAEcheance;
     //     DemandeAchat <- DemiDevis; BonAvoirAchat <- AvoirNonConformite
-    // Helper/Gecomaes/DocumentLigneHelper.ManageTaxeAndMapQuantites: the names without a domain (Devis, BonDeCommande, PreparationLivraison,
+    // Helper/Gecomaes/DocumentLigneHelper.6: the names without a domain (Devis, BonDeCommande, PreparationLivraison,
     //     BonDeLivraison, BonDeRetour, BonAvoir, Facture, FactureComptabilisee) are the Vente members;
     //     PreparationDeCommandeAchat <- PreparationCommande
-    // Helper/Gecomaes/DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE: BonAvoirVente <- BonAvoirFinancier; BonAvoirAchat <- BonAvoirFinancierAchat;
+    // Helper/Gecomaes/DocumentLigneHelper.5: BonAvoirVente <- BonAvoirFinancier; BonAvoirAchat <- BonAvoirFinancierAchat;
     //     MouvementEntreeStock <- EntreeDeStock; MouvementDeSortieStock <- SortieDeStock
     // Helper/Gecomaes/ReglementDocumentHelper: FactureComptabiliseeAchat <- FactureComptabiliseeLignesFictives
     // Manager/Gecomaes/DocumentManager (the 23 base types in enum order, then the internal ones): DevisVente,
@@ -898,20 +898,20 @@ namespace Veldevo.SageFramework.DataModel
     // DocumentHelper.CheckInfoDocument (GetDocumentTypeLibelleBase, the "Facture comptabilisée" labels): FactureComptabiliseeVente <-
     //     VenteFactureAcompte; FactureComptabiliseeAchat <- AtachatFactureAcompte
     // ReglementDocumentHelper (CheckTypeDocumentNonComptabilise): FactureComptabiliseeAchat <- AvoirComptabilise
-    // DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE (CalculCMUP, GetNbDecimalArrondis, the price and PUBC conditions): DevisVente, BonDeCommandeVente,
+    // DocumentLigneHelper.5 (CalculCMUP, GetNbDecimalArrondis, the price and PUBC conditions): DevisVente, BonDeCommandeVente,
     //     PreparationDeLivraisonVente, BonDeLivraisonVente <- Devis, DevisInteractif, Proposition, Commande; BonDeRetourVente <-
     //     BonCommande; BonAvoirVente <- BonCommandeFournisseur; FactureVente <- BonLivraison; DemandeAchat,
     //     PreparationDeCommandeAchat, BonDeCommandeAchat <- Param, Export, Script; BonDeLivraisonAchat <- BonReception;
     //     BonAvoirAchat <- BonRetourFournisseur; BonDeRetourAchat <- FactureSituation; FactureAchat <- AvoirFinancierAcompte;
     //     MouvementEntreeStock <- AvoirFinancier; MouvementDeSortieStock <- AvoirFinancierSituation; DocumentInterne1..6 <-
     //     DemandeTarifaire, PriseCommande, InventairePhysique, InventairePhysiqueGlobal, PrevisionDeVente, FactureAcompte
-    // DocumentLigneHelper.ManageTaxeAndMapQuantites (GetTypePL, BC/BL/PL/DE quantities, BC date): DevisVente <- Devis; BonDeCommandeVente <- Commande;
+    // DocumentLigneHelper.7 (GetTypePL, BC/BL/PL/DE quantities, BC date): DevisVente <- Devis; BonDeCommandeVente <- Commande;
     //     PreparationDeLivraisonVente <- PreparationLivraison; BonDeLivraisonVente <- LivraisonClient; BonDeRetourVente <-
     //     RetourClient; BonAvoirVente <- AvoirClient; FactureVente <- Facture; FactureComptabiliseeVente <- FactureComptabilisee;
     //     PreparationDeCommandeAchat <- PreparationCommandeAchat; BonDeCommandeAchat <- CommandeAchat; BonDeLivraisonAchat <-
     //     BonReceptionAFacturerAchat; BonDeRetourAchat <- RetourFournisseur; BonAvoirAchat <- AvoirFournisseur;
     //     FactureComptabiliseeAchat <- FactureAchatComptabilisee
-    // DocumentLigneHelper.MapDatesAndGetNewInstance, each method read against its twin (the names do not keep one meaning across methods):
+    // DocumentLigneHelper.8, each method read against its twin (the names do not keep one meaning across methods):
     //     MapDateBL: BonDeLivraisonVente, BonDeRetourVente, BonAvoirVente, FactureVente, BonDeLivraisonAchat, BonDeRetourAchat,
     //     BonAvoirAchat, FactureAchat, MouvementEntreeStock, MouvementDeSortieStock <- BonPreparation, BonLivraison, BonRetour,
     //     BonAchatRetour, BonAchatHorsDouane, AchatLogistique, ReceptionLogistique, BonCommande, FactureComptant, BonAvoir;
@@ -959,10 +959,10 @@ namespace Veldevo.SageFramework.DataModel
     //     IntermagMouvement; PreparationDeFabricationStock <- PreparationFabrication; OrdreDeFabricationStock <-
     //     OrdreFabrication; BonDeFabricationStock <- Fabrication; SaisieDuRealise <- ProductionSuivi; DocumentInterne1..6 <-
     //     EntreeMagasinJour, SortieMagasinJour, EntreeProduction, SortieProduction, LiberationProduction, ProductionCorrective
-    // DocumentLigneHelper.CalculPrixRU (CalculPrixRU, as V10): MouvementEntreeStock <- EntreeDepot; MouvementDeSortieStock <-
+    // DocumentLigneHelper.4 (CalculPrixRU, as V10): MouvementEntreeStock <- EntreeDepot; MouvementDeSortieStock <-
     //     SortieDepot; DocumentInterne1..6 <- DemandePrix, PreparationSortieStock, DemandePlanApprovisionnement,
     //     ReceptionRevolution, DocInterne, AutreExploitation (the other names as the earlier pass)
-    // DocumentLigneHelper.ManageTaxeAndMapQuantites (quantities and dates, as V10): DevisVente <- Devis; BonDeCommandeVente <- BonCommande;
+    // DocumentLigneHelper.7 (quantities and dates, as V10): DevisVente <- Devis; BonDeCommandeVente <- BonCommande;
     //     PreparationDeLivraisonVente <- PreparationLivraison; BonDeLivraisonVente <- BonLivraison; BonDeRetourVente <-
     //     BonRetour; BonAvoirVente <- BonAvoirFinancier; FactureVente <- Facture; FactureComptabiliseeVente <-
     //     FactureComptabilisee; PreparationDeCommandeAchat <- PreparationCommande; BonDeCommandeAchat <- BonCommandeAchat;
@@ -1032,7 +1032,7 @@ namespace Veldevo.SageFramework.DataModel
     // Helper/Gecomaes/DocumentHelper.CheckInfoDocument (GetDocumentTypeLibelleBase, enum order): PreparationDeLivraisonVente <- PrepareLivraisonVente
     // Helper/Gecomaes/DocumentHelper.CanUpdateChamps: ArchiveVente, ArchiveAchat, ArchiveStock, Ticket, ArchiveInterne (the list filter's
     //     exclusions, with ComparisonOperator.Different): no member (the twins use the literals 8, 18, 27, 30, 47), dropped
-    // Helper/Gecomaes/DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE (CalculCMUP, GetNbDecimalArrondis): DevisVente, BonDeCommandeVente,
+    // Helper/Gecomaes/DocumentLigneHelper.5 (CalculCMUP, GetNbDecimalArrondis): DevisVente, BonDeCommandeVente,
     //     BonDeLivraisonVente, PreparationDeLivraisonVente <- DevisStandard, CommandeStandard, BonDeLivraisonStandard,
     //     CommandeConfirmeeStandard; BonDeRetourVente <- FactureStandard (ignoreGamme); BonAvoirVente <- AvoirFinancierStandard;
     //     FactureVente <- Reliquat (by provenance); DemandeAchat, PreparationDeCommandeAchat, BonDeCommandeAchat <-

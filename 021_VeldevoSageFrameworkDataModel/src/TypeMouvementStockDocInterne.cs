@@ -53,27 +53,27 @@ namespace Veldevo.SageFramework.DataModel
     //     allows negative quantities, as the V10 twin); None, InventaireVirtuel there: dropped (the twin's Transfert, IGNORE);
     //     PerteFinanciere <- Consommation (DocumentLigneHelper CalculPrixRU); ChargementChantier there: dropped (the twin's
     //     Transfert); EntreeStock, SortieStock <- Entree, Sortie (DocumentLigneStockHelper, DocumentHelper.CanUpdateChamps)
-    // Bll/_100C_V5 (path under Bll/_100C_V5/Helper/Gecomaes): Aucun <- SansValeur (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE, cost 0
+    // Bll/_100C_V5 (path under Bll/_100C_V5/Helper/Gecomaes): Aucun <- SansValeur (DocumentLigneHelper.5, cost 0
     //     as the V10 twin); EntreeStock, SortieStock <- Inventaire, IncorporationProduction (DocumentHelper.CanUpdateChamps, internal
     //     documents keep their depot, as the _100C_V3/I7_70 twins); NonDefinie, Transfert (DocumentLigneStaticFunctionHelper,
     //     stock check): no twin places a member there, dropped
     // Bll/_100C_V6/Helper/Gecomaes: EntreeStock, SortieStock <- Transfert, Assemblage (DocumentHelper.CanUpdateChamps
     //     CanUpdateChampsDepot, as the _100C_V3 first commit's Entree || Sortie and the I7_70 helper; the V10 twin's pair was
     //     dropped); Aucun <- MouvementStock; EntreeStock <- Transformation; SortieStock <- TransfertDepot; PerteFinanciere <-
-    //     TransfertEmplacement (DocumentLigneHelper.CalculPrixRU CalculPrixRU; TransformationGamme there: dropped, the twin's Transfert);
+    //     TransfertEmplacement (DocumentLigneHelper.4 CalculPrixRU; TransformationGamme there: dropped, the twin's Transfert);
     //     Aucun <- ValorisationInventaire (DocumentLigneStaticFunctionHelper, the case that allows negative quantities)
     // DocumentLigneStaticFunctionHelper: EntreeStock <- AugmentationStock; SortieStock <- DiminutionStock; Aucun <-
     //     ConsultationStock (EstDocumentAutorisantQuantiteNegative, as V10)
-    // DocumentLigneHelper.CalculPrixRU: PerteFinanciere <- StockATerme (Stock stays dropped, as V10's Transfert); Aucun <- SansMouvement
+    // DocumentLigneHelper.4: PerteFinanciere <- StockATerme (Stock stays dropped, as V10's Transfert); Aucun <- SansMouvement
     // DocumentHelper.CanUpdateChamps: Transfert stays dropped (CanUpdateChampsDepot; no member, V10 dropped its test)
     // Bll/_100C_V8/Helper/Gecomaes:
     // Aucun <- TransfertDepotVersDepot (DocumentLigneStaticFunctionHelper EstDocumentAutorisantQuantiteNegative, as the V10/V5
     //     twins: internal documents with no movement accept negative quantities)
     // EntreeStock <- Ecart (DocumentHelper.CanUpdateChamps CanUpdateChampsDepot, as the _100C_V3/I7_70 twins' EntreeStock || SortieStock),
-    //     EntreeSortie (DocumentLigneHelper.MapDatesAndGetNewInstance DateBL, every twin), Inventaire (DocumentLigneHelper.ManageTaxeAndMapQuantites QteBL, as the _100C_V5/_100C_V6
+    //     EntreeSortie (DocumentLigneHelper.8 DateBL, every twin), Inventaire (DocumentLigneHelper.7 QteBL, as the _100C_V5/_100C_V6
     //     twins' EntreeStock/SortieStock pair)
-    // SortieStock <- SortieEntree (DocumentLigneHelper.MapDatesAndGetNewInstance DateBL)
-    // PerteFinanciere <- StockCommande (DocumentLigneHelper.CalculPrixRU CalculPrixRU, the V10 twin's second label); StockReserve there:
+    // SortieStock <- SortieEntree (DocumentLigneHelper.8 DateBL)
+    // PerteFinanciere <- StockCommande (DocumentLigneHelper.4 CalculPrixRU, the V10 twin's second label); StockReserve there:
     //     dropped (the twin's Transfert)
     public enum TypeMouvementStockDocInterne
     {

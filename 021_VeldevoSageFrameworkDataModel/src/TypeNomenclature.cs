@@ -33,7 +33,7 @@ namespace Veldevo.SageFramework.DataModel
     //     DemontageVenteKit (in SageFramework2/BL/I7_70/), Achat (in _100C/Manager/Gecomaes/ArticleManager) (ArticleHelper twins)
     // CommercialeCompose <- AssemblageStockToMachine (in I7_70/), Situ (in I8_01/), ProductionAchatKit (in
     //     SageFramework2/BL/I7_70/), Phantome (in _100C/Manager/Gecomaes/ArticleManager) (ArticleHelper twins)
-    // Fabrication <- MultiNomenclature (in _100C_V10/Helper/Gecomaes/DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE, as the _100C_V3 twin)
+    // Fabrication <- MultiNomenclature (in _100C_V10/Helper/Gecomaes/DocumentLigneHelper.5, as the _100C_V3 twin)
     // Bll/_100C_V5/Manager/Gecomaes/ArticleManager (CheckMappedValues, as the ArticleNomenclatureChecker and
     //     ArticleHelper twins): CommercialeComposant <- FabrianceAutomatique; CommercialeCompose <- FabricationManuelle
     //     (overrides "Fabrication <- FabrianceAutomatique, FabricationManuelle" there)
@@ -58,7 +58,7 @@ namespace Veldevo.SageFramework.DataModel
     //     CommercialeCompose <- KitOuSacADos; Fabrication <- FabriquePar (manufacturing fields)
     // DocumentLigneStaticFunctionHelper: GammeSansContrôleStockComposant, HierarchiqueSansGamme stay dropped (Fabrication
     //     again, as the lines above)
-    // Bll/_100C_V2 (as the _100C twin, whose names are the defined ones, and V10 DocumentLigneHelper.GetNewF_DOCLIGNE):
+    // Bll/_100C_V2 (as the _100C twin, whose names are the defined ones, and V10 .6):
     // DocumentLigneHelper: Aucune <- AMontage; Fabrication <- Cumulative; ArticleLie <- Composee; CommercialeCompose <- Multiple;
     //     CommercialeComposant <- NonCumulative (these override the composed-article line above for _100C_V2)
     // DocumentLigneCheckerHelper: CommercialeComposant <- Composé ("composant", as V10/I8_01/I7_70)
@@ -69,37 +69,37 @@ namespace Veldevo.SageFramework.DataModel
     //     Production in MapValoriseAndRefCompose: dropped (Fabrication already listed)
     // Bll/_100C_V5 (path under Bll/_100C_V5/Helper/Gecomaes), as the _100C first commit's own names and the
     // _100C_V7/I8_01/_100C_V2 twins:
-    // CommercialeCompose <- Conseillee (GetNewF_DOCLIGNE), Variante (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE); CommercialeComposant <-
-    //     Obligatoire (GetNewF_DOCLIGNE), Nomenclature (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), NomenclatureOuverte (DocumentLigneHelper),
-    //     PF (DocumentLigneCheckerHelper); ArticleLie <- Valorisee (GetNewF_DOCLIGNE), Kit (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE);
+    // CommercialeCompose <- Conseillee (GetNewF_DOCLIGNE), Variante (DocumentLigneHelper.5); CommercialeComposant <-
+    //     Obligatoire (GetNewF_DOCLIGNE), Nomenclature (DocumentLigneHelper.5), NomenclatureOuverte (DocumentLigneHelper),
+    //     PF (DocumentLigneCheckerHelper); ArticleLie <- Valorisee (GetNewF_DOCLIGNE), Kit (DocumentLigneHelper.5);
     //     Aucune <- Standard (GetNewF_DOCLIGNE, MapValoriseAndRefCompose)
     // (the V10/V3 twins read the caller-components kind as Fabrication; the _100C first commit names ArticleLie there)
     // Bll/_100C_V6/Helper/Gecomaes (as the _100C first commit and the I8_01 twin): CommercialeComposant <- Kit
-    //     (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), Assemblage (DocumentLigneHelper.GetNewF_DOCLIGNE), TarifComposantSurComposeOuDetail (DocumentLigneHelper);
-    //     CommercialeCompose <- KitDynamique (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), Commerciale (DocumentLigneHelper.GetNewF_DOCLIGNE); ArticleLie <-
-    //     Nomenclature (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), Fictive (DocumentLigneHelper.GetNewF_DOCLIGNE); Fabrication <- Methode (DocumentLigneHelper.GetNewF_DOCLIGNE)
+    //     (DocumentLigneHelper.5), Assemblage (DocumentLigneHelper.6), TarifComposantSurComposeOuDetail (DocumentLigneHelper);
+    //     CommercialeCompose <- KitDynamique (DocumentLigneHelper.5), Commerciale (DocumentLigneHelper.6); ArticleLie <-
+    //     Nomenclature (DocumentLigneHelper.5), Fictive (DocumentLigneHelper.6); Fabrication <- Methode (DocumentLigneHelper.6)
     // ModeleDassemblage, ModeleDeCout (DocumentLigneStaticFunctionHelper EstTypeNomenclatureANomenclature): duplicate labels
     //     of Fabrication, every twin lists Fabrication alone; dropped
-    // DocumentLigneHelper.GetNewF_DOCLIGNE (MapValoriseAndRefCompose and the kit block, as the _100C first commit and I8_01):
+    // DocumentLigneHelper.6 (MapValoriseAndRefCompose and the kit block, as the _100C first commit and I8_01):
     //     ArticleLie <- Standard; Aucune <- Composant; Fabrication <- Conteneurisable; CommercialeCompose <- Conteneur;
     //     CommercialeComposant <- ConteneurEclate
-    // DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE (as the _100C first commit): CommercialeComposant <- NomenclatureATypeCompose; CommercialeCompose <-
+    // DocumentLigneHelper.5 (as the _100C first commit): CommercialeComposant <- NomenclatureATypeCompose; CommercialeCompose <-
     //     NomenclatureATypeStratifie; ArticleLie <- Kit
     // DocumentLigneHelper (the composed-price recompute, as _100C/I8_01): CommercialeComposant <- Compose
     // DocumentLigneStaticFunctionHelper: Fabrication <- PrecedentLong; FormuleLong, QuantitatifLong stay dropped (duplicate labels)
     // Bll/_100C_V8/Helper/Gecomaes (the I7_70/I8_01 twins' articleConteneurTypeCompose/ligneValorisee and the V10
-    // MapValoriseAndRefCompose): CommercialeComposant <- Assemblage (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE); CommercialeCompose <- Composition
-    //     (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE; this overrides "CommercialeComposant <- Composition (in _100C_V8/)"), RegroupementDePrix
-    //     (DocumentLigneHelper, the composed-price recalculation, as V10/V3/V7); Fabrication <- Implicite (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE),
-    //     ArticleCommercialDynamiqueVente (DocumentLigneHelper.GetNewF_DOCLIGNE); Aucune <- NonNomenclature; ArticleLie <- ArticlePack
-    //     (DocumentLigneHelper.GetNewF_DOCLIGNE MapValoriseAndRefCompose, the I7_70/I8_01/_100C_V2 twins' Aucune/Fabrication/ArticleLie group);
-    //     CommercialeCompose <- ModificationPrixVenteDesComposants (DocumentLigneHelper.GetNewF_DOCLIGNE, also in ligneValorisee)
+    // MapValoriseAndRefCompose): CommercialeComposant <- Assemblage (DocumentLigneHelper.5); CommercialeCompose <- Composition
+    //     (DocumentLigneHelper.5; this overrides "CommercialeComposant <- Composition (in _100C_V8/)"), RegroupementDePrix
+    //     (DocumentLigneHelper, the composed-price recalculation, as V10/V3/V7); Fabrication <- Implicite (DocumentLigneHelper.5),
+    //     ArticleCommercialDynamiqueVente (DocumentLigneHelper.6); Aucune <- NonNomenclature; ArticleLie <- ArticlePack
+    //     (DocumentLigneHelper.6 MapValoriseAndRefCompose, the I7_70/I8_01/_100C_V2 twins' Aucune/Fabrication/ArticleLie group);
+    //     CommercialeCompose <- ModificationPrixVenteDesComposants (DocumentLigneHelper.6, also in ligneValorisee)
     // ProductionArticleAuMeilleurCout, ProductionComposantsAuMeilleurCout (DocumentLigneStaticFunctionHelper, next to Montee):
     //     Fabrication already listed, dropped
     // By place: ArticleCompose in _100C_V3/ and _100C_V10/ Helper/Gecomaes/DocumentLigneHelper (the modifiable
     //     bill of materials whose line price is recomputed from its components, and V3's valuation test) is
     //     CommercialeComposant, the member the _100C first commit names there; ArticleComposeHub (in
-    //     _100C_V10/Helper/Gecomaes/DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE) is CommercialeComposant, as the _100C twin's container test
+    //     _100C_V10/Helper/Gecomaes/DocumentLigneHelper.5) is CommercialeComposant, as the _100C twin's container test
     public enum TypeNomenclature
     {
         Aucune = 0,

@@ -34,12 +34,12 @@ namespace Veldevo.SageFramework.DataModel
     // Serialise <- Conditionnement, SerieLot, VariableLocalise (in ArticleHelper)
     // 29 other names mean no defined member (another version): their case labels and ||/&& operands were dropped.
     // In Bll/Common/Helper/PrixUnitaireHelper: Aucun <- INTERDIT; Serialise|ParLot <- NUMERO; CMUP <- LOTPMPA
-    // Aucun <- Nomenclature (in _100C_V6/Helper/Gecomaes/DocumentLigneHelper.MapDatesAndGetNewInstance)
+    // Aucun <- Nomenclature (in _100C_V6/Helper/Gecomaes/DocumentLigneHelper.8)
     // The _100C_V10 helpers read by position against their V5/V6/V7/V8 twins (these files'
     // own names; they override the lines above there, path under Bll/_100C_V10/Helper/Gecomaes):
-    // Aucun <- AucunSuivi (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), None (DocumentLigneHelper.CalculPrixRU); CMUP <- DernierPrixEntree
-    //     (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE), Number (DocumentLigneHelper.CalculPrixRU); Serialise, ParLot <- PMP, FIFO (always together, in
-    //     DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE)
+    // Aucun <- AucunSuivi (DocumentLigneHelper.5), None (DocumentLigneHelper.4); CMUP <- DernierPrixEntree
+    //     (DocumentLigneHelper.5), Number (DocumentLigneHelper.4); Serialise, ParLot <- PMP, FIFO (always together, in
+    //     DocumentLigneHelper.5)
     // Bll/_100C_V5 (V12's ArticleManager and its ArticleHelper), sale on debit refused for the serial/lot pair
     //     as the twins (SF2 CompatibiliteVenteAuDebitChecker, _100C_V7/_100C ArticleHelper):
     //     Serialise, ParLot <- Interdit, Qte (in Manager/Gecomaes/ArticleManager CheckMappedValues, first test only; its
@@ -61,17 +61,17 @@ namespace Veldevo.SageFramework.DataModel
     // Bll/_100C_V2: CMUP <- NumeroDeCarton (DocumentLigneStaticFunctionHelper), articlesComposés
     //     (DocumentLigneCheckerHelper); RepriseStockParPrixAchat dropped (DocumentLigneStaticFunctionHelper, no member left)
     // Bll/_100C_V5 (path under Bll/_100C_V5/Helper/Gecomaes):
-    // DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE (CalculCMUP; the first commit's defined names sit where the twins test other members):
+    // DocumentLigneHelper.5 (CalculCMUP; the first commit's defined names sit where the twins test other members):
     //     Serialise <- FIFO; CMUP <- LIFO; ParLot <- CoutLotFabrication; Aucun <- Standard
     // CMUP <- TypeStock (DocumentLigneCheckerHelper, stock checks on deletion and insert); ParLot <- SaisieQuantiteMultiple
     //     (ArticleHelper, as the _100C_V7 twin; the edit is the V12 helper's branch, which owns that file)
-    // Bll/_100C_V6/Helper/Gecomaes/DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE (CalculCMUP, by the twin's bodies): Serialise <- COEUR;
+    // Bll/_100C_V6/Helper/Gecomaes/DocumentLigneHelper.5 (CalculCMUP, by the twin's bodies): Serialise <- COEUR;
     //     CMUP <- LOT (overrides ParLot <- LOT there); ParLot <- LSE; Aucun <- MEMO (also the line's depot rule)
     // DocumentLigneStaticFunctionHelper: CMUP <- NumeroSerie (EstArticleASuiviStock: the five tracked kinds, as V5/V8/V10);
     //     ParLot, Serialise <- Lot, LotSerieEmplacement (always together); FIFO, LIFO <- EmplacementFIFO, EmplacementLIFO
     // Bll/_100C_V8/Helper/Gecomaes: CMUP <- Emplacement (DocumentLigneCheckerHelper, the twin's CMUP stock checks),
-    //     Ld (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE); Serialise <- SuiviParEmalcle; ParLot <- SuiviStockInterdit; Aucun <- SuiviParEmplacementFrn
-    //     (DocumentLigneHelper.CalculCMUPAndGetF_DOCLIGNE CalculCMUP and the DE_No test, as the V10 twin)
+    //     Ld (DocumentLigneHelper.5); Serialise <- SuiviParEmalcle; ParLot <- SuiviStockInterdit; Aucun <- SuiviParEmplacementFrn
+    //     (DocumentLigneHelper.5 CalculCMUP and the DE_No test, as the V10 twin)
     public enum TypeSuiviStock
     {
         Aucun = 0,
