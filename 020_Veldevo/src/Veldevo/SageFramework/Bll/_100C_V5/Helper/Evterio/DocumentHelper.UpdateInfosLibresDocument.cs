@@ -272,10 +272,10 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Evterio {
         #region Methodes Evterio
 
         protected IQueryable<F_DOCENTETE> FilterQuery(IQueryable<F_DOCENTETE> query, DataModel.Document?[]? document) {
-            // A null or empty selection returns the unfiltered query, so the caller loads and
-            // updates every document header the repository exposes.
+            // A null or empty selection matches no header, so the caller loads and updates none
+            // rather than every document header the repository exposes.
             if(document == null || document.Length == 0) {
-                return query;
+                return query.Where(df => false);
             }
 
             // Duplicates are keyed on piece number plus type, so two entries for the same document
