@@ -763,6 +763,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager.Gecomaes
             var docTmp = helper.GetDocumentThrowExceptionIfNullOrInUse(typeDocument, numeroDocument);
             // The document's payment conditions are validated before anything is written.
             helper.CheckValiditeConditionReglement(docTmp);
+            docTmp.IdModeleReglement = idModeleReglement;
             ExecuteInTransaction(delegate ()
             {
                 // Only the F_DOCREGL rows with DR_TypeRegl = 2 are removed before the new schedule

@@ -660,6 +660,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Manager.Gecomaes
 
             Document docTmp = helper.GetDocumentThrowExceptionIfNullOrInUse(typeDocument, numeroDocument);
             helper.CheckValiditeConditionReglement(docTmp);
+            docTmp.IdModeleReglement = idModeleReglement;
             //Traitement d'insertion transactionnel
             ExecuteInTransaction(() =>
             {

@@ -544,6 +544,7 @@ namespace Veldevo.SageFramework.Bll._100C.Manager.Gecomaes
             var docTmp = helper.GetDocumentThrowExceptionIfNullOrInUse(typeDocument, numeroDocument);
 
             helper.CheckValiditeConditionReglement(docTmp);
+            docTmp.IdModeleReglement = idModeleReglement;
 
             ExecuteInTransaction(() =>
             {

@@ -842,6 +842,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
             // Validity is checked before the transaction, so an invalid document leaves its
             // schedule untouched.
             helper.CheckValiditeConditionReglement(docTmp);
+            docTmp.IdModeleReglement = idModeleReglement;
 
             ExecuteInTransaction(() =>
             {

@@ -816,6 +816,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Manager.Gecomaes
             // The document's payment condition is validated before the transaction, so an invalid
             // one keeps the existing schedule.
             helper.CheckValiditeConditionReglement(docTmp);
+            docTmp.IdModeleReglement = idModeleReglement;
 
             ExecuteInTransaction(() => 
             {

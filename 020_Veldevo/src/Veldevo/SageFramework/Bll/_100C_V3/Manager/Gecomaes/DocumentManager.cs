@@ -684,6 +684,7 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Manager.Gecomaes
 
             Document docTmp = helper.GetDocumentThrowExceptionIfNullOrInUse(typeDocument, numeroDocument);
             helper.CheckValiditeConditionReglement(docTmp);
+            docTmp.IdModeleReglement = idModeleReglement;
 
             ExecuteInTransaction(() =>
             {

@@ -787,6 +787,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Manager.Gecomaes
             // document writes nothing.
             var docTmp = helper.GetDocumentThrowExceptionIfNullOrInUse(typeDocument, numeroDocument);
             helper.CheckValiditeConditionReglement(docTmp);
+            docTmp.IdModeleReglement = idModeleReglement;
 
             ExecuteInTransaction(() =>
             {

@@ -576,7 +576,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
             var helper = GetNewDocumentHelper();
 
             // The payment model is loaded only to check that it exists; the new schedule is built
-            // from the document as read back.
+            // from the document as read back, set to the requested model.
             var modeleReglement = this.Manager.CommonManager.ModeleReglementManager.GetByIndice(idModeleReglement);
 
             if (modeleReglement == null)
@@ -586,6 +586,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Manager.Gecomaes
 
             var docTmp = helper.GetDocumentThrowExceptionIfNullOrInUse(typeDocument, numeroDocument);
             helper.CheckValiditeConditionReglement(docTmp);
+            docTmp.IdModeleReglement = idModeleReglement;
 
             // The existing schedule rows are removed and regenerated from the payment model in the
             // same transaction, so the document is never left with both or neither.

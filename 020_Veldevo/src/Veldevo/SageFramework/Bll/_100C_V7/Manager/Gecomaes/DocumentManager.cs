@@ -590,6 +590,7 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Manager.Gecomaes
             Document docTmp = helper.GetDocumentThrowExceptionIfNullOrInUse(typeDocument, numeroDocument);
 
             helper.CheckValiditeConditionReglement(docTmp);
+            docTmp.IdModeleReglement = idModeleReglement;
 
             // The existing schedule rows (DR_TypeRegl = 2) are removed before the new ones are
             // generated from the document, so repeated calls do not pile up entries.

@@ -877,6 +877,7 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Manager.Gecomaes
             // Any failure here leaves the existing payment rows untouched.
             Document docTmp = helper.GetDocumentThrowExceptionIfNullOrInUse(typeDocument, numeroDocument);
             helper.CheckValiditeConditionReglement(docTmp);
+            docTmp.IdModeleReglement = idModeleReglement;
 
             ExecuteInTransaction(() =>
             {
