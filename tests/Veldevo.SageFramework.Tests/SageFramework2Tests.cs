@@ -212,6 +212,46 @@ namespace Veldevo.SageFramework.Tests
             Assert.Empty(Codes(null, orders, 3, 2));
         }
 
+        private static void Execute(string sql)
+        {
+            using (var connection = new SqlConnection("Data Source=127.0.0.1,1433;Initial Catalog=SAGEDEMO;User Id=sa;Password=Sage100!;"))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
+        [Theory]
+        [InlineData(VersionSage.VI7_70)]
+        [InlineData(VersionSage.VI8_01)]
+        [InlineData(VersionSage.V100C)]
+        [InlineData(VersionSage.V100C_V2)]
+        [InlineData(VersionSage.V100C_V5)]
+        [InlineData(VersionSage.V100C_V8)]
+        [InlineData(VersionSage.V100C_V10)]
+        public void EnteteDocument_ReadsAStockEntryAsAStockDocument(VersionSage version)
+        {
+            Execute("INSERT INTO F_DOCENTETE (DO_Domaine, DO_Type, DO_Piece, DO_Date, DO_Tiers, DE_No) VALUES (2, 20, 'ME90001', '2026-03-04', '1', 1)");
+            try
+            {
+                var config = new SageConfig { ServerName = Config.ServerName, DbName = Config.DbName, AuthenticationType = Config.AuthenticationType,
+                    UserName = Config.UserName, Password = Config.Password, VersionSage = version };
+                using (var sageManager = new SageManager(config))
+                using (var helperHolder = new HelperHolder(sageManager))
+                {
+                    var document = helperHolder.EnteteDocumentMapper.GetByBusinessKey(TypeDocument.MouvementEntreeStock, "ME90001");
+
+                    Assert.IsType<DocumentStock>(document);
+                    Assert.Equal(TypeDocument.MouvementEntreeStock, document.TypeDocument);
+                }
+            }
+            finally
+            {
+                Execute("DELETE FROM F_DOCENTETE WHERE DO_Piece = 'ME90001'");
+            }
+        }
+
         [Fact]
         public void PeppolFooterDiscount_LowersTheVatBase()
         {

@@ -219,9 +219,6 @@ namespace SageFramework2.BL.I7_70
 
                 // For depot-to-depot transfers DE_No holds the origin depot and DO_Tiers holds the
                 // destination depot number.
-                case (short)TypeDocument.MouvementEntreeStock:
-                case (short)TypeDocument.MouvementDeSortieStock:
-                case (short)TypeDocument.DepreciationDeStock:
                 case (short)TypeDocument.VirementDeDepotDepotStock:
                     {
                         result = new DocumentDepotDepot();
@@ -233,6 +230,9 @@ namespace SageFramework2.BL.I7_70
                     }
                     break;
 
+                case (short)TypeDocument.MouvementEntreeStock:
+                case (short)TypeDocument.MouvementDeSortieStock:
+                case (short)TypeDocument.DepreciationDeStock:
                 case (short)TypeDocument.PreparationDeFabricationStock:
                 case (short)TypeDocument.OrdreDeFabricationStock:
                 case (short)TypeDocument.BonDeFabricationStock:

@@ -196,14 +196,14 @@ namespace SageFramework2.BL.I8_01
                     result = new DocumentVente((TypeDocument)dbObject.DO_Type
                                                                      .GetValueOrDefault());
                     break;
+                case (short)TypeDocument.VirementDeDepotDepotStock:
+                    // Unlike the other branches, the transfer class gets no type argument; it sets
+                    // its own type.
+                    result = new DocumentDepotDepot();
+                    break;
                 case (short)TypeDocument.MouvementEntreeStock:
                 case (short)TypeDocument.MouvementDeSortieStock:
                 case (short)TypeDocument.DepreciationDeStock:
-                case (short)TypeDocument.VirementDeDepotDepotStock:
-                    // Unlike the other branches, the transfer class gets no type argument, so the
-                    // four transfer kinds lose their exact DO_Type in the business object.
-                    result = new DocumentDepotDepot();
-                    break;
                 case (short)TypeDocument.PreparationDeFabricationStock:
                 case (short)TypeDocument.OrdreDeFabricationStock:
                 case (short)TypeDocument.BonDeFabricationStock:

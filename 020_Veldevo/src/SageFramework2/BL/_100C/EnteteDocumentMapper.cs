@@ -142,7 +142,7 @@ namespace SageFramework2.BL._100C {
 			// A null type falls back to 0 and is therefore mapped as a sales document.
 			var typeDocument = dbObject.DO_Type ?? default(short);
 			// The stored type code decides the concrete document class: 0-7 sales, 10-17 purchase,
-			// 20-23 depot transfer, 24-26 stock, 40-46 internal. Any other code, including codes
+			// 23 depot transfer, 20-22 and 24-26 stock, 40-46 internal. Any other code, including codes
 			// between these ranges, throws.
 			switch (typeDocument) {
 				case 10:
@@ -165,9 +165,6 @@ namespace SageFramework2.BL._100C {
 				case 7:
 					document = new DocumentVente((TypeDocument)typeDocument);
 					break;
-				case 20:
-				case 21:
-				case 22:
 				case 23:
 					// Transfer documents are built without the type code, unlike the other
 					// branches.
@@ -179,6 +176,9 @@ namespace SageFramework2.BL._100C {
 					documentDepotDepot.IdDepotDestination = Convert.ToInt32(dbObject.DO_Tiers);
 					document = documentDepotDepot;
 					break;
+				case 20:
+				case 21:
+				case 22:
 				case 24:
 				case 25:
 				case 26:

@@ -176,7 +176,7 @@ namespace SageFramework2.BL._100C_V10
 			Document result = null;
 
 			var typeDoc = dbObject.DO_Type ?? 0;
-			// Codes: 0-7 sales, 10-17 purchase, 20-23 depot to depot, 24-26 stock, 40-46 internal;
+			// Codes: 0-7 sales, 10-17 purchase, 23 depot to depot, 20-22 and 24-26 stock, 40-46 internal;
 			// every other code throws.
 			switch (typeDoc)
 			{
@@ -203,15 +203,14 @@ namespace SageFramework2.BL._100C_V10
 					result = new DocumentVente((TypeDocument) typeDoc);
 					break;
 
-				case 20:
-				case 21:
-				case 22:
 				case 23:
-					// This subclass is built without the type code, so the four codes 20-23 all
-					// produce the same object here.
+					// This subclass is built without the type code; it sets code 23 itself.
 					result = new DocumentDepotDepot();
 					break;
 
+				case 20:
+				case 21:
+				case 22:
 				case 24:
 				case 25:
 				case 26:

@@ -197,15 +197,15 @@ namespace SageFramework2.BL._100C_V2
                     blObject = new DocumentAchat((TypeDocument)dbObject.DO_Type.Value);
                     break;
 
-                case (short)TypeDocument.MouvementEntreeStock:
-                case (short)TypeDocument.MouvementDeSortieStock:
-                case (short)TypeDocument.DepreciationDeStock:
                 case (short)TypeDocument.VirementDeDepotDepotStock:
                     // Depot-to-depot slips keep no type in the constructor, unlike the other
                     // families.
                     blObject = new DocumentDepotDepot();
                     break;
 
+                case (short)TypeDocument.MouvementEntreeStock:
+                case (short)TypeDocument.MouvementDeSortieStock:
+                case (short)TypeDocument.DepreciationDeStock:
                 case (short)TypeDocument.PreparationDeFabricationStock:
                 case (short)TypeDocument.OrdreDeFabricationStock:
                 case (short)TypeDocument.BonDeFabricationStock:

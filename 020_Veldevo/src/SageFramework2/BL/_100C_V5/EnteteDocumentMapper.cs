@@ -184,15 +184,15 @@ namespace SageFramework2.BL._100C_V5
                     document = new DocumentVente((TypeDocument)typeDocument);
                     break;
                 // Documents dépôt à dépôt
-                case 20:
-                case 21:
-                case 22:
                 case 23:
-                    // Unlike the other families, this constructor receives no type, so the exact
-                    // type between 20 and 23 is not passed to the object.
+                    // Unlike the other families, this constructor receives no type; it sets type 23
+                    // itself.
                     document = new DocumentDepotDepot();
                     break;
                 // Documents de stock
+                case 20:
+                case 21:
+                case 22:
                 case 24:
                 case 25:
                 case 26:

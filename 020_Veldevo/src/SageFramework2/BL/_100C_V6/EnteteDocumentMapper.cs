@@ -199,11 +199,11 @@ namespace SageFramework2.BL._100C_V6
                 // Depot-to-depot types build a DocumentDepotDepot without passing the type, unlike
                 // the other branches.
                 case (short)TypeDocument.VirementDeDepotDepotStock:
+                    document = new DocumentDepotDepot();
+                    break;
                 case (short)TypeDocument.MouvementEntreeStock:
                 case (short)TypeDocument.MouvementDeSortieStock:
                 case (short)TypeDocument.DepreciationDeStock:
-                    document = new DocumentDepotDepot();
-                    break;
                 case (short)TypeDocument.PreparationDeFabricationStock:
                 case (short)TypeDocument.OrdreDeFabricationStock:
                 case (short)TypeDocument.BonDeFabricationStock:
