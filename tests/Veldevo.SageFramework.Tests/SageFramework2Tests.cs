@@ -222,6 +222,20 @@ namespace Veldevo.SageFramework.Tests
             }
         }
 
+        [Fact]
+        public void LigneArticleStock_RefusesMoreThanTheDepotStockOfAnAverageCostArticle()
+        {
+            // BAAR01 (CMUP) has 20 in depot 1; FA00001 is a sales invoice and negative stock is forbidden.
+            var ligne = new LigneArticle(TypeDocument.FactureVente) { RefArticle = "BAAR01", NumeroDocument = "FA00001", IdDepot = 1, Quantite = 100 };
+            using (var sageManager = new SageManager(Config))
+            using (var helperHolder = new HelperHolder(sageManager))
+            {
+                var exception = Assert.Throws<Exception>(() => helperHolder.LigneArticleStockChecker.CheckStock(new List<LigneArticle> { ligne }));
+
+                Assert.Contains("BAAR01", exception.Message);
+            }
+        }
+
         [Theory]
         [InlineData(VersionSage.VI7_70)]
         [InlineData(VersionSage.VI8_01)]

@@ -151,11 +151,11 @@ namespace SageFramework2.BL.I7_70
                 }
 
 
-                // Depot and location stock are checked only for articles tracked at lot level;
-                // other tracking types stop after the lot/serial check.
-                if (article.TypeSuiviStock == TypeSuiviStock.ParLot)
+                // Depot and location stock are checked for every tracked article but serial-numbered
+                // ones, which stop after the lot/serial check.
+                if (article.TypeSuiviStock != TypeSuiviStock.Serialise)
                 {
-                    // Cas article stocké au niveau du lot uniquement
+                    // Cas article stocké au niveau du dépôt
 
                     //message de l'exception avec mention sur article composé si renseigné
                     string typeArticleText = string.IsNullOrWhiteSpace(typeArticle) ? string.Empty : $" '{typeArticle}' de l'article '{refArticleCompose}'";
