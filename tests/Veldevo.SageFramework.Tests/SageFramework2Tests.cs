@@ -223,6 +223,28 @@ namespace Veldevo.SageFramework.Tests
         }
 
         [Fact]
+        public void GetDLPieceAndOrigineType_ReadsTheLinesOfTheConfiguredSchema()
+        {
+            Execute("INSERT INTO [SPC].F_DOCLIGNE (DO_Domaine, DO_Type, DO_Piece, DL_No, DL_PieceBC) VALUES (0, 3, 'BL90001', 9001, 'BC90001')");
+            try
+            {
+                var config = new SageConfig { ServerName = Config.ServerName, DbName = Config.DbName, AuthenticationType = Config.AuthenticationType,
+                    UserName = Config.UserName, Password = Config.Password, VersionSage = Config.VersionSage, SchemaName = "SPC" };
+                using (var sageManager = new SageManager(config))
+                using (var helperHolder = new HelperHolder(sageManager))
+                {
+                    var origines = helperHolder.GetNewGetDLPieceAndOrigineTypeHelper.GetDLPieceAndOrigineTypeHelperDico(new HashSet<int> { 9001 }, DomaineDocument.Vente);
+
+                    Assert.Equal((TypeDocument.BonDeCommandeVente, "BC90001"), origines[9001]);
+                }
+            }
+            finally
+            {
+                Execute("DELETE FROM [SPC].F_DOCLIGNE WHERE DL_No = 9001");
+            }
+        }
+
+        [Fact]
         public void LigneArticleStock_RefusesMoreThanTheDepotStockOfAnAverageCostArticle()
         {
             // BAAR01 (CMUP) has 20 in depot 1; FA00001 is a sales invoice and negative stock is forbidden.

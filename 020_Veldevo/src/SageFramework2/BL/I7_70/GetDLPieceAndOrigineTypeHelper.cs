@@ -27,9 +27,9 @@ namespace SageFramework2.BL.I7_70
             Dictionary<int, (TypeDocument, string)> dicoResult = new Dictionary<int, (TypeDocument, string)>();
             if (dlNos?.Count > 0)
             {
-                // The ids are ints joined into the IN list. Unlike the DL_No lookup, no schema
-                // prefix is added here.
-                string query = $"SELECT DL_No, DL_PieceBL, DL_PiecePL, DL_PieceBC, DL_PieceDE from F_DOCLIGNE where DL_No in ({string.Join(",", dlNos)})";
+                // The ids are ints joined into the IN list. As in the DL_No lookup, the table
+                // takes the context's schema prefix.
+                string query = $"SELECT DL_No, DL_PieceBL, DL_PiecePL, DL_PieceBC, DL_PieceDE from {Context.SchemaPrefix}F_DOCLIGNE where DL_No in ({string.Join(",", dlNos)})";
 
                 System.Data.DataTable dt = GetNewGenericRepository().GetData(query);
 
