@@ -245,6 +245,22 @@ namespace Veldevo.SageFramework.Tests
         }
 
         [Fact]
+        public void LigneArticleDevise_RoundsAHalfwayCurrencyPriceUp()
+        {
+            // Euro (P_DEVISE 1): direct quotation, 2 decimals; 10 × 1.2345 = 12.345.
+            var document = new DocumentVente(TypeDocument.FactureVente) { IdDevise = 1, CoursDevise = 1.2345m };
+            var donnee = new LigneArticle(TypeDocument.FactureVente) { PrixUnitaire = 10, PrixUnitaireDevise = 12.35m };
+            var calculee = new LigneArticle(TypeDocument.FactureVente) { PrixUnitaire = 10 };
+            using (var sageManager = new SageManager(Config))
+            using (var helperHolder = new HelperHolder(sageManager))
+            {
+                helperHolder.LigneArticleDeviseChecker.CheckOrInitialize(new List<LigneArticle> { donnee, calculee }, document);
+
+                Assert.Equal(12.35m, calculee.PrixUnitaireDevise);
+            }
+        }
+
+        [Fact]
         public void LigneArticleStock_RefusesMoreThanTheDepotStockOfAnAverageCostArticle()
         {
             // BAAR01 (CMUP) has 20 in depot 1; FA00001 is a sales invoice and negative stock is forbidden.

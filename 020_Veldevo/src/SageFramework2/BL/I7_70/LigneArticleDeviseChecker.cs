@@ -61,8 +61,8 @@ namespace SageFramework2.BL.I7_70
                 {
                     // QuotationDevise = Directe
                     decimal prixUnitaireDeviseCheck = (devise.Cotation == CotationDevise.Certain)
-                                                          ? Math.Round(prixUnitaire * coursDevise, floatingPoint)
-                                                          : Math.Round(prixUnitaire / coursDevise, floatingPoint);
+                                                          ? Math.Round(prixUnitaire * coursDevise, floatingPoint, MidpointRounding.AwayFromZero)
+                                                          : Math.Round(prixUnitaire / coursDevise, floatingPoint, MidpointRounding.AwayFromZero);
                     // The comparison is exact after rounding to the currency decimals. With a
                     // direct quotation, price 10, rate 1.2345 and 2 decimals, the expected
                     // currency price is 12.35, and 12.34 is rejected.
@@ -93,8 +93,8 @@ namespace SageFramework2.BL.I7_70
                         // QuotationDevise = Indirecte
                         //      PrixUnitaire = PrixUnitaireDevise *  Cours
                         ligneArticle.PrixUnitaire = (devise.Cotation == CotationDevise.Certain)
-                                                        ? Math.Round(prixUnitaireDevise / coursDevise, floatingPoint)
-                                                        : Math.Round(prixUnitaireDevise * coursDevise, floatingPoint);
+                                                        ? Math.Round(prixUnitaireDevise / coursDevise, floatingPoint, MidpointRounding.AwayFromZero)
+                                                        : Math.Round(prixUnitaireDevise * coursDevise, floatingPoint, MidpointRounding.AwayFromZero);
                     }
                     else if (prixUnitaireDevise == 0 && prixUnitaire != 0)
                     {
@@ -103,8 +103,8 @@ namespace SageFramework2.BL.I7_70
                         // QuotationDevise = Indirecte
                         //      PrixUnitaireDevise =  PrixUnitaire /  Cours
                         ligneArticle.PrixUnitaireDevise = (devise.Cotation == CotationDevise.Certain)
-                                                              ? Math.Round(prixUnitaire * coursDevise, floatingPoint)
-                                                              : Math.Round(prixUnitaire / coursDevise, floatingPoint);
+                                                              ? Math.Round(prixUnitaire * coursDevise, floatingPoint, MidpointRounding.AwayFromZero)
+                                                              : Math.Round(prixUnitaire / coursDevise, floatingPoint, MidpointRounding.AwayFromZero);
                     }
                 }
             }
