@@ -118,6 +118,19 @@ namespace Veldevo.SageFramework.Tests
             }
         }
 
+        [Theory]
+        [InlineData(VersionSage.VI7_70)]
+        [InlineData(VersionSage.VI8_01)]
+        [InlineData(VersionSage.V100C_V8)]
+        public void AdresseLivraisonLimitHelper_IsTheSharedI7_70One_ForEveryVersion(VersionSage versionSage)
+        {
+            using (var sageManager = new SageManager(new SageConfig { ServerName = Config.ServerName, DbName = Config.DbName, AuthenticationType = Config.AuthenticationType, UserName = Config.UserName, Password = Config.Password, VersionSage = versionSage }))
+            using (var helperHolder = new HelperHolder(sageManager))
+            {
+                Assert.IsType<AdresseLivraisonLimitHelper>(helperHolder.AdresseLivraisonLimitHelper);
+            }
+        }
+
         [Fact]
         public void CalculPrixHT_UndoesCalculPrixTTC_WithAWeightTaxAndAPlainTax()
         {

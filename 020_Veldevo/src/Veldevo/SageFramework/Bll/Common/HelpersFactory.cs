@@ -3379,9 +3379,9 @@ namespace Veldevo.SageFramework.Bll.Common
                 {
                     switch (h.VersionSage)
                     {
-                        // I7_00 and I8_00 are not listed in this switch, so they fall to the
-                        // default and get null. Every other method here covers them. The listed
-                        // versions, including the whole _100C series, share the I7_70 class.
+                        // Every version, including the whole _100C series, shares the I7_70 class.
+                        case DataModel.VersionSage.VI7_70:
+                        case DataModel.VersionSage.VI8_01:
                         case DataModel.VersionSage.V100C:
                         case DataModel.VersionSage.V100C_V2:
                         case DataModel.VersionSage.V100C_V3:
@@ -3397,8 +3397,7 @@ namespace Veldevo.SageFramework.Bll.Common
                         case DataModel.VersionSage.V100C_V12_10:
                             return new SageFramework2.BL.I7_70.AdresseLivraisonLimitHelper(h);
 
-                        // Besides unknown versions, this default also catches I7_00 and I8_00.
-                        // Both get null here.
+                        // Only unknown versions get null here.
                         default:
                             return null;
                     };
