@@ -78,10 +78,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Common
                     criteriaList.Add(criteriaIn);
                 }
 
-                // The OR of batches also holds for a NOT IN request, because each batch keeps the
-                // IsIn flag as it was given. Every batch is still read as its own NOT IN, and the
-                // results are joined by OR.
-                return new CriteriaLogical(LogicalOperator.Or, criteriaList);
+                // Each batch keeps the IsIn flag as it was given. For a NOT IN request the batches
+                // are joined by AND, so a row is kept only when it is in none of them.
+                return new CriteriaLogical(critereComparison.IsIn ? LogicalOperator.Or : LogicalOperator.And, criteriaList);
             }
             else if (criteria is CriteriaLogical)
             {
