@@ -2109,8 +2109,8 @@ FROM
             // one tier matches.
             if (quantiteMontant != 0)
             {
-                // Both bounds are inclusive: BorneMin <= quantity <= BorneMax.
-                var pCritereQuantiteMontantBorneInf = new CriteriaComparison("BorneMin", ComparisonOperator.LessThanOrEqualTo, quantiteMontant);
+                // A tier holds its upper bound, not its lower one: BorneMin < quantity <= BorneMax.
+                var pCritereQuantiteMontantBorneInf = new CriteriaComparison("BorneMin", ComparisonOperator.LessThan, quantiteMontant);
                 var pCritereQuantiteMontantBorneSup = new CriteriaComparison("BorneMax", ComparisonOperator.GreaterThanOrEqualTo, quantiteMontant);
                 listeCriteres.Add(pCritereQuantiteMontantBorneInf);
                 listeCriteres.Add(pCritereQuantiteMontantBorneSup);
@@ -2154,9 +2154,9 @@ FROM
 
             if (quantiteMontant != 0)
             {
-                // Same inclusive bound filter as for categories, applied to the client's tiers.
+                // Same bound filter as for categories, applied to the client's tiers.
                 // Zero skips it and returns every tier.
-                var pCritereQuantiteMontantBorneInf = new CriteriaComparison("BorneMin", ComparisonOperator.LessThanOrEqualTo, quantiteMontant);
+                var pCritereQuantiteMontantBorneInf = new CriteriaComparison("BorneMin", ComparisonOperator.LessThan, quantiteMontant);
                 var pCritereQuantiteMontantBorneSup = new CriteriaComparison("BorneMax", ComparisonOperator.GreaterThanOrEqualTo, quantiteMontant);
                 listeCriteres.Add(pCritereQuantiteMontantBorneInf);
                 listeCriteres.Add(pCritereQuantiteMontantBorneSup);
