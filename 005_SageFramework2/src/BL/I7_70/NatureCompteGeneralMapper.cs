@@ -87,8 +87,7 @@ namespace SageFramework2.BL.I7_70
         #region Private
 
         /// <summary>
-        /// Only the first range columns (N_Nature01...) are read, so the list holds at most one
-        /// range.
+        /// The ten range columns (N_Nature01 to N_Nature10) are read, one range each.
         /// </summary>
         private List<FourchetteCompteGeneral> Decompose(P_NATURE pnature)
         {
@@ -107,6 +106,114 @@ namespace SageFramework2.BL.I7_70
                 pnature.N_Nature01CG_Tiers.HasValue ? (int)pnature.N_Nature01CG_Tiers : (int?)null,
                 pnature.N_Nature01CG_Report.HasValue ? (int)pnature.N_Nature01CG_Report : (int?)null,
                 pnature.N_Nature01CG_ReportAnal.HasValue ? (int)pnature.N_Nature01CG_ReportAnal : (int?)null
+                );
+            FillFourchetteList(fourchettes, pnature.N_Nature02N_Debut, pnature.N_Nature02N_Fin,
+                pnature.N_Nature02CG_Regroup.HasValue ? (int)pnature.N_Nature02CG_Regroup : (int?)null,
+                pnature.N_Nature02CG_Analytique.HasValue ? (int)pnature.N_Nature02CG_Analytique : (int?)null,
+                pnature.N_Nature02CG_Echeance.HasValue ? (int)pnature.N_Nature02CG_Echeance : (int?)null,
+                pnature.N_Nature02CG_Quantite.HasValue ? (int)pnature.N_Nature02CG_Quantite : (int?)null,
+                pnature.N_Nature02CG_Devise.HasValue ? (int)pnature.N_Nature02CG_Devise : (int?)null,
+                pnature.N_Nature02N_Devise.HasValue ? (int)pnature.N_Nature02N_Devise : (int?)null,
+                pnature.N_Nature02CG_Lettrage.HasValue ? (int)pnature.N_Nature02CG_Lettrage : (int?)null,
+                pnature.N_Nature02CG_Tiers.HasValue ? (int)pnature.N_Nature02CG_Tiers : (int?)null,
+                pnature.N_Nature02CG_Report.HasValue ? (int)pnature.N_Nature02CG_Report : (int?)null,
+                pnature.N_Nature02CG_ReportAnal.HasValue ? (int)pnature.N_Nature02CG_ReportAnal : (int?)null
+                );
+            FillFourchetteList(fourchettes, pnature.N_Nature03N_Debut, pnature.N_Nature03N_Fin,
+                pnature.N_Nature03CG_Regroup.HasValue ? (int)pnature.N_Nature03CG_Regroup : (int?)null,
+                pnature.N_Nature03CG_Analytique.HasValue ? (int)pnature.N_Nature03CG_Analytique : (int?)null,
+                pnature.N_Nature03CG_Echeance.HasValue ? (int)pnature.N_Nature03CG_Echeance : (int?)null,
+                pnature.N_Nature03CG_Quantite.HasValue ? (int)pnature.N_Nature03CG_Quantite : (int?)null,
+                pnature.N_Nature03CG_Devise.HasValue ? (int)pnature.N_Nature03CG_Devise : (int?)null,
+                pnature.N_Nature03N_Devise.HasValue ? (int)pnature.N_Nature03N_Devise : (int?)null,
+                pnature.N_Nature03CG_Lettrage.HasValue ? (int)pnature.N_Nature03CG_Lettrage : (int?)null,
+                pnature.N_Nature03CG_Tiers.HasValue ? (int)pnature.N_Nature03CG_Tiers : (int?)null,
+                pnature.N_Nature03CG_Report.HasValue ? (int)pnature.N_Nature03CG_Report : (int?)null,
+                pnature.N_Nature03CG_ReportAnal.HasValue ? (int)pnature.N_Nature03CG_ReportAnal : (int?)null
+                );
+            FillFourchetteList(fourchettes, pnature.N_Nature04N_Debut, pnature.N_Nature04N_Fin,
+                pnature.N_Nature04CG_Regroup.HasValue ? (int)pnature.N_Nature04CG_Regroup : (int?)null,
+                pnature.N_Nature04CG_Analytique.HasValue ? (int)pnature.N_Nature04CG_Analytique : (int?)null,
+                pnature.N_Nature04CG_Echeance.HasValue ? (int)pnature.N_Nature04CG_Echeance : (int?)null,
+                pnature.N_Nature04CG_Quantite.HasValue ? (int)pnature.N_Nature04CG_Quantite : (int?)null,
+                pnature.N_Nature04CG_Devise.HasValue ? (int)pnature.N_Nature04CG_Devise : (int?)null,
+                pnature.N_Nature04N_Devise.HasValue ? (int)pnature.N_Nature04N_Devise : (int?)null,
+                pnature.N_Nature04CG_Lettrage.HasValue ? (int)pnature.N_Nature04CG_Lettrage : (int?)null,
+                pnature.N_Nature04CG_Tiers.HasValue ? (int)pnature.N_Nature04CG_Tiers : (int?)null,
+                pnature.N_Nature04CG_Report.HasValue ? (int)pnature.N_Nature04CG_Report : (int?)null,
+                pnature.N_Nature04CG_ReportAnal.HasValue ? (int)pnature.N_Nature04CG_ReportAnal : (int?)null
+                );
+            FillFourchetteList(fourchettes, pnature.N_Nature05N_Debut, pnature.N_Nature05N_Fin,
+                pnature.N_Nature05CG_Regroup.HasValue ? (int)pnature.N_Nature05CG_Regroup : (int?)null,
+                pnature.N_Nature05CG_Analytique.HasValue ? (int)pnature.N_Nature05CG_Analytique : (int?)null,
+                pnature.N_Nature05CG_Echeance.HasValue ? (int)pnature.N_Nature05CG_Echeance : (int?)null,
+                pnature.N_Nature05CG_Quantite.HasValue ? (int)pnature.N_Nature05CG_Quantite : (int?)null,
+                pnature.N_Nature05CG_Devise.HasValue ? (int)pnature.N_Nature05CG_Devise : (int?)null,
+                pnature.N_Nature05N_Devise.HasValue ? (int)pnature.N_Nature05N_Devise : (int?)null,
+                pnature.N_Nature05CG_Lettrage.HasValue ? (int)pnature.N_Nature05CG_Lettrage : (int?)null,
+                pnature.N_Nature05CG_Tiers.HasValue ? (int)pnature.N_Nature05CG_Tiers : (int?)null,
+                pnature.N_Nature05CG_Report.HasValue ? (int)pnature.N_Nature05CG_Report : (int?)null,
+                pnature.N_Nature05CG_ReportAnal.HasValue ? (int)pnature.N_Nature05CG_ReportAnal : (int?)null
+                );
+            FillFourchetteList(fourchettes, pnature.N_Nature06N_Debut, pnature.N_Nature06N_Fin,
+                pnature.N_Nature06CG_Regroup.HasValue ? (int)pnature.N_Nature06CG_Regroup : (int?)null,
+                pnature.N_Nature06CG_Analytique.HasValue ? (int)pnature.N_Nature06CG_Analytique : (int?)null,
+                pnature.N_Nature06CG_Echeance.HasValue ? (int)pnature.N_Nature06CG_Echeance : (int?)null,
+                pnature.N_Nature06CG_Quantite.HasValue ? (int)pnature.N_Nature06CG_Quantite : (int?)null,
+                pnature.N_Nature06CG_Devise.HasValue ? (int)pnature.N_Nature06CG_Devise : (int?)null,
+                pnature.N_Nature06N_Devise.HasValue ? (int)pnature.N_Nature06N_Devise : (int?)null,
+                pnature.N_Nature06CG_Lettrage.HasValue ? (int)pnature.N_Nature06CG_Lettrage : (int?)null,
+                pnature.N_Nature06CG_Tiers.HasValue ? (int)pnature.N_Nature06CG_Tiers : (int?)null,
+                pnature.N_Nature06CG_Report.HasValue ? (int)pnature.N_Nature06CG_Report : (int?)null,
+                pnature.N_Nature06CG_ReportAnal.HasValue ? (int)pnature.N_Nature06CG_ReportAnal : (int?)null
+                );
+            FillFourchetteList(fourchettes, pnature.N_Nature07N_Debut, pnature.N_Nature07N_Fin,
+                pnature.N_Nature07CG_Regroup.HasValue ? (int)pnature.N_Nature07CG_Regroup : (int?)null,
+                pnature.N_Nature07CG_Analytique.HasValue ? (int)pnature.N_Nature07CG_Analytique : (int?)null,
+                pnature.N_Nature07CG_Echeance.HasValue ? (int)pnature.N_Nature07CG_Echeance : (int?)null,
+                pnature.N_Nature07CG_Quantite.HasValue ? (int)pnature.N_Nature07CG_Quantite : (int?)null,
+                pnature.N_Nature07CG_Devise.HasValue ? (int)pnature.N_Nature07CG_Devise : (int?)null,
+                pnature.N_Nature07N_Devise.HasValue ? (int)pnature.N_Nature07N_Devise : (int?)null,
+                pnature.N_Nature07CG_Lettrage.HasValue ? (int)pnature.N_Nature07CG_Lettrage : (int?)null,
+                pnature.N_Nature07CG_Tiers.HasValue ? (int)pnature.N_Nature07CG_Tiers : (int?)null,
+                pnature.N_Nature07CG_Report.HasValue ? (int)pnature.N_Nature07CG_Report : (int?)null,
+                pnature.N_Nature07CG_ReportAnal.HasValue ? (int)pnature.N_Nature07CG_ReportAnal : (int?)null
+                );
+            FillFourchetteList(fourchettes, pnature.N_Nature08N_Debut, pnature.N_Nature08N_Fin,
+                pnature.N_Nature08CG_Regroup.HasValue ? (int)pnature.N_Nature08CG_Regroup : (int?)null,
+                pnature.N_Nature08CG_Analytique.HasValue ? (int)pnature.N_Nature08CG_Analytique : (int?)null,
+                pnature.N_Nature08CG_Echeance.HasValue ? (int)pnature.N_Nature08CG_Echeance : (int?)null,
+                pnature.N_Nature08CG_Quantite.HasValue ? (int)pnature.N_Nature08CG_Quantite : (int?)null,
+                pnature.N_Nature08CG_Devise.HasValue ? (int)pnature.N_Nature08CG_Devise : (int?)null,
+                pnature.N_Nature08N_Devise.HasValue ? (int)pnature.N_Nature08N_Devise : (int?)null,
+                pnature.N_Nature08CG_Lettrage.HasValue ? (int)pnature.N_Nature08CG_Lettrage : (int?)null,
+                pnature.N_Nature08CG_Tiers.HasValue ? (int)pnature.N_Nature08CG_Tiers : (int?)null,
+                pnature.N_Nature08CG_Report.HasValue ? (int)pnature.N_Nature08CG_Report : (int?)null,
+                pnature.N_Nature08CG_ReportAnal.HasValue ? (int)pnature.N_Nature08CG_ReportAnal : (int?)null
+                );
+            FillFourchetteList(fourchettes, pnature.N_Nature09N_Debut, pnature.N_Nature09N_Fin,
+                pnature.N_Nature09CG_Regroup.HasValue ? (int)pnature.N_Nature09CG_Regroup : (int?)null,
+                pnature.N_Nature09CG_Analytique.HasValue ? (int)pnature.N_Nature09CG_Analytique : (int?)null,
+                pnature.N_Nature09CG_Echeance.HasValue ? (int)pnature.N_Nature09CG_Echeance : (int?)null,
+                pnature.N_Nature09CG_Quantite.HasValue ? (int)pnature.N_Nature09CG_Quantite : (int?)null,
+                pnature.N_Nature09CG_Devise.HasValue ? (int)pnature.N_Nature09CG_Devise : (int?)null,
+                pnature.N_Nature09N_Devise.HasValue ? (int)pnature.N_Nature09N_Devise : (int?)null,
+                pnature.N_Nature09CG_Lettrage.HasValue ? (int)pnature.N_Nature09CG_Lettrage : (int?)null,
+                pnature.N_Nature09CG_Tiers.HasValue ? (int)pnature.N_Nature09CG_Tiers : (int?)null,
+                pnature.N_Nature09CG_Report.HasValue ? (int)pnature.N_Nature09CG_Report : (int?)null,
+                pnature.N_Nature09CG_ReportAnal.HasValue ? (int)pnature.N_Nature09CG_ReportAnal : (int?)null
+                );
+            FillFourchetteList(fourchettes, pnature.N_Nature10N_Debut, pnature.N_Nature10N_Fin,
+                pnature.N_Nature10CG_Regroup.HasValue ? (int)pnature.N_Nature10CG_Regroup : (int?)null,
+                pnature.N_Nature10CG_Analytique.HasValue ? (int)pnature.N_Nature10CG_Analytique : (int?)null,
+                pnature.N_Nature10CG_Echeance.HasValue ? (int)pnature.N_Nature10CG_Echeance : (int?)null,
+                pnature.N_Nature10CG_Quantite.HasValue ? (int)pnature.N_Nature10CG_Quantite : (int?)null,
+                pnature.N_Nature10CG_Devise.HasValue ? (int)pnature.N_Nature10CG_Devise : (int?)null,
+                pnature.N_Nature10N_Devise.HasValue ? (int)pnature.N_Nature10N_Devise : (int?)null,
+                pnature.N_Nature10CG_Lettrage.HasValue ? (int)pnature.N_Nature10CG_Lettrage : (int?)null,
+                pnature.N_Nature10CG_Tiers.HasValue ? (int)pnature.N_Nature10CG_Tiers : (int?)null,
+                pnature.N_Nature10CG_Report.HasValue ? (int)pnature.N_Nature10CG_Report : (int?)null,
+                pnature.N_Nature10CG_ReportAnal.HasValue ? (int)pnature.N_Nature10CG_ReportAnal : (int?)null
                 );
             return fourchettes;
         }

@@ -78,15 +78,24 @@ namespace SageFramework2.BL.I7_70
         #region Fonctions privées
 
         /// <summary>
-        /// Recupere les valeurs de la premiere fourchette pour en faire une liste de fourchette par compte
+        /// Recupere les valeurs des dix fourchettes pour en faire une liste de fourchette par compte
         /// </summary>
         /// <param name="pnature">P_NATURE</param>
         /// <returns>Liste de FourchetteCompteGeneral</returns>
         private List<FourchetteCompteGeneral> Decompose(P_NATURE pnature)
         {
-            // Only the first range columns are read, so each nature yields at most one range.
+            // The ten range columns (N_Nature01 to N_Nature10) are read, one range each.
             var listFourchetteCg = new List<FourchetteCompteGeneral>();
             this.FillFourchetteList(listFourchetteCg, pnature.N_Nature01N_Debut, pnature.N_Nature01N_Fin, pnature.N_Nature01CG_Regroup, pnature.N_Nature01CG_Analytique, pnature.N_Nature01CG_Echeance, pnature.N_Nature01CG_Quantite, pnature.N_Nature01CG_Devise, pnature.N_Nature01N_Devise, pnature.N_Nature01CG_Lettrage, pnature.N_Nature01CG_Tiers, pnature.N_Nature01CG_Report, pnature.N_Nature01CG_ReportAnal);
+            this.FillFourchetteList(listFourchetteCg, pnature.N_Nature02N_Debut, pnature.N_Nature02N_Fin, pnature.N_Nature02CG_Regroup, pnature.N_Nature02CG_Analytique, pnature.N_Nature02CG_Echeance, pnature.N_Nature02CG_Quantite, pnature.N_Nature02CG_Devise, pnature.N_Nature02N_Devise, pnature.N_Nature02CG_Lettrage, pnature.N_Nature02CG_Tiers, pnature.N_Nature02CG_Report, pnature.N_Nature02CG_ReportAnal);
+            this.FillFourchetteList(listFourchetteCg, pnature.N_Nature03N_Debut, pnature.N_Nature03N_Fin, pnature.N_Nature03CG_Regroup, pnature.N_Nature03CG_Analytique, pnature.N_Nature03CG_Echeance, pnature.N_Nature03CG_Quantite, pnature.N_Nature03CG_Devise, pnature.N_Nature03N_Devise, pnature.N_Nature03CG_Lettrage, pnature.N_Nature03CG_Tiers, pnature.N_Nature03CG_Report, pnature.N_Nature03CG_ReportAnal);
+            this.FillFourchetteList(listFourchetteCg, pnature.N_Nature04N_Debut, pnature.N_Nature04N_Fin, pnature.N_Nature04CG_Regroup, pnature.N_Nature04CG_Analytique, pnature.N_Nature04CG_Echeance, pnature.N_Nature04CG_Quantite, pnature.N_Nature04CG_Devise, pnature.N_Nature04N_Devise, pnature.N_Nature04CG_Lettrage, pnature.N_Nature04CG_Tiers, pnature.N_Nature04CG_Report, pnature.N_Nature04CG_ReportAnal);
+            this.FillFourchetteList(listFourchetteCg, pnature.N_Nature05N_Debut, pnature.N_Nature05N_Fin, pnature.N_Nature05CG_Regroup, pnature.N_Nature05CG_Analytique, pnature.N_Nature05CG_Echeance, pnature.N_Nature05CG_Quantite, pnature.N_Nature05CG_Devise, pnature.N_Nature05N_Devise, pnature.N_Nature05CG_Lettrage, pnature.N_Nature05CG_Tiers, pnature.N_Nature05CG_Report, pnature.N_Nature05CG_ReportAnal);
+            this.FillFourchetteList(listFourchetteCg, pnature.N_Nature06N_Debut, pnature.N_Nature06N_Fin, pnature.N_Nature06CG_Regroup, pnature.N_Nature06CG_Analytique, pnature.N_Nature06CG_Echeance, pnature.N_Nature06CG_Quantite, pnature.N_Nature06CG_Devise, pnature.N_Nature06N_Devise, pnature.N_Nature06CG_Lettrage, pnature.N_Nature06CG_Tiers, pnature.N_Nature06CG_Report, pnature.N_Nature06CG_ReportAnal);
+            this.FillFourchetteList(listFourchetteCg, pnature.N_Nature07N_Debut, pnature.N_Nature07N_Fin, pnature.N_Nature07CG_Regroup, pnature.N_Nature07CG_Analytique, pnature.N_Nature07CG_Echeance, pnature.N_Nature07CG_Quantite, pnature.N_Nature07CG_Devise, pnature.N_Nature07N_Devise, pnature.N_Nature07CG_Lettrage, pnature.N_Nature07CG_Tiers, pnature.N_Nature07CG_Report, pnature.N_Nature07CG_ReportAnal);
+            this.FillFourchetteList(listFourchetteCg, pnature.N_Nature08N_Debut, pnature.N_Nature08N_Fin, pnature.N_Nature08CG_Regroup, pnature.N_Nature08CG_Analytique, pnature.N_Nature08CG_Echeance, pnature.N_Nature08CG_Quantite, pnature.N_Nature08CG_Devise, pnature.N_Nature08N_Devise, pnature.N_Nature08CG_Lettrage, pnature.N_Nature08CG_Tiers, pnature.N_Nature08CG_Report, pnature.N_Nature08CG_ReportAnal);
+            this.FillFourchetteList(listFourchetteCg, pnature.N_Nature09N_Debut, pnature.N_Nature09N_Fin, pnature.N_Nature09CG_Regroup, pnature.N_Nature09CG_Analytique, pnature.N_Nature09CG_Echeance, pnature.N_Nature09CG_Quantite, pnature.N_Nature09CG_Devise, pnature.N_Nature09N_Devise, pnature.N_Nature09CG_Lettrage, pnature.N_Nature09CG_Tiers, pnature.N_Nature09CG_Report, pnature.N_Nature09CG_ReportAnal);
+            this.FillFourchetteList(listFourchetteCg, pnature.N_Nature10N_Debut, pnature.N_Nature10N_Fin, pnature.N_Nature10CG_Regroup, pnature.N_Nature10CG_Analytique, pnature.N_Nature10CG_Echeance, pnature.N_Nature10CG_Quantite, pnature.N_Nature10CG_Devise, pnature.N_Nature10N_Devise, pnature.N_Nature10CG_Lettrage, pnature.N_Nature10CG_Tiers, pnature.N_Nature10CG_Report, pnature.N_Nature10CG_ReportAnal);
             return listFourchetteCg;
         }
 
