@@ -183,7 +183,7 @@ namespace SageFramework2.BL._100C_V5
 
         public CompteGeneral GetById(string numeroCompte)
         {
-            return GetByCriteria(new CriteriaComparison("NumeroCompte", ComparisonOperator.Oui, numeroCompte)).FirstOrDefault();
+            return GetByCriteria(new CriteriaComparison("NumeroCompte", ComparisonOperator.Equals, numeroCompte)).FirstOrDefault();
         }
 
         private void FillFromNatureCompteGeneral(F_COMPTEG fCompteg)
