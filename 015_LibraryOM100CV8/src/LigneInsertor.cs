@@ -799,6 +799,8 @@ namespace LibraryOM100CV8
 
                         ligneNomenclatureOM.Write();
                     }
+
+                    idsLigneInserted?.Add(ligneNomenclatureOM.DL_No);
                 }
             }
         }

@@ -799,6 +799,8 @@ namespace TorveVia
 
                         ligneNomenclatureOM.Write();
                     }
+
+                    idsLigneInserted?.Add(ligneNomenclatureOM.DL_No);
                 }
             }
         }

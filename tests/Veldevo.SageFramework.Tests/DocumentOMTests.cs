@@ -43,5 +43,28 @@ namespace Veldevo.SageFramework.Tests
                 Assert.Null(documents.GetDocument(TypeDocument.DevisVente, devis));
             }
         }
+
+        // COFBAAR01 is a bill of materials of two components (BAAR01, EMBALLAGE): its line is written with theirs.
+        [Theory]
+        [InlineData(VersionSage.V100C_V8)]
+        [InlineData(VersionSage.V100C_V12_10)]
+        public void LinesInsertedThroughOM_GiveTheIdsOfTheirComponentLinesToo(VersionSage version)
+        {
+            var config = new SageConfig
+            {
+                ServerName = "localhost", DbName = "SAGEDEMO", AuthenticationType = AuthenticationType.SqlServer, UserName = "sa", Password = "Sage100!",
+                VersionSage = version, UseOM = true, SchemaName = "dbo", GescomDefaultUserName = "Vendeur"
+            };
+            using (var manager = new SageManager(config, new Version(1, 0)))
+            {
+                var documents = manager.Gecomaes.DocumentManager;
+                string devis = documents.InsertEntete(new DocumentVente(TypeDocument.DevisVente) { Date = new DateTime(2026, 5, 4), Reference = "DEVIS NOMENCL", NumeroTiers = "BIJOUXPLUS", Statut = StatutDocument.Saisie },
+                    new List<LigneDocument> { new LigneArticle(TypeDocument.DevisVente) { RefArticle = "BAAR01", Quantite = 1, PrixUnitaire = 90, IdDepot = 1 } }, null, true);
+                var ids = documents.InsertLignes(new List<LigneDocument> { new LigneArticle(TypeDocument.DevisVente) { NumeroDocument = devis, RefArticle = "COFBAAR01", Quantite = 1, PrixUnitaire = 99, IdDepot = 1 } }, null, true);
+
+                Assert.Equal(4, documents.GetCountLigneDocument(TypeDocument.DevisVente, devis));
+                Assert.Equal(3, ids.Distinct().Count(id => id > 0));
+            }
+        }
     }
 }
