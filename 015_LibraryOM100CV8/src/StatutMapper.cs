@@ -14,10 +14,12 @@ namespace LibraryOM100CV8
         /// </summary>
         private static readonly Dictionary<StatutDocument, DocumentStatutType> _map = new Dictionary<StatutDocument, DocumentStatutType>
         {
-            // Saisie, Confirme and Accepte as in TorveVia's StatutMapper (the five below have no member at their place).
+            // Every status as in TorveVia's StatutMapper (the five pairs below have no member at their place).
             { StatutDocument.Saisie, DocumentStatutType.DocumentStatutBrouillard },
             { StatutDocument.Confirme, DocumentStatutType.DocumentStatutValide },
             { StatutDocument.Accepte, DocumentStatutType.DocumentStatutAccepte },
+            { StatutDocument.Perdu, DocumentStatutType.DocumentStatutTransforme },
+            { StatutDocument.Archive, DocumentStatutType.DocumentStatutAssocie },
             // another version: the enum has no such member // { StatutDocument.Attente, DocumentStatutType.DocumentStatutPaye },
             // another version: the enum has no such member // { StatutDocument.Valide, DocumentStatutType.DocumentStatutAnnule },
             // another version: the enum has no such member // { StatutDocument.Transforme, DocumentStatutType.DocumentStatutLettre },

@@ -119,6 +119,23 @@ namespace Veldevo.SageFramework.Tests
         }
 
         [Fact]
+        public void DocumentInsertorOM_StoresALostAndAnArchivedQuoteStatus()
+        {
+            EnsureCompanyParameters();
+            foreach (var statut in new[] { StatutDocument.Perdu, StatutDocument.Archive })
+            {
+                var document = new DocumentVente(TypeDocument.DevisVente) { Date = new DateTime(2026, 5, 4), Reference = "OM STATUT", NumeroTiers = "BIJOUXPLUS", Statut = statut, Provenance = ProvenanceDocument.Normale };
+                string piece;
+                using (var insertor = new LibraryOM100CV8.DocumentInsertorOM(NewHelperHolder(), Parameters()))
+                {
+                    piece = insertor.InsertDocumentAndLines(document, new List<LigneDocument> { new LigneArticle(TypeDocument.DevisVente) { RefArticle = "BAAR01", Quantite = 1, PrixUnitaire = 90, IdDepot = 1 } }, null, true, new List<ParametreNomenclature>());
+                }
+
+                Assert.Equal((int)statut, Convert.ToInt32(Scalar("SELECT DO_Statut FROM F_DOCENTETE WHERE DO_Type = 0 AND DO_Piece = @p", ("@p", piece))));
+            }
+        }
+
+        [Fact]
         public void TiersInsertorOM_ExistingNumber_ReachesTheCaller()
         {
             using (var insertor = new TorveVia.TiersInsertorOM(NewHelperHolder(), Parameters(server: "localhost,1433")))
