@@ -101,11 +101,11 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager
             switch (typeApplicationSage)
             {
                 case TypeApplicationSage.Comptabilite:
-                    // The raw password is passed where the check expects an encrypted one, so it
-                    // is compared as given to the stored value.
-                    return ConnectUserCompta(user, password);
+                    // The stored password is encrypted, so the plain text is encrypted as in
+                    // CheckUserPassword before it is compared.
+                    return ConnectUserCompta(user, SageCrypto.Encrypt((password ?? string.Empty)));
                 case TypeApplicationSage.GestionCommerciale:
-                    return ConnectUserGescom(user, password);
+                    return ConnectUserGescom(user, SageCrypto.Encrypt((password ?? string.Empty)));
                 default:
                     throw new ArgumentException(string.Format("Le type d'application {0} n'est pas pris en charge dans cette version du framework !", typeApplicationSage));
             }
