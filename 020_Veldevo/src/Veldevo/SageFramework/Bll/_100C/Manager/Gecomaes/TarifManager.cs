@@ -1696,12 +1696,12 @@ FROM
 
             if (quantiteMontant != 0)
             {
-                // The criteria read as BorneMin >= value and BorneMax < value. Keep the operators
-                // exactly as written, because they are compared against the derived bounds
+                // The criteria read as BorneMin < value and BorneMax >= value. A tier runs from
+                // the previous upper bound, excluded, to its own, included: the derived bounds
                 // produced by GetListRemise and the criteria mapper. GetRemise* only accepts a
                 // result when exactly one tier matches.
-                Criteria criteriaQuantiteMontantMin = new CriteriaComparison("BorneMin", ComparisonOperator.GreaterThanOrEqualTo, quantiteMontant);
-                Criteria criteriaQuantiteMontantMax = new CriteriaComparison("BorneMax", ComparisonOperator.LessThan, quantiteMontant);
+                Criteria criteriaQuantiteMontantMin = new CriteriaComparison("BorneMin", ComparisonOperator.LessThan, quantiteMontant);
+                Criteria criteriaQuantiteMontantMax = new CriteriaComparison("BorneMax", ComparisonOperator.GreaterThanOrEqualTo, quantiteMontant);
                 listCriteria.Add(criteriaQuantiteMontantMin);
                 listCriteria.Add(criteriaQuantiteMontantMax);
             }
@@ -1737,8 +1737,8 @@ FROM
             // null unless there is exactly one.
             if (quantiteMontant != 0)
             {
-                Criteria criteriaQuantiteMontantMin = new CriteriaComparison("BorneMin", ComparisonOperator.GreaterThanOrEqualTo, quantiteMontant);
-                Criteria criteriaQuantiteMontantMax = new CriteriaComparison("BorneMax", ComparisonOperator.LessThan, quantiteMontant);
+                Criteria criteriaQuantiteMontantMin = new CriteriaComparison("BorneMin", ComparisonOperator.LessThan, quantiteMontant);
+                Criteria criteriaQuantiteMontantMax = new CriteriaComparison("BorneMax", ComparisonOperator.GreaterThanOrEqualTo, quantiteMontant);
                 listCriteria.Add(criteriaQuantiteMontantMin);
                 listCriteria.Add(criteriaQuantiteMontantMax);
             }
