@@ -98,14 +98,16 @@ namespace Veldevo.SageFramework.Bll.I7_70.Manager
         /// <returns></returns>
         public UtilisateurSage ConnectUser(TypeApplicationSage typeApplicationSage, string user, string password)
         {
+            // The stored password is encrypted, so the plain text is encrypted once here, as in
+            // CheckUserPassword, before it is compared.
+            var pwdEncrypte = SageCrypto.Encrypt((password ?? string.Empty));
+
             switch (typeApplicationSage)
             {
                 case TypeApplicationSage.Comptabilite:
-                    // The stored password is encrypted, so the plain text is encrypted as in
-                    // CheckUserPassword before it is compared.
-                    return ConnectUserCompta(user, SageCrypto.Encrypt((password ?? string.Empty)));
+                    return ConnectUserCompta(user, pwdEncrypte);
                 case TypeApplicationSage.GestionCommerciale:
-                    return ConnectUserGescom(user, SageCrypto.Encrypt((password ?? string.Empty)));
+                    return ConnectUserGescom(user, pwdEncrypte);
                 default:
                     throw new ArgumentException(string.Format("Le type d'application {0} n'est pas pris en charge dans cette version du framework !", typeApplicationSage));
             }
