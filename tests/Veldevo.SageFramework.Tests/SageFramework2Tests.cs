@@ -134,17 +134,7 @@ namespace Veldevo.SageFramework.Tests
         [Fact]
         public void NatureCompteGeneral_IsFoundByItsSecondRange()
         {
-            const string connectionString = "Data Source=127.0.0.1,1433;Initial Catalog=SAGEDEMO;User Id=sa;Password=Sage100!;";
-            Action<string> execute = sql =>
-            {
-                using (var connection = new SqlConnection(connectionString))
-                using (var command = new SqlCommand(sql, connection))
-                {
-                    connection.Open();
-                    command.ExecuteNonQuery();
-                }
-            };
-            execute("UPDATE P_NATURE SET N_Nature02N_Debut = '409', N_Nature02N_Fin = '4099999999' WHERE cbIndice = 2");
+            Execute("UPDATE P_NATURE SET N_Nature02N_Debut = '409', N_Nature02N_Fin = '4099999999' WHERE cbIndice = 2");
             try
             {
                 using (var sageManager = new SageManager(Config))
@@ -155,7 +145,7 @@ namespace Veldevo.SageFramework.Tests
             }
             finally
             {
-                execute("UPDATE P_NATURE SET N_Nature02N_Debut = NULL, N_Nature02N_Fin = NULL WHERE cbIndice = 2");
+                Execute("UPDATE P_NATURE SET N_Nature02N_Debut = NULL, N_Nature02N_Fin = NULL WHERE cbIndice = 2");
             }
         }
 
