@@ -717,7 +717,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 return false;
             }
 
-            return !GetListReglementsFromDocument(numDoc).Any(o => o.DR_Regle == 1);
+            return !GetListReglementsFromDocument(typeDocument, numDoc).Any(o => o.DR_Regle == 1);
         }
     }
 }

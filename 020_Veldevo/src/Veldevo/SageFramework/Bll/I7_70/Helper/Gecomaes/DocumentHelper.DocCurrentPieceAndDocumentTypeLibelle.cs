@@ -513,13 +513,14 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         }
 
         /// <summary>
-        /// A null number is searched as an empty string. Only DO_Piece is filtered, so lines of
-        /// different types or domains with the same number are all returned.
+        /// A null number is searched as an empty string. DO_Type and DO_Piece are filtered, so lines
+        /// of different types with the same number are left out.
         /// </summary>
-        public List<Dal.I7_70.Dto.F_DOCREGL> GetListReglementsFromDocument(string numeroDocument)
+        public List<Dal.I7_70.Dto.F_DOCREGL> GetListReglementsFromDocument(TypeDocument typeDocument, string numeroDocument)
         {
-            return GetNewF_DOCREGLRepository().GetByWhere("DO_Piece = @DO_PIECE", new List<SqlParameter>()
+            return GetNewF_DOCREGLRepository().GetByWhere("DO_Type = @DO_TYPE AND DO_Piece = @DO_PIECE", new List<SqlParameter>()
             {
+                new SqlParameter("@DO_TYPE", (short)typeDocument),
                 new SqlParameter("@DO_PIECE", numeroDocument ?? string.Empty),
             });
         }

@@ -673,7 +673,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                 return false;
             }
 
-            return !GetListReglementsFromDocument(numDoc).Any(o => o.DR_Regle == 1);
+            return !GetListReglementsFromDocument(typeDocument, numDoc).Any(o => o.DR_Regle == 1);
         }
     }
 }

@@ -712,15 +712,16 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
       }
 
       /// <summary>
-      /// Payments are found by piece number only, so two documents of different types with the same
-      /// piece number share these results.
+      /// Payments are found by document type and piece number, so two documents of different types
+      /// with the same piece number each get their own.
       /// </summary>
-      public List<F_DOCREGL> GetListReglementsFromDocument(string numeroDocument)
+      public List<F_DOCREGL> GetListReglementsFromDocument(TypeDocument typeDocument, string numeroDocument)
       {
          List<F_DOCREGL> dbDocRegls = this.GetNewF_DOCREGLRepository().GetByWhere(
-            "DO_Piece = @PIECE",
+            "DO_Type = @DO_TYPE AND DO_Piece = @PIECE",
             new List<SqlParameter>()
             {
+               new SqlParameter("@DO_TYPE", (short)typeDocument),
                new SqlParameter("@PIECE", numeroDocument ?? string.Empty)
             });
          return dbDocRegls;

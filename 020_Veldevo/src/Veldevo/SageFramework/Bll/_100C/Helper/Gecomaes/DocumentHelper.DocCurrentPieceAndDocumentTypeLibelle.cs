@@ -644,15 +644,17 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
         /// <summary>
         /// Get all documents règlement from document vente or achat
         /// </summary>
+        /// <param name="typeDocument"></param>
         /// <param name="numeroDocument"></param>
         /// <returns></returns>
-        public List<F_DOCREGL> GetListReglementsFromDocument(string numeroDocument)
+        public List<F_DOCREGL> GetListReglementsFromDocument(TypeDocument typeDocument, string numeroDocument)
         {
             // A null number becomes an empty string so that the parameter is never null. The
-            // filter is on DO_Piece only, so lines from documents of other types or domains that
-            // share the number are returned too.
-            var listReglement = GetNewF_DOCREGLRepository().GetByWhere("DO_Piece = @PIECE", new List<System.Data.SqlClient.SqlParameter>
+            // filter is on DO_Type and DO_Piece, so lines from documents of other types that share
+            // the number are left out.
+            var listReglement = GetNewF_DOCREGLRepository().GetByWhere("DO_Type = @DO_TYPE AND DO_Piece = @PIECE", new List<System.Data.SqlClient.SqlParameter>
             {
+                new System.Data.SqlClient.SqlParameter("@DO_TYPE", (short)typeDocument),
                 new System.Data.SqlClient.SqlParameter("@PIECE", numeroDocument ?? String.Empty)
             });
             return listReglement;

@@ -104,11 +104,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
         /// A null number is queried as an empty string instead of passing a null parameter, so the
         /// result is a list that may be empty.
         /// </summary>
-        public List<F_DOCREGL> GetListReglementsFromDocument(string numeroDocument)
+        public List<F_DOCREGL> GetListReglementsFromDocument(TypeDocument typeDocument, string numeroDocument)
         {
             F_DOCREGLRepository repository = GetNewF_DOCREGLRepository();
-            var listRacine = repository.GetByWhere("DO_Piece = @DO_Piece", new List<SqlParameter>()
+            var listRacine = repository.GetByWhere("DO_Type = @DO_Type AND DO_Piece = @DO_Piece", new List<SqlParameter>()
             {
+                new SqlParameter("@DO_Type", (short)typeDocument),
                 new SqlParameter("@DO_Piece", numeroDocument ?? string.Empty)
             });
 

@@ -685,7 +685,7 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Manager.Gecomaes
                 RepoDTO_SAGE_7_70_COMPTA.F_DOCREGLRepository repoRegl = GetNewF_DOCREGLRepository();
                 // Order matters: payment rows first, then lines, then the header last. This way
                 // the header is never removed while rows still point to it.
-                helper.GetListReglementsFromDocument(numeroDocument).ForEach(o => repoRegl.Delete(o));
+                helper.GetListReglementsFromDocument(typeDocument, numeroDocument).ForEach(o => repoRegl.Delete(o));
 
                 // Traitement préalable des lignes
                 List<int> idLigneList = GetListLigneDocument(typeDocument, numeroDocument).Select(o => o.Id).ToList();

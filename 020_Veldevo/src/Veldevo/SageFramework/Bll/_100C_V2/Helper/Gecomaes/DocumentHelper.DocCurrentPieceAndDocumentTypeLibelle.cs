@@ -527,14 +527,15 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
 			}
 			return listDocumentTypeLibelle;
 		}
-		public List<F_DOCREGL> GetListReglementsFromDocument(string numeroDocument)
+		public List<F_DOCREGL> GetListReglementsFromDocument(TypeDocument typeDocument, string numeroDocument)
 		{
 			// A null number is sent as an empty string, since a SQL comparison with NULL would
 			// match no rows.
 			return GetNewF_DOCREGLRepository().GetByWhere(
-				"DO_Piece = @PIECE",
+				"DO_Type = @DO_TYPE AND DO_Piece = @PIECE",
 				new List<SqlParameter>()
 				{
+					new SqlParameter("@DO_TYPE", (short)typeDocument),
 					new SqlParameter("@PIECE", numeroDocument ?? string.Empty),
 				});
 		}

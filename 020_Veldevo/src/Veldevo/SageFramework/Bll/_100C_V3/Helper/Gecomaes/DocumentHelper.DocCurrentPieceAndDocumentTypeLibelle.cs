@@ -579,13 +579,15 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
         /// <summary>
         /// Retourner les règlements d'un document
         /// </summary>
+        /// <param name="typeDocument">type du document pour lequel on souhaite les règlements</param>
         /// <param name="numeroDocument">numéro du document pour lequel on souhaite les règlements</param>
         /// <returns></returns>
-        public List<F_DOCREGL> GetListReglementsFromDocument(string numeroDocument)
+        public List<F_DOCREGL> GetListReglementsFromDocument(TypeDocument typeDocument, string numeroDocument)
         {
             return GetNewF_DOCREGLRepository()
-                .GetByWhere("DO_Piece = @PIECE", new List<SqlParameter>
+                .GetByWhere("DO_Type = @DO_TYPE AND DO_Piece = @PIECE", new List<SqlParameter>
                 {
+                    new SqlParameter("@DO_TYPE", (short)typeDocument),
                     new SqlParameter("@PIECE", numeroDocument ?? string.Empty)
                 });
         }

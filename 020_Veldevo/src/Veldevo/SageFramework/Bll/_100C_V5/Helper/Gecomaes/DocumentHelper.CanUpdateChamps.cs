@@ -645,7 +645,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
                 return false;
             }
 
-            return !GetListReglementsFromDocument(numDoc).Any(o => o.DR_Regle == 1);
+            return !GetListReglementsFromDocument(typeDocument, numDoc).Any(o => o.DR_Regle == 1);
         }
     }
 }

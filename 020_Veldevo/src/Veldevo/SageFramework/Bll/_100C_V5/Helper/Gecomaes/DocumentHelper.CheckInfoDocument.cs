@@ -102,16 +102,17 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
         /// <summary>
         /// Renvoi Liste des réglements d'un document
         /// </summary>
+        /// <param name="typeDocument"></param>
         /// <param name="numeroDocument"></param>
         /// <returns></returns>
-        public List<Dal._100C_V5.Dto.F_DOCREGL> GetListReglementsFromDocument(string numeroDocument)
+        public List<Dal._100C_V5.Dto.F_DOCREGL> GetListReglementsFromDocument(DataModel.TypeDocument typeDocument, string numeroDocument)
         {
-            // Returns the payment schedule rows of one document, matched on DO_Piece.
+            // Returns the payment schedule rows of one document, matched on DO_Type and DO_Piece.
             Dal._100C_V5.Repository.F_DOCREGLRepository repository = GetNewF_DOCREGLRepository();
 
             // A null number is sent as an empty string, so the parameter always carries a value
             // and the call never fails on null.
-            return repository.GetByWhere("DO_Piece = @DO_Piece", new List<SqlParameter>() { new SqlParameter("@DO_Piece", numeroDocument ?? string.Empty) });
+            return repository.GetByWhere("DO_Type = @DO_Type AND DO_Piece = @DO_Piece", new List<SqlParameter>() { new SqlParameter("@DO_Type", (short)typeDocument), new SqlParameter("@DO_Piece", numeroDocument ?? string.Empty) });
         }
         #endregion
         #region Methode(private)

@@ -201,15 +201,16 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
         /// <summary>
         /// Retourne la liste des règlements associés à un document
         /// </summary>
+        /// <param name="typeDocument"></param>
         /// <param name="numeroDocument"></param>
         /// <returns></returns>
-        public List<F_DOCREGL> GetListReglementsFromDocument(string numeroDocument)
+        public List<F_DOCREGL> GetListReglementsFromDocument(TypeDocument typeDocument, string numeroDocument)
         {
             F_DOCREGLRepository repositoryDocRegl = GetNewF_DOCREGLRepository();
             // A null document number is sent as an empty string, which avoids sending a null
             // parameter. An unknown or empty number gives whatever GetByWhere returns for no
             // match.
-            return repositoryDocRegl.GetByWhere("DO_Piece = @DO_Piece", new List<SqlParameter> { new SqlParameter("@DO_Piece", numeroDocument ?? string.Empty) });
+            return repositoryDocRegl.GetByWhere("DO_Type = @DO_Type AND DO_Piece = @DO_Piece", new List<SqlParameter> { new SqlParameter("@DO_Type", (short)typeDocument), new SqlParameter("@DO_Piece", numeroDocument ?? string.Empty) });
         }
 
         private void CheckNumeroDocument(string numeroDocument)

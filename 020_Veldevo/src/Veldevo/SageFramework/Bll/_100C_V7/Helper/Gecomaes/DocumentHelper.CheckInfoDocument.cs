@@ -100,16 +100,18 @@ namespace Veldevo.SageFramework.Bll._100C_V7.Helper.Gecomaes
         /// <summary>
         /// Retourne la liste des règlement d'un document
         /// </summary>
+        /// <param name="typeDocument">Type du document</param>
         /// <param name="numeroDocument">Numéro du document</param>
         /// <returns>Liste <see cref="F_DOCREGL"/> des règlements du document</returns>
-        public List<Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCREGL> GetListReglementsFromDocument(string numeroDocument)
+        public List<Veldevo.SageFramework.Dal._100C_V6.Dto.F_DOCREGL> GetListReglementsFromDocument(TypeDocument typeDocument, string numeroDocument)
         {
             var rep = this.GetNewF_DOCREGLRepository();
             List<SqlParameter> parameters = new List<SqlParameter>();
             // A null document number is sent as an empty string, so it matches pieces whose number
             // is empty instead of failing.
             parameters.Add(new SqlParameter("@PIECE", numeroDocument ?? string.Empty));
-            return rep.GetByWhere("DO_Piece = @PIECE", parameters);
+            parameters.Add(new SqlParameter("@DO_TYPE", (short)typeDocument));
+            return rep.GetByWhere("DO_Type = @DO_TYPE AND DO_Piece = @PIECE", parameters);
         }
 
         /// <summary>

@@ -104,17 +104,19 @@ namespace Veldevo.SageFramework.Bll._100C_V8.Helper.Gecomaes
         /// <summary>
         /// Fonction qui permet de récupérer la liste des règlements d'un document
         /// </summary>
+        /// <param name="typeDocument"></param>
         /// <param name="numeroDocument"></param>
         /// <returns></returns>
-        public List<F_DOCREGL> GetListReglementsFromDocument(string numeroDocument)
+        public List<F_DOCREGL> GetListReglementsFromDocument(TypeDocument typeDocument, string numeroDocument)
         {
            // A null document number is sent as an empty string, so the query still runs with a
            // bound parameter.
            var result = GetNewF_DOCREGLRepository()
               .GetByWhere(
-                  "DO_Piece = @PIECE",
+                  "DO_Type = @DO_TYPE AND DO_Piece = @PIECE",
                   new List<System.Data.SqlClient.SqlParameter>()
                   {
+                      new System.Data.SqlClient.SqlParameter("@DO_TYPE", (short)typeDocument),
                       new System.Data.SqlClient.SqlParameter("@PIECE", (object)numeroDocument ?? string.Empty)
                   });
 
