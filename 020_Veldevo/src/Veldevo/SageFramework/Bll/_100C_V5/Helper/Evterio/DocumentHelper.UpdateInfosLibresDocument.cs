@@ -185,10 +185,15 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Evterio {
                 TrackingHelper trackingHelper = new TrackingHelper(Manager);
                 TrackingInfo? trackingInfo = LogFunctions100C.ProcessDocumentLog(fDocEnTete, trackingHelper, "UpdateInfosLibresLigneDocument", null);
 
-                foreach (InfoLibre infoLibre in InfosLibres) fDocEnTete.SetInfoLibreValue(infoLibre.Name, infoLibre.Value);
+                // The values go to the document's lines, found by the header's piece and type.
+                using (F_DOCLIGNERepository ligneRepository = new F_DOCLIGNERepository(Manager)) {
+                    foreach (F_DOCLIGNE fDocLigne in ligneRepository.GetQueryt().Where(l => l.DO_Piece == fDocEnTete.DO_Piece && l.DO_Type == fDocEnTete.DO_Type).ToList()) {
+                        foreach (InfoLibre infoLibre in InfosLibres) fDocLigne.SetInfoLibreValue(infoLibre.Name, infoLibre.Value);
 
-                // MAJ base de données + Traçabilité
-                repository.Update(fDocEnTete);
+                        // MAJ base de données + Traçabilité
+                        ligneRepository.Update(fDocLigne);
+                    }
+                }
                 
                 if (trackingInfo != null) trackingHelper.AddTrackingInfo(trackingInfo);
                 Manager.CommonManager.UtilitiesManager.RefreshSageDocumentDisplay((TypeDocument)targetDoc.TypeDocument, targetDoc.NumeroPiece, OperationType.MiseAJour);
