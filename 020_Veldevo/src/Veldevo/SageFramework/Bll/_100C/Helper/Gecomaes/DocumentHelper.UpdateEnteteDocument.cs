@@ -481,7 +481,7 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // Récupération des documents correspondant aux critères
                 var docs = repository.GetTable()
                    .Where(d => conditionReglements.Skip(offset).Any() &&
-                               conditionReglements.Skip(offset).All(c => d.DO_Piece == numeroDocument && d.RG_Type == c.RG_TypeReg || c.RG_Date != null) &&
+                               conditionReglements.Skip(offset).All(c => (d.DO_Piece == numeroDocument && d.RG_Type == c.RG_TypeReg) || c.RG_Date == null) &&
                        d.DO_Piece == numeroDocument) // Vérification que les autres conditions sont respectées
                 .OrderBy(x=>x.RG_NoCond)
                 .FirstOrDefault();
@@ -491,8 +491,8 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
                 // When there are several due dates, the first is skipped: it is DO_Echeance and is
                 // handled by the header update. With one due date, that same entry is used. For 3
                 // entries, offset is 1 and the second entry's date is written. The row picked is
-                // the lowest RG_NoCond for the document; if none exists, docs is null and this
-                // line throws.
+                // the lowest RG_NoCond of the document whose type matches every dated entry; if
+                // none exists, docs is null and this line throws.
                 docs.RG_Date = conditionReglements.Skip(offset).First().RG_Date.Value;
                 repository.Update(docs);
 
