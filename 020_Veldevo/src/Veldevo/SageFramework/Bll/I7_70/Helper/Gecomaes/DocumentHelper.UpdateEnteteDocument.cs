@@ -13,20 +13,20 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         #region Update
 
         /// <summary>
-        /// Uses the document type enum value as the status filter by forwarding it to the overload
-        /// below.
+        /// Finds the document by its type and number whatever its status, by forwarding no status
+        /// to the overload below.
         /// </summary>
         public void UpdateEnteteDocument(UpdateEnteteDocument EnteteDocument)
         {
-            UpdateEnteteDocument(EnteteDocument, (int)EnteteDocument.TypeDocument);
+            UpdateEnteteDocument(EnteteDocument, null);
         }
 
-        public void UpdateEnteteDocument(UpdateEnteteDocument EnteteDocument, int statut)
+        public void UpdateEnteteDocument(UpdateEnteteDocument EnteteDocument, int? statut)
         {
             var repository = new F_DOCENTETERepository();
             // A piece number can match several rows. The type and status filters narrow the match,
-            // and every returned header is updated in the loop below.
-            var result = repository.ExecuteQuery("select * from F_DOCENTETE where DO_Piece = :DO_Piece and DO_Type = :DO_Type and DO_Statut = :DO_Statut", 
+            // and every returned header is updated in the loop below. A null status matches any.
+            var result = repository.ExecuteQuery("select * from F_DOCENTETE where DO_Piece = :DO_Piece and DO_Type = :DO_Type and DO_Statut = isnull(:DO_Statut, DO_Statut)", 
                 new object[] { EnteteDocument.NumeroDocument, EnteteDocument.TypeDocument, statut },
                 d => d);
 
