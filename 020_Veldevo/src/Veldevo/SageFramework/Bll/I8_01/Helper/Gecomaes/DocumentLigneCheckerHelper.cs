@@ -1530,8 +1530,8 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
 
         /// <summary>
         /// Deleting a line that moved stock in (DL_MvtStock 1, positive quantity) would lower the
-        /// stock. When negative stock is not allowed, deletion is refused unless depot stock is
-        /// strictly greater than the line quantity; stock equal to the quantity is refused too.
+        /// stock. When negative stock is not allowed, deletion is refused when depot stock is below
+        /// the line quantity; stock equal to the quantity drops to zero and is allowed.
         /// </summary>
         private void CheckStockSuffisantSuppression(F_DOCLIGNE ligne)
         {
@@ -1542,7 +1542,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
                                     .GetStockByRefArticle(ligne.AR_Ref, ligne.DE_No.Value)
                                     .QteStock;
 
-                if (stockDepot <= ligne.DL_Qte)
+                if (stockDepot < ligne.DL_Qte)
                 {
                     throw new ArgumentException(string.Format("L'état du stock de l'article '{0}' sur le dépot {1} ne permet pas la suppression !", ligne.AR_Ref, ligne.DE_No));
                 }
