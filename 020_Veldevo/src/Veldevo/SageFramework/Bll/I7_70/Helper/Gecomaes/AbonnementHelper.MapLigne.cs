@@ -334,13 +334,13 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
 
             MapTaxes(aboLigneArticle, fAboligne);
             MapRemises(aboLigneArticle, fAboligne);
+            MapPoids(fAboligne, aboLigneArticle, oldLigneRead);
             MapMontantsUpdate(aboLigneArticle, fAboligne, oldLigneRead);
 
             // This runs after the amounts, so the unit cost is worked out from the freshly written
             // row.
             this.CalculAndMapPrixRevientUnitaire(aboLigneArticle, fAboligne);
 
-            MapPoids(fAboligne, aboLigneArticle, oldLigneRead);
             MapCollaborateur(fAboligne, aboLigneArticle, oldLigneRead);
             MapSectionAnalytique(fAboligne, aboLigneArticle, oldLigneRead);
 
@@ -424,7 +424,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             };
 
             // The weight flag is read from the old row, and the net weight from the clone, which
-            // MapPoids has not yet updated at this point.
+            // MapPoids has already updated at this point.
             MontantHelper.MapMontants(px, abonnementLigneArticle.PrixUnitaireDevise, abonnementLigneArticle.Quantite, fAboLigneDest.AL_PoidsNet.GetValueOrDefault(), ArrondiHelper.Arrondis, estTTC,
                 domaine, taxeDatas, remises, devise, coursDevise,
                 (d) => fAboLigneDest.AL_PrixUnitaire = d,

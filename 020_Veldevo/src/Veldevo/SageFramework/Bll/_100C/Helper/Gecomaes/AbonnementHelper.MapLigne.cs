@@ -252,11 +252,11 @@ namespace Veldevo.SageFramework.Bll._100C.Helper.Gecomaes
 
             MapTaxes(aboLigneArticle, fAboLigne);
             MapRemises(aboLigneArticle, fAboLigne);
-            // Same ordering rule as on insert: taxes and discounts first, then amounts, then cost
-            // price.
+            MapPoids(fAboLigne, aboLigneArticle, oldLigneRead);
+            // Same ordering rule as on insert: taxes, discounts and weights first, then amounts,
+            // then cost price.
             MapMontantsUpdate(aboLigneArticle, fAboLigne, oldLigneRead);
             CalculAndMapPrixRevientUnitaire(aboLigneArticle, fAboLigne);
-            MapPoids(fAboLigne, aboLigneArticle, oldLigneRead);
             MapCollaborateur(fAboLigne, aboLigneArticle, oldLigneRead);
             MapSectionAnalytique(fAboLigne, aboLigneArticle, oldLigneRead);
 

@@ -275,11 +275,12 @@ namespace Veldevo.SageFramework.Bll._100C_V10.Helper.Gecomaes
             fAboLigne.EU_Qte = aboLigneArticle.QuantiteConditionnement;
             MapTaxes(aboLigneArticle, fAboLigne);
             MapRemises(aboLigneArticle, fAboLigne);
+            // Weights, collaborator and analytic section are passed both the new and the stored
+            // line, so the stored values can be used instead. The weights come before the amounts,
+            // which read the new net weight.
+            MapPoids(fAboLigne, aboLigneArticle, oldLigneRead);
             MapMontantsUpdate(aboLigneArticle, fAboLigne, oldLigneRead);
             CalculAndMapPrixRevientUnitaire(aboLigneArticle, fAboLigne);
-            // Weights, collaborator and analytic section are passed both the new and the stored
-            // line, so the stored values can be used instead.
-            MapPoids(fAboLigne, aboLigneArticle, oldLigneRead);
             MapCollaborateur(fAboLigne, aboLigneArticle, oldLigneRead);
             MapSectionAnalytique(fAboLigne, aboLigneArticle, oldLigneRead);
             fAboLigne.AL_Reconduction = (short)aboLigneArticle.Reconduction;

@@ -262,11 +262,11 @@ namespace Veldevo.SageFramework.Bll._100C_V3.Helper.Gecomaes
 
             MapTaxes(aboLigneArticle, fAboLigne);
             MapRemises(aboLigneArticle, fAboLigne);
-            // The amounts are computed before the weights are remapped, so MapMontantsUpdate sees
-            // the cloned old AL_PoidsNet rather than the weight rescaled by MapPoids.
+            // The weights are remapped before the amounts are computed, so MapMontantsUpdate sees
+            // the new AL_PoidsNet set by MapPoids rather than the cloned old one.
+            MapPoids(fAboLigne, aboLigneArticle, oldLigneRead);
             MapMontantsUpdate(aboLigneArticle, fAboLigne, oldLigneRead);
             CalculAndMapPrixRevientUnitaire(aboLigneArticle, fAboLigne);
-            MapPoids(fAboLigne, aboLigneArticle, oldLigneRead);
             MapCollaborateur(fAboLigne, aboLigneArticle, oldLigneRead);
             MapSectionAnalytique(fAboLigne, aboLigneArticle, oldLigneRead);
 

@@ -355,9 +355,9 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             // reads the tax codes and the three discount pairs back from that record.
             MapTaxes(aboLigneArticle, fAboLigne);
             MapRemises(aboLigneArticle, fAboLigne);
+            MapPoids(fAboLigne, aboLigneArticle, oldLigneRead);
             MapMontantsUpdate(aboLigneArticle, fAboLigne, oldLigneRead);
             CalculAndMapPrixRevientUnitaire(aboLigneArticle, fAboLigne);
-            MapPoids(fAboLigne, aboLigneArticle, oldLigneRead);
             MapCollaborateur(fAboLigne, aboLigneArticle, oldLigneRead);
             MapSectionAnalytique(fAboLigne, aboLigneArticle, oldLigneRead);
             fAboLigne.AL_Reconduction = (short)aboLigneArticle.Reconduction;

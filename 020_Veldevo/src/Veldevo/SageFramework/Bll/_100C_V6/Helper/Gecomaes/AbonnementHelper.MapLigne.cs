@@ -326,14 +326,14 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Gecomaes
 
             MapTaxes(aboLigneArticle, fAboLigne);
             MapRemises(aboLigneArticle, fAboLigne);
-            // Amounts are recalculated after taxes and discounts have been copied onto the clone,
-            // so the new codes and rates are used, while the weight-billing flag comes from the
-            // old row.
-            MapMontantsUpdate(aboLigneArticle, fAboLigne, oldLigneRead);
-            CalculAndMapPrixRevientUnitaire(aboLigneArticle, fAboLigne);
             // Weights, collaborator and analytic section each get the old row as well, so they can
             // choose between the new and the stored value.
             MapPoids(fAboLigne, aboLigneArticle, oldLigneRead);
+            // Amounts are recalculated after taxes, discounts and weights have been copied onto the
+            // clone, so the new codes, rates and net weight are used, while the weight-billing flag
+            // comes from the old row.
+            MapMontantsUpdate(aboLigneArticle, fAboLigne, oldLigneRead);
+            CalculAndMapPrixRevientUnitaire(aboLigneArticle, fAboLigne);
             MapCollaborateur(fAboLigne, aboLigneArticle, oldLigneRead);
             MapSectionAnalytique(fAboLigne, aboLigneArticle, oldLigneRead);
 
