@@ -275,12 +275,12 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
         }
 
         /// <summary>
-        /// Throws if a model with this name already exists for the given third-party type. Models
-        /// cached in AbonnementDico skip the database lookup, whatever their third-party type.
+        /// Throws if a model with this name already exists for the given third-party type. A model
+        /// of that name and type cached in AbonnementDico is refused without the database lookup.
         /// </summary>
         void CheckNomModeleInexistant(string nomModele, AbonnementTypeTiers aboTypeTiers)
         {
-            if (AbonnementDico.Values.FirstOrDefault(o => (o.Modele == nomModele) && (o.AbonnementType == AbonnementType.Modele)) == null)
+            if (AbonnementDico.Values.FirstOrDefault(o => (o.Modele == nomModele) && (o.AbonnementType == AbonnementType.Modele) && (o.AbonnementTypeTiers == aboTypeTiers)) == null)
             {
                 Criteria criteria = new CriteriaLogical(
                     LogicalOperator.And,
@@ -296,6 +296,10 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
                 {
                     throw new ArgumentException(String.Concat("Il existe déjà un modèle d'abonnement portant le code '", nomModele, "'"));
                 }
+            }
+            else
+            {
+                throw new ArgumentException(String.Concat("Il existe déjà un modèle d'abonnement portant le code '", nomModele, "'"));
             }
         }
 
