@@ -959,7 +959,7 @@ FROM
                 IList<Remise> listeRemise = GetListRemiseClient(numeroTiers, refArticle, 0);
 
                 // Effectue le group join 
-                var listeTarifRemise = tarifClientList.GroupJoin(listeRemise, tarifClient => new { tarifClient.IdCategorieTarifaire, tarifClient.RefArticle }, remise => new { remise.IdCategorieTarifaire, remise.RefArticle }, (tarifClient, remiseTemp) => new { tarifClient, remiseTemp }).SelectMany(p => p.remiseTemp.DefaultIfEmpty(), (p, remise) => new { p.tarifClient, remise });
+                var listeTarifRemise = tarifClientList.GroupJoin(listeRemise, tarifClient => new { tarifClient.IdCategorieTarifaire, tarifClient.RefArticle, tarifClient.NumeroTiers }, remise => new { remise.IdCategorieTarifaire, remise.RefArticle, remise.NumeroTiers }, (tarifClient, remiseTemp) => new { tarifClient, remiseTemp }).SelectMany(p => p.remiseTemp.DefaultIfEmpty(), (p, remise) => new { p.tarifClient, remise });
 
                 var tarifHelper = GetNewTarifHelper();
                 foreach (var pTarifRemise in listeTarifRemise)
@@ -1044,7 +1044,7 @@ FROM
                 IList<Remise> listeRemise = GetListRemiseClient(numeroTiers, refArticle, 0);
 
                 // Effectue le group join 
-                var listeTarifRemise = tarifClientList.GroupJoin(listeRemise, tarifClient => new { tarifClient.IdCategorieTarifaire, tarifClient.RefArticle }, remise => new { remise.IdCategorieTarifaire, remise.RefArticle }, (tarifClient, remiseTemp) => new { tarifClient, remiseTemp }).SelectMany(p => p.remiseTemp.DefaultIfEmpty(), (p, remise) => new { p.tarifClient, remise });
+                var listeTarifRemise = tarifClientList.GroupJoin(listeRemise, tarifClient => new { tarifClient.IdCategorieTarifaire, tarifClient.RefArticle, tarifClient.NumeroTiers }, remise => new { remise.IdCategorieTarifaire, remise.RefArticle, remise.NumeroTiers }, (tarifClient, remiseTemp) => new { tarifClient, remiseTemp }).SelectMany(p => p.remiseTemp.DefaultIfEmpty(), (p, remise) => new { p.tarifClient, remise });
 
                 var tarifHelper = GetNewTarifHelper();
                 foreach (var pTarifRemise in listeTarifRemise)

@@ -719,12 +719,14 @@ FROM
                     on new
                        {
                            tarifClient.IdCategorieTarifaire,
-                           tarifClient.RefArticle
+                           tarifClient.RefArticle,
+                           tarifClient.NumeroTiers
                        }
                     equals new
                            {
                                remiseTemp.IdCategorieTarifaire,
-                               remiseTemp.RefArticle
+                               remiseTemp.RefArticle,
+                               remiseTemp.NumeroTiers
                            }
                 into lj
                 from remise in lj.DefaultIfEmpty()
@@ -808,12 +810,14 @@ FROM
                     on new
                        {
                            tarifClient.IdCategorieTarifaire,
-                           tarifClient.RefArticle
+                           tarifClient.RefArticle,
+                           tarifClient.NumeroTiers
                        }
                     equals new
                            {
                                remiseTemp.IdCategorieTarifaire,
-                               remiseTemp.RefArticle
+                               remiseTemp.RefArticle,
+                               remiseTemp.NumeroTiers
                            }
                 into lj
                 from remise in lj.DefaultIfEmpty()
