@@ -269,7 +269,7 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
                 
                 if (tarifDevise.EstDocumentEnDevise)
                 {
-                    tarifDevise.PrixDevise = Math.Round(prix, Arrondis.NombreDecimalesPrix - 1);
+                    tarifDevise.PrixDevise = Math.Round(tarifDevise.Cotation == CotationDevise.Certain ? prix * coefCours : prix / coefCours, Arrondis.NombreDecimalesPrix - 1);
                     tarifDevise.Prix = GetPrixFromPrixDevise(tarifDevise, coefCours);
                 }
                 else
