@@ -281,9 +281,9 @@ namespace Veldevo.SageFramework.Bll.Common.Helper
 
         private decimal GetPrixFromPrixDevise(TarifDevise tarifDevise, decimal coefCours)
         {
-            // This divides by the rate whatever the quotation mode, unlike the exp-based
-            // conversions used elsewhere in the sales path.
-            return Math.Round(tarifDevise.PrixDevise / coefCours, (int)Arrondis.NombreDecimalesPrix);
+            // This divides by the rate for a certain quotation and multiplies by it for an
+            // uncertain one, like the exp-based conversions used elsewhere in the sales path.
+            return Math.Round(tarifDevise.Cotation == CotationDevise.Certain ? tarifDevise.PrixDevise / coefCours : tarifDevise.PrixDevise * coefCours, (int)Arrondis.NombreDecimalesPrix);
         }
         
         private void DeterminerPrixIfCalculPVPR(Article article, PrixUnitaireLigneArticleParams parameters, TarifDevise tarifDevise, decimal coefCours, decimal coef)
