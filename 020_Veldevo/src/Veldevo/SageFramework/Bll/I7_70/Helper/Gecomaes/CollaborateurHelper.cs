@@ -245,9 +245,9 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             fCollaborateur.CO_CodePostal = CommonText.LimitText(collaborateur.CodePostal, 9);
             fCollaborateur.CO_CodeRegion = CommonText.LimitText(collaborateur.Region, 25);
             fCollaborateur.CO_Complement = CommonText.LimitText(collaborateur.Complement, 35);
-            // The creation date is set to today on every call, including when an existing row is
-            // passed in.
-            fCollaborateur.CO_DateCreation = DateTime.Today;
+            // The creation date is set to today for a new row; an existing row passed in keeps
+            // its own.
+            fCollaborateur.CO_DateCreation = fCollaborateur.CO_DateCreation ?? DateTime.Today;
             fCollaborateur.CO_EMail = CommonText.LimitText(collaborateur.Email, 69);
             fCollaborateur.CO_Financier = (short)(collaborateur.EstResponsableFinancier == true ? 1 : 0);
             fCollaborateur.CO_Fonction = CommonText.LimitText(collaborateur.Fonction, 35);

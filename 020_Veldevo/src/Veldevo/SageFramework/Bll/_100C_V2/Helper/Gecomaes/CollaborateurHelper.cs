@@ -243,9 +243,9 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             fCollaborateur.CO_CodePostal = collaborateur.CodePostal.LimitText(9);
             fCollaborateur.CO_CodeRegion = collaborateur.Region.LimitText(25);
             fCollaborateur.CO_Complement = collaborateur.Complement.LimitText(35);
-            // CO_DateCreation is set to today every time this runs, including when an existing row
-            // is being updated.
-            fCollaborateur.CO_DateCreation = DateTime.Today;
+            // CO_DateCreation is set to today for a new row; an existing row being updated keeps
+            // its own.
+            fCollaborateur.CO_DateCreation = fCollaborateur.CO_DateCreation ?? DateTime.Today;
             fCollaborateur.CO_EMail = collaborateur.Email.LimitText(69);
             fCollaborateur.CO_Financier = collaborateur.EstResponsableFinancier ? (short)1 : (short)0;
             fCollaborateur.CO_Fonction = collaborateur.Fonction.LimitText(35);
