@@ -167,8 +167,8 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Maestria
                 return null;
             }
 
-            // Flags read back as true only when stored as exactly 1, except EB_Sommeil (see
-            // below). Devise is cast from a nullable value, so a null N_Devise throws here.
+            // Flags read back as true only when stored as exactly 1, EB_Sommeil included.
+            // Devise is cast from a nullable value, so a null N_Devise throws here.
             // Missing dates fall back to SqlDateTime.MinValue (1753-01-01) rather than
             // DateTime.MinValue.
             var compteBancaire = new CompteBancaire()
@@ -205,7 +205,7 @@ namespace Veldevo.SageFramework.Bll._100C_V6.Helper.Maestria
                                          DateModification = fEbanque.cbModification ?? this.DefaultCbModificationDateValue,
                                          DateCreation = fEbanque.cbCreation ?? this.MinDateValue,
                                          UtilisateurCreateur = this.GetNomUtilisateurByCbCreationUser(fEbanque.cbCreationUser), 
-                                         EstEnSommeil = fEbanque.EB_Sommeil == null || fEbanque.EB_Sommeil.Value == 1
+                                         EstEnSommeil = fEbanque.EB_Sommeil == 1
                                      };
             
             return compteBancaire;
