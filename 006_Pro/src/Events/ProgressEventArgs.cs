@@ -118,7 +118,7 @@ namespace Pro.Events
 
     public decimal Percentage
     {
-      get { return Decimal.Round(Decimal.Multiply(Decimal.Divide(_current, _target), 100), _percentageDecimals, MidpointRounding.AwayFromZero); }
+      get { return _target == 0 ? 0 : Decimal.Round(Decimal.Multiply(Decimal.Divide(_current, _target), 100), _percentageDecimals, MidpointRounding.AwayFromZero); }
     }
 
     public Int32 PercentageDecimals
