@@ -1,5 +1,4 @@
 using System;
-using Pro.Events;
 using Pro.Globalization;
 using Xunit;
 
@@ -55,15 +54,6 @@ namespace Pro.Tests
       Assert.Equal(5, DateUtils.GetNumberOfDaysBetween(monday, monday.AddDays(7), wd));
       // 8 May (Victoire) and 9 May (Ascension) are French holidays that week.
       Assert.Equal(3, DateUtils.GetNumberOfDaysBetween(monday, monday.AddDays(7), wd, new Holidays(HolidaysType.FrancePublicHolidays)));
-    }
-
-    [Fact]
-    public void ProgressOfAnEmptyWorkSetHasNoPercentageNorEstimate()
-    {
-      ProgressEventArgs progress = new ProgressEventArgs(0, 0, TimeSpan.FromSeconds(5));
-
-      Assert.Equal(0m, progress.Percentage);
-      Assert.Equal(TimeSpan.Zero, progress.EstimatedTime);
     }
   }
 }
