@@ -60,6 +60,15 @@ namespace Veldevo.SageFramework.Common.Extensions
         }
 
         /// <summary>
+        /// Escapes the two signs DecodeWindows1252Url reads as an escape or a space, % and +, so a
+        /// stored file name reads back as given.
+        /// </summary>
+        public static string EscapeForWindows1252Url(this string value)
+        {
+            return value?.Replace("%", "%25").Replace("+", "%2B");
+        }
+
+        /// <summary>
         /// Decodes a URL-encoded file name whose %XX escapes are Windows-1252 bytes (the form Sage
         /// stores linked file names in).
         /// </summary>

@@ -85,7 +85,7 @@ namespace Veldevo.SageFramework.Bll.I7_70.Helper.Gecomaes
             // Texts are cut to 19, 69 and 259 characters respectively.
             fArticleMedia.AR_Ref = TextHelper.LimitText(fichierLieArticle.Reference, 19);
             fArticleMedia.ME_Commentaire = TextHelper.LimitText(fichierLieArticle.Commentaire, 69);
-            fArticleMedia.ME_Fichier = TextHelper.LimitText(fichierLieArticle.NomFichier?.Replace("%", "%25").Replace("+", "%2B"), 259);
+            fArticleMedia.ME_Fichier = TextHelper.LimitText(fichierLieArticle.NomFichier.EscapeForWindows1252Url(), 259);
             // The Id becomes cbMarq. On insert the Id is checked to be 0, so cbMarq stays 0.
             fArticleMedia.cbMarq = fichierLieArticle.Id;
             return fArticleMedia;

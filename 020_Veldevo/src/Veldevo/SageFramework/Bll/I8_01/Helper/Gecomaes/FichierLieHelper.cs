@@ -117,7 +117,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // reference, comment or file name is truncated rather than rejected.
             fArticleMedia.AR_Ref = TextHelper.LimitText(fichierLieArticle.Reference, 19);
             fArticleMedia.ME_Commentaire = TextHelper.LimitText(fichierLieArticle.Commentaire, 69);
-            fArticleMedia.ME_Fichier = TextHelper.LimitText(fichierLieArticle.NomFichier?.Replace("%", "%25").Replace("+", "%2B"), 259);
+            fArticleMedia.ME_Fichier = TextHelper.LimitText(fichierLieArticle.NomFichier.EscapeForWindows1252Url(), 259);
             // An Id of 0 from a new model is copied as is, which leaves cbMarq at 0 for an insert.
             fArticleMedia.cbMarq = fichierLieArticle.Id;
 
@@ -172,7 +172,7 @@ namespace Veldevo.SageFramework.Bll.I8_01.Helper.Gecomaes
             // different, shortened piece.
             fDocEnteteMedia.DO_Piece = TextHelper.LimitText(fichierLieDocument.NumeroDocument, 9);
             fDocEnteteMedia.DM_Intitule = TextHelper.LimitText(fichierLieDocument.Intitule, 69);
-            fDocEnteteMedia.DM_Fichier = TextHelper.LimitText(fichierLieDocument.NomFichier?.Replace("%", "%25").Replace("+", "%2B"), 259);
+            fDocEnteteMedia.DM_Fichier = TextHelper.LimitText(fichierLieDocument.NomFichier.EscapeForWindows1252Url(), 259);
             fDocEnteteMedia.cbMarq = fichierLieDocument.Id;
             // A null Transmettre is written as false.
             fDocEnteteMedia.DM_Transmettre = fichierLieDocument.Transmettre.GetValueOrDefault();

@@ -84,7 +84,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // Fields are cut to the column sizes: reference 19, comment 69, file name 259.
             fArticleMedia.AR_Ref = TextHelper.LimitText(fichierLieArticle.Reference, 19);
             fArticleMedia.ME_Commentaire = TextHelper.LimitText(fichierLieArticle.Commentaire, 69);
-            fArticleMedia.ME_Fichier = TextHelper.LimitText(fichierLieArticle.NomFichier?.Replace("%", "%25").Replace("+", "%2B"), 259);
+            fArticleMedia.ME_Fichier = TextHelper.LimitText(fichierLieArticle.NomFichier.EscapeForWindows1252Url(), 259);
             // The identifier is copied into cbMarq, so an insert carries 0 and an update carries
             // the row key.
             fArticleMedia.cbMarq = fichierLieArticle.Id;
@@ -142,7 +142,7 @@ namespace Veldevo.SageFramework.Bll._100C_V2.Helper.Gecomaes
             // a different piece.
             fDocEnteteMedia.DO_Piece = TextHelper.LimitText(fichierLieDocument.NumeroDocument, 9);
             fDocEnteteMedia.DM_Intitule = TextHelper.LimitText(fichierLieDocument.Intitule, 69);
-            fDocEnteteMedia.DM_Fichier = TextHelper.LimitText(fichierLieDocument.NomFichier?.Replace("%", "%25").Replace("+", "%2B"), 259);
+            fDocEnteteMedia.DM_Fichier = TextHelper.LimitText(fichierLieDocument.NomFichier.EscapeForWindows1252Url(), 259);
             fDocEnteteMedia.cbMarq = fichierLieDocument.Id;
             // A missing Transmettre value is stored as its default.
             fDocEnteteMedia.DM_Transmettre = fichierLieDocument.Transmettre.GetValueOrDefault();

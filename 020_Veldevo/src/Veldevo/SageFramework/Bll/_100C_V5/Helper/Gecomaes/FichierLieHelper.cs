@@ -128,7 +128,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
 
             fArticleMedia.AR_Ref = TextHelper.LimitText(fichierLieArticle.Reference, 19);
             fArticleMedia.ME_Commentaire = TextHelper.LimitText(fichierLieArticle.Commentaire, 69);
-            fArticleMedia.ME_Fichier = TextHelper.LimitText(fichierLieArticle.NomFichier?.Replace("%", "%25").Replace("+", "%2B"), 259);
+            fArticleMedia.ME_Fichier = TextHelper.LimitText(fichierLieArticle.NomFichier.EscapeForWindows1252Url(), 259);
             // cbMarq carries the Id, so an inserted record starts at 0 and an update targets the
             // existing row.
             fArticleMedia.cbMarq = fichierLieArticle.Id;
@@ -185,7 +185,7 @@ namespace Veldevo.SageFramework.Bll._100C_V5.Helper.Gecomaes
             fDocEnteteMedia.DO_Type = (short) fichierLieDocument.TypeDocument;
             fDocEnteteMedia.DO_Piece = TextHelper.LimitText(fichierLieDocument.NumeroDocument, 13);
             fDocEnteteMedia.DM_Intitule = TextHelper.LimitText(fichierLieDocument.Intitule, 69);
-            fDocEnteteMedia.DM_Fichier = TextHelper.LimitText(fichierLieDocument.NomFichier?.Replace("%", "%25").Replace("+", "%2B"), 259);
+            fDocEnteteMedia.DM_Fichier = TextHelper.LimitText(fichierLieDocument.NomFichier.EscapeForWindows1252Url(), 259);
             fDocEnteteMedia.cbMarq = fichierLieDocument.Id;
             fDocEnteteMedia.DM_Transmettre = fichierLieDocument.Transmettre ?? 0;
             fDocEnteteMedia.DM_TypeMIME = MimeTypeHelper.GetTypeMime(fichierLieDocument.NomFichier);
